@@ -1,0 +1,8 @@
+using PD.SDK;
+using UnityEngine;
+using LuaInterface;
+using SimpleJson;
+
+public class AvatarData
+{
+}

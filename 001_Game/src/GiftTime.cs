@@ -1,0 +1,13 @@
+public class GiftTime
+{
+	/// <summary>
+	/// A plain data holder. It has no logic here.
+	/// </summary>
+	public int animationType;
+	public int time;
+	public string desc;
+
+	public GiftTime()
+	{
+	}
+}

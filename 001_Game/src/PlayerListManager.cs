@@ -1,0 +1,24 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+
+/// <summary>
+/// Holds only empty nested classes.
+/// </summary>
+public class PlayerListManager : SingletonBehaviour<PlayerListManager>
+{
+    public class PlayerListData
+    {
+
+    }
+
+    private class goods
+    {
+
+
+    }
+
+
+
+    
+}

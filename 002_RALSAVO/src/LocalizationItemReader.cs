@@ -1,0 +1,25 @@
+using UnityEngine;
+
+/// <summary>
+/// Thin singleton over a LocalizationImpl that removes unused entries; used for item names and
+/// descriptions.
+/// </summary>
+public class LocalizationItemReader : Singleton<LocalizationItemReader>
+{
+    private LocalizationImpl m_pImpl = new LocalizationImpl(true);
+
+    public string GetItem(string key)
+    {
+        return m_pImpl.GetItem(key);
+    }
+
+    public void RePreCache(string fileName)
+    {
+        m_pImpl.RePreCache(fileName);
+    }
+
+    public bool PostCache()
+    {
+        return m_pImpl.PostCache();
+    }
+}

@@ -1,0 +1,40 @@
+using System;
+using System.ComponentModel;
+using System.Xml.Serialization;
+using ProtoBuf;
+
+namespace RALSAVO{
+    /// <summary>
+    /// Server's answer to a logout request; carries only the error code.
+    /// </summary>
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"COSLogoutResp")]
+    public class COSLogoutResp : global::ProtoBuf.IExtensible, global::ProtoBuf.IResp
+    {
+        public COSLogoutResp() {}
+        
+        private int? _nErrorCode;
+        /// <summary>
+        /// ZigZag-encoded like the other response error codes; the field number and format must
+        /// match the peer's definition.
+        /// </summary>
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"nErrorCode", DataFormat = global::ProtoBuf.DataFormat.ZigZag)]
+        public int nErrorCode
+        {
+            get { return _nErrorCode ?? default(int); }
+            set { _nErrorCode = value; }
+        }
+        [global::System.Xml.Serialization.XmlIgnoreAttribute]
+        [global::System.ComponentModel.Browsable(false)]
+        public bool nErrorCodeSpecified
+        {
+            get { return _nErrorCode != null; }
+            // Setting the flag true on an unset field records an explicit 0.
+            set { if (value == (_nErrorCode==null)) _nErrorCode = value ? this.nErrorCode : (int?)null; }
+        }
+        private bool ShouldSerializenErrorCode() { return nErrorCodeSpecified; }
+        private void ResetnErrorCode() { nErrorCodeSpecified = false; }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+            { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

@@ -1,0 +1,22 @@
+using ProtoBuf;
+
+namespace RALSAVO
+{
+    /// <summary>
+    /// Detail level for KiKi map data. There is no zero member, so an unset field decodes to 0,
+    /// which matches no name.
+    /// </summary>
+    [ProtoBuf.ProtoContract(Name = @"KiKiMapInfoType")]
+    public enum KiKiMapInfoType
+    {
+        [global::ProtoBuf.ProtoEnum(Name = @"enmKiKiMapInfoType_Brief", Value = 1)]
+        enmKiKiMapInfoType_Brief = 1,
+        [global::ProtoBuf.ProtoEnum(Name = @"enmKiKiMapInfoType_Detail", Value = 2)]
+        enmKiKiMapInfoType_Detail = 2,
+        /// <summary>
+        /// All is 3, Brief (1) | Detail (2), so the values can also be tested as bits.
+        /// </summary>
+        [global::ProtoBuf.ProtoEnum(Name = @"enmKiKiMapInfoType_All", Value = 3)]
+        enmKiKiMapInfoType_All = 3,
+    }
+}
