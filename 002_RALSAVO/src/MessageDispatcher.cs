@@ -23,7 +23,7 @@ public class MessageDispatcher
         messages.Clear(false);
     }
 
-    public static void Clear(Boolean real)
+    public static void Clear(Boolean real = false)
     {
         messages.Clear(real);
         index = 0;

@@ -1,4 +1,3 @@
-using Google.Protobuf;
 
 public class MsgRegist_recordserver 
     {

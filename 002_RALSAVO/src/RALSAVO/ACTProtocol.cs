@@ -24,7 +24,7 @@ namespace RALSAVO
 		/// wire. A negative int written as TwosComplement takes ten bytes. The sender must use the
 		/// same format, or the value decodes wrong.
 		/// </summary>
-		[global::ProtoMember(1, IsRequired = false, Name=@"nErrorCode", DataFormat = global::ProtoBuf.DataFormat.ZigZag)]
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"nErrorCode", DataFormat = global::ProtoBuf.DataFormat.ZigZag)]
 		public int nErrorCode
 		{
 			get { return _nErrorCode ?? default(int); }
@@ -65,7 +65,7 @@ namespace RALSAVO
 		/// Field numbers, not names, identify fields on the wire. Numbers 1 to 13 must match the
 		/// sender's definition and must not be reused or renumbered.
 		/// </summary>
-		[global::ProtoMember(2, IsRequired = false, Name=@"actType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"actType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public ActivityType actType
 		{
 			get { return _actType ?? ActivityType.enmActivityType_None; }
@@ -87,7 +87,7 @@ namespace RALSAVO
 		private void ResetactType() { actTypeSpecified = false; }
 
 		private int? _actSubType;
-		[global::ProtoMember(3, IsRequired = false, Name=@"actSubType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"actSubType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int actSubType
 		{
 			get { return _actSubType ?? default(int); }
@@ -110,7 +110,7 @@ namespace RALSAVO
 		private void ResetactSubType() { actSubTypeSpecified = false; }
 
 		private int? _itemID;
-		[global::ProtoMember(4, IsRequired = false, Name=@"itemID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"itemID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int itemID
 		{
 			get { return _itemID ?? default(int); }
@@ -132,7 +132,7 @@ namespace RALSAVO
 		private void ResetitemID() { itemIDSpecified = false; }
 
         private int? _quantity;
-		[global::ProtoMember(5, IsRequired = false, Name=@"quantity", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"quantity", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int quantity
 		{
 			get { return _quantity ?? default(int); }
@@ -159,7 +159,7 @@ namespace RALSAVO
 		/// list, never null.
 		/// </summary>
 		private readonly List<long> _destIDList = new List<long>();
-		[global::ProtoMember(6, Name=@"destIDList", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(6, Name=@"destIDList", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public List<long> destIDList
 		{
 			get { return _destIDList; }
@@ -170,7 +170,7 @@ namespace RALSAVO
 		/// message and a missing one look the same unless messageSpecified is checked.
 		/// </summary>
 		private string _message;
-		[global::ProtoMember(7, IsRequired = false, Name=@"message", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"message", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		
 		public string message
 		{
@@ -200,7 +200,7 @@ namespace RALSAVO
         /// independently optional and reads 0 when absent.
         /// </summary>
         private int? _option1;
-        [global::ProtoMember(8, IsRequired = false, Name = @"option1", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name = @"option1", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         
         public int option1
         {
@@ -223,7 +223,7 @@ namespace RALSAVO
 		private void Resetoption1() { option1Specified = false; }
 
 		private int? _option2;
-		[global::ProtoMember(9, IsRequired = false, Name = @"option2", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(9, IsRequired = false, Name = @"option2", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int option2
 		{
 			get { return _option2 ?? default(int); }
@@ -245,7 +245,7 @@ namespace RALSAVO
 		private void Resetoption2() { option2Specified = false; }
 
         private int? _option3;
-        [global::ProtoMember(10, IsRequired = false, Name = @"option3", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name = @"option3", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int option3
         {
             get { return _option3 ?? default(int); }
@@ -267,7 +267,7 @@ namespace RALSAVO
 		private void Resetoption3() { option3Specified = false; }
 
         private int? _option4;
-        [global::ProtoMember(11, IsRequired = false, Name = @"option4", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name = @"option4", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int option4
         {
             get { return _option4 ?? default(int); }
@@ -289,7 +289,7 @@ namespace RALSAVO
         private void Resetoption4() { option4Specified = false; }
 
         private int? _option5;
-        [global::ProtoMember(12, IsRequired = false, Name = @"option5", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name = @"option5", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int option5
         {
             get { return _option5 ?? default(int); }
@@ -315,7 +315,7 @@ namespace RALSAVO
         /// and receiving an explicit NULL status look the same without actNewStatusSpecified.
         /// </summary>
         private ActStatus? _actNewStatus;
-        [global::ProtoMember(13, IsRequired = false, Name = @"actNewStatus", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::ProtoBuf.ProtoMember(13, IsRequired = false, Name = @"actNewStatus", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public ActStatus actNewStatus
         {
             get { return _actNewStatus ?? ActStatus.enmActPrizeStatus_NULL; }
@@ -357,7 +357,7 @@ namespace RALSAVO
 	public class ACSActionNoti : IExtensible, INoti
 	{
 		private ActivityType? _actType;
-		[global::ProtoMember(1, IsRequired = false, Name=@"actType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"actType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public ActivityType actType
 		{
 			get { return _actType ?? ActivityType.enmActivityType_None; }
@@ -379,7 +379,7 @@ namespace RALSAVO
 		private void ResetactType() { actTypeSpecified = false; }
 
 		private int? _actSubType;
-		[global::ProtoMember(2, IsRequired = false, Name=@"actSubType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"actSubType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int actSubType
 		{
 			get { return _actSubType ?? default(int); }
@@ -401,7 +401,7 @@ namespace RALSAVO
 		private void ResetactSubType() { actSubTypeSpecified = false; }
 
 		private int? _itemID;
-		[global::ProtoMember(3, IsRequired = false, Name=@"itemID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"itemID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int itemID
 		{
 			get { return _itemID ?? default(int); }
@@ -423,7 +423,7 @@ namespace RALSAVO
 		private void ResetitemID() { itemIDSpecified = false; }
 
         private int? _quantity;
-		[global::ProtoMember(4, IsRequired = false, Name=@"quantity", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"quantity", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int quantity
 		{
 			get { return _quantity ?? default(int); }
@@ -445,7 +445,7 @@ namespace RALSAVO
 		private void Resetquantity() { quantitySpecified = false; }
         
 		private readonly List<long> _destIDList = new List<long>();
-		[global::ProtoMember(5, Name=@"destIDList", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(5, Name=@"destIDList", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public List<long> destIDList
 		{
 			get { return _destIDList; }
@@ -456,14 +456,14 @@ namespace RALSAVO
 		/// absent and empty both read as an empty list.
 		/// </summary>
 		private readonly List<string> _message = new List<string>();
-		[global::ProtoMember(6, Name=@"message", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::ProtoBuf.ProtoMember(6, Name=@"message", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public List<string> message
 		{
 			get { return _message; }
 		}
 
         private int? _option1;
-        [global::ProtoMember(7, IsRequired = false, Name = @"option1", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name = @"option1", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         
         public int option1
         {
@@ -486,7 +486,7 @@ namespace RALSAVO
 		private void Resetoption1() { option1Specified = false; }
 
 		private int? _option2;
-		[global::ProtoMember(8, IsRequired = false, Name = @"option2", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(8, IsRequired = false, Name = @"option2", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int option2
 		{
 			get { return _option2 ?? default(int); }
@@ -508,7 +508,7 @@ namespace RALSAVO
 		private void Resetoption2() { option2Specified = false; }
 
         private int? _option3;
-        [global::ProtoMember(9, IsRequired = false, Name = @"option3", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name = @"option3", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int option3
         {
             get { return _option3 ?? default(int); }
@@ -530,7 +530,7 @@ namespace RALSAVO
 		private void Resetoption3() { option3Specified = false; }
 
         private int? _option4;
-        [global::ProtoMember(10, IsRequired = false, Name = @"option4", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name = @"option4", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int option4
         {
             get { return _option4 ?? default(int); }
@@ -552,7 +552,7 @@ namespace RALSAVO
         private void Resetoption4() { option4Specified = false; }
 
         private int? _option5;
-        [global::ProtoMember(11, IsRequired = false, Name = @"option5", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name = @"option5", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int option5
         {
             get { return _option5 ?? default(int); }
@@ -589,7 +589,7 @@ namespace RALSAVO
 	public class ACSActItemReq : IExtensible, IReq
 	{
 		private ActivityType? _actType;
-		[global::ProtoMember(1, IsRequired = false, Name=@"actType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"actType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public ActivityType actType
 		{
 			get { return _actType ?? ActivityType.enmActivityType_None; }
@@ -611,7 +611,7 @@ namespace RALSAVO
 		private void ResetactType() { actTypeSpecified = false; }
 
 		private int? _actSubType;
-		[global::ProtoMember(2, IsRequired = false, Name=@"actSubType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"actSubType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int actSubType
 		{
 			get { return _actSubType ?? default(int); }
@@ -637,7 +637,7 @@ namespace RALSAVO
         /// since setting the property marks it present.
         /// </summary>
         private int? _prizeIndex;
-        [global::ProtoMember(3, IsRequired = false, Name = @"prizeIndex", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"prizeIndex", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int prizeIndex
         {
             get { return _prizeIndex ?? default(int); }
@@ -672,7 +672,7 @@ namespace RALSAVO
 	public class ACSActItemResp : IExtensible, IResp
 	{
 		private int? _nErrorCode;
-		[global::ProtoMember(1, IsRequired = false, Name=@"nErrorCode", DataFormat = global::ProtoBuf.DataFormat.ZigZag)]
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"nErrorCode", DataFormat = global::ProtoBuf.DataFormat.ZigZag)]
 		public int nErrorCode
 		{
 			get { return _nErrorCode ?? default(int); }
@@ -694,7 +694,7 @@ namespace RALSAVO
 		private void ResetnErrorCode() { nErrorCodeSpecified = false; }
 
 		private ActivityType? _actType;
-		[global::ProtoMember(2, IsRequired = false, Name=@"actType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"actType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public ActivityType actType
 		{
 			get { return _actType ?? ActivityType.enmActivityType_None; }
@@ -716,7 +716,7 @@ namespace RALSAVO
 		private void ResetactType() { actTypeSpecified = false; }
 
 		private int? _actSubType;
-		[global::ProtoMember(3, IsRequired = false, Name=@"actSubType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"actSubType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int actSubType
 		{
 			get { return _actSubType ?? default(int); }
@@ -738,7 +738,7 @@ namespace RALSAVO
 		private void ResetactSubType() { actSubTypeSpecified = false; }
 
         private int? _prizeIndex;
-        [global::ProtoMember(4, IsRequired = false, Name = @"prizeIndex", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = @"prizeIndex", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int prizeIndex
         {
             get { return _prizeIndex ?? default(int); }
@@ -764,7 +764,7 @@ namespace RALSAVO
         /// for example on failure, the list is simply empty.
         /// </summary>
         private readonly List<ItemBase> _prizeList = new List<ItemBase>();
-        [global::ProtoMember(5, Name = @"prizeList", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::ProtoBuf.ProtoMember(5, Name = @"prizeList", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public List<ItemBase> prizeList
         {
             get { return _prizeList; }

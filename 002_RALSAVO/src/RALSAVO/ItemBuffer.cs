@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Xml.Serialization;
 using ProtoBuf;
 
-using CommonWrapper;
 
 namespace RALSAVO
 {

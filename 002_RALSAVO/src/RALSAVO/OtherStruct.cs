@@ -1,5 +1,4 @@
 using System;
-using RALSAVO.RALSAVOLib;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using ProtoBuf;

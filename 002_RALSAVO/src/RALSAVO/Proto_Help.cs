@@ -1,5 +1,4 @@
 using System;
-using Network;
 namespace RALSAVO {
   /// <summary>
   /// Notification that another role asks for help. Every field is optional and is written only when

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Xml.Serialization;
 using ProtoBuf;
 
-using CommonWrapper;
 
 namespace RALSAVO
 {

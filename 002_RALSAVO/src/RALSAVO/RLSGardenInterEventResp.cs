@@ -1,0 +1,38 @@
+namespace RALSAVO
+{
+	/// <summary>
+	/// The interaction events of the garden.
+	/// </summary>
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"RLSGardenInterEventResp")]
+	public class RLSGardenInterEventResp : global::ProtoBuf.IExtensible, global::ProtoBuf.IResp
+	{
+		public RLSGardenInterEventResp() {}
+
+		private int? _nErrorCode;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"nErrorCode", DataFormat = global::ProtoBuf.DataFormat.ZigZag)]
+		public int nErrorCode
+		{
+			get { return _nErrorCode ?? default(int); }
+			set { _nErrorCode = value; }
+		}
+		[global::System.Xml.Serialization.XmlIgnore, global::System.ComponentModel.Browsable(false)]
+		public bool nErrorCodeSpecified
+		{
+			get { return _nErrorCode != null; }
+			set { if (value == (_nErrorCode == null)) _nErrorCode = value ? this.nErrorCode : (int?)null; }
+		}
+		private bool ShouldSerializenErrorCode() { return nErrorCodeSpecified; }
+		private void ResetnErrorCode() { nErrorCodeSpecified = false; }
+
+		private readonly global::System.Collections.Generic.List<GardenEventInfo> _arrEventInfo = new global::System.Collections.Generic.List<GardenEventInfo>();
+		[global::ProtoBuf.ProtoMember(2, Name=@"arrEventInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<GardenEventInfo> arrEventInfo
+		{
+			get { return _arrEventInfo; }
+		}
+
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			=> global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+	}
+}
