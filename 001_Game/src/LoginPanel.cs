@@ -1,5 +1,4 @@
 using Phantom;
-using Pathfinding.Ionic.Zip;
 using sdolib;
 using System;
 using System.Collections;

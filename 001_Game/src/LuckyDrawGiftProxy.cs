@@ -1,5 +1,4 @@
 using qy;
-using Pathfinding.Serialization.JsonFx;
 using RALSAVO;
 using sdolib;
 using sdolib.codegen;

@@ -3,7 +3,6 @@ using UnityEngine;
 using RALSAVO;
 using ProtoBuf;
 using System.Collections.Generic;
-using Pathfinding.Ionic.Zip;
 using System.Collections;
 using UnityEngine.Rendering;
 using static ActProxy;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using LitJson;
-using Pathfinding.Ionic.Zip;
 using System.Collections;
 using System.Xml;
 using System;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using Pathfinding.Serialization.JsonFx;
 using RALSAVO;
 using System;
 using LitJson;
