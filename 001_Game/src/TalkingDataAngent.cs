@@ -1,3 +1,5 @@
+using TalkingData;
+
 /// <summary>
 /// Static wrapper around TalkingData; account and item or mission calls are ignored until OnStart
 /// succeeds on a platform that supports it.

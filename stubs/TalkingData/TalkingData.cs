@@ -1,10 +1,19 @@
 // Stands in for the TalkingData game analytics SDK: TalkingDataGA (session start/end), TDGAAccount
 // (the player's account fields) and the item, mission and virtual-currency events. An analytics
 // service is not rebuilt: the session and account hold their values and events go nowhere.
-public enum Gender
+using TalkingData;
+
+namespace TalkingData
 {
-    MALE,
-    FEMALE,
+    /// <summary>
+    /// In a namespace of its own: a global Gender would hide RALSAVO.Gender from every file that
+    /// imports RALSAVO.
+    /// </summary>
+    public enum Gender
+    {
+        MALE,
+        FEMALE,
+    }
 }
 
 public static class TalkingDataGA
