@@ -1,0 +1,100 @@
+// Stands in for the Unity engine API (UnityEngine.Resources, ResourceRequest, TextAsset): text assets
+// load real files from <dataPath>/Resources; missing art (prefabs, textures, clips ...) loads as a
+// blank placeholder object of that name.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+
+namespace UnityEngine
+{
+    public class TextAsset : Object
+    {
+        readonly byte[] m_Bytes;
+        public TextAsset() : this("") { }
+        public TextAsset(string text) { m_Bytes = Encoding.UTF8.GetBytes(text ?? ""); }
+        internal TextAsset(byte[] bytes, string name) { m_Bytes = bytes; this.name = name; }
+        public string text => Encoding.UTF8.GetString(m_Bytes);
+        public byte[] bytes => m_Bytes;
+        public override string ToString() => text;
+    }
+
+    public class ResourceRequest : AsyncOperation
+    {
+        internal Object m_Asset;
+        public Object asset => m_Asset;
+    }
+
+    public static class Resources
+    {
+        static readonly Dictionary<string, Object> s_Cache = new Dictionary<string, Object>();
+
+        internal static void ClearCache() => s_Cache.Clear();
+
+        internal static string FindFile(string root, string path)
+        {
+            string full = Path.Combine(root, path.Replace('\\', '/'));
+            if (File.Exists(full)) return full;
+            string dir = Path.GetDirectoryName(full);
+            if (!Directory.Exists(dir)) return null;
+            return Directory.GetFiles(dir, Path.GetFileName(full) + ".*").Where(f => !f.EndsWith(".meta")).OrderBy(f => f).FirstOrDefault();
+        }
+
+        static string Root => Path.Combine(Application.dataPath, "Resources");
+
+        // A blank object of the asked type, named after the last part of the path.
+        internal static Object Placeholder(Type type, string path)
+        {
+            string name = Path.GetFileName(path.TrimEnd('/'));
+            if (type == typeof(GameObject) || type == typeof(Object)) return GameObject.CreatePlaceholder(name, true);
+            if (typeof(Component).IsAssignableFrom(type))
+            {
+                var go = GameObject.CreatePlaceholder(name, true);
+                return go.GetComponent(type);
+            }
+            if (type.IsAbstract || type == typeof(TextAsset) || type.GetConstructor(Type.EmptyTypes) == null) return null;
+            var o = (Object)Activator.CreateInstance(type);
+            o.name = name;
+            return o;
+        }
+
+        public static Object Load(string path) => Load(path, typeof(Object));
+        public static T Load<T>(string path) where T : Object => Load(path, typeof(T)) as T;
+        public static Object Load(string path, Type systemTypeInstance)
+        {
+            if (path == null) return null;
+            string key = systemTypeInstance.FullName + ":" + path;
+            if (s_Cache.TryGetValue(key, out var cached) && cached != null) return cached;
+            Object result = null;
+            if (systemTypeInstance == typeof(Object) || systemTypeInstance == typeof(TextAsset))
+            {
+                string file = FindFile(Root, path);
+                if (file != null) result = new TextAsset(File.ReadAllBytes(file), Path.GetFileNameWithoutExtension(file));
+            }
+            if (result == null) result = Placeholder(systemTypeInstance, path);
+            if (result != null) s_Cache[key] = result;
+            return result;
+        }
+
+        public static ResourceRequest LoadAsync(string path) => LoadAsync(path, typeof(Object));
+        public static ResourceRequest LoadAsync<T>(string path) where T : Object => LoadAsync(path, typeof(T));
+        public static ResourceRequest LoadAsync(string path, Type type) => new ResourceRequest { m_Asset = Load(path, type) };
+
+        public static Object[] LoadAll(string path) => LoadAll(path, typeof(Object));
+        public static T[] LoadAll<T>(string path) where T : Object => LoadAll(path, typeof(T)).OfType<T>().ToArray();
+        public static Object[] LoadAll(string path, Type type)
+        {
+            string dir = Path.Combine(Root, path ?? "");
+            if (!Directory.Exists(dir) || !(type == typeof(Object) || type == typeof(TextAsset))) return new Object[0];
+            return Directory.GetFiles(dir).Where(f => !f.EndsWith(".meta")).OrderBy(f => f)
+                .Select(f => (Object)new TextAsset(File.ReadAllBytes(f), Path.GetFileNameWithoutExtension(f))).ToArray();
+        }
+
+        public static void UnloadAsset(Object assetToUnload)
+        {
+            foreach (var k in s_Cache.Where(p => p.Value == assetToUnload).Select(p => p.Key).ToList()) s_Cache.Remove(k);
+        }
+        public static AsyncOperation UnloadUnusedAssets() => new AsyncOperation();
+    }
+}
