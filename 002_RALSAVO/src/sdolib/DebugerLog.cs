@@ -1,14 +1,14 @@
-using System;
+using UnityEngine;
 
 namespace sdolib
 {
     /// <summary>
-    /// The game's log: each call is written to the console.
+    /// The game's log: each call goes to the engine's Debug log.
     /// </summary>
     public static class DebugerLog
     {
         /// <summary>
-        /// How loudly an error is told: None writes it as a plain line, Normal and Red as an error.
+        /// How loudly an error is told: None logs it as a plain line, Normal and Red as an error.
         /// </summary>
         public enum ErrorLevel
         {
@@ -19,22 +19,22 @@ namespace sdolib
 
         public static void Log(object message)
         {
-            Console.WriteLine(message);
+            Debug.Log(message);
         }
 
         public static void LogWarning(object message)
         {
-            Console.WriteLine("Warning: " + message);
+            Debug.LogWarning(message);
         }
 
         public static void LogError(object message, ErrorLevel level = ErrorLevel.Normal)
         {
             if (level == ErrorLevel.None)
             {
-                Console.WriteLine(message);
+                Debug.Log(message);
                 return;
             }
-            Console.Error.WriteLine("Error: " + message);
+            Debug.LogError(message);
         }
     }
 }
