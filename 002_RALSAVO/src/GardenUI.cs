@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Xml;
-using Mario_System;
 using System.Collections.Generic;
 
 // 花园数据表

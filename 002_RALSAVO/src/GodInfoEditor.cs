@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 
+#if GODINFOTABEL_SECOND_COPY // GodInfoTabel is built from GodRaffleTable.cs; this copy stays out.
 /// <summary>
 /// Holds up to four lists of item ids per entry, while GodInfo holds a single id in each slot.
 /// </summary>
@@ -13,6 +14,7 @@ public class GodInfoTabel
     public string date;
     public string Desc;
 }
+#endif
 
 
 public class GodInfo

@@ -784,23 +784,23 @@ public class ItemData
     {
         get
         {
-            return isAttributeCard && isSubType((uint)RALSAVO.ItemSubType.IST_ActiveRP);
+            return isAttributeCard && isSubType((uint)RALSAVO.ItemType.enmItemPropsAttSubType_Heart);
         }
     }
 
-    public bool isAsset { get { return isGames && isType((uint)RALSAVO.ItemType.IT_Game); } }  //动作
-    public bool isGift { get { return isGames && isType((uint)RALSAVO.ItemType.IT_Gift); } }   //礼品卡
+    public bool isAsset { get { return isGames && isType((uint)RALSAVO.ItemType.enmItemGameType_Asset); } }  //动作
+    public bool isGift { get { return isGames && isType((uint)RALSAVO.ItemType.enmItemGameType_Gift); } }   //礼品卡
     //道具卡
-    public bool isFunctionCard { get { return isProps && isType((uint)RALSAVO.ItemType.IT_Tool); } }
-    public bool isAttributeCard { get { return isProps && isType((uint)RALSAVO.ItemType.IT_ActiveCard); } }
+    public bool isFunctionCard { get { return isProps && isType((uint)RALSAVO.ItemType.enmItemPropsType_Buf); } }
+    public bool isAttributeCard { get { return isProps && isType((uint)RALSAVO.ItemType.enmItemPropsType_Att); } }
 
     //喇叭分类
-    public bool isSmallSpeaker { get { return isProps && isBill && isSubType((uint)RALSAVO.ItemSubType.IST_SS); } }
-    public bool isBigSpeaker { get { return isProps && isBill && isSubType((uint)RALSAVO.ItemSubType.IST_BS); } }
-    public bool isZoneSpeaker { get { return isProps && isBill && isSubType((uint)RALSAVO.ItemSubType.IST_ZS); } }
-    public bool isUSpeaker { get { return isProps && isBill && isSubType((uint)RALSAVO.ItemSubType.IST_US); } }
-    public bool isLSSpeaker { get { return isProps && isBill && isSubType((uint)RALSAVO.ItemSubType.IST_LSS); } }
-    public bool isLBSpeaker { get { return isProps && isBill && isSubType((uint)RALSAVO.ItemSubType.IST_LBS); } }
+    public bool isSmallSpeaker { get { return isProps && isBill && isSubType((uint)RALSAVO.ItemType.enmItemPropsBillSubType_SSpk); } }
+    public bool isBigSpeaker { get { return isProps && isBill && isSubType((uint)RALSAVO.ItemType.enmItemPropsBillSubType_BSpk); } }
+    public bool isZoneSpeaker { get { return isProps && isBill && isSubType((uint)RALSAVO.ItemType.enmItemPropsBillSubType_ZSpk); } }
+    public bool isUSpeaker { get { return isProps && isBill && isSubType((uint)RALSAVO.ItemType.enmItemPropsBillSubType_USpk); } }
+    public bool isLSSpeaker { get { return isProps && isBill && isSubType((uint)RALSAVO.ItemType.enmItemPropsBillSubType_LSSpk); } }
+    public bool isLBSpeaker { get { return isProps && isBill && isSubType((uint)RALSAVO.ItemType.enmItemPropsBillSubType_LBSpk); } }
 
     public bool isSpeaker
     {
@@ -817,14 +817,14 @@ public class ItemData
         get { return 0x100 == (0xFF00 & kind); }
     }
     //仙侣分类
-    public bool isSpritePet { get { return isProps && isType((uint)RALSAVO.ItemType.IT_SpritePet); } }
-    public bool isSpriteEgg { get { return isSpritePet && isSubType((uint)RALSAVO.ItemSubType.IST_SpriteEgg); } }
-    public bool isSpriteGrowthFood { get { return isSpritePet && isSubType((uint)RALSAVO.ItemSubType.IST_SpriteGrowthFood); } }
-    public bool isSpriteClip { get { return isSpritePet && isSubType((uint)RALSAVO.ItemSubType.IST_SpriteClip); } }
-    public bool isSpriteUpGradeCharm { get { return isSpritePet && isSubType((uint)RALSAVO.ItemSubType.IST_SpriteUpGradeCharm); } }
-    public bool isSpriteExchange { get { return isSpritePet && isSubType((uint)RALSAVO.ItemSubType.IST_SpriteExchange); } }
-    public bool isSpritePhysicalMedicine { get { return isSpritePet && isSubType((uint)RALSAVO.ItemSubType.IST_SpritePhysicalMedicine); } }
-    public bool isSpriteMoodMedicine { get { return isSpritePet && isSubType((uint)RALSAVO.ItemSubType.IST_SpriteMoodMedicine); } }
+    public bool isSpritePet { get { return isProps && isType((uint)RALSAVO.ItemType.enmItemPropsType_Pet); } }
+    public bool isSpriteEgg { get { return isSpritePet && isSubType((uint)RALSAVO.ItemType.enmItemPropsPetSubType_Egg); } }
+    public bool isSpriteGrowthFood { get { return isSpritePet && isSubType((uint)RALSAVO.ItemType.enmItemPropsPetSubType_Food); } }
+    public bool isSpriteClip { get { return isSpritePet && isSubType((uint)RALSAVO.ItemType.enmItemPropsPetSubType_Clip); } }
+    public bool isSpriteUpGradeCharm { get { return isSpritePet && isSubType((uint)RALSAVO.ItemType.enmItemPropsPetSubType_UpGradeCharm); } }
+    public bool isSpriteExchange { get { return isSpritePet && isSubType((uint)RALSAVO.ItemType.enmItemPropsPetSubType_Exchange); } }
+    public bool isSpritePhysicalMedicine { get { return isSpritePet && isSubType((uint)RALSAVO.ItemType.enmItemPropsPetSubType_PhysicalMedicine); } }
+    public bool isSpriteMoodMedicine { get { return isSpritePet && isSubType((uint)RALSAVO.ItemType.enmItemPropsPetSubType_MoodMedicine); } }
 
     public bool isTitle
     {

@@ -210,12 +210,12 @@ public class ItemReader : Singleton<ItemReader>, TableInterface
 				}
 
 				// A row whose Gender has both bits set is added to both lists.
-				if ((row.Gender & RALSAVO.GenderPolicy.FEMALE) != 0) {
-					m_allcloth[RALSAVO.GenderPolicy.FEMALE].Add(row.Id);
+				if ((row.Gender & GenderPolicy.FEMALE) != 0) {
+					m_allcloth[GenderPolicy.FEMALE].Add(row.Id);
 				}
 
-				if ((row.Gender & RALSAVO.GenderPolicy.MALE) != 0) {
-					m_allcloth[RALSAVO.GenderPolicy.MALE].Add(row.Id);
+				if ((row.Gender & GenderPolicy.MALE) != 0) {
+					m_allcloth[GenderPolicy.MALE].Add(row.Id);
 				}
 			}
 		}

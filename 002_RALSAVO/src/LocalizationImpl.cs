@@ -3,7 +3,7 @@ using System.Xml;
 using sdolib;
 
 /// <summary>
-/// Localization lookup over a spreadsheet XML; the lookup and caching entry points return fixed
+/// Localization lookup over a spreadsheet XML; the caching entry points return fixed
 /// results here.
 /// </summary>
 public class LocalizationImpl
@@ -38,8 +38,14 @@ public class LocalizationImpl
 
     public string GetItem(string key)
     {
-        // Every key maps to "error".
-        return "error";
+        // A text with no translation in the sheet stays as it is.
+        TInfo info;
+        if (m_Datas.TryGetValue(key, out info))
+        {
+            ++info.usedCount;
+            return info.value;
+        }
+        return key;
     }
 
     private void PreCache(string fileName)

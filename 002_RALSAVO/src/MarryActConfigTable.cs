@@ -4,7 +4,6 @@ using System.Xml;
 using System.Collections.Generic;
 using System.Linq;
 using sdolib;
-using ASGame;
 
 /// <summary>
 /// Loads the wedding event tables (chests, refreshes, wishes, specials, exchanges) from one binary

@@ -1,4 +1,3 @@
-using ASUtils;
 using sdolib;
 using System;
 using System.IO;

@@ -3,7 +3,6 @@ using System.Xml;
 using System.IO;
 using System.Collections.Generic;
 using UnityEngine;
-using sdolib.PathMath;
 using sdolib;
 
 

@@ -50,6 +50,7 @@ public class XmlDataUtility
         strPath += Util.DataPath;
 
         string file = strPath + strFile;
+        TableExporter.ExportIfAbsent(file);
         if (!File.Exists(file))
         {
             DebugerLog.LogError("CAN NOT BE FOUND:" + file);
