@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using XmlParser;
 
 public class MultiPackageFileManager : Singleton<MultiPackageFileManager>
 {

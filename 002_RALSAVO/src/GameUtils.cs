@@ -306,7 +306,7 @@ public static class GameUtils
     public static string HeadPhotoUrl(RALSAVO.Gender gender, uint headId, RALSAVO.PicType headType)
     {
         // Only system heads map to numbered icons. Every other type uses "Icon/photo/0".
-        if (headType == RALSAVO.PicType.enmPicType_System_out)
+        if (headType == RALSAVO.PicType.enmPicType_HeadGame)
         {
             // An id of 0 is shown as id 1.
             if (headId == 0)

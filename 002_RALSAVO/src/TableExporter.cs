@@ -14,7 +14,7 @@ public static class TableExporter
 {
     public static string Language = "cn";
 
-    private static bool s_exported = false;
+    private static string s_exportedTo = null;
 
     private static readonly Dictionary<string, Action<string, string>> s_tables = new Dictionary<string, Action<string, string>>
     {
@@ -136,7 +136,7 @@ public static class TableExporter
 
     public static void ExportAll()
     {
-        s_exported = true;
+        s_exportedTo = Util.DataPath;
         XmlDataUtility.ms_lanConfig = Language;
         foreach (KeyValuePair<string, Action<string, string>> table in s_tables)
         {
@@ -162,11 +162,11 @@ public static class TableExporter
     }
 
     /// <summary>
-    /// Exports once per run, the first time a table's .bin is found missing.
+    /// Exports once per data folder, the first time a table's .bin is found missing there.
     /// </summary>
     public static void ExportIfAbsent(string binFile)
     {
-        if (!s_exported && !File.Exists(binFile))
+        if (s_exportedTo != Util.DataPath && !File.Exists(binFile))
         {
             ExportAll();
         }

@@ -107,8 +107,8 @@ namespace libSpeex
             for (int i = 0; i < samples.Length; i++)
             {
                 var value = (short)(samples[i] * 32767);
-                bytes[i * 2] = (byte)(value % 256);
-                bytes[i * 2 + 1] = (byte)(value / 256);
+                bytes[i * 2] = (byte)(value & 0xff);
+                bytes[i * 2 + 1] = (byte)((value >> 8) & 0xff);
             }
 
             return bytes;
