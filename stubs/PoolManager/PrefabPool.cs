@@ -13,8 +13,8 @@ namespace PathologicalGames
         public bool cullDespawned;
         public int cullAbove = 50;
         public int cullDelay = 60;
-        /// <summary>On by default: limitAmount caps the instances unless a caller turns this off.</summary>
-        public bool limitInstances = true;
+        /// <summary>Off by default; when on, limitAmount caps the instances (spawned and despawned).</summary>
+        public bool limitInstances;
         public int limitAmount = 100;
         /// <summary>At the limit, the oldest spawned instance is recycled instead of giving null.</summary>
         public bool limitFIFO;
