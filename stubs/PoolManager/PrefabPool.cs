@@ -91,6 +91,13 @@ namespace PathologicalGames
             return new List<Transform>(spawned);
         }
 
+        internal void ReParent(Transform group)
+        {
+            despawned.RemoveAll(t => t == null);
+            foreach (Transform t in despawned)
+                t.SetParent(group, false);
+        }
+
         internal void DestroyInstances()
         {
             foreach (Transform t in spawned)

@@ -57,12 +57,6 @@ namespace PathologicalGames
             return Spawn(prefab, pos, rot, parent, 0f);
         }
 
-        public ParticleSystem Spawn(ParticleSystem prefab, Vector3 pos, Quaternion rot)
-        {
-            Transform inst = Spawn(prefab.transform, pos, rot, null, 0f);
-            return inst == null ? null : inst.GetComponent<ParticleSystem>();
-        }
-
         /// <summary>
         /// Null when the prefab's instance limit is reached and it does not recycle its oldest
         /// instance (limitFIFO). A despawnAfter above 0 despawns the instance after that many seconds.
@@ -113,12 +107,15 @@ namespace PathologicalGames
                 instance.SetParent(parent, false);
         }
 
-        /// <summary>Despawns every spawned instance of every prefab back under the group.</summary>
+        /// <summary>Despawns every spawned instance and brings every instance back under the group.</summary>
         public void DeAllReParent()
         {
             foreach (PrefabPool pp in prefabPools)
+            {
                 foreach (Transform inst in pp.Spawned())
                     Despawn(inst, group, true);
+                pp.ReParent(group);
+            }
         }
 
         public bool IsSpawned(Transform instance)
