@@ -4,7 +4,6 @@ using System.Collections.Generic;
 
 using UnityEngine;
 using LitJson;
-using TNetSdk;
 using sdolib;
 using RALSAVO;
 

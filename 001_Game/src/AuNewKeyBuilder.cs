@@ -1,5 +1,4 @@
 using UnityEngine;
-using Dorriza.Pooling;
 /**
  * 新版难度系数用的构造器 ，仅仅是控制示意用键值 
  * 

@@ -1,7 +1,6 @@
 using PD.SDK;
 using UnityEngine;
 using LuaInterface;
-using SimpleJson;
 
 public class AvatarData
 {

@@ -2,9 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using System.Security.Cryptography;
-using DG.Tweening;
 using System;
-using Thrift.Collections;
 using RALSAVO;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using LC.NGUI;
 using UnityEngine;
-using DG.Tweening;
 using System;
 using System.Collections.Generic;
 using Ixlarel.Asset;
