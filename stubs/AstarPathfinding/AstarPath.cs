@@ -21,6 +21,6 @@ public class AstarPath : MonoBehaviour
 
     public NNInfo GetNearest(Vector3 position, NNConstraint constraint)
     {
-        return new NNInfo(new GraphNode(position, true), position);
+        return new NNInfo(new GraphNode(true), position);
     }
 }

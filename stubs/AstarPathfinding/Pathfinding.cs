@@ -7,12 +7,10 @@ namespace Pathfinding
 {
     public class GraphNode
     {
-        public Vector3 position;
         public bool Walkable;
 
-        public GraphNode(Vector3 position, bool walkable)
+        public GraphNode(bool walkable)
         {
-            this.position = position;
             Walkable = walkable;
         }
     }

@@ -118,7 +118,7 @@ namespace PathologicalGames
             }
         }
 
-        public bool IsSpawned(Transform instance)
+        bool IsSpawned(Transform instance)
         {
             PrefabPool pp = FindByInstance(instance);
             return pp != null && pp.IsSpawned(instance);

@@ -18,35 +18,32 @@ namespace TalkingData
 
 public static class TalkingDataGA
 {
-    public static string AppId { get; private set; }
-    public static string ChannelId { get; private set; }
-    public static bool Started { get; private set; }
+    static string appId, channelId;
+    static bool started;
 
     public static void OnStart(string appId, string channelId)
     {
-        AppId = appId;
-        ChannelId = channelId;
-        Started = true;
+        TalkingDataGA.appId = appId;
+        TalkingDataGA.channelId = channelId;
+        started = true;
     }
 
     public static void OnEnd()
     {
-        Started = false;
+        started = false;
     }
 }
 
 public class TDGAAccount
 {
-    public readonly string AccountId;
-    public string AccountName;
-    public int Level;
-    public Gender Gender;
-    public int Age;
-    public string GameServer;
+    readonly string accountId;
+    string accountName, gameServer;
+    int level, age;
+    Gender gender;
 
     TDGAAccount(string accountId)
     {
-        AccountId = accountId;
+        this.accountId = accountId;
     }
 
     public static TDGAAccount SetAccount(string accountId)
@@ -54,11 +51,11 @@ public class TDGAAccount
         return new TDGAAccount(accountId);
     }
 
-    public void SetAccountName(string name) { AccountName = name; }
-    public void SetLevel(int level) { Level = level; }
-    public void SetGender(Gender gender) { Gender = gender; }
-    public void SetAge(int age) { Age = age; }
-    public void SetGameServer(string server) { GameServer = server; }
+    public void SetAccountName(string name) { accountName = name; }
+    public void SetLevel(int level) { this.level = level; }
+    public void SetGender(Gender gender) { this.gender = gender; }
+    public void SetAge(int age) { this.age = age; }
+    public void SetGameServer(string server) { gameServer = server; }
 }
 
 public static class TDGAItem

@@ -2,11 +2,9 @@
 // holds whether it was set up, registered and in debug mode; no notification ever arrives.
 public static class XGPushAgent
 {
-    public static bool Initialized { get; private set; }
-    public static bool Registered { get; private set; }
-    public static bool DebugEnabled { get; private set; }
+    static bool initialized, registered, debug;
 
-    public static void init() { Initialized = true; }
-    public static void register() { Registered = true; }
-    public static void enableDebug(bool enable) { DebugEnabled = enable; }
+    public static void init() { initialized = true; }
+    public static void register() { registered = initialized; }
+    public static void enableDebug(bool enable) { debug = enable; }
 }
