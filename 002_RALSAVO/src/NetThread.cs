@@ -556,7 +556,9 @@ public class NetThread
         {
             if (thread.IsAlive)
             {
-                thread.Abort();
+                // Thread.Abort is not supported on .NET; the worker leaves its loop and closes
+                // the socket itself.
+                _loop = false;
             }
         }
     }
