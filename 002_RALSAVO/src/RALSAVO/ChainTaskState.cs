@@ -20,6 +20,10 @@ namespace RALSAVO
 		enmChainTaskState_Completed = 2,
 		
 		[ProtoEnum(Name = @"enmChainTaskState_PrizeGot", Value = 3)]
-		enmChainTaskState_PrizeGot = 3
+		enmChainTaskState_PrizeGot = 3,
+		[ProtoEnum(Name = @"ECTS_DONE", Value = 4)]
+		ECTS_DONE = 4,
+		[ProtoEnum(Name = @"ECTS_DOING", Value = 5)]
+		ECTS_DOING = 5,
 	}
 }

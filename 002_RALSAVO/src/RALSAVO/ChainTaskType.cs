@@ -26,6 +26,16 @@ namespace RALSAVO
 		enmChainTaskType_ClothDance = 4,
 		
 		[ProtoEnum(Name = @"enmChainTaskType_ChalDance", Value = 100)]
-		enmChainTaskType_ChalDance = 100
+		enmChainTaskType_ChalDance = 100,
+		[ProtoEnum(Name = @"ECTT_ANSWER_FOR_HELP", Value = 101)]
+		ECTT_ANSWER_FOR_HELP = 101,
+		[ProtoEnum(Name = @"ECTT_ANSWER_QUIZ", Value = 102)]
+		ECTT_ANSWER_QUIZ = 102,
+		[ProtoEnum(Name = @"ECTT_ANSWER_PIC", Value = 103)]
+		ECTT_ANSWER_PIC = 103,
+		[ProtoEnum(Name = @"ECTT_FIX_AVATAR", Value = 104)]
+		ECTT_FIX_AVATAR = 104,
+		[ProtoEnum(Name = @"ECTT_COMPOSE_ARMS", Value = 105)]
+		ECTT_COMPOSE_ARMS = 105,
 	}
 }

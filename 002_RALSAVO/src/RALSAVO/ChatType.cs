@@ -128,6 +128,84 @@ namespace RALSAVO
 		/// Sits alone at 1000, well clear of both the group and broadcast ranges.
 		/// </summary>
 		[ProtoEnum(Name = @"enmChatGroupType_SysMsg_Common", Value = 1000)]
-		enmChatGroupType_SysMsg_Common = 1000
+		enmChatGroupType_SysMsg_Common = 1000,
+		[ProtoEnum(Name = @"CENTER_HORN", Value = 1001)]
+		CENTER_HORN = 1001,
+		[ProtoEnum(Name = @"SAME_ROOM", Value = 1002)]
+		SAME_ROOM = 1002,
+		[ProtoEnum(Name = @"type_private", Value = 1003)]
+		type_private = 1003,
+		[ProtoEnum(Name = @"trump", Value = 1004)]
+		trump = 1004,
+		[ProtoEnum(Name = @"CHT_AUTO_NOTICE", Value = 1005)]
+		CHT_AUTO_NOTICE = 1005,
+		[ProtoEnum(Name = @"SMALL_HORN", Value = 1006)]
+		SMALL_HORN = 1006,
+		[ProtoEnum(Name = @"type_guild", Value = 1007)]
+		type_guild = 1007,
+		[ProtoEnum(Name = @"type_current", Value = 1008)]
+		type_current = 1008,
+		[ProtoEnum(Name = @"_SPEAKER_SMALL", Value = 1009)]
+		_SPEAKER_SMALL = 1009,
+		[ProtoEnum(Name = @"_SPEAKER_BIG", Value = 1010)]
+		_SPEAKER_BIG = 1010,
+		[ProtoEnum(Name = @"_SPEAKER_ZONE", Value = 1011)]
+		_SPEAKER_ZONE = 1011,
+		[ProtoEnum(Name = @"_SPEAKER_ALL", Value = 1012)]
+		_SPEAKER_ALL = 1012,
+		[ProtoEnum(Name = @"BIG_HORN", Value = 1013)]
+		BIG_HORN = 1013,
+		[ProtoEnum(Name = @"ZONE_HORN", Value = 1014)]
+		ZONE_HORN = 1014,
+		[ProtoEnum(Name = @"LEFT_BIG_HORN", Value = 1015)]
+		LEFT_BIG_HORN = 1015,
+		[ProtoEnum(Name = @"LEFT_SMALL_HORN", Value = 1016)]
+		LEFT_SMALL_HORN = 1016,
+		[ProtoEnum(Name = @"CHAT_TYPE_SINGLE", Value = 1017)]
+		CHAT_TYPE_SINGLE = 1017,
+		[ProtoEnum(Name = @"type_city", Value = 1018)]
+		type_city = 1018,
+		[ProtoEnum(Name = @"bugle", Value = 1019)]
+		bugle = 1019,
+		[ProtoEnum(Name = @"_SPEAKER_MINI", Value = 1020)]
+		_SPEAKER_MINI = 1020,
+		[ProtoEnum(Name = @"_SPEAKER", Value = 1021)]
+		_SPEAKER = 1021,
+		[ProtoEnum(Name = @"GUILD", Value = 1022)]
+		GUILD = 1022,
+		[ProtoEnum(Name = @"CHT_CURRENT", Value = 1023)]
+		CHT_CURRENT = 1023,
+		[ProtoEnum(Name = @"CHT_PRIVATE", Value = 1024)]
+		CHT_PRIVATE = 1024,
+		[ProtoEnum(Name = @"CHT_GUILD", Value = 1025)]
+		CHT_GUILD = 1025,
+		[ProtoEnum(Name = @"CHT_SMALL_NOTICE", Value = 1026)]
+		CHT_SMALL_NOTICE = 1026,
+		[ProtoEnum(Name = @"CHT_LOVER_AUTO_NOTICE", Value = 1027)]
+		CHT_LOVER_AUTO_NOTICE = 1027,
+		[ProtoEnum(Name = @"CHT_LOVER_SMALL_NOTICE", Value = 1028)]
+		CHT_LOVER_SMALL_NOTICE = 1028,
+		[ProtoEnum(Name = @"CHT_U_NOTICE", Value = 1029)]
+		CHT_U_NOTICE = 1029,
+		[ProtoEnum(Name = @"System", Value = 1030)]
+		System = 1030,
+		[ProtoEnum(Name = @"TV", Value = 1031)]
+		TV = 1031,
+		[ProtoEnum(Name = @"CHT_CITY", Value = 1032)]
+		CHT_CITY = 1032,
+		[ProtoEnum(Name = @"Small", Value = 1033)]
+		Small = 1033,
+		[ProtoEnum(Name = @"ActivityNotice", Value = 1034)]
+		ActivityNotice = 1034,
+		[ProtoEnum(Name = @"GM", Value = 1035)]
+		GM = 1035,
+		[ProtoEnum(Name = @"LoverSmall", Value = 1036)]
+		LoverSmall = 1036,
+		[ProtoEnum(Name = @"type_little_speaker", Value = 1037)]
+		type_little_speaker = 1037,
+		[ProtoEnum(Name = @"type_big_speaker", Value = 1038)]
+		type_big_speaker = 1038,
+		[ProtoEnum(Name = @"type_u_speaker", Value = 1039)]
+		type_u_speaker = 1039,
 	}
 }

@@ -98,7 +98,75 @@ namespace RALSAVO
         enmItemSource_Backup8 = 25,
 			
         [ProtoBuf.ProtoEnum(Name=@"enmItemSource_Backup9", Value=26)]
-        enmItemSource_Backup9 = 26
+        enmItemSource_Backup9 = 26,
+        [ProtoBuf.ProtoEnum(Name=@"ITEM_SRC_TOP", Value=27)]
+        ITEM_SRC_TOP = 27,
+        [ProtoBuf.ProtoEnum(Name=@"Extinct", Value=28)]
+        Extinct = 28,
+        [ProtoBuf.ProtoEnum(Name=@"Money_Luck", Value=29)]
+        Money_Luck = 29,
+        [ProtoBuf.ProtoEnum(Name=@"Coin_Luck", Value=30)]
+        Coin_Luck = 30,
+        [ProtoBuf.ProtoEnum(Name=@"Normal_Mall", Value=31)]
+        Normal_Mall = 31,
+        [ProtoBuf.ProtoEnum(Name=@"Welfare_Mall", Value=32)]
+        Welfare_Mall = 32,
+        [ProtoBuf.ProtoEnum(Name=@"Prest_Mall", Value=33)]
+        Prest_Mall = 33,
+        [ProtoBuf.ProtoEnum(Name=@"Soul_Mall", Value=34)]
+        Soul_Mall = 34,
+        [ProtoBuf.ProtoEnum(Name=@"Guild_Mall", Value=35)]
+        Guild_Mall = 35,
+        [ProtoBuf.ProtoEnum(Name=@"Activity", Value=36)]
+        Activity = 36,
+        [ProtoBuf.ProtoEnum(Name=@"Wedding", Value=37)]
+        Wedding = 37,
+        [ProtoBuf.ProtoEnum(Name=@"Vip", Value=38)]
+        Vip = 38,
+        [ProtoBuf.ProtoEnum(Name=@"Good_Luck", Value=39)]
+        Good_Luck = 39,
+        [ProtoBuf.ProtoEnum(Name=@"Account_DaySign", Value=40)]
+        Account_DaySign = 40,
+        [ProtoBuf.ProtoEnum(Name=@"GuildGift", Value=41)]
+        GuildGift = 41,
+        [ProtoBuf.ProtoEnum(Name=@"MiniGame", Value=42)]
+        MiniGame = 42,
+        [ProtoBuf.ProtoEnum(Name=@"JoinLeisure", Value=43)]
+        JoinLeisure = 43,
+        [ProtoBuf.ProtoEnum(Name=@"LuckyGlmView", Value=44)]
+        LuckyGlmView = 44,
+        [ProtoBuf.ProtoEnum(Name=@"ITEM_SRC_PAY", Value=45)]
+        ITEM_SRC_PAY = 45,
+        [ProtoBuf.ProtoEnum(Name=@"ITEM_SRC_ACTIVITY_GIFT", Value=46)]
+        ITEM_SRC_ACTIVITY_GIFT = 46,
+        [ProtoBuf.ProtoEnum(Name=@"ITEM_SRC_ACTIVITY_LOTTERY", Value=47)]
+        ITEM_SRC_ACTIVITY_LOTTERY = 47,
+        [ProtoBuf.ProtoEnum(Name=@"ITEM_SRC_ACTIVITY_EXCHANGECODE", Value=48)]
+        ITEM_SRC_ACTIVITY_EXCHANGECODE = 48,
+        [ProtoBuf.ProtoEnum(Name=@"ITEM_SRC_ACTIVITY_SCORE", Value=49)]
+        ITEM_SRC_ACTIVITY_SCORE = 49,
+        [ProtoBuf.ProtoEnum(Name=@"PromotionChannel", Value=50)]
+        PromotionChannel = 50,
+        [ProtoBuf.ProtoEnum(Name=@"Daily_Task", Value=51)]
+        Daily_Task = 51,
+        [ProtoBuf.ProtoEnum(Name=@"NoviceGift", Value=52)]
+        NoviceGift = 52,
+        [ProtoBuf.ProtoEnum(Name=@"GlobalServer_Gift", Value=53)]
+        GlobalServer_Gift = 53,
+        [ProtoBuf.ProtoEnum(Name=@"Full_LuckyGlm", Value=54)]
+        Full_LuckyGlm = 54,
+        [ProtoBuf.ProtoEnum(Name=@"IS_Offlinemissing_Luckyglm", Value=55)]
+        IS_Offlinemissing_Luckyglm = 55,
+        [ProtoBuf.ProtoEnum(Name=@"IS_Offlinemissing_Vipgift", Value=56)]
+        IS_Offlinemissing_Vipgift = 56,
+        [ProtoBuf.ProtoEnum(Name=@"CompExchangeID", Value=57)]
+        CompExchangeID = 57,
+        [ProtoBuf.ProtoEnum(Name=@"General_Drop", Value=58)]
+        General_Drop = 58,
+        [ProtoBuf.ProtoEnum(Name=@"Challenge", Value=59)]
+        Challenge = 59,
+        [ProtoBuf.ProtoEnum(Name=@"Paiqi_Mall", Value=60)]
+        Paiqi_Mall = 60,
     }
 
     /// <summary>
@@ -668,7 +736,14 @@ namespace RALSAVO
         /// </summary>
         [ProtoBuf.ProtoEnum(Name=@"enmItemGameEffectSubType_Cloth", Value=256)]
         enmItemGameEffectSubType_Cloth = 0x00000100,
-
+        [ProtoBuf.ProtoEnum(Name=@"TypePet", Value=0x30000001)]
+        TypePet = 0x30000001,
+        [ProtoBuf.ProtoEnum(Name=@"SPEAKER_CARD", Value=0x30000002)]
+        SPEAKER_CARD = 0x30000002,
+        [ProtoBuf.ProtoEnum(Name=@"TypeBase", Value=0x30000003)]
+        TypeBase = 0x30000003,
+        [ProtoBuf.ProtoEnum(Name=@"TypeItem", Value=0x30000004)]
+        TypeItem = 0x30000004,
     }
 	
 
@@ -694,7 +769,11 @@ namespace RALSAVO
         enmJoinMeans_Track = 2,
 			
         [ProtoBuf.ProtoEnum(Name=@"enmJoinMeans_Invite", Value=3)]
-        enmJoinMeans_Invite = 3
+        enmJoinMeans_Invite = 3,
+        [ProtoBuf.ProtoEnum(Name=@"AutoJoin", Value=4)]
+        AutoJoin = 4,
+        [ProtoBuf.ProtoEnum(Name=@"Normal", Value=5)]
+        Normal = 5,
     }
 	
 	[ProtoBuf.ProtoContract(Name=@"JoinType")]
@@ -724,7 +803,13 @@ namespace RALSAVO
         /// would break agreement with the other side.
         /// </summary>
         [ProtoBuf.ProtoEnum(Name=@"enmJoinType_CancleApply", Value=5)]
-        enmJoinType_CancleApply = 5
+        enmJoinType_CancleApply = 5,
+        [ProtoBuf.ProtoEnum(Name=@"Join_Auto", Value=6)]
+        Join_Auto = 6,
+        [ProtoBuf.ProtoEnum(Name=@"Join_ByAssign", Value=7)]
+        Join_ByAssign = 7,
+        [ProtoBuf.ProtoEnum(Name=@"Directly", Value=8)]
+        Directly = 8,
     }
 
 }

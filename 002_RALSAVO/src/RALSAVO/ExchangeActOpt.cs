@@ -16,6 +16,10 @@ namespace RALSAVO
 		enmExchangeActOpt_GetInfo = 1,
 		
 		[ProtoEnum(Name = @"enmExchangeActOpt_DoExchange", Value = 2)]
-		enmExchangeActOpt_DoExchange = 2
+		enmExchangeActOpt_DoExchange = 2,
+		[ProtoEnum(Name = @"AcsEAAct", Value = 3)]
+		AcsEAAct = 3,
+		[ProtoEnum(Name = @"AcsEATimes", Value = 4)]
+		AcsEATimes = 4,
 	}
 }

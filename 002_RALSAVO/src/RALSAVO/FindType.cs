@@ -16,6 +16,8 @@ namespace RALSAVO
 		enmFindType_ByID = 1,
 		
 		[ProtoEnum(Name = @"enmFindType_ByName", Value = 2)]
-		enmFindType_ByName = 2
+		enmFindType_ByName = 2,
+		[ProtoEnum(Name = @"Find_ByID", Value = 3)]
+		Find_ByID = 3,
 	}
 }

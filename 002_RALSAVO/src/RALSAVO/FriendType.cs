@@ -32,6 +32,24 @@ namespace RALSAVO
 		/// 12 = PlayMate (4) | BottleMate (8). Test membership with a bitwise AND, not equality.
 		/// </summary>
 		[ProtoEnum(Name = @"enmFriendType_MateAndBottle", Value = 12)]
-		enmFriendType_MateAndBottle = 12
+		enmFriendType_MateAndBottle = 12,
+		[ProtoEnum(Name = @"Friend", Value = 13)]
+		Friend = 13,
+		[ProtoEnum(Name = @"BottleFriend", Value = 14)]
+		BottleFriend = 14,
+		[ProtoEnum(Name = @"None", Value = 15)]
+		None = 15,
+		[ProtoEnum(Name = @"FRIEND_ALL", Value = 16)]
+		FRIEND_ALL = 16,
+		[ProtoEnum(Name = @"Lover", Value = 17)]
+		Lover = 17,
+		[ProtoEnum(Name = @"RencentPlayMate", Value = 18)]
+		RencentPlayMate = 18,
+		[ProtoEnum(Name = @"Blacklist", Value = 19)]
+		Blacklist = 19,
+		[ProtoEnum(Name = @"NoresponseBottleFriend", Value = 20)]
+		NoresponseBottleFriend = 20,
+		[ProtoEnum(Name = @"AllGroup", Value = 21)]
+		AllGroup = 21,
 	}
 }

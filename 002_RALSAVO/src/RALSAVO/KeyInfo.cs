@@ -196,5 +196,115 @@ namespace RALSAVO
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name = @"enmKeyInfo_AccuracyMask", Value = 15728640)]
         enmKeyInfo_AccuracyMask = 15728640,
+        [global::ProtoBuf.ProtoEnum(Name = @"HitMiss", Value = 267452416)]
+        HitMiss = 267452416,
+        [global::ProtoBuf.ProtoEnum(Name = @"HitPerfect", Value = 267452417)]
+        HitPerfect = 267452417,
+        [global::ProtoBuf.ProtoEnum(Name = @"kMiss", Value = 267452418)]
+        kMiss = 267452418,
+        [global::ProtoBuf.ProtoEnum(Name = @"eMissPerfect", Value = 267452419)]
+        eMissPerfect = 267452419,
+        [global::ProtoBuf.ProtoEnum(Name = @"kPerfect", Value = 267452420)]
+        kPerfect = 267452420,
+        [global::ProtoBuf.ProtoEnum(Name = @"eHit_1", Value = 267452421)]
+        eHit_1 = 267452421,
+        [global::ProtoBuf.ProtoEnum(Name = @"NONE", Value = 267452422)]
+        NONE = 267452422,
+        [global::ProtoBuf.ProtoEnum(Name = @"eFlip_4", Value = 267452423)]
+        eFlip_4 = 267452423,
+        [global::ProtoBuf.ProtoEnum(Name = @"eHit_2", Value = 267452424)]
+        eHit_2 = 267452424,
+        [global::ProtoBuf.ProtoEnum(Name = @"eHit_0", Value = 267452425)]
+        eHit_0 = 267452425,
+        [global::ProtoBuf.ProtoEnum(Name = @"Edge", Value = 267452426)]
+        Edge = 267452426,
+        [global::ProtoBuf.ProtoEnum(Name = @"kGreat", Value = 267452427)]
+        kGreat = 267452427,
+        [global::ProtoBuf.ProtoEnum(Name = @"kGood", Value = 267452428)]
+        kGood = 267452428,
+        [global::ProtoBuf.ProtoEnum(Name = @"HitGreat", Value = 267452429)]
+        HitGreat = 267452429,
+        [global::ProtoBuf.ProtoEnum(Name = @"HitGood", Value = 267452430)]
+        HitGood = 267452430,
+        [global::ProtoBuf.ProtoEnum(Name = @"eFlip_1", Value = 267452431)]
+        eFlip_1 = 267452431,
+        [global::ProtoBuf.ProtoEnum(Name = @"eFlip_2", Value = 267452432)]
+        eFlip_2 = 267452432,
+        [global::ProtoBuf.ProtoEnum(Name = @"eFlip_3", Value = 267452433)]
+        eFlip_3 = 267452433,
+        [global::ProtoBuf.ProtoEnum(Name = @"eFlip_7", Value = 267452434)]
+        eFlip_7 = 267452434,
+        [global::ProtoBuf.ProtoEnum(Name = @"MISS", Value = 267452435)]
+        MISS = 267452435,
+        [global::ProtoBuf.ProtoEnum(Name = @"emKeyInfo_Up", Value = 267452436)]
+        emKeyInfo_Up = 267452436,
+        [global::ProtoBuf.ProtoEnum(Name = @"emKeyInfo_Down", Value = 267452437)]
+        emKeyInfo_Down = 267452437,
+        [global::ProtoBuf.ProtoEnum(Name = @"emKeyInfo_Left", Value = 267452438)]
+        emKeyInfo_Left = 267452438,
+        [global::ProtoBuf.ProtoEnum(Name = @"emKeyInfo_Right", Value = 267452439)]
+        emKeyInfo_Right = 267452439,
+        [global::ProtoBuf.ProtoEnum(Name = @"emKeyInfo_Finger", Value = 267452440)]
+        emKeyInfo_Finger = 267452440,
+        [global::ProtoBuf.ProtoEnum(Name = @"emKeyInfo_CorrectPerfect", Value = 267452441)]
+        emKeyInfo_CorrectPerfect = 267452441,
+        [global::ProtoBuf.ProtoEnum(Name = @"emKeyInfo_CorrectGreat", Value = 267452442)]
+        emKeyInfo_CorrectGreat = 267452442,
+        [global::ProtoBuf.ProtoEnum(Name = @"emKeyInfo_CorrectGood", Value = 267452443)]
+        emKeyInfo_CorrectGood = 267452443,
+        [global::ProtoBuf.ProtoEnum(Name = @"emKeyInfo_TimeKey", Value = 267452444)]
+        emKeyInfo_TimeKey = 267452444,
+        [global::ProtoBuf.ProtoEnum(Name = @"AllDown", Value = 267452445)]
+        AllDown = 267452445,
+        [global::ProtoBuf.ProtoEnum(Name = @"AllUp", Value = 267452446)]
+        AllUp = 267452446,
+        [global::ProtoBuf.ProtoEnum(Name = @"AllLeft", Value = 267452447)]
+        AllLeft = 267452447,
+        [global::ProtoBuf.ProtoEnum(Name = @"JustStep", Value = 267452448)]
+        JustStep = 267452448,
+        [global::ProtoBuf.ProtoEnum(Name = @"JudgeGood", Value = 267452449)]
+        JudgeGood = 267452449,
+        [global::ProtoBuf.ProtoEnum(Name = @"JudgeGreat", Value = 267452450)]
+        JudgeGreat = 267452450,
+        [global::ProtoBuf.ProtoEnum(Name = @"JudgeMiss", Value = 267452451)]
+        JudgeMiss = 267452451,
+        [global::ProtoBuf.ProtoEnum(Name = @"JudgePerfect", Value = 267452452)]
+        JudgePerfect = 267452452,
+        [global::ProtoBuf.ProtoEnum(Name = @"KeyInfoMiss", Value = 267452453)]
+        KeyInfoMiss = 267452453,
+        [global::ProtoBuf.ProtoEnum(Name = @"KeyInfoGood", Value = 267452454)]
+        KeyInfoGood = 267452454,
+        [global::ProtoBuf.ProtoEnum(Name = @"KeyInfoGreat", Value = 267452455)]
+        KeyInfoGreat = 267452455,
+        [global::ProtoBuf.ProtoEnum(Name = @"KeyInfoPerfect", Value = 267452456)]
+        KeyInfoPerfect = 267452456,
+        [global::ProtoBuf.ProtoEnum(Name = @"eFlip_5", Value = 267452457)]
+        eFlip_5 = 267452457,
+        [global::ProtoBuf.ProtoEnum(Name = @"eFlip_6", Value = 267452458)]
+        eFlip_6 = 267452458,
+        [global::ProtoBuf.ProtoEnum(Name = @"KEY_MASK_MISS", Value = 267452459)]
+        KEY_MASK_MISS = 267452459,
+        [global::ProtoBuf.ProtoEnum(Name = @"KEY_MASK_BAD", Value = 267452460)]
+        KEY_MASK_BAD = 267452460,
+        [global::ProtoBuf.ProtoEnum(Name = @"KEY_MASK_GOOD", Value = 267452461)]
+        KEY_MASK_GOOD = 267452461,
+        [global::ProtoBuf.ProtoEnum(Name = @"KEY_MASK_BEST", Value = 267452462)]
+        KEY_MASK_BEST = 267452462,
+        [global::ProtoBuf.ProtoEnum(Name = @"GREAT", Value = 267452463)]
+        GREAT = 267452463,
+        [global::ProtoBuf.ProtoEnum(Name = @"GOOD", Value = 267452464)]
+        GOOD = 267452464,
+        [global::ProtoBuf.ProtoEnum(Name = @"PERFECT", Value = 267452465)]
+        PERFECT = 267452465,
+        [global::ProtoBuf.ProtoEnum(Name = @"DOUBLE", Value = 267452466)]
+        DOUBLE = 267452466,
+        [global::ProtoBuf.ProtoEnum(Name = @"DOUBLE_LONG", Value = 267452467)]
+        DOUBLE_LONG = 267452467,
+        [global::ProtoBuf.ProtoEnum(Name = @"DOUBLE_WAY", Value = 267452468)]
+        DOUBLE_WAY = 267452468,
+        [global::ProtoBuf.ProtoEnum(Name = @"LONG", Value = 267452469)]
+        LONG = 267452469,
+        [global::ProtoBuf.ProtoEnum(Name = @"WAY", Value = 267452470)]
+        WAY = 267452470,
     }
 }

@@ -18,5 +18,13 @@ namespace RALSAVO
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name = @"enmKiKiMapInfoType_All", Value = 3)]
         enmKiKiMapInfoType_All = 3,
+        [global::ProtoBuf.ProtoEnum(Name = @"BOTH_MAPS", Value = 4)]
+        BOTH_MAPS = 4,
+        [global::ProtoBuf.ProtoEnum(Name = @"WISH_MAP", Value = 5)]
+        WISH_MAP = 5,
+        [global::ProtoBuf.ProtoEnum(Name = @"POINT_INFO", Value = 6)]
+        POINT_INFO = 6,
+        [global::ProtoBuf.ProtoEnum(Name = @"KiKiMapInfoWorld", Value = 7)]
+        KiKiMapInfoWorld = 7,
     }
 }

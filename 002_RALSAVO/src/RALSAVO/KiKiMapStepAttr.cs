@@ -20,5 +20,15 @@ namespace RALSAVO
         enmKiKiMapStepAttr_SmallPrize = 4,
         [global::ProtoBuf.ProtoEnum(Name = @"enmKiKiMapStepAttr_BigPrize", Value = 5)]
         enmKiKiMapStepAttr_BigPrize = 5,
+        [global::ProtoBuf.ProtoEnum(Name = @"KiKiMapBoss", Value = 6)]
+        KiKiMapBoss = 6,
+        [global::ProtoBuf.ProtoEnum(Name = @"KiKiMapItem", Value = 7)]
+        KiKiMapItem = 7,
+        [global::ProtoBuf.ProtoEnum(Name = @"KiKiMapBox", Value = 8)]
+        KiKiMapBox = 8,
+        [global::ProtoBuf.ProtoEnum(Name = @"KiKiMapFinish", Value = 9)]
+        KiKiMapFinish = 9,
+        [global::ProtoBuf.ProtoEnum(Name = @"KiKiMapStart", Value = 10)]
+        KiKiMapStart = 10,
     }
 }

@@ -28,5 +28,27 @@ namespace RALSAVO
         enmKiKiOperate_NextLayer = 6,
         [global::ProtoBuf.ProtoEnum(Name = @"enmKiKiOperate_WalkFinish", Value = 7)]
         enmKiKiOperate_WalkFinish = 7,
+        [global::ProtoBuf.ProtoEnum(Name = @"LEVELUP_KIKI", Value = 8)]
+        LEVELUP_KIKI = 8,
+        [global::ProtoBuf.ProtoEnum(Name = @"KiKiEndurance", Value = 9)]
+        KiKiEndurance = 9,
+        [global::ProtoBuf.ProtoEnum(Name = @"KiKiGetEvent", Value = 10)]
+        KiKiGetEvent = 10,
+        [global::ProtoBuf.ProtoEnum(Name = @"RANDMOVE_ONE_STEP", Value = 11)]
+        RANDMOVE_ONE_STEP = 11,
+        [global::ProtoBuf.ProtoEnum(Name = @"PICK_GIFT_BAG", Value = 12)]
+        PICK_GIFT_BAG = 12,
+        [global::ProtoBuf.ProtoEnum(Name = @"GO_TO_WISH_POINT", Value = 13)]
+        GO_TO_WISH_POINT = 13,
+        [global::ProtoBuf.ProtoEnum(Name = @"SHOW_USE_ITEM_MAP", Value = 14)]
+        SHOW_USE_ITEM_MAP = 14,
+        [global::ProtoBuf.ProtoEnum(Name = @"JUMP_LAYER", Value = 15)]
+        JUMP_LAYER = 15,
+        [global::ProtoBuf.ProtoEnum(Name = @"ITEM_BEYOND_LAYER", Value = 16)]
+        ITEM_BEYOND_LAYER = 16,
+        [global::ProtoBuf.ProtoEnum(Name = @"KiKiChangeMap", Value = 17)]
+        KiKiChangeMap = 17,
+        [global::ProtoBuf.ProtoEnum(Name = @"KiKiNextLayer", Value = 18)]
+        KiKiNextLayer = 18,
     }
 }

@@ -33,5 +33,15 @@ namespace RALSAVO
         enmLogoutReason_MidNight = 8,
         [global::ProtoBuf.ProtoEnum(Name = @"enmLogoutReason_ServerStop", Value = 9)]
         enmLogoutReason_ServerStop = 9,
+        [global::ProtoBuf.ProtoEnum(Name = @"LogoutReason_Relogin", Value = 10)]
+        LogoutReason_Relogin = 10,
+        [global::ProtoBuf.ProtoEnum(Name = @"LogoutReason_RoleClosed", Value = 11)]
+        LogoutReason_RoleClosed = 11,
+        [global::ProtoBuf.ProtoEnum(Name = @"LogoutReason_AntiPlugin", Value = 12)]
+        LogoutReason_AntiPlugin = 12,
+        [global::ProtoBuf.ProtoEnum(Name = @"LogoutReason_ServerStop", Value = 13)]
+        LogoutReason_ServerStop = 13,
+        [global::ProtoBuf.ProtoEnum(Name = @"LogoutReason_VersionError", Value = 14)]
+        LogoutReason_VersionError = 14,
     }
 }

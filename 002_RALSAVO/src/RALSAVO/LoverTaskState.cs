@@ -17,5 +17,7 @@ namespace RALSAVO
         enmLoverTaskState_Completed = 2,
         [global::ProtoBuf.ProtoEnum(Name = @"enmLoverTaskState_PrizeGot", Value = 3)]
         enmLoverTaskState_PrizeGot = 3,
+        [global::ProtoBuf.ProtoEnum(Name = @"LTS_CanReward", Value = 4)]
+        LTS_CanReward = 4,
     }
 }

@@ -225,7 +225,33 @@ namespace RALSAVO
 		[global::ProtoBuf.ProtoEnum(Name=@"enmActPrizeStatus_UnOpen", Value=32)]
 		enmActPrizeStatus_UnOpen = 32,
 		[global::ProtoBuf.ProtoEnum(Name=@"enmActPrizeStatus_Todo", Value=64)]
-		enmActPrizeStatus_Todo = 64
+		enmActPrizeStatus_Todo = 64,
+		[global::ProtoBuf.ProtoEnum(Name=@"STATUS_COMPLETED", Value=65)]
+		STATUS_COMPLETED = 65,
+		[global::ProtoBuf.ProtoEnum(Name=@"STATUS_ACCOMPLISHED", Value=66)]
+		STATUS_ACCOMPLISHED = 66,
+		[global::ProtoBuf.ProtoEnum(Name=@"ACT_STATUS_READY", Value=67)]
+		ACT_STATUS_READY = 67,
+		[global::ProtoBuf.ProtoEnum(Name=@"ACT_STATUS_RECEIVED", Value=68)]
+		ACT_STATUS_RECEIVED = 68,
+		[global::ProtoBuf.ProtoEnum(Name=@"ACT_STATUS_CLOSED", Value=69)]
+		ACT_STATUS_CLOSED = 69,
+		[global::ProtoBuf.ProtoEnum(Name=@"_ActStatus_Enough", Value=70)]
+		_ActStatus_Enough = 70,
+		[global::ProtoBuf.ProtoEnum(Name=@"EActID_Award", Value=71)]
+		EActID_Award = 71,
+		[global::ProtoBuf.ProtoEnum(Name=@"ActStatus_CanAward", Value=72)]
+		ActStatus_CanAward = 72,
+		[global::ProtoBuf.ProtoEnum(Name=@"_ActStatus_Releive", Value=73)]
+		_ActStatus_Releive = 73,
+		[global::ProtoBuf.ProtoEnum(Name=@"_ActStatus_NotEnough", Value=74)]
+		_ActStatus_NotEnough = 74,
+		[global::ProtoBuf.ProtoEnum(Name=@"ACTSTATUS_NOTICE", Value=75)]
+		ACTSTATUS_NOTICE = 75,
+		[global::ProtoBuf.ProtoEnum(Name=@"EActID_Finish", Value=76)]
+		EActID_Finish = 76,
+		[global::ProtoBuf.ProtoEnum(Name=@"EActID_Going", Value=77)]
+		EActID_Going = 77,
 	}
 	
 	/// <summary>
@@ -267,7 +293,21 @@ namespace RALSAVO
 		[global::ProtoBuf.ProtoEnum(Name=@"enmActSubType_RaffleCard_12", Value=516)]
 		enmActSubType_RaffleCard_12 = 516,
 		[global::ProtoBuf.ProtoEnum(Name=@"enmActSubType_RaffleCard_16", Value=517)]
-		enmActSubType_RaffleCard_16 = 517
+		enmActSubType_RaffleCard_16 = 517,
+		[global::ProtoBuf.ProtoEnum(Name=@"ActSubType_InviteBind", Value=518)]
+		ActSubType_InviteBind = 518,
+		[global::ProtoBuf.ProtoEnum(Name=@"ActSubType_InviteInstall", Value=519)]
+		ActSubType_InviteInstall = 519,
+		[global::ProtoBuf.ProtoEnum(Name=@"ActSubType_InviteReturn", Value=520)]
+		ActSubType_InviteReturn = 520,
+		[global::ProtoBuf.ProtoEnum(Name=@"ActSubType_ReturnLogin", Value=521)]
+		ActSubType_ReturnLogin = 521,
+		[global::ProtoBuf.ProtoEnum(Name=@"ActSubType_ReturnPay", Value=522)]
+		ActSubType_ReturnPay = 522,
+		[global::ProtoBuf.ProtoEnum(Name=@"ActSubType_ReturnDance", Value=523)]
+		ActSubType_ReturnDance = 523,
+		[global::ProtoBuf.ProtoEnum(Name=@"ActSubType_InvitePay", Value=524)]
+		ActSubType_InvitePay = 524,
 	}
 	
 	/// <summary>
@@ -319,7 +359,21 @@ namespace RALSAVO
 		[global::ProtoBuf.ProtoEnum(Name=@"enmActionID_GetVehicle", Value=5120)]
 		enmActionID_GetVehicle = 5120,
 		[global::ProtoBuf.ProtoEnum(Name=@"enmActionID_KickInvite", Value=5376)]
-		enmActionID_KickInvite = 5376
+		enmActionID_KickInvite = 5376,
+		[global::ProtoBuf.ProtoEnum(Name=@"ActionPosition", Value=5377)]
+		ActionPosition = 5377,
+		[global::ProtoBuf.ProtoEnum(Name=@"ACTION_BOAT_ROOM_OFF", Value=5378)]
+		ACTION_BOAT_ROOM_OFF = 5378,
+		[global::ProtoBuf.ProtoEnum(Name=@"ACTION_BOAT_ROOM_KICK", Value=5379)]
+		ACTION_BOAT_ROOM_KICK = 5379,
+		[global::ProtoBuf.ProtoEnum(Name=@"ActionString", Value=5380)]
+		ActionString = 5380,
+		[global::ProtoBuf.ProtoEnum(Name=@"ACTION_BOAT_ROOM_INVITE", Value=5381)]
+		ACTION_BOAT_ROOM_INVITE = 5381,
+		[global::ProtoBuf.ProtoEnum(Name=@"ACTION_BOAT_ROOM_ON", Value=5382)]
+		ACTION_BOAT_ROOM_ON = 5382,
+		[global::ProtoBuf.ProtoEnum(Name=@"ACTION_BOAT_ROOM_BEGIN", Value=5383)]
+		ACTION_BOAT_ROOM_BEGIN = 5383,
 	}
 	
 	/// <summary>
@@ -437,7 +491,69 @@ namespace RALSAVO
 		[global::ProtoBuf.ProtoEnum(Name=@"enmActivityState_ToDo", Value=4)]
 		enmActivityState_ToDo = 4,
 		[global::ProtoBuf.ProtoEnum(Name=@"enmActivityState_NeedMoney", Value=5)]
-		enmActivityState_NeedMoney = 5
+		enmActivityState_NeedMoney = 5,
+		[global::ProtoBuf.ProtoEnum(Name=@"STATE_CAN_FETCH", Value=6)]
+		STATE_CAN_FETCH = 6,
+		[global::ProtoBuf.ProtoEnum(Name=@"ACTS_CHECKED", Value=7)]
+		ACTS_CHECKED = 7,
+		[global::ProtoBuf.ProtoEnum(Name=@"ACTS_NORMAL", Value=8)]
+		ACTS_NORMAL = 8,
+		[global::ProtoBuf.ProtoEnum(Name=@"ActivityState_Weikai", Value=9)]
+		ActivityState_Weikai = 9,
+		[global::ProtoBuf.ProtoEnum(Name=@"STATE_IN_PROGRESS", Value=10)]
+		STATE_IN_PROGRESS = 10,
+		[global::ProtoBuf.ProtoEnum(Name=@"RECHANGE", Value=11)]
+		RECHANGE = 11,
+		[global::ProtoBuf.ProtoEnum(Name=@"ACTS_RECEIVED", Value=12)]
+		ACTS_RECEIVED = 12,
+		[global::ProtoBuf.ProtoEnum(Name=@"ACTS_WAITING", Value=13)]
+		ACTS_WAITING = 13,
+		[global::ProtoBuf.ProtoEnum(Name=@"ActStateCanReward", Value=14)]
+		ActStateCanReward = 14,
+		[global::ProtoBuf.ProtoEnum(Name=@"ActStateReceived", Value=15)]
+		ActStateReceived = 15,
+		[global::ProtoBuf.ProtoEnum(Name=@"ActOpCancel", Value=16)]
+		ActOpCancel = 16,
+		[global::ProtoBuf.ProtoEnum(Name=@"State_2", Value=17)]
+		State_2 = 17,
+		[global::ProtoBuf.ProtoEnum(Name=@"ActivityState_Susspend", Value=18)]
+		ActivityState_Susspend = 18,
+		[global::ProtoBuf.ProtoEnum(Name=@"ActivityState_Daling", Value=19)]
+		ActivityState_Daling = 19,
+		[global::ProtoBuf.ProtoEnum(Name=@"AS_ON", Value=20)]
+		AS_ON = 20,
+		[global::ProtoBuf.ProtoEnum(Name=@"AS_PAUSE", Value=21)]
+		AS_PAUSE = 21,
+		[global::ProtoBuf.ProtoEnum(Name=@"AS_OFF", Value=22)]
+		AS_OFF = 22,
+		[global::ProtoBuf.ProtoEnum(Name=@"ACTS_DUEING", Value=23)]
+		ACTS_DUEING = 23,
+		[global::ProtoBuf.ProtoEnum(Name=@"ActOpOk", Value=24)]
+		ActOpOk = 24,
+		[global::ProtoBuf.ProtoEnum(Name=@"Acomplete", Value=25)]
+		Acomplete = 25,
+		[global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_DATA_UPDATED", Value=26)]
+		ACTIVITY_DATA_UPDATED = 26,
+		[global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_COMPLETED", Value=27)]
+		ACTIVITY_COMPLETED = 27,
+		[global::ProtoBuf.ProtoEnum(Name=@"Open", Value=28)]
+		Open = 28,
+		[global::ProtoBuf.ProtoEnum(Name=@"Prepare", Value=29)]
+		Prepare = 29,
+		[global::ProtoBuf.ProtoEnum(Name=@"State_3", Value=30)]
+		State_3 = 30,
+		[global::ProtoBuf.ProtoEnum(Name=@"State_1", Value=31)]
+		State_1 = 31,
+		[global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_STATE_END", Value=32)]
+		ACTIVITY_STATE_END = 32,
+		[global::ProtoBuf.ProtoEnum(Name=@"ActivityState_Begin", Value=33)]
+		ActivityState_Begin = 33,
+		[global::ProtoBuf.ProtoEnum(Name=@"ActivityState_Line", Value=34)]
+		ActivityState_Line = 34,
+		[global::ProtoBuf.ProtoEnum(Name=@"Received", Value=35)]
+		Received = 35,
+		[global::ProtoBuf.ProtoEnum(Name=@"Achieved", Value=36)]
+		Achieved = 36,
 	}
 	
 	/// <summary>
@@ -509,7 +625,25 @@ namespace RALSAVO
 		[global::ProtoBuf.ProtoEnum(Name=@"enmActivityType_SendGiftForTest", Value=25)]
 		enmActivityType_SendGiftForTest = 25,
 		[global::ProtoBuf.ProtoEnum(Name=@"enmActivityType_CDKey", Value=26)]
-		enmActivityType_CDKey = 26
+		enmActivityType_CDKey = 26,
+		[global::ProtoBuf.ProtoEnum(Name=@"ActivityType_LimitedTimeSale", Value=27)]
+		ActivityType_LimitedTimeSale = 27,
+		[global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_TYPE_ROLE_ACT_EXCHANGE", Value=28)]
+		ACTIVITY_TYPE_ROLE_ACT_EXCHANGE = 28,
+		[global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_TYPE_ROLE_ACT_VOTE", Value=29)]
+		ACTIVITY_TYPE_ROLE_ACT_VOTE = 29,
+		[global::ProtoBuf.ProtoEnum(Name=@"ActivityType_VIPPackageBuy", Value=30)]
+		ActivityType_VIPPackageBuy = 30,
+		[global::ProtoBuf.ProtoEnum(Name=@"ActivityType_VIPBuy", Value=31)]
+		ActivityType_VIPBuy = 31,
+		[global::ProtoBuf.ProtoEnum(Name=@"CARD", Value=32)]
+		CARD = 32,
+		[global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_DAILY", Value=33)]
+		ACTIVITY_DAILY = 33,
+		[global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_SCORE_REWARD", Value=34)]
+		ACTIVITY_SCORE_REWARD = 34,
+		[global::ProtoBuf.ProtoEnum(Name=@"EActivityKind_ReChangeGift", Value=35)]
+		EActivityKind_ReChangeGift = 35,
 	}
 	
 	/// <summary>
@@ -524,7 +658,11 @@ namespace RALSAVO
 		[global::ProtoBuf.ProtoEnum(Name=@"enmAddDestType_ByID", Value=1)]
 		enmAddDestType_ByID = 1,
 		[global::ProtoBuf.ProtoEnum(Name=@"enmAddDestType_ByName", Value=2)]
-		enmAddDestType_ByName = 2
+		enmAddDestType_ByName = 2,
+		[global::ProtoBuf.ProtoEnum(Name=@"ADD_DEST_TYPE_ADD_ROLE", Value=3)]
+		ADD_DEST_TYPE_ADD_ROLE = 3,
+		[global::ProtoBuf.ProtoEnum(Name=@"SingleAdd", Value=4)]
+		SingleAdd = 4,
 	}
 	
 	[global::ProtoBuf.ProtoContract(Name=@"AnchorEventType")]
@@ -557,7 +695,11 @@ namespace RALSAVO
 		/// "Unknow" is the serialized spelling and must stay as written.
 		/// </summary>
 		[global::ProtoBuf.ProtoEnum(Name=@"enmAnswer_Unknow", Value=2)]
-		enmAnswer_Unknow = 2
+		enmAnswer_Unknow = 2,
+		[global::ProtoBuf.ProtoEnum(Name=@"YES", Value=3)]
+		YES = 3,
+		[global::ProtoBuf.ProtoEnum(Name=@"NO", Value=4)]
+		NO = 4,
 	}
 	
 	/// <summary>
@@ -588,6 +730,8 @@ namespace RALSAVO
 		[global::ProtoBuf.ProtoEnum(Name=@"enmAnswerResult_Right", Value=1)]
 		enmAnswerResult_Right = 1,
 		[global::ProtoBuf.ProtoEnum(Name=@"enmAnswerResult_Wrong", Value=2)]
-		enmAnswerResult_Wrong = 2
+		enmAnswerResult_Wrong = 2,
+		[global::ProtoBuf.ProtoEnum(Name=@"AnswerResult_Right", Value=3)]
+		AnswerResult_Right = 3,
 	}
 }

@@ -20,6 +20,8 @@ namespace RALSAVO
 		enmMailType_Guild = 2,
 
 		[global::ProtoBuf.ProtoEnum(Name="enmMailType_Add", Value=3)]
-		enmMailType_Add = 3
+		enmMailType_Add = 3,
+		[global::ProtoBuf.ProtoEnum(Name="Compensate", Value=4)]
+		Compensate = 4,
 	}
 }

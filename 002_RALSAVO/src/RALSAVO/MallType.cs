@@ -30,6 +30,8 @@ namespace RALSAVO
 		enmMallType_Achieve = 6,
 
 		[global::ProtoBuf.ProtoEnum(Name="enmMallType_Kiki", Value=7)]
-		enmMallType_Kiki = 7
+		enmMallType_Kiki = 7,
+		[global::ProtoBuf.ProtoEnum(Name="BLACK2", Value=8)]
+		BLACK2 = 8,
 	}
 }

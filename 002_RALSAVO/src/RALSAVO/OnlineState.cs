@@ -17,6 +17,12 @@ namespace RALSAVO
 		enmOnlineState_Dancing = 2,
 
 		[global::ProtoBuf.ProtoEnum(Name="enmOnlineState_Afk", Value=4)]
-		enmOnlineState_Afk = 4
+		enmOnlineState_Afk = 4,
+		[global::ProtoBuf.ProtoEnum(Name="OS_OFFLINE", Value=5)]
+		OS_OFFLINE = 5,
+		[global::ProtoBuf.ProtoEnum(Name="ONLINE", Value=6)]
+		ONLINE = 6,
+		[global::ProtoBuf.ProtoEnum(Name="OFFLINE", Value=7)]
+		OFFLINE = 7,
 	}
 }

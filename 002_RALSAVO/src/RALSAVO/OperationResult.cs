@@ -25,6 +25,14 @@ namespace RALSAVO
 		enmOperationResult_Nokey = 4,
 
 		[global::ProtoBuf.ProtoEnum(Name="enmOperationResult_Timeout", Value=255)]
-		enmOperationResult_Timeout = 255
+		enmOperationResult_Timeout = 255,
+		[global::ProtoBuf.ProtoEnum(Name="OperationResultMiss", Value=256)]
+		OperationResultMiss = 256,
+		[global::ProtoBuf.ProtoEnum(Name="OperationResultGood", Value=257)]
+		OperationResultGood = 257,
+		[global::ProtoBuf.ProtoEnum(Name="OperationResultGreat", Value=258)]
+		OperationResultGreat = 258,
+		[global::ProtoBuf.ProtoEnum(Name="OperationResultPerfect", Value=259)]
+		OperationResultPerfect = 259,
 	}
 }

@@ -16,7 +16,17 @@ namespace RALSAVO
 		[global::ProtoBuf.ProtoEnum(Name=@"enmSpeakerSourceType_LoverTask", Value=1)]
 		enmSpeakerSourceType_LoverTask = 1,
 		[global::ProtoBuf.ProtoEnum(Name=@"enmSpeakerSourceType_GuildTask", Value=2)]
-		enmSpeakerSourceType_GuildTask = 2
+		enmSpeakerSourceType_GuildTask = 2,
+		[global::ProtoBuf.ProtoEnum(Name=@"NotSpecific", Value=3)]
+		NotSpecific = 3,
+		[global::ProtoBuf.ProtoEnum(Name=@"Guild", Value=4)]
+		Guild = 4,
+		[global::ProtoBuf.ProtoEnum(Name=@"SpeakerSourceType_None", Value=5)]
+		SpeakerSourceType_None = 5,
+		[global::ProtoBuf.ProtoEnum(Name=@"SingleSCommonMUse", Value=6)]
+		SingleSCommonMUse = 6,
+		[global::ProtoBuf.ProtoEnum(Name=@"GuildHelp", Value=7)]
+		GuildHelp = 7,
 	}
 	
 	[global::ProtoBuf.ProtoContract(Name=@"SpecialActType")]
@@ -53,7 +63,37 @@ namespace RALSAVO
 		[global::ProtoBuf.ProtoEnum(Name=@"enmSpecialActType_GoodRaffle_1", Value=10)]
 		enmSpecialActType_GoodRaffle_1 = 10,
 		[global::ProtoBuf.ProtoEnum(Name=@"enmSpecialActType_GoodRaffle_10", Value=11)]
-		enmSpecialActType_GoodRaffle_10 = 11
+		enmSpecialActType_GoodRaffle_10 = 11,
+		[global::ProtoBuf.ProtoEnum(Name=@"CoinRaffle_1", Value=12)]
+		CoinRaffle_1 = 12,
+		[global::ProtoBuf.ProtoEnum(Name=@"AdvancedRaffle_1", Value=13)]
+		AdvancedRaffle_1 = 13,
+		[global::ProtoBuf.ProtoEnum(Name=@"AdvancedRaffle_10", Value=14)]
+		AdvancedRaffle_10 = 14,
+		[global::ProtoBuf.ProtoEnum(Name=@"SpecialActType_LoginDayGift", Value=15)]
+		SpecialActType_LoginDayGift = 15,
+		[global::ProtoBuf.ProtoEnum(Name=@"SPECIAL_ACT_TYPE_CUSTOM_2", Value=16)]
+		SPECIAL_ACT_TYPE_CUSTOM_2 = 16,
+		[global::ProtoBuf.ProtoEnum(Name=@"GoodRaffle_1", Value=17)]
+		GoodRaffle_1 = 17,
+		[global::ProtoBuf.ProtoEnum(Name=@"GoodRaffle_10", Value=18)]
+		GoodRaffle_10 = 18,
+		[global::ProtoBuf.ProtoEnum(Name=@"CoinRaffle_10", Value=19)]
+		CoinRaffle_10 = 19,
+		[global::ProtoBuf.ProtoEnum(Name=@"FREE_RAFFLE", Value=20)]
+		FREE_RAFFLE = 20,
+		[global::ProtoBuf.ProtoEnum(Name=@"activity_lucky", Value=21)]
+		activity_lucky = 21,
+		[global::ProtoBuf.ProtoEnum(Name=@"active", Value=22)]
+		active = 22,
+		[global::ProtoBuf.ProtoEnum(Name=@"SACT_GOODFORTUNE", Value=23)]
+		SACT_GOODFORTUNE = 23,
+		[global::ProtoBuf.ProtoEnum(Name=@"POINT_ONLINE_ACT", Value=24)]
+		POINT_ONLINE_ACT = 24,
+		[global::ProtoBuf.ProtoEnum(Name=@"activity_lvjump", Value=25)]
+		activity_lvjump = 25,
+		[global::ProtoBuf.ProtoEnum(Name=@"none", Value=26)]
+		none = 26,
 	}
 	
 	[global::ProtoBuf.ProtoContract(Name=@"SpriteFeedWay")]
@@ -76,7 +116,11 @@ namespace RALSAVO
 		/// means raising this count, or it falls outside any loop or array sized by it.
 		/// </summary>
 		[global::ProtoBuf.ProtoEnum(Name=@"enmFeedWay_Count", Value=3)]
-		enmFeedWay_Count = 3
+		enmFeedWay_Count = 3,
+		[global::ProtoBuf.ProtoEnum(Name=@"SPRITE_FEED_WAY_NORMAL", Value=4)]
+		SPRITE_FEED_WAY_NORMAL = 4,
+		[global::ProtoBuf.ProtoEnum(Name=@"ByPet", Value=5)]
+		ByPet = 5,
 	}
 	
 	[global::ProtoBuf.ProtoContract(Name=@"SpriteWorkWay")]
@@ -94,7 +138,9 @@ namespace RALSAVO
 		[global::ProtoBuf.ProtoEnum(Name=@"enmWorkWay_Macdaddy", Value=3)]
 		enmWorkWay_Macdaddy = 3,
 		[global::ProtoBuf.ProtoEnum(Name=@"enmWorkWay_KingOfSprite", Value=4)]
-		enmWorkWay_KingOfSprite = 4
+		enmWorkWay_KingOfSprite = 4,
+		[global::ProtoBuf.ProtoEnum(Name=@"SWK_None", Value=5)]
+		SWK_None = 5,
 	}
 	
 	[global::ProtoBuf.ProtoContract(Name=@"StageCondition")]
@@ -179,7 +225,13 @@ namespace RALSAVO
 		[global::ProtoBuf.ProtoEnum(Name=@"enmTaskType_Main", Value=2)]
 		enmTaskType_Main = 2,
 		[global::ProtoBuf.ProtoEnum(Name=@"enmTaskType_Achieve", Value=3)]
-		enmTaskType_Achieve = 3
+		enmTaskType_Achieve = 3,
+		[global::ProtoBuf.ProtoEnum(Name=@"RelationTaskType_Dance", Value=4)]
+		RelationTaskType_Dance = 4,
+		[global::ProtoBuf.ProtoEnum(Name=@"RelationTaskType_SendBigShield", Value=5)]
+		RelationTaskType_SendBigShield = 5,
+		[global::ProtoBuf.ProtoEnum(Name=@"RelationTaskType_Long4Lover", Value=6)]
+		RelationTaskType_Long4Lover = 6,
 	}
 	
 	[global::ProtoBuf.ProtoContract(Name=@"Team")]
@@ -191,7 +243,19 @@ namespace RALSAVO
 		[global::ProtoBuf.ProtoEnum(Name=@"enmTeam_Red", Value=0)]
 		enmTeam_Red = 0,
 		[global::ProtoBuf.ProtoEnum(Name=@"enmTeam_Blue", Value=1)]
-		enmTeam_Blue = 1
+		enmTeam_Blue = 1,
+		[global::ProtoBuf.ProtoEnum(Name=@"Red", Value=2)]
+		Red = 2,
+		[global::ProtoBuf.ProtoEnum(Name=@"Blue", Value=3)]
+		Blue = 3,
+		[global::ProtoBuf.ProtoEnum(Name=@"TEAM_1", Value=4)]
+		TEAM_1 = 4,
+		[global::ProtoBuf.ProtoEnum(Name=@"blue", Value=5)]
+		blue = 5,
+		[global::ProtoBuf.ProtoEnum(Name=@"red", Value=6)]
+		red = 6,
+		[global::ProtoBuf.ProtoEnum(Name=@"TEAM_B", Value=7)]
+		TEAM_B = 7,
 	}
 	
 	[global::ProtoBuf.ProtoContract(Name=@"TrackResultType")]
@@ -234,7 +298,13 @@ namespace RALSAVO
 		[global::ProtoBuf.ProtoEnum(Name=@"enmTransRet_Failed", Value=1)]
 		enmTransRet_Failed = 1,
 		[global::ProtoBuf.ProtoEnum(Name=@"enmTransRet_Cancel", Value=2)]
-		enmTransRet_Cancel = 2
+		enmTransRet_Cancel = 2,
+		[global::ProtoBuf.ProtoEnum(Name=@"TRANSFER_SUCCESS", Value=3)]
+		TRANSFER_SUCCESS = 3,
+		[global::ProtoBuf.ProtoEnum(Name=@"TRANSFER_CANCEL", Value=4)]
+		TRANSFER_CANCEL = 4,
+		[global::ProtoBuf.ProtoEnum(Name=@"TRANSFER_FAILED", Value=5)]
+		TRANSFER_FAILED = 5,
 	}
 	
 	[global::ProtoBuf.ProtoContract(Name=@"TreeBottleOperaType")]
@@ -274,7 +344,9 @@ namespace RALSAVO
 		[global::ProtoBuf.ProtoEnum(Name=@"enmUIType_NewOldSel", Value=2)]
 		enmUIType_NewOldSel = 2,
 		[global::ProtoBuf.ProtoEnum(Name=@"enmUIType_StoreExp", Value=3)]
-		enmUIType_StoreExp = 3
+		enmUIType_StoreExp = 3,
+		[global::ProtoBuf.ProtoEnum(Name=@"UiTypeNull", Value=4)]
+		UiTypeNull = 4,
 	}
 	
 	[global::ProtoBuf.ProtoContract(Name=@"UpdateAttentionType")]
@@ -529,7 +601,13 @@ namespace RALSAVO
 		[global::ProtoBuf.ProtoEnum(Name=@"enmUsualActOpt_UpdateActInfo", Value=3)]
 		enmUsualActOpt_UpdateActInfo = 3,
 		[global::ProtoBuf.ProtoEnum(Name=@"enmUsualActOpt_GetPrize", Value=4)]
-		enmUsualActOpt_GetPrize = 4
+		enmUsualActOpt_GetPrize = 4,
+		[global::ProtoBuf.ProtoEnum(Name=@"OPERATION_TYPE_QUERY", Value=5)]
+		OPERATION_TYPE_QUERY = 5,
+		[global::ProtoBuf.ProtoEnum(Name=@"OPERATION_TYPE_GET", Value=6)]
+		OPERATION_TYPE_GET = 6,
+		[global::ProtoBuf.ProtoEnum(Name=@"OPERATION_TYPE_RECV", Value=7)]
+		OPERATION_TYPE_RECV = 7,
 	}
 	
 	[global::ProtoBuf.ProtoContract(Name=@"UsualActType")]
@@ -547,7 +625,13 @@ namespace RALSAVO
 		[global::ProtoBuf.ProtoEnum(Name=@"enmUsualActType_GuildWorship", Value=3)]
 		enmUsualActType_GuildWorship = 3,
 		[global::ProtoBuf.ProtoEnum(Name=@"enmUsualActType_CommonDacne", Value=4)]
-		enmUsualActType_CommonDacne = 4
+		enmUsualActType_CommonDacne = 4,
+		[global::ProtoBuf.ProtoEnum(Name=@"USUALACT_DAILY_DAILY", Value=5)]
+		USUALACT_DAILY_DAILY = 5,
+		[global::ProtoBuf.ProtoEnum(Name=@"USUALACT_DAILY_ADVENTURE", Value=6)]
+		USUALACT_DAILY_ADVENTURE = 6,
+		[global::ProtoBuf.ProtoEnum(Name=@"USUALACT_DAILY_BATTLE", Value=7)]
+		USUALACT_DAILY_BATTLE = 7,
 	}
 	
 	[global::ProtoBuf.ProtoContract(Name=@"VIPConfigType")]
@@ -618,7 +702,13 @@ namespace RALSAVO
 		/// must take a value under 32.
 		/// </summary>
 		[global::ProtoBuf.ProtoEnum(Name=@"enmVIPConfig_Max", Value=32)]
-		enmVIPConfig_Max = 32
+		enmVIPConfig_Max = 32,
+		[global::ProtoBuf.ProtoEnum(Name=@"VIP_CONFIG_TYPE_GCOIN_BUY_COUNT", Value=33)]
+		VIP_CONFIG_TYPE_GCOIN_BUY_COUNT = 33,
+		[global::ProtoBuf.ProtoEnum(Name=@"EVCT_FRESHTASK_OR_COMPLETEQUIZ", Value=34)]
+		EVCT_FRESHTASK_OR_COMPLETEQUIZ = 34,
+		[global::ProtoBuf.ProtoEnum(Name=@"PatternOfLove", Value=35)]
+		PatternOfLove = 35,
 	}
 	
 }

@@ -26,6 +26,20 @@ namespace RALSAVO
 		enmGender_Female = 2,		
 		[global::ProtoBuf.ProtoEnum(Name = "enmGender_Unisex", Value = 3)]
 		enmGender_Unisex = 3,
+		[global::ProtoBuf.ProtoEnum(Name = "GherBoy", Value = 4)]
+		GherBoy = 4,
+		[global::ProtoBuf.ProtoEnum(Name = "GENDER_WOMAN", Value = 5)]
+		GENDER_WOMAN = 5,
+		[global::ProtoBuf.ProtoEnum(Name = "GENDER_MAN", Value = 6)]
+		GENDER_MAN = 6,
+		[global::ProtoBuf.ProtoEnum(Name = "Gender_Female", Value = 7)]
+		Gender_Female = 7,
+		[global::ProtoBuf.ProtoEnum(Name = "Gender_Male", Value = 8)]
+		Gender_Male = 8,
+		[global::ProtoBuf.ProtoEnum(Name = "MALE", Value = 9)]
+		MALE = 9,
+		[global::ProtoBuf.ProtoEnum(Name = "GENDER_UNKNOW", Value = 10)]
+		GENDER_UNKNOW = 10,
 	}
 
 	[global::ProtoBuf.ProtoContract(Name = "GetGuildInfoType")]
@@ -39,6 +53,8 @@ namespace RALSAVO
 		enmGetGuildInfo_ByIndex = 0,		
 		[global::ProtoBuf.ProtoEnum(Name = "enmGetGuildInfo_ByID", Value = 1)]
 		enmGetGuildInfo_ByID = 1,
+		[global::ProtoBuf.ProtoEnum(Name = "Get_ByID", Value = 2)]
+		Get_ByID = 2,
 	}
 
 	[global::ProtoBuf.ProtoContract(Name = "GardenEventType")]
@@ -61,6 +77,20 @@ namespace RALSAVO
 		enmGardenEventType_A_SpeedUp = 5,		
 		[global::ProtoBuf.ProtoEnum(Name = "enmGardenEventType_A_Reap", Value = 6)]
 		enmGardenEventType_A_Reap = 6,
+		[global::ProtoBuf.ProtoEnum(Name = "DefaultEvent", Value = 7)]
+		DefaultEvent = 7,
+		[global::ProtoBuf.ProtoEnum(Name = "WaterOne", Value = 8)]
+		WaterOne = 8,
+		[global::ProtoBuf.ProtoEnum(Name = "SpeedupOne", Value = 9)]
+		SpeedupOne = 9,
+		[global::ProtoBuf.ProtoEnum(Name = "ReapOne", Value = 10)]
+		ReapOne = 10,
+		[global::ProtoBuf.ProtoEnum(Name = "WaterAll", Value = 11)]
+		WaterAll = 11,
+		[global::ProtoBuf.ProtoEnum(Name = "SpeedupAll", Value = 12)]
+		SpeedupAll = 12,
+		[global::ProtoBuf.ProtoEnum(Name = "ReapAll", Value = 13)]
+		ReapAll = 13,
 	}
 	
 	/// <summary>
@@ -116,6 +146,16 @@ namespace RALSAVO
 		enmDateFlag_Pet = 8192,		
 		[global::ProtoBuf.ProtoEnum(Name = "enmDateFlag_Kiki", Value = 16384)]
 		enmDateFlag_Kiki = 16384,
+		[global::ProtoBuf.ProtoEnum(Name = "FateGuide", Value = 16385)]
+		FateGuide = 16385,
+		[global::ProtoBuf.ProtoEnum(Name = "GDF_FATE_PANEL_GUIDE", Value = 16386)]
+		GDF_FATE_PANEL_GUIDE = 16386,
+		[global::ProtoBuf.ProtoEnum(Name = "GameDataFlag_NewbieGuide3", Value = 16387)]
+		GameDataFlag_NewbieGuide3 = 16387,
+		[global::ProtoBuf.ProtoEnum(Name = "GameSettingGuided", Value = 16388)]
+		GameSettingGuided = 16388,
+		[global::ProtoBuf.ProtoEnum(Name = "GameDataFlag_RefreshType", Value = 16389)]
+		GameDataFlag_RefreshType = 16389,
 	}
 	
 	[global::ProtoBuf.ProtoContract(Name = "GameEndReason")]
@@ -134,6 +174,8 @@ namespace RALSAVO
 		enmGameEndReason_Exit = 3,		
 		[global::ProtoBuf.ProtoEnum(Name = "enmGameEndReason_Unknown", Value = 4)]
 		enmGameEndReason_Unknown = 4,
+		[global::ProtoBuf.ProtoEnum(Name = "GameEndReason_SelfKickByClient", Value = 5)]
+		GameEndReason_SelfKickByClient = 5,
 	}
 	
 	[global::ProtoBuf.ProtoContract(Name = "GameMeans")]
@@ -146,6 +188,16 @@ namespace RALSAVO
 		enmGameMeans_Play = 0,		
 		[global::ProtoBuf.ProtoEnum(Name = "enmGameMeans_Observe", Value = 1)]
 		enmGameMeans_Observe = 1,
+		[global::ProtoBuf.ProtoEnum(Name = "Play", Value = 2)]
+		Play = 2,
+		[global::ProtoBuf.ProtoEnum(Name = "GMS_OBSERVER", Value = 3)]
+		GMS_OBSERVER = 3,
+		[global::ProtoBuf.ProtoEnum(Name = "GameMeansWedding", Value = 4)]
+		GameMeansWedding = 4,
+		[global::ProtoBuf.ProtoEnum(Name = "GameMeansGame", Value = 5)]
+		GameMeansGame = 5,
+		[global::ProtoBuf.ProtoEnum(Name = "GMS_PLAYER", Value = 6)]
+		GMS_PLAYER = 6,
 	}
 	
 	[global::ProtoBuf.ProtoContract(Name = "GameMode")]
@@ -178,6 +230,8 @@ namespace RALSAVO
 		/// </summary>
 		[global::ProtoBuf.ProtoEnum(Name = "enmGameMode_Max", Value = 16)]
 		enmGameMode_Max = 16,
+		[global::ProtoBuf.ProtoEnum(Name = "SingleMode", Value = 17)]
+		SingleMode = 17,
 	}
 	
 	/// <summary>
@@ -239,6 +293,14 @@ namespace RALSAVO
 		/// </summary>
 		[global::ProtoBuf.ProtoEnum(Name = "enmGamePlay_Max", Value = 16)]
 		enmGamePlay_Max = 16,
+		[global::ProtoBuf.ProtoEnum(Name = "AuMode", Value = 17)]
+		AuMode = 17,
+		[global::ProtoBuf.ProtoEnum(Name = "OSUpiapiaMode", Value = 18)]
+		OSUpiapiaMode = 18,
+		[global::ProtoBuf.ProtoEnum(Name = "TaikoMode", Value = 19)]
+		TaikoMode = 19,
+		[global::ProtoBuf.ProtoEnum(Name = "LWMode", Value = 20)]
+		LWMode = 20,
 	}
 	
 	/// <summary>
@@ -535,6 +597,8 @@ namespace RALSAVO
 		enmGiveType_Normal = 1,		
 		[global::ProtoBuf.ProtoEnum(Name = "enmGiveType_Askfor", Value = 2)]
 		enmGiveType_Askfor = 2,
+		[global::ProtoBuf.ProtoEnum(Name = "GIVE", Value = 3)]
+		GIVE = 3,
 	}
 
 	[global::ProtoBuf.ProtoContract(Name = "GoodsBuyCategory")]

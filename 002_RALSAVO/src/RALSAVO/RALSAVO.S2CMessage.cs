@@ -173,7 +173,11 @@ namespace RALSAVO {
     [ProtoEnum(Name = "enmRoomState_Game", Value = 2)]
     enmRoomState_Game = 2,
     [ProtoEnum(Name = "enmRoomState_AfterMovie", Value = 3)]
-    enmRoomState_AfterMovie = 3
+    enmRoomState_AfterMovie = 3,
+    [ProtoEnum(Name = "Dancing", Value = 4)]
+    Dancing = 4,
+    [ProtoEnum(Name = "Idle", Value = 5)]
+    Idle = 5,
   }
 
   [ProtoContract(Name = "RoomType")]
@@ -195,7 +199,27 @@ namespace RALSAVO {
     /// a room type; values 6 to 31 have no name.
     /// </summary>
     [ProtoEnum(Name = "enmRoomType_Max", Value = 32)]
-    enmRoomType_Max = 32
+    enmRoomType_Max = 32,
+    [ProtoEnum(Name = "AuMode", Value = 33)]
+    AuMode = 33,
+    [ProtoEnum(Name = "MultiRoom", Value = 34)]
+    MultiRoom = 34,
+    [ProtoEnum(Name = "Match", Value = 35)]
+    Match = 35,
+    [ProtoEnum(Name = "Game", Value = 36)]
+    Game = 36,
+    [ProtoEnum(Name = "Training", Value = 37)]
+    Training = 37,
+    [ProtoEnum(Name = "OpenConvert", Value = 38)]
+    OpenConvert = 38,
+    [ProtoEnum(Name = "AssRoom_Prepare", Value = 39)]
+    AssRoom_Prepare = 39,
+    [ProtoEnum(Name = "LeisureMode", Value = 40)]
+    LeisureMode = 40,
+    [ProtoEnum(Name = "Marry", Value = 41)]
+    Marry = 41,
+    [ProtoEnum(Name = "Roomtype_Cabal", Value = 42)]
+    Roomtype_Cabal = 42,
   }
 
   [ProtoContract(Name = "RoundRule")]
@@ -372,7 +396,13 @@ namespace RALSAVO {
     /// either name; loops over levels should run 1 to Num inclusive.
     /// </summary>
     [ProtoEnum(Name = "enmSkillRarity_Num", Value = 4)]
-    enmSkillRarity_Num = 4
+    enmSkillRarity_Num = 4,
+    [ProtoEnum(Name = "Normal", Value = 5)]
+    Normal = 5,
+    [ProtoEnum(Name = "SKILL_RARITY_COMMON", Value = 6)]
+    SKILL_RARITY_COMMON = 6,
+    [ProtoEnum(Name = "SKILL_RARITY_NOT_OWNED", Value = 7)]
+    SKILL_RARITY_NOT_OWNED = 7,
   }
 
   [ProtoContract(Name = "SkillShow")]

@@ -215,7 +215,9 @@ namespace RALSAVO {
          [global::ProtoBuf.ProtoEnum(Name=@"enmBufType_New_Exper", Value=18022401)]
     enmBufType_New_Exper = 18022401,
          [global::ProtoBuf.ProtoEnum(Name=@"enmBufType_New_DiamondShoes", Value=18022402)]
-    enmBufType_New_DiamondShoes = 18022402
+    enmBufType_New_DiamondShoes = 18022402,
+         [global::ProtoBuf.ProtoEnum(Name=@"TransformPig", Value=251658241)]
+    TransformPig = 251658241,
    }
   
    /// <summary>
@@ -290,7 +292,21 @@ namespace RALSAVO {
          [global::ProtoBuf.ProtoEnum(Name=@"enmBeatType_ShowTime", Value=1)]
     enmBeatType_ShowTime = 1,
          [global::ProtoBuf.ProtoEnum(Name=@"enmBeatType_FeverTime", Value=2)]
-    enmBeatType_FeverTime = 2
+    enmBeatType_FeverTime = 2,
+         [global::ProtoBuf.ProtoEnum(Name=@"ETiming", Value=3)]
+    ETiming = 3,
+         [global::ProtoBuf.ProtoEnum(Name=@"EKeyType", Value=4)]
+    EKeyType = 4,
+         [global::ProtoBuf.ProtoEnum(Name=@"NormalRound", Value=5)]
+    NormalRound = 5,
+         [global::ProtoBuf.ProtoEnum(Name=@"emBeatType_TimeKey", Value=6)]
+    emBeatType_TimeKey = 6,
+         [global::ProtoBuf.ProtoEnum(Name=@"Zhaoshi", Value=7)]
+    Zhaoshi = 7,
+         [global::ProtoBuf.ProtoEnum(Name=@"Endshow", Value=8)]
+    Endshow = 8,
+         [global::ProtoBuf.ProtoEnum(Name=@"EEndSign", Value=9)]
+    EEndSign = 9,
    }
   
    [global::ProtoBuf.ProtoContract(Name=@"BuildState")]
@@ -318,7 +334,9 @@ namespace RALSAVO {
          [global::ProtoBuf.ProtoEnum(Name=@"enmBufDuring_Time", Value=0)]
     enmBufDuring_Time = 0,
          [global::ProtoBuf.ProtoEnum(Name=@"enmBufDuring_Round", Value=1)]
-    enmBufDuring_Round = 1
+    enmBufDuring_Round = 1,
+         [global::ProtoBuf.ProtoEnum(Name=@"TimeBuf", Value=2)]
+    TimeBuf = 2,
    }
   
    [global::ProtoBuf.ProtoContract(Name=@"AnswerResultType")]
@@ -330,7 +348,13 @@ namespace RALSAVO {
          [global::ProtoBuf.ProtoEnum(Name=@"enmAnswerResultType_Accept", Value=1)]
     enmAnswerResultType_Accept = 1,
          [global::ProtoBuf.ProtoEnum(Name=@"enmAnswerResultType_Refuse", Value=2)]
-    enmAnswerResultType_Refuse = 2
+    enmAnswerResultType_Refuse = 2,
+         [global::ProtoBuf.ProtoEnum(Name=@"Agreed", Value=3)]
+    Agreed = 3,
+         [global::ProtoBuf.ProtoEnum(Name=@"AnswerAccept", Value=4)]
+    AnswerAccept = 4,
+         [global::ProtoBuf.ProtoEnum(Name=@"AnswerRefuse", Value=5)]
+    AnswerRefuse = 5,
    }
   
    /// <summary>
@@ -375,7 +399,9 @@ namespace RALSAVO {
          [global::ProtoBuf.ProtoEnum(Name=@"enmArenaNoti_Defeated", Value=3)]
     enmArenaNoti_Defeated = 3,
          [global::ProtoBuf.ProtoEnum(Name=@"enmArenaNoti_Victoryed", Value=4)]
-    enmArenaNoti_Victoryed = 4
+    enmArenaNoti_Victoryed = 4,
+         [global::ProtoBuf.ProtoEnum(Name=@"ArenaNoti_None", Value=5)]
+    ArenaNoti_None = 5,
    }
   
    /// <summary>
@@ -416,7 +442,11 @@ namespace RALSAVO {
          [global::ProtoBuf.ProtoEnum(Name=@"enmArenaPlayerType_Player", Value=1)]
     enmArenaPlayerType_Player = 1,
          [global::ProtoBuf.ProtoEnum(Name=@"enmArenaPlayerType_NPC", Value=2)]
-    enmArenaPlayerType_NPC = 2
+    enmArenaPlayerType_NPC = 2,
+         [global::ProtoBuf.ProtoEnum(Name=@"APT_PLAYER", Value=3)]
+    APT_PLAYER = 3,
+         [global::ProtoBuf.ProtoEnum(Name=@"APT_NPC", Value=4)]
+    APT_NPC = 4,
    }
   
    /// <summary>
@@ -475,7 +505,135 @@ namespace RALSAVO {
          [global::ProtoBuf.ProtoEnum(Name=@"enmAssetType_Pop", Value=4096)]
     enmAssetType_Pop = 4096,
          [global::ProtoBuf.ProtoEnum(Name=@"enmAssetType_Rich", Value=8192)]
-    enmAssetType_Rich = 8192
+    enmAssetType_Rich = 8192,
+         [global::ProtoBuf.ProtoEnum(Name=@"ASSET_TYPE_STAMINA", Value=8193)]
+    ASSET_TYPE_STAMINA = 8193,
+         [global::ProtoBuf.ProtoEnum(Name=@"ASSET_TYPE_POWER", Value=8194)]
+    ASSET_TYPE_POWER = 8194,
+         [global::ProtoBuf.ProtoEnum(Name=@"Gold", Value=8195)]
+    Gold = 8195,
+         [global::ProtoBuf.ProtoEnum(Name=@"COUPON", Value=8196)]
+    COUPON = 8196,
+         [global::ProtoBuf.ProtoEnum(Name=@"JIPAI", Value=8197)]
+    JIPAI = 8197,
+         [global::ProtoBuf.ProtoEnum(Name=@"ASSET_TYPE_GCOIN", Value=8198)]
+    ASSET_TYPE_GCOIN = 8198,
+         [global::ProtoBuf.ProtoEnum(Name=@"Money", Value=8199)]
+    Money = 8199,
+         [global::ProtoBuf.ProtoEnum(Name=@"Score", Value=8200)]
+    Score = 8200,
+         [global::ProtoBuf.ProtoEnum(Name=@"GCoin", Value=8201)]
+    GCoin = 8201,
+         [global::ProtoBuf.ProtoEnum(Name=@"BCLOTH", Value=8202)]
+    BCLOTH = 8202,
+         [global::ProtoBuf.ProtoEnum(Name=@"AT_PlayerProp1", Value=8203)]
+    AT_PlayerProp1 = 8203,
+         [global::ProtoBuf.ProtoEnum(Name=@"Psychic", Value=8204)]
+    Psychic = 8204,
+         [global::ProtoBuf.ProtoEnum(Name=@"KBind_Gold", Value=8205)]
+    KBind_Gold = 8205,
+         [global::ProtoBuf.ProtoEnum(Name=@"GWealth", Value=8206)]
+    GWealth = 8206,
+         [global::ProtoBuf.ProtoEnum(Name=@"AT_GCOIN", Value=8207)]
+    AT_GCOIN = 8207,
+         [global::ProtoBuf.ProtoEnum(Name=@"AT_STAMINA", Value=8208)]
+    AT_STAMINA = 8208,
+         [global::ProtoBuf.ProtoEnum(Name=@"AT_Exp", Value=8209)]
+    AT_Exp = 8209,
+         [global::ProtoBuf.ProtoEnum(Name=@"AT_MONEY", Value=8210)]
+    AT_MONEY = 8210,
+         [global::ProtoBuf.ProtoEnum(Name=@"AT_GWEALTH", Value=8211)]
+    AT_GWEALTH = 8211,
+         [global::ProtoBuf.ProtoEnum(Name=@"ASSET_ROLE_LEVEL", Value=8212)]
+    ASSET_ROLE_LEVEL = 8212,
+         [global::ProtoBuf.ProtoEnum(Name=@"BCoin", Value=8213)]
+    BCoin = 8213,
+         [global::ProtoBuf.ProtoEnum(Name=@"Coin", Value=8214)]
+    Coin = 8214,
+         [global::ProtoBuf.ProtoEnum(Name=@"ASSETTYPE_COIN", Value=8215)]
+    ASSETTYPE_COIN = 8215,
+         [global::ProtoBuf.ProtoEnum(Name=@"ASSETTYPE_POINT", Value=8216)]
+    ASSETTYPE_POINT = 8216,
+         [global::ProtoBuf.ProtoEnum(Name=@"GCOIN", Value=8217)]
+    GCOIN = 8217,
+         [global::ProtoBuf.ProtoEnum(Name=@"EXP", Value=8218)]
+    EXP = 8218,
+         [global::ProtoBuf.ProtoEnum(Name=@"AT_GUILD_CONTRIBUTION", Value=8219)]
+    AT_GUILD_CONTRIBUTION = 8219,
+         [global::ProtoBuf.ProtoEnum(Name=@"KBind_Copper", Value=8220)]
+    KBind_Copper = 8220,
+         [global::ProtoBuf.ProtoEnum(Name=@"KExchange", Value=8221)]
+    KExchange = 8221,
+         [global::ProtoBuf.ProtoEnum(Name=@"GlobelCoin", Value=8222)]
+    GlobelCoin = 8222,
+         [global::ProtoBuf.ProtoEnum(Name=@"Power", Value=8223)]
+    Power = 8223,
+         [global::ProtoBuf.ProtoEnum(Name=@"yx", Value=8224)]
+    yx = 8224,
+         [global::ProtoBuf.ProtoEnum(Name=@"Prest", Value=8225)]
+    Prest = 8225,
+         [global::ProtoBuf.ProtoEnum(Name=@"Ach", Value=8226)]
+    Ach = 8226,
+         [global::ProtoBuf.ProtoEnum(Name=@"Shares", Value=8227)]
+    Shares = 8227,
+         [global::ProtoBuf.ProtoEnum(Name=@"ASSET_TYPE_FRUIT_COUNT", Value=8228)]
+    ASSET_TYPE_FRUIT_COUNT = 8228,
+         [global::ProtoBuf.ProtoEnum(Name=@"ASSET_TYPE_STONE_COUNT", Value=8229)]
+    ASSET_TYPE_STONE_COUNT = 8229,
+         [global::ProtoBuf.ProtoEnum(Name=@"ASSET_TYPE_STONE2_COUNT", Value=8230)]
+    ASSET_TYPE_STONE2_COUNT = 8230,
+         [global::ProtoBuf.ProtoEnum(Name=@"AT_Soul", Value=8231)]
+    AT_Soul = 8231,
+         [global::ProtoBuf.ProtoEnum(Name=@"AT_Nurse", Value=8232)]
+    AT_Nurse = 8232,
+         [global::ProtoBuf.ProtoEnum(Name=@"AT_Achieve", Value=8233)]
+    AT_Achieve = 8233,
+         [global::ProtoBuf.ProtoEnum(Name=@"AT_SCORE", Value=8234)]
+    AT_SCORE = 8234,
+         [global::ProtoBuf.ProtoEnum(Name=@"ASSETTYPE_COUPON", Value=8235)]
+    ASSETTYPE_COUPON = 8235,
+         [global::ProtoBuf.ProtoEnum(Name=@"ASSETTYPE_DIAMOND", Value=8236)]
+    ASSETTYPE_DIAMOND = 8236,
+         [global::ProtoBuf.ProtoEnum(Name=@"Invalid", Value=8237)]
+    Invalid = 8237,
+         [global::ProtoBuf.ProtoEnum(Name=@"Achieve", Value=8238)]
+    Achieve = 8238,
+         [global::ProtoBuf.ProtoEnum(Name=@"Sp_Valu", Value=8239)]
+    Sp_Valu = 8239,
+         [global::ProtoBuf.ProtoEnum(Name=@"Health", Value=8240)]
+    Health = 8240,
+         [global::ProtoBuf.ProtoEnum(Name=@"AchievePoints", Value=8241)]
+    AchievePoints = 8241,
+         [global::ProtoBuf.ProtoEnum(Name=@"emRedDiamond", Value=8242)]
+    emRedDiamond = 8242,
+         [global::ProtoBuf.ProtoEnum(Name=@"AT_LOVECURRENCY", Value=8243)]
+    AT_LOVECURRENCY = 8243,
+         [global::ProtoBuf.ProtoEnum(Name=@"AT_HEART", Value=8244)]
+    AT_HEART = 8244,
+         [global::ProtoBuf.ProtoEnum(Name=@"ASSET_YDB", Value=8245)]
+    ASSET_YDB = 8245,
+         [global::ProtoBuf.ProtoEnum(Name=@"ASSET_SCORE", Value=8246)]
+    ASSET_SCORE = 8246,
+         [global::ProtoBuf.ProtoEnum(Name=@"ASSET_PRESENT_GOLD", Value=8247)]
+    ASSET_PRESENT_GOLD = 8247,
+         [global::ProtoBuf.ProtoEnum(Name=@"ASSET_PRESENT_WEALTH", Value=8248)]
+    ASSET_PRESENT_WEALTH = 8248,
+         [global::ProtoBuf.ProtoEnum(Name=@"ASSET_EXP", Value=8249)]
+    ASSET_EXP = 8249,
+         [global::ProtoBuf.ProtoEnum(Name=@"ASSET_ACHIEVE", Value=8250)]
+    ASSET_ACHIEVE = 8250,
+         [global::ProtoBuf.ProtoEnum(Name=@"ASSET_SP_STAMINA", Value=8251)]
+    ASSET_SP_STAMINA = 8251,
+         [global::ProtoBuf.ProtoEnum(Name=@"ASSET_SP_SOUL", Value=8252)]
+    ASSET_SP_SOUL = 8252,
+         [global::ProtoBuf.ProtoEnum(Name=@"ASSET_SP_PRESTIGIOUS", Value=8253)]
+    ASSET_SP_PRESTIGIOUS = 8253,
+         [global::ProtoBuf.ProtoEnum(Name=@"ASSET_SP_DANCE_SCORE", Value=8254)]
+    ASSET_SP_DANCE_SCORE = 8254,
+         [global::ProtoBuf.ProtoEnum(Name=@"ASSET_SP_POPULARITY", Value=8255)]
+    ASSET_SP_POPULARITY = 8255,
+         [global::ProtoBuf.ProtoEnum(Name=@"ASSET_SP_LAVISH", Value=8256)]
+    ASSET_SP_LAVISH = 8256,
    }
   
    /// <summary>

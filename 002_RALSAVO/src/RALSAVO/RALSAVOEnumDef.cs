@@ -48,7 +48,31 @@ namespace RALSAVO
     [global::ProtoBuf.ProtoEnum(Name = "enmPlayerAction_DownLoadAvatar", Value = 16)]
     enmPlayerAction_DownLoadAvatar,
     [global::ProtoBuf.ProtoEnum(Name = "enmPlayerAction_DownLoadUI", Value = 17)]
-    enmPlayerAction_DownLoadUI
+    enmPlayerAction_DownLoadUI,
+    [global::ProtoBuf.ProtoEnum(Name = "ACTION_UIOPENED", Value = 18)]
+    ACTION_UIOPENED,
+    [global::ProtoBuf.ProtoEnum(Name = "ACTION_SONGOPENED", Value = 19)]
+    ACTION_SONGOPENED,
+    [global::ProtoBuf.ProtoEnum(Name = "ACTION_AVATAROPENED", Value = 20)]
+    ACTION_AVATAROPENED,
+    [global::ProtoBuf.ProtoEnum(Name = "CHAT", Value = 21)]
+    CHAT,
+    [global::ProtoBuf.ProtoEnum(Name = "CREATE_MULTIPLAYER", Value = 22)]
+    CREATE_MULTIPLAYER,
+    [global::ProtoBuf.ProtoEnum(Name = "PlayerActionDef_CREATE_ROOM", Value = 23)]
+    PlayerActionDef_CREATE_ROOM,
+    [global::ProtoBuf.ProtoEnum(Name = "GetItem", Value = 24)]
+    GetItem,
+    [global::ProtoBuf.ProtoEnum(Name = "PA_OptSetting", Value = 25)]
+    PA_OptSetting,
+    [global::ProtoBuf.ProtoEnum(Name = "TAIKO", Value = 26)]
+    TAIKO,
+    [global::ProtoBuf.ProtoEnum(Name = "GROOVE", Value = 27)]
+    GROOVE,
+    [global::ProtoBuf.ProtoEnum(Name = "UPHIA_AND_MAGICAL_IROHA", Value = 28)]
+    UPHIA_AND_MAGICAL_IROHA,
+    [global::ProtoBuf.ProtoEnum(Name = "PlayerActionDef_ImproveProfile", Value = 29)]
+    PlayerActionDef_ImproveProfile,
   }
 
   [global::ProtoBuf.ProtoContract(Name = "PlayerChannelState")]
@@ -82,7 +106,9 @@ namespace RALSAVO
     [global::ProtoBuf.ProtoEnum(Name = "enmPlayerRoomState_Ready", Value = 3)]
     enmPlayerRoomState_Ready,
     [global::ProtoBuf.ProtoEnum(Name = "enmPlayerRoomState_Playing", Value = 4)]
-    enmPlayerRoomState_Playing
+    enmPlayerRoomState_Playing,
+    [global::ProtoBuf.ProtoEnum(Name = "ROOM_STATE_READY", Value = 5)]
+    ROOM_STATE_READY,
   }
 
   [global::ProtoBuf.ProtoContract(Name = "PotState")]
@@ -159,7 +185,25 @@ namespace RALSAVO
     [global::ProtoBuf.ProtoEnum(Name = "enmPuzzleState_Result", Value = 3)]
     enmPuzzleState_Result,
     [global::ProtoBuf.ProtoEnum(Name = "enmPuzzleState_Show", Value = 4)]
-    enmPuzzleState_Show
+    enmPuzzleState_Show,
+    [global::ProtoBuf.ProtoEnum(Name = "StateAnswer", Value = 5)]
+    StateAnswer,
+    [global::ProtoBuf.ProtoEnum(Name = "StateEnd", Value = 6)]
+    StateEnd,
+    [global::ProtoBuf.ProtoEnum(Name = "StatePrepare", Value = 7)]
+    StatePrepare,
+    [global::ProtoBuf.ProtoEnum(Name = "StateResult", Value = 8)]
+    StateResult,
+    [global::ProtoBuf.ProtoEnum(Name = "StateShow", Value = 9)]
+    StateShow,
+    [global::ProtoBuf.ProtoEnum(Name = "PuzzleState_Wait", Value = 10)]
+    PuzzleState_Wait,
+    [global::ProtoBuf.ProtoEnum(Name = "PuzzleState_Question", Value = 11)]
+    PuzzleState_Question,
+    [global::ProtoBuf.ProtoEnum(Name = "PuzzleState_Result", Value = 12)]
+    PuzzleState_Result,
+    [global::ProtoBuf.ProtoEnum(Name = "PuzzleState_End", Value = 13)]
+    PuzzleState_End,
   }
 
 	[global::ProtoBuf.ProtoContract(Name = "QualityColor")]
@@ -191,7 +235,21 @@ namespace RALSAVO
     [global::ProtoBuf.ProtoEnum(Name = "enmQuestionResult_RightButLate", Value = 3)]
     enmQuestionResult_RightButLate,
     [global::ProtoBuf.ProtoEnum(Name = "enmQuestionResult_Expired", Value = 4)]
-    enmQuestionResult_Expired
+    enmQuestionResult_Expired,
+    [global::ProtoBuf.ProtoEnum(Name = "EQR_RIGHT", Value = 5)]
+    EQR_RIGHT,
+    [global::ProtoBuf.ProtoEnum(Name = "EQR_ANSWERED", Value = 6)]
+    EQR_ANSWERED,
+    [global::ProtoBuf.ProtoEnum(Name = "EQR_ERROR", Value = 7)]
+    EQR_ERROR,
+    [global::ProtoBuf.ProtoEnum(Name = "EQR_EXPEXTED", Value = 8)]
+    EQR_EXPEXTED,
+    [global::ProtoBuf.ProtoEnum(Name = "QuestionResult_CorrectSelected", Value = 9)]
+    QuestionResult_CorrectSelected,
+    [global::ProtoBuf.ProtoEnum(Name = "QuestionResult_TargetCorrectSelected", Value = 10)]
+    QuestionResult_TargetCorrectSelected,
+    [global::ProtoBuf.ProtoEnum(Name = "QuestionResult_FalseSelected", Value = 11)]
+    QuestionResult_FalseSelected,
   }
 
 	[global::ProtoBuf.ProtoContract(Name = "QuestionType")]
@@ -202,7 +260,9 @@ namespace RALSAVO
     [global::ProtoBuf.ProtoEnum(Name = "enmQuestionType_Common", Value = 1)]
     enmQuestionType_Common,
     [global::ProtoBuf.ProtoEnum(Name = "enmQuestionType_Cloth", Value = 2)]
-    enmQuestionType_Cloth
+    enmQuestionType_Cloth,
+    [global::ProtoBuf.ProtoEnum(Name = "EQT_CONTENT_PIC", Value = 3)]
+    EQT_CONTENT_PIC,
   }
 
   [global::ProtoBuf.ProtoContract(Name = "RaffleOperate")]
@@ -215,7 +275,11 @@ namespace RALSAVO
     [global::ProtoBuf.ProtoEnum(Name = "enmRaffleOperate_RefreshPrize", Value = 2)]
     enmRaffleOperate_RefreshPrize,
     [global::ProtoBuf.ProtoEnum(Name = "enmRaffleOperate_Ban", Value = 3)]
-    enmRaffleOperate_Ban
+    enmRaffleOperate_Ban,
+    [global::ProtoBuf.ProtoEnum(Name = "RAFFLE_UPDATE", Value = 4)]
+    RAFFLE_UPDATE,
+    [global::ProtoBuf.ProtoEnum(Name = "RAFFLE_START", Value = 5)]
+    RAFFLE_START,
   }
 
   [global::ProtoBuf.ProtoContract(Name = "RafflePrizeState")]
@@ -253,7 +317,9 @@ namespace RALSAVO
     /// types.
     /// </summary>
     [global::ProtoBuf.ProtoEnum(Name = "enmRaffleType_TotalCount", Value = 4)]
-    enmRaffleType_TotalCount = 4
+    enmRaffleType_TotalCount = 4,
+    [global::ProtoBuf.ProtoEnum(Name = "RAFFLE_DAILY", Value = 5)]
+    RAFFLE_DAILY = 5,
   }
 
   [global::ProtoBuf.ProtoContract(Name = "RankType")]
@@ -329,7 +395,27 @@ namespace RALSAVO
     [global::ProtoBuf.ProtoEnum(Name = "enmRankType_All_R09", Value = 109)]
     enmRankType_All_R09,
     [global::ProtoBuf.ProtoEnum(Name = "enmRankType_All_R10", Value = 110)]
-    enmRankType_All_R10
+    enmRankType_All_R10,
+    [global::ProtoBuf.ProtoEnum(Name = "RANK_TYPE_LOVE", Value = 111)]
+    RANK_TYPE_LOVE = 111,
+    [global::ProtoBuf.ProtoEnum(Name = "RANK_TYPE_GUILD", Value = 112)]
+    RANK_TYPE_GUILD = 112,
+    [global::ProtoBuf.ProtoEnum(Name = "RANK_TYPE_TOP_COMSUMES", Value = 113)]
+    RANK_TYPE_TOP_COMSUMES = 113,
+    [global::ProtoBuf.ProtoEnum(Name = "RANK_ROLE_LEVEL", Value = 114)]
+    RANK_ROLE_LEVEL = 114,
+    [global::ProtoBuf.ProtoEnum(Name = "RANK_TOP_COMSUMES", Value = 115)]
+    RANK_TOP_COMSUMES = 115,
+    [global::ProtoBuf.ProtoEnum(Name = "RANK_TOP_LOGIN", Value = 116)]
+    RANK_TOP_LOGIN = 116,
+    [global::ProtoBuf.ProtoEnum(Name = "RANK_TYPE_HORNSCORE", Value = 117)]
+    RANK_TYPE_HORNSCORE = 117,
+    [global::ProtoBuf.ProtoEnum(Name = "RANK_TYPE_SUIT", Value = 118)]
+    RANK_TYPE_SUIT = 118,
+    [global::ProtoBuf.ProtoEnum(Name = "RANK_TYPE_CHARM", Value = 119)]
+    RANK_TYPE_CHARM = 119,
+    [global::ProtoBuf.ProtoEnum(Name = "RANK_TYPE_CHALLENGE", Value = 120)]
+    RANK_TYPE_CHALLENGE = 120,
   }
 
   [global::ProtoBuf.ProtoContract(Name = "RealmType")]
@@ -354,7 +440,11 @@ namespace RALSAVO
     /// below the limit.
     /// </summary>
     [global::ProtoBuf.ProtoEnum(Name = "enmRealmType_Max", Value = 20)]
-    enmRealmType_Max = 20
+    enmRealmType_Max = 20,
+    [global::ProtoBuf.ProtoEnum(Name = "RT_Pack", Value = 21)]
+    RT_Pack = 21,
+    [global::ProtoBuf.ProtoEnum(Name = "RT_Free", Value = 22)]
+    RT_Free = 22,
   }
 
   [global::ProtoBuf.ProtoContract(Name = "RedBagType")]
@@ -368,7 +458,13 @@ namespace RALSAVO
     [global::ProtoBuf.ProtoEnum(Name = "enmRedBagType_Guild", Value = 3)]
     enmRedBagType_Guild,
     [global::ProtoBuf.ProtoEnum(Name = "enmRedBagType_System", Value = 4)]
-    enmRedBagType_System
+    enmRedBagType_System,
+    [global::ProtoBuf.ProtoEnum(Name = "REDBAGTYPE_GUILD", Value = 5)]
+    REDBAGTYPE_GUILD,
+    [global::ProtoBuf.ProtoEnum(Name = "REDBAGTYPE_ROOM", Value = 6)]
+    REDBAGTYPE_ROOM,
+    [global::ProtoBuf.ProtoEnum(Name = "REDBAGTYPE_SYSTEM", Value = 7)]
+    REDBAGTYPE_SYSTEM,
   }
 
 	[global::ProtoBuf.ProtoContract(Name = "RefreshReason")]
@@ -511,7 +607,17 @@ namespace RALSAVO
     [global::ProtoBuf.ProtoEnum(Name = "enmRoleInfoType_Skill", Value = 16)]
     enmRoleInfoType_Skill = 16,
     [global::ProtoBuf.ProtoEnum(Name = "enmRoleInfoType_Online", Value = 32)]
-    enmRoleInfoType_Online = 32
+    enmRoleInfoType_Online = 32,
+    [global::ProtoBuf.ProtoEnum(Name = "RoleInfoType_Public", Value = 33)]
+    RoleInfoType_Public = 33,
+    [global::ProtoBuf.ProtoEnum(Name = "RoleInfoType_RoleAttr", Value = 34)]
+    RoleInfoType_RoleAttr = 34,
+    [global::ProtoBuf.ProtoEnum(Name = "RoleInfoType_Equip", Value = 35)]
+    RoleInfoType_Equip = 35,
+    [global::ProtoBuf.ProtoEnum(Name = "RoleInfoType_RoleSkill", Value = 36)]
+    RoleInfoType_RoleSkill = 36,
+    [global::ProtoBuf.ProtoEnum(Name = "RoleInfoType_RoleOnline", Value = 37)]
+    RoleInfoType_RoleOnline = 37,
   }
 
   [global::ProtoBuf.ProtoContract(Name = "RolePKSBType")]

@@ -297,6 +297,60 @@ namespace RALSAVO
         enmGuideStage_Lua2010_2 = 21502,
         [ProtoBuf.ProtoEnum(Name = @"enmGuideStage_SignAct_1", Value = 21601)]
         enmGuideStage_SignAct_1 = 21601,
+        [ProtoBuf.ProtoEnum(Name = @"DailyActiveStage", Value = 21602)]
+        DailyActiveStage = 21602,
+        [ProtoBuf.ProtoEnum(Name = @"POINT_OUT_SHOW", Value = 21603)]
+        POINT_OUT_SHOW = 21603,
+        [ProtoBuf.ProtoEnum(Name = @"GUIDE_TABLEIST", Value = 21604)]
+        GUIDE_TABLEIST = 21604,
+        [ProtoBuf.ProtoEnum(Name = @"GUIDE_RECEIVE", Value = 21605)]
+        GUIDE_RECEIVE = 21605,
+        [ProtoBuf.ProtoEnum(Name = @"GUIDE_RETURN", Value = 21606)]
+        GUIDE_RETURN = 21606,
+        [ProtoBuf.ProtoEnum(Name = @"GUIDE_TASK", Value = 21607)]
+        GUIDE_TASK = 21607,
+        [ProtoBuf.ProtoEnum(Name = @"GUILD_AVATAR_TRY_1", Value = 21608)]
+        GUILD_AVATAR_TRY_1 = 21608,
+        [ProtoBuf.ProtoEnum(Name = @"GUILD_AVATAR_TRY_2", Value = 21609)]
+        GUILD_AVATAR_TRY_2 = 21609,
+        [ProtoBuf.ProtoEnum(Name = @"GUILD_AVATAR_TRY_3", Value = 21610)]
+        GUILD_AVATAR_TRY_3 = 21610,
+        [ProtoBuf.ProtoEnum(Name = @"GUILD_AVATAR_TRY_4", Value = 21611)]
+        GUILD_AVATAR_TRY_4 = 21611,
+        [ProtoBuf.ProtoEnum(Name = @"CreateRoomStep3", Value = 21612)]
+        CreateRoomStep3 = 21612,
+        [ProtoBuf.ProtoEnum(Name = @"CreateRoomStep6", Value = 21613)]
+        CreateRoomStep6 = 21613,
+        [ProtoBuf.ProtoEnum(Name = @"CreateRoomStep7", Value = 21614)]
+        CreateRoomStep7 = 21614,
+        [ProtoBuf.ProtoEnum(Name = @"CreateRoomStep8", Value = 21615)]
+        CreateRoomStep8 = 21615,
+        [ProtoBuf.ProtoEnum(Name = @"CreateRoomStep9", Value = 21616)]
+        CreateRoomStep9 = 21616,
+        [ProtoBuf.ProtoEnum(Name = @"CreateRoomStep10", Value = 21617)]
+        CreateRoomStep10 = 21617,
+        [ProtoBuf.ProtoEnum(Name = @"CreateRoomStep11", Value = 21618)]
+        CreateRoomStep11 = 21618,
+        [ProtoBuf.ProtoEnum(Name = @"CreateRoomStep14", Value = 21619)]
+        CreateRoomStep14 = 21619,
+        [ProtoBuf.ProtoEnum(Name = @"CreateRoomStep2", Value = 21620)]
+        CreateRoomStep2 = 21620,
+        [ProtoBuf.ProtoEnum(Name = @"GuideStageStepFive", Value = 21621)]
+        GuideStageStepFive = 21621,
+        [ProtoBuf.ProtoEnum(Name = @"GuideStageStepFiveSucceed", Value = 21622)]
+        GuideStageStepFiveSucceed = 21622,
+        [ProtoBuf.ProtoEnum(Name = @"GuideStage_None", Value = 21623)]
+        GuideStage_None = 21623,
+        [ProtoBuf.ProtoEnum(Name = @"SHOW", Value = 21624)]
+        SHOW = 21624,
+        [ProtoBuf.ProtoEnum(Name = @"CONFIRM_WEAR", Value = 21625)]
+        CONFIRM_WEAR = 21625,
+        [ProtoBuf.ProtoEnum(Name = @"GuideStage_FinishBattle", Value = 21626)]
+        GuideStage_FinishBattle = 21626,
+        [ProtoBuf.ProtoEnum(Name = @"GuideStage_StartBattle", Value = 21627)]
+        GuideStage_StartBattle = 21627,
+        [ProtoBuf.ProtoEnum(Name = @"GuideStage_Login", Value = 21628)]
+        GuideStage_Login = 21628,
     }
 
     /// <summary>
@@ -312,7 +366,9 @@ namespace RALSAVO
         [ProtoBuf.ProtoEnum(Name = @"enmGuildActType_GuildDonateRankList", Value = 1)]
         enmGuildActType_GuildDonateRankList = 1,
         [ProtoBuf.ProtoEnum(Name = @"enmGuildActType_GetGuildDonatePrize", Value = 2)]
-        enmGuildActType_GetGuildDonatePrize = 2
+        enmGuildActType_GetGuildDonatePrize = 2,
+        [ProtoBuf.ProtoEnum(Name = @"GuildActType_Donat", Value = 3)]
+        GuildActType_Donat = 3,
     }
 
     /// <summary>
@@ -395,7 +451,9 @@ namespace RALSAVO
         [ProtoBuf.ProtoEnum(Name = @"enmGuildBuildState_Normal", Value = 0)]
         enmGuildBuildState_Normal = 0,
         [ProtoBuf.ProtoEnum(Name = @"enmGuildBuildState_Updating", Value = 1)]
-        enmGuildBuildState_Updating = 1
+        enmGuildBuildState_Updating = 1,
+        [ProtoBuf.ProtoEnum(Name = @"GBS_UPGRADING", Value = 2)]
+        GBS_UPGRADING = 2,
     }
 
     [ProtoBuf.ProtoContract(Name = @"GuildBuildType")]
@@ -423,7 +481,19 @@ namespace RALSAVO
         /// added.
         /// </summary>
         [ProtoBuf.ProtoEnum(Name = @"enmGuildBuildType_MaxCount", Value = 6)]
-        enmGuildBuildType_MaxCount = 6
+        enmGuildBuildType_MaxCount = 6,
+        [ProtoBuf.ProtoEnum(Name = @"GBT_TROOPS", Value = 7)]
+        GBT_TROOPS = 7,
+        [ProtoBuf.ProtoEnum(Name = @"GBT_SIGN", Value = 8)]
+        GBT_SIGN = 8,
+        [ProtoBuf.ProtoEnum(Name = @"GBT_TOWER", Value = 9)]
+        GBT_TOWER = 9,
+        [ProtoBuf.ProtoEnum(Name = @"GBT_STAR", Value = 10)]
+        GBT_STAR = 10,
+        [ProtoBuf.ProtoEnum(Name = @"GBT_SHOP", Value = 11)]
+        GBT_SHOP = 11,
+        [ProtoBuf.ProtoEnum(Name = @"GBT_WORSHIP", Value = 12)]
+        GBT_WORSHIP = 12,
     }
 
     [ProtoBuf.ProtoContract(Name = @"GuildComTitle")]

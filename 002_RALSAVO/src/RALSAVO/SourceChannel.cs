@@ -1009,5 +1009,59 @@ namespace RALSAVO
 		/// </summary>
 		[global::ProtoBuf.ProtoEnum(Name = "enmSourceChannel_Peripheral_Dance", Value = 184549386)]
 		enmSourceChannel_Peripheral_Dance = 184549386,
+		[global::ProtoBuf.ProtoEnum(Name = "SourceReal", Value = 268369921)]
+		SourceReal = 268369921,
+		[global::ProtoBuf.ProtoEnum(Name = "SourceQuickSetup", Value = 268369922)]
+		SourceQuickSetup = 268369922,
+		[global::ProtoBuf.ProtoEnum(Name = "KaraokeNewCL", Value = 268369923)]
+		KaraokeNewCL = 268369923,
+		[global::ProtoBuf.ProtoEnum(Name = "SC_FATE", Value = 268369924)]
+		SC_FATE = 268369924,
+		[global::ProtoBuf.ProtoEnum(Name = "MARKETING", Value = 268369925)]
+		MARKETING = 268369925,
+		[global::ProtoBuf.ProtoEnum(Name = "SC_ARENA_SC", Value = 268369926)]
+		SC_ARENA_SC = 268369926,
+		[global::ProtoBuf.ProtoEnum(Name = "Chat", Value = 268369927)]
+		Chat = 268369927,
+		[global::ProtoBuf.ProtoEnum(Name = "SOURCE_CHANNEL_FRIEND", Value = 268369928)]
+		SOURCE_CHANNEL_FRIEND = 268369928,
+		[global::ProtoBuf.ProtoEnum(Name = "Flay", Value = 268369929)]
+		Flay = 268369929,
+		[global::ProtoBuf.ProtoEnum(Name = "SOURCE_CHANNEL_GUILD_MEMBER", Value = 268369930)]
+		SOURCE_CHANNEL_GUILD_MEMBER = 268369930,
+		[global::ProtoBuf.ProtoEnum(Name = "_SourceChannel_ActInvite", Value = 268369931)]
+		_SourceChannel_ActInvite = 268369931,
+		[global::ProtoBuf.ProtoEnum(Name = "SC_FetePanel", Value = 268369932)]
+		SC_FetePanel = 268369932,
+		[global::ProtoBuf.ProtoEnum(Name = "RoleMiniInfoPanelChannel", Value = 268369933)]
+		RoleMiniInfoPanelChannel = 268369933,
+		[global::ProtoBuf.ProtoEnum(Name = "RechargeChannel", Value = 268369934)]
+		RechargeChannel = 268369934,
+		[global::ProtoBuf.ProtoEnum(Name = "RechargeChannelVip", Value = 268369935)]
+		RechargeChannelVip = 268369935,
+		[global::ProtoBuf.ProtoEnum(Name = "PayChannel", Value = 268369936)]
+		PayChannel = 268369936,
+		[global::ProtoBuf.ProtoEnum(Name = "BuyItemChannel", Value = 268369937)]
+		BuyItemChannel = 268369937,
+		[global::ProtoBuf.ProtoEnum(Name = "BuyGoodsChannel", Value = 268369938)]
+		BuyGoodsChannel = 268369938,
+		[global::ProtoBuf.ProtoEnum(Name = "BuySkuItemChannel", Value = 268369939)]
+		BuySkuItemChannel = 268369939,
+		[global::ProtoBuf.ProtoEnum(Name = "BuySkuItem", Value = 268369940)]
+		BuySkuItem = 268369940,
+		[global::ProtoBuf.ProtoEnum(Name = "PayRechargeTurntableChannel", Value = 268369941)]
+		PayRechargeTurntableChannel = 268369941,
+		[global::ProtoBuf.ProtoEnum(Name = "SourceVipAddStamina", Value = 268369942)]
+		SourceVipAddStamina = 268369942,
+		[global::ProtoBuf.ProtoEnum(Name = "SourceVipAddAutoStamina", Value = 268369943)]
+		SourceVipAddAutoStamina = 268369943,
+		[global::ProtoBuf.ProtoEnum(Name = "RechargeChannelUsePaymentEntry", Value = 268369944)]
+		RechargeChannelUsePaymentEntry = 268369944,
+		[global::ProtoBuf.ProtoEnum(Name = "AddVipUpSendGcoinAssetChannel", Value = 268369945)]
+		AddVipUpSendGcoinAssetChannel = 268369945,
+		[global::ProtoBuf.ProtoEnum(Name = "WelfarePanelChannel", Value = 268369946)]
+		WelfarePanelChannel = 268369946,
+		[global::ProtoBuf.ProtoEnum(Name = "MonthCardChannel", Value = 268369947)]
+		MonthCardChannel = 268369947,
 	}
 }

@@ -56,7 +56,9 @@ namespace RALSAVO
 		/// those values, so code that indexes tables by level needs its own upper bound of 16.
 		/// </summary>
 		[global::ProtoBuf.ProtoEnum(Name="enmVIPLevel_Max", Value=32)]
-		enmVIPLevel_Max = 32
+		enmVIPLevel_Max = 32,
+		[global::ProtoBuf.ProtoEnum(Name="NO_VIP", Value=33)]
+		NO_VIP = 33,
 	}
 
 	/// <summary>
@@ -125,7 +127,27 @@ namespace RALSAVO
 		[global::ProtoBuf.ProtoEnum(Name="enmVoteActOpt_GetPrizeList", Value=12)]
 		enmVoteActOpt_GetPrizeList = 12,
 		[global::ProtoBuf.ProtoEnum(Name="enmVoteActOpt_GetVoteUseItem", Value=13)]
-		enmVoteActOpt_GetVoteUseItem = 13
+		enmVoteActOpt_GetVoteUseItem = 13,
+		[global::ProtoBuf.ProtoEnum(Name="eVoteActOG_GetMyProfile", Value=14)]
+		eVoteActOG_GetMyProfile = 14,
+		[global::ProtoBuf.ProtoEnum(Name="eVoteActOG_GetInfoByIndex", Value=15)]
+		eVoteActOG_GetInfoByIndex = 15,
+		[global::ProtoBuf.ProtoEnum(Name="curOpt", Value=16)]
+		curOpt = 16,
+		[global::ProtoBuf.ProtoEnum(Name="eVoteActOG_GetOpenAct", Value=17)]
+		eVoteActOG_GetOpenAct = 17,
+		[global::ProtoBuf.ProtoEnum(Name="eVoteActOG_Sign", Value=18)]
+		eVoteActOG_Sign = 18,
+		[global::ProtoBuf.ProtoEnum(Name="eVoteActOG_ModifyPicture", Value=19)]
+		eVoteActOG_ModifyPicture = 19,
+		[global::ProtoBuf.ProtoEnum(Name="eVoteActOG_Vote", Value=20)]
+		eVoteActOG_Vote = 20,
+		[global::ProtoBuf.ProtoEnum(Name="eVoteActOG_GetMyIdols", Value=21)]
+		eVoteActOG_GetMyIdols = 21,
+		[global::ProtoBuf.ProtoEnum(Name="eVoteActOG_GetMyFollowers", Value=22)]
+		eVoteActOG_GetMyFollowers = 22,
+		[global::ProtoBuf.ProtoEnum(Name="eVoteActOG_GetMyUseItem", Value=23)]
+		eVoteActOG_GetMyUseItem = 23,
 	}
 
 	/// <summary>
@@ -155,7 +177,9 @@ namespace RALSAVO
 		[global::ProtoBuf.ProtoEnum(Name="enmVoteActType_InnerVote", Value=1)]
 		enmVoteActType_InnerVote = 1,
 		[global::ProtoBuf.ProtoEnum(Name="enmVoteActType_WXVote", Value=2)]
-		enmVoteActType_WXVote = 2
+		enmVoteActType_WXVote = 2,
+		[global::ProtoBuf.ProtoEnum(Name="eVoteActType_Scroll", Value=3)]
+		eVoteActType_Scroll = 3,
 	}
 
 	/// <summary>
@@ -213,7 +237,17 @@ namespace RALSAVO
 		[global::ProtoBuf.ProtoEnum(Name="enmWeddingActOperate_BuySpecials", Value=6)]
 		enmWeddingActOperate_BuySpecials = 6,
 		[global::ProtoBuf.ProtoEnum(Name="enmWeddingActOperate_Exchange", Value=7)]
-		enmWeddingActOperate_Exchange = 7
+		enmWeddingActOperate_Exchange = 7,
+		[global::ProtoBuf.ProtoEnum(Name="WeddingActOpt_GetChest", Value=8)]
+		WeddingActOpt_GetChest = 8,
+		[global::ProtoBuf.ProtoEnum(Name="WeddingActOpt_Refresh", Value=9)]
+		WeddingActOpt_Refresh = 9,
+		[global::ProtoBuf.ProtoEnum(Name="WeddingActOpt_Specials", Value=10)]
+		WeddingActOpt_Specials = 10,
+		[global::ProtoBuf.ProtoEnum(Name="WeddingActOpt_Exchange", Value=11)]
+		WeddingActOpt_Exchange = 11,
+		[global::ProtoBuf.ProtoEnum(Name="WeddingActOpt_Wishing", Value=12)]
+		WeddingActOpt_Wishing = 12,
 	}
 
 	/// <summary>
@@ -272,7 +306,23 @@ namespace RALSAVO
 		[global::ProtoBuf.ProtoEnum(Name="enmWorkStatusWay_Working", Value=2)]
 		enmWorkStatusWay_Working = 2,
 		[global::ProtoBuf.ProtoEnum(Name="enmWorkStatusWay_Prize", Value=3)]
-		enmWorkStatusWay_Prize = 3
+		enmWorkStatusWay_Prize = 3,
+		[global::ProtoBuf.ProtoEnum(Name="WSW_None", Value=4)]
+		WSW_None = 4,
+		[global::ProtoBuf.ProtoEnum(Name="WSW_Working", Value=5)]
+		WSW_Working = 5,
+		[global::ProtoBuf.ProtoEnum(Name="WSW_Finished", Value=6)]
+		WSW_Finished = 6,
+		[global::ProtoBuf.ProtoEnum(Name="WorkStatusWay_Running", Value=7)]
+		WorkStatusWay_Running = 7,
+		[global::ProtoBuf.ProtoEnum(Name="WorkStatusWay_Complete", Value=8)]
+		WorkStatusWay_Complete = 8,
+		[global::ProtoBuf.ProtoEnum(Name="Rest", Value=9)]
+		Rest = 9,
+		[global::ProtoBuf.ProtoEnum(Name="WorkStatusWay_Free", Value=10)]
+		WorkStatusWay_Free = 10,
+		[global::ProtoBuf.ProtoEnum(Name="Completed", Value=11)]
+		Completed = 11,
 	}
 
 	/// <summary>

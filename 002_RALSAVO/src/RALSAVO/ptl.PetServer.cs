@@ -144,6 +144,10 @@ namespace RALSAVO
       /// added here.
       /// </summary>
       [ProtoBuf.ProtoEnum(Name=@"MSGID_PESC_RESP_GMCOPYSPRITE", Value=40210)]
-      MSGID_PESC_RESP_GMCOPYSPRITE = 40210
+      MSGID_PESC_RESP_GMCOPYSPRITE = 40210,
+      [ProtoBuf.ProtoEnum(Name=@"PESSpriteInfoChangeInSceneNoti", Value=40211)]
+      PESSpriteInfoChangeInSceneNoti = 40211,
+      [ProtoBuf.ProtoEnum(Name=@"PESSpriteInfoChangeNoti", Value=40212)]
+      PESSpriteInfoChangeNoti = 40212,
     }
 }
