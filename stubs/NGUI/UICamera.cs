@@ -1,0 +1,103 @@
+// Stands in for the NGUI UI plug-in: UICamera, the event system that delivers input to UI objects
+// by the messages OnHover/OnPress/OnSelect/OnClick. No screen input here: the host and tests
+// deliver clicks with SimulateClick.
+using System.Collections.Generic;
+using UnityEngine;
+
+public class UICamera : MonoBehaviour
+{
+    public class MouseOrTouch
+    {
+        public Vector2 pos, delta;
+        public GameObject current, pressed, dragged, last;
+        public float pressTime, clickTime;
+        public bool dragStarted;
+        public bool isOverUI { get { return current != null && current != fallThrough; } }
+    }
+
+    public static List<UICamera> list = new List<UICamera>();
+    public static GameObject fallThrough;
+    public static GameObject hoveredObject;
+    public static MouseOrTouch currentTouch;
+    public static int currentTouchID = -1;
+    public static RaycastHit lastHit;
+    static readonly Dictionary<int, MouseOrTouch> mTouches = new Dictionary<int, MouseOrTouch>();
+    static GameObject mSelected;
+
+    public Camera cachedCamera { get { return GetComponent<Camera>(); } }
+
+    public static Camera mainCamera
+    {
+        get { foreach (UICamera c in list) if (c != null && c.enabled) return c.cachedCamera; return null; }
+    }
+
+    // True while the current touch is over a UI object.
+    public static bool isOverUI
+    {
+        get
+        {
+            if (currentTouch != null) return currentTouch.isOverUI;
+            foreach (MouseOrTouch t in mTouches.Values) if (t.isOverUI) return true;
+            return hoveredObject != null && hoveredObject != fallThrough;
+        }
+    }
+
+    public static GameObject selectedObject
+    {
+        get { return mSelected; }
+        set
+        {
+            if (mSelected == value) return;
+            GameObject old = mSelected;
+            mSelected = value;
+            if (old != null) Notify(old, "OnSelect", false);
+            if (value != null) Notify(value, "OnSelect", true);
+        }
+    }
+
+    public static MouseOrTouch GetTouch(int id)
+    {
+        MouseOrTouch t;
+        if (!mTouches.TryGetValue(id, out t)) mTouches[id] = t = new MouseOrTouch();
+        return t;
+    }
+
+    // Nothing is drawn, so no UI collider can be hit.
+    public static bool Raycast(Vector3 inPos)
+    {
+        lastHit = default(RaycastHit);
+        hoveredObject = null;
+        return false;
+    }
+
+    public static void Notify(GameObject go, string funcName, object obj)
+    {
+        if (go == null || !go.activeInHierarchy) return;
+        if (obj == null) go.SendMessage(funcName, SendMessageOptions.DontRequireReceiver);
+        else go.SendMessage(funcName, obj, SendMessageOptions.DontRequireReceiver);
+    }
+
+    // A click on go as NGUI delivers it: hover, press, select, release, click.
+    public static void SimulateClick(GameObject go)
+    {
+        if (go == null || !go.activeInHierarchy) return;
+        MouseOrTouch touch = GetTouch(-1);
+        currentTouchID = -1;
+        currentTouch = touch;
+        touch.current = touch.pressed = go;
+        touch.pressTime = Time.unscaledTime;
+        hoveredObject = go;
+        Notify(go, "OnHover", true);
+        Notify(go, "OnPress", true);
+        selectedObject = go;
+        Notify(go, "OnPress", false);
+        Notify(go, "OnClick", null);
+        touch.clickTime = Time.unscaledTime;
+        touch.pressed = null;
+        touch.last = go;
+        currentTouch = null;
+    }
+
+    protected virtual void OnEnable() { list.Add(this); }
+    protected virtual void OnDisable() { list.Remove(this); }
+}

@@ -1,0 +1,36 @@
+// Stands in for the NGUI UI plug-in: UIBasicSprite, UISprite (a sprite of an atlas, by name) and
+// UITexture (a widget showing one texture). They hold their state; nothing is drawn.
+using UnityEngine;
+
+public abstract class UIBasicSprite : UIWidget
+{
+    public enum Type { Simple, Sliced, Tiled, Filled, Advanced }
+
+    public Type type = Type.Simple;
+    [SerializeField] protected float mFillAmount = 1f;
+
+    public float fillAmount { get { return mFillAmount; } set { float v = Mathf.Clamp01(value); if (v != mFillAmount) { mFillAmount = v; MarkAsChanged(); } } }
+}
+
+public class UISprite : UIBasicSprite
+{
+    [SerializeField] string mSpriteName = "";
+    [SerializeField] UIAtlas mAtlas;
+
+    public UIAtlas atlas { get { return mAtlas; } set { mAtlas = value; MarkAsChanged(); } }
+    public string spriteName { get { return mSpriteName; } set { if (mSpriteName != value) { mSpriteName = value; MarkAsChanged(); } } }
+    public override Material material { get { return mAtlas != null ? mAtlas.spriteMaterial : base.material; } set { base.material = value; } }
+}
+
+public class UITexture : UIBasicSprite
+{
+    public override Texture mainTexture { get { return mTex != null ? mTex : (mMat != null ? mMat.mainTexture : null); } set { mTex = value; MarkAsChanged(); } }
+
+    // The texture's own size.
+    public override void MakePixelPerfect()
+    {
+        base.MakePixelPerfect();
+        Texture tex = mainTexture;
+        if (tex != null) SetDimensions(tex.width, tex.height);
+    }
+}
