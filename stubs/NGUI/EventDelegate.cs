@@ -11,7 +11,7 @@ public class EventDelegate
 
     public MonoBehaviour target;
     public string methodName;
-    public bool oneShot;
+    bool oneShot;
     Callback mCallback;
 
     public EventDelegate() { }
@@ -29,7 +29,7 @@ public class EventDelegate
         for (Type t = target.GetType(); t != null; t = t.BaseType)
         {
             MethodInfo mi = t.GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
-            if (mi != null) { mi.Invoke(target, null); return true; }
+            if (mi != null) { ((Callback)Delegate.CreateDelegate(typeof(Callback), target, mi))(); return true; }
         }
         return false;
     }
@@ -43,8 +43,6 @@ public class EventDelegate
     }
 
     public override int GetHashCode() { return mCallback != null ? mCallback.GetHashCode() : (methodName ?? "").GetHashCode(); }
-
-    public override string ToString() { return mCallback != null ? mCallback.Method.Name : (target != null ? target.GetType() + "/" + methodName : "[delegate]"); }
 
     // Runs every delegate of the list in order; one-shot delegates leave the list after running.
     public static void Execute(List<EventDelegate> list)

@@ -85,7 +85,7 @@ public static class NGUIMath
     }
 
     // x: 0 left, 0.5 centre, 1 right; y: 0 bottom, 0.5 centre, 1 top.
-    public static Vector2 GetPivotOffset(UIWidget.Pivot pv)
+    internal static Vector2 GetPivotOffset(UIWidget.Pivot pv)
     {
         Vector2 v = Vector2.zero;
         if (pv == UIWidget.Pivot.Top || pv == UIWidget.Pivot.Center || pv == UIWidget.Pivot.Bottom) v.x = 0.5f;
@@ -95,10 +95,8 @@ public static class NGUIMath
         return v;
     }
 
-    public static Bounds CalculateRelativeWidgetBounds(Transform trans) { return CalculateRelativeWidgetBounds(trans, trans); }
-
     // Bounds of the active widgets under content, in relativeTo's space.
-    public static Bounds CalculateRelativeWidgetBounds(Transform relativeTo, Transform content)
+    internal static Bounds CalculateRelativeWidgetBounds(Transform relativeTo, Transform content)
     {
         Bounds b = new Bounds(Vector3.zero, Vector3.zero);
         bool any = false;
@@ -123,7 +121,7 @@ public static class NGUIText
     public static string EncodeColor24(Color c) { return ((NGUIMath.ColorToInt(c) >> 8) & 0xFFFFFF).ToString("X6"); }
 
     // The text without its [..] markup.
-    public static string StripSymbols(string text)
+    internal static string StripSymbols(string text)
     {
         if (string.IsNullOrEmpty(text)) return text ?? "";
         StringBuilder sb = new StringBuilder(text.Length);

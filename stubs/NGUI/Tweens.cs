@@ -34,14 +34,12 @@ public class TweenPosition : UITweener
 public class TweenRotation : UITweener
 {
     public Vector3 from, to;
-    public bool quaternionLerp;
 
     public Quaternion value { get { return transform.localRotation; } set { transform.localRotation = value; } }
 
     protected override void OnUpdate(float factor, bool isFinished)
     {
-        value = quaternionLerp ? Quaternion.Slerp(Quaternion.Euler(from), Quaternion.Euler(to), factor)
-            : Quaternion.Euler(new Vector3(Mathf.Lerp(from.x, to.x, factor), Mathf.Lerp(from.y, to.y, factor), Mathf.Lerp(from.z, to.z, factor)));
+        value = Quaternion.Euler(new Vector3(Mathf.Lerp(from.x, to.x, factor), Mathf.Lerp(from.y, to.y, factor), Mathf.Lerp(from.z, to.z, factor)));
     }
 
     public static TweenRotation Begin(GameObject go, float duration, Quaternion rot)

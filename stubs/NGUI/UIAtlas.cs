@@ -1,8 +1,5 @@
-// Stands in for the NGUI UI plug-in: UIAtlas, the sprite sheet asset. No art is here: it holds
-// the material its sprites are drawn with.
+// Stands in for the NGUI UI plug-in: UIAtlas, the sprite sheet asset. No art is here: it is held
+// by sprites and holds nothing.
 using UnityEngine;
 
-public class UIAtlas : MonoBehaviour
-{
-    public Material spriteMaterial;
-}
+public class UIAtlas : MonoBehaviour { }

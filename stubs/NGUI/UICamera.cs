@@ -1,5 +1,5 @@
 // Stands in for the NGUI UI plug-in: UICamera, the event system that delivers input to UI objects
-// by the messages OnHover/OnPress/OnSelect/OnClick. No screen input here: the host and tests
+// by the messages OnPress/OnSelect/OnClick. No screen input here: the host and tests
 // deliver clicks with SimulateClick.
 using System.Collections.Generic;
 using UnityEngine;
@@ -17,18 +17,15 @@ public class UICamera : MonoBehaviour
 
     public static List<UICamera> list = new List<UICamera>();
     public static GameObject fallThrough;
-    public static GameObject hoveredObject;
-    public static MouseOrTouch currentTouch;
+    static MouseOrTouch currentTouch;
     public static int currentTouchID = -1;
     public static RaycastHit lastHit;
     static readonly Dictionary<int, MouseOrTouch> mTouches = new Dictionary<int, MouseOrTouch>();
     static GameObject mSelected;
 
-    public Camera cachedCamera { get { return GetComponent<Camera>(); } }
-
     public static Camera mainCamera
     {
-        get { foreach (UICamera c in list) if (c != null && c.enabled) return c.cachedCamera; return null; }
+        get { foreach (UICamera c in list) if (c != null && c.enabled) return c.GetComponent<Camera>(); return null; }
     }
 
     // True while the current touch is over a UI object.
@@ -38,7 +35,7 @@ public class UICamera : MonoBehaviour
         {
             if (currentTouch != null) return currentTouch.isOverUI;
             foreach (MouseOrTouch t in mTouches.Values) if (t.isOverUI) return true;
-            return hoveredObject != null && hoveredObject != fallThrough;
+            return false;
         }
     }
 
@@ -66,7 +63,6 @@ public class UICamera : MonoBehaviour
     public static bool Raycast(Vector3 inPos)
     {
         lastHit = default(RaycastHit);
-        hoveredObject = null;
         return false;
     }
 
@@ -77,7 +73,7 @@ public class UICamera : MonoBehaviour
         else go.SendMessage(funcName, obj, SendMessageOptions.DontRequireReceiver);
     }
 
-    // A click on go as NGUI delivers it: hover, press, select, release, click.
+    // A tap on go as NGUI delivers it: press, select, release, click; then the touch ends.
     public static void SimulateClick(GameObject go)
     {
         if (go == null || !go.activeInHierarchy) return;
@@ -86,15 +82,13 @@ public class UICamera : MonoBehaviour
         currentTouch = touch;
         touch.current = touch.pressed = go;
         touch.pressTime = Time.unscaledTime;
-        hoveredObject = go;
-        Notify(go, "OnHover", true);
         Notify(go, "OnPress", true);
         selectedObject = go;
         Notify(go, "OnPress", false);
         Notify(go, "OnClick", null);
         touch.clickTime = Time.unscaledTime;
-        touch.pressed = null;
         touch.last = go;
+        touch.current = touch.pressed = null;
         currentTouch = null;
     }
 

@@ -29,7 +29,7 @@ public class UILabel : UIWidget
     }
 
     // Rough measure of the printed text: one cell of fontSize per character, lines split on '\n'.
-    public Vector2 printedSize
+    Vector2 printedSize
     {
         get
         {
@@ -40,7 +40,7 @@ public class UILabel : UIWidget
         }
     }
 
-    public void ProcessText()
+    void ProcessText()
     {
         Vector2 size = printedSize;
         if (overflowMethod == Overflow.ResizeFreely) SetDimensions(Mathf.CeilToInt(size.x), Mathf.CeilToInt(size.y));

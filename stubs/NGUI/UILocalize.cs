@@ -22,7 +22,7 @@ public class TypewriterEffect : MonoBehaviour
 {
     public static TypewriterEffect current;
 
-    public int charsPerSecond = 20;
+    const int charsPerSecond = 20;
     public List<EventDelegate> onFinished = new List<EventDelegate>();
     UILabel mLabel;
     string mFullText = "", mShown;

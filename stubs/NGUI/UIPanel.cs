@@ -22,7 +22,7 @@ public class UIPanel : UIRect
     public float width { get { return finalClipRegion.z; } }
     public float height { get { return finalClipRegion.w; } }
 
-    public override Vector3[] localCorners
+    internal override Vector3[] localCorners
     {
         get
         {
@@ -32,7 +32,7 @@ public class UIPanel : UIRect
         }
     }
 
-    public Vector3[] worldCorners { get { Vector3[] c = localCorners; for (int i = 0; i < 4; ++i) c[i] = transform.TransformPoint(c[i]); return c; } }
+    internal Vector3[] worldCorners { get { Vector3[] c = localCorners; for (int i = 0; i < 4; ++i) c[i] = transform.TransformPoint(c[i]); return c; } }
 
     // Whether a rectangle given by its world corners overlaps the clipping region.
     public bool IsVisible(Vector3 a, Vector3 b, Vector3 c, Vector3 d)

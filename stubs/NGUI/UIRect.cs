@@ -38,10 +38,10 @@ public abstract class UIRect : MonoBehaviour
 
     public Transform cachedTransform { get { return transform; } }
     public Camera anchorCamera { get { UIRoot root = GetComponentInParent<UIRoot>(); return root != null ? root.GetComponentInChildren<Camera>() : Camera.main; } }
-    public bool isAnchored { get { return leftAnchor.target || rightAnchor.target || topAnchor.target || bottomAnchor.target; } }
+    protected bool isAnchored { get { return leftAnchor.target || rightAnchor.target || topAnchor.target || bottomAnchor.target; } }
 
     public abstract float alpha { get; set; }
-    public abstract Vector3[] localCorners { get; }
+    internal abstract Vector3[] localCorners { get; }
 
     // Sides in relativeTo's space, from this rectangle's corners.
     public virtual Vector3[] GetSides(Transform relativeTo)

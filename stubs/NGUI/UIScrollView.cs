@@ -5,11 +5,9 @@ using UnityEngine;
 
 public class UIScrollView : MonoBehaviour
 {
-    public enum Movement { Horizontal, Vertical, Unrestricted }
     public delegate void OnDragNotification();
     public delegate Vector3 OnCustomConstraint(Bounds b);
 
-    public Movement movement = Movement.Horizontal;
     public UIProgressBar verticalScrollBar;
     public OnDragNotification onStoppedMoving;
     public OnCustomConstraint onCustomConstraint;
@@ -19,8 +17,6 @@ public class UIScrollView : MonoBehaviour
 
     public UIPanel panel { get { if (mPanel == null) mPanel = GetComponent<UIPanel>(); return mPanel; } }
     public bool isDragging { get { return false; } }
-    public bool canMoveHorizontally { get { return movement != Movement.Vertical; } }
-    public bool canMoveVertically { get { return movement != Movement.Horizontal; } }
 
     // Bounds of the widgets under the scroll view, in its own space.
     public Bounds bounds
@@ -35,7 +31,7 @@ public class UIScrollView : MonoBehaviour
     public void InvalidateBounds() { mCalculatedBounds = false; }
 
     // Moves the content; the clipping region stays where it is on screen.
-    public void MoveRelative(Vector3 relative)
+    void MoveRelative(Vector3 relative)
     {
         transform.localPosition += relative;
         UIPanel p = panel;
@@ -51,9 +47,7 @@ public class UIScrollView : MonoBehaviour
         Bounds b = bounds;
         Vector4 clip = p.finalClipRegion;
         float hx = clip.z * 0.5f, hy = clip.w * 0.5f;
-        Vector3 move = Vector3.zero;
-        if (canMoveHorizontally) move.x = Mathf.Lerp(clip.x - hx - b.min.x, clip.x + hx - b.max.x, x);
-        if (canMoveVertically) move.y = Mathf.Lerp(clip.y + hy - b.max.y, clip.y - hy - b.min.y, y);
+        Vector3 move = new Vector3(Mathf.Lerp(clip.x - hx - b.min.x, clip.x + hx - b.max.x, x), Mathf.Lerp(clip.y + hy - b.max.y, clip.y - hy - b.min.y, y), 0f);
         mIgnoreCallbacks = true;
         MoveRelative(move);
         mIgnoreCallbacks = false;
@@ -67,7 +61,7 @@ public class UIScrollView : MonoBehaviour
     }
 
     // The scroll bar shows where the clip is over the content.
-    public void UpdateScrollbars(bool recalculateBounds)
+    internal void UpdateScrollbars(bool recalculateBounds)
     {
         if (recalculateBounds) InvalidateBounds();
         UIPanel p = panel;
@@ -99,8 +93,8 @@ public class SpringPanel : MonoBehaviour
     public delegate void OnFinished();
 
     public static SpringPanel current;
-    public Vector3 target = Vector3.zero;
-    public float strength = 10f;
+    Vector3 target;
+    float strength;
     public OnFinished onFinished;
     UIPanel mPanel;
     UIScrollView mDrag;

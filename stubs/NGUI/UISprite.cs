@@ -19,13 +19,10 @@ public class UISprite : UIBasicSprite
 
     public UIAtlas atlas { get { return mAtlas; } set { mAtlas = value; MarkAsChanged(); } }
     public string spriteName { get { return mSpriteName; } set { if (mSpriteName != value) { mSpriteName = value; MarkAsChanged(); } } }
-    public override Material material { get { return mAtlas != null ? mAtlas.spriteMaterial : base.material; } set { base.material = value; } }
 }
 
 public class UITexture : UIBasicSprite
 {
-    public override Texture mainTexture { get { return mTex != null ? mTex : (mMat != null ? mMat.mainTexture : null); } set { mTex = value; MarkAsChanged(); } }
-
     // The texture's own size.
     public override void MakePixelPerfect()
     {

@@ -14,7 +14,6 @@ public class UIToggle : UIWidgetContainer
     public UIWidget activeSprite;
     public bool startsActive;
     public bool instantTween;
-    public bool optionCanBeNone;
     public List<EventDelegate> onChange = new List<EventDelegate>();
     public Validate validator;
     bool mIsActive = true;
@@ -27,7 +26,7 @@ public class UIToggle : UIWidgetContainer
         set
         {
             if (!mStarted) startsActive = value;
-            else if (group == 0 || value || optionCanBeNone) Set(value);
+            else if (group == 0 || value) Set(value);
         }
     }
 

@@ -6,7 +6,6 @@ using UnityEngine;
 
 namespace AnimationOrTween
 {
-    public enum Trigger { OnClick, OnHover, OnPress, OnHoverTrue, OnHoverFalse, OnPressTrue, OnPressFalse, OnActivate, OnActivateTrue, OnActivateFalse, OnDoubleClick, OnSelect, OnSelectTrue, OnSelectFalse }
     public enum Direction { Reverse = -1, Toggle = 0, Forward = 1 }
     public enum DisableCondition { DisableAfterReverse = -1, DoNotDisable = 0, DisableAfterForward = 1 }
 }
@@ -21,45 +20,30 @@ public abstract class UITweener : MonoBehaviour
     public Method method = Method.Linear;
     public Style style = Style.Once;
     public AnimationCurve animationCurve;
-    public bool ignoreTimeScale = true;
     public float delay;
     public float duration = 1f;
     public int tweenGroup;
     public List<EventDelegate> onFinished = new List<EventDelegate>();
     bool mStarted;
     float mStartTime;
-    float mDuration;
-    float mAmountPerDelta = 1000f;
+    float mSign = 1f;
     float mFactor;
 
-    float amountPerDelta
-    {
-        get
-        {
-            if (duration == 0f) return 1000f;
-            if (mDuration != duration) { mDuration = duration; mAmountPerDelta = Mathf.Abs(1f / duration) * Mathf.Sign(mAmountPerDelta); }
-            return mAmountPerDelta;
-        }
-    }
-
-    public AnimationOrTween.Direction direction { get { return amountPerDelta < 0f ? AnimationOrTween.Direction.Reverse : AnimationOrTween.Direction.Forward; } }
-
-    protected virtual void Start() { Update(); }
+    public AnimationOrTween.Direction direction { get { return mSign < 0f ? AnimationOrTween.Direction.Reverse : AnimationOrTween.Direction.Forward; } }
 
     protected virtual void Update()
     {
-        float delta = ignoreTimeScale ? Time.unscaledDeltaTime : Time.deltaTime;
-        float time = ignoreTimeScale ? Time.unscaledTime : Time.time;
+        float delta = Time.unscaledDeltaTime, time = Time.unscaledTime;
         if (!mStarted) { delta = 0f; mStarted = true; mStartTime = time + delay; }
         if (time < mStartTime) return;
-        mFactor += duration == 0f ? 1f : amountPerDelta * delta;
-        if (style == Style.Loop) { if (mFactor > 1f) mFactor -= Mathf.Floor(mFactor); }
+        mFactor += duration <= 0f ? mSign : mSign * delta / duration;
+        if (style == Style.Loop) { if (mFactor > 1f || mFactor < 0f) mFactor -= Mathf.Floor(mFactor); }
         else if (style == Style.PingPong)
         {
-            if (mFactor > 1f) { mFactor = 1f - (mFactor - Mathf.Floor(mFactor)); mAmountPerDelta = -mAmountPerDelta; }
-            else if (mFactor < 0f) { mFactor = -mFactor; mFactor -= Mathf.Floor(mFactor); mAmountPerDelta = -mAmountPerDelta; }
+            if (mFactor > 1f) { mFactor = 1f - (mFactor - Mathf.Floor(mFactor)); mSign = -mSign; }
+            else if (mFactor < 0f) { mFactor = -mFactor; mFactor -= Mathf.Floor(mFactor); mSign = -mSign; }
         }
-        if (style == Style.Once && (duration == 0f || mFactor > 1f || mFactor < 0f))
+        if (style == Style.Once && (duration <= 0f || mFactor > 1f || mFactor < 0f))
         {
             mFactor = Mathf.Clamp01(mFactor);
             Sample(mFactor, true);
@@ -112,8 +96,7 @@ public abstract class UITweener : MonoBehaviour
 
     public virtual void Play(bool forward)
     {
-        mAmountPerDelta = Mathf.Abs(amountPerDelta);
-        if (!forward) mAmountPerDelta = -mAmountPerDelta;
+        mSign = forward ? 1f : -1f;
         if (!enabled) { enabled = true; mStarted = false; }
         Update();
     }
@@ -121,14 +104,13 @@ public abstract class UITweener : MonoBehaviour
     public void ResetToBeginning()
     {
         mStarted = false;
-        mFactor = amountPerDelta < 0f ? 1f : 0f;
+        mFactor = mSign < 0f ? 1f : 0f;
         Sample(mFactor, false);
     }
 
     public void Toggle()
     {
-        if (mFactor > 0f) mAmountPerDelta = -amountPerDelta;
-        else mAmountPerDelta = Mathf.Abs(amountPerDelta);
+        mSign = mFactor > 0f ? -mSign : 1f;
         enabled = true;
     }
 
@@ -147,7 +129,7 @@ public abstract class UITweener : MonoBehaviour
         comp.mStarted = false;
         comp.duration = duration;
         comp.mFactor = 0f;
-        comp.mAmountPerDelta = Mathf.Abs(comp.amountPerDelta);
+        comp.mSign = 1f;
         comp.style = Style.Once;
         comp.animationCurve = null;
         comp.enabled = true;

@@ -26,12 +26,12 @@ public class UIWidget : UIRect
     public virtual int width { get { return mWidth; } set { SetDimensions(value, mHeight); } }
     public virtual int height { get { return mHeight; } set { SetDimensions(mWidth, value); } }
     public Vector2 localSize { get { return new Vector2(mWidth, mHeight); } set { SetDimensions(Mathf.RoundToInt(value.x), Mathf.RoundToInt(value.y)); } }
-    public virtual Texture mainTexture { get { return mMat != null ? mMat.mainTexture : mTex; } set { mTex = value; MarkAsChanged(); } }
+    public virtual Texture mainTexture { get { return mTex != null ? mTex : (mMat != null ? mMat.mainTexture : null); } set { mTex = value; MarkAsChanged(); } }
     public virtual Material material { get { return mMat; } set { mMat = value; MarkAsChanged(); } }
     public virtual bool polygon { get { return false; } }
 
     // Corners bottom-left, top-left, top-right, bottom-right in the widget's own space.
-    public override Vector3[] localCorners
+    internal override Vector3[] localCorners
     {
         get
         {
@@ -41,12 +41,12 @@ public class UIWidget : UIRect
         }
     }
 
-    public Vector3[] worldCorners
+    internal Vector3[] worldCorners
     {
         get { Vector3[] c = localCorners; for (int i = 0; i < 4; ++i) c[i] = transform.TransformPoint(c[i]); return c; }
     }
 
-    public void SetDimensions(int w, int h)
+    protected void SetDimensions(int w, int h)
     {
         w = Mathf.Max(w, 2); h = Mathf.Max(h, 2);
         if (w == mWidth && h == mHeight) return;

@@ -1,5 +1,5 @@
-// Stands in for the NGUI UI plug-in: UIWrapContent (a few items reused for a long list: the items
-// leaving one side of the clip move to the other and are told their new index) and
+// Stands in for the NGUI UI plug-in: UIWrapContent (a few items reused for a long vertical list: the
+// items leaving one side of the clip move to the other and are told their new index) and
 // UICenterOnChild (springs the scroll view so the child nearest its centre is centred).
 using System.Collections.Generic;
 using UnityEngine;
@@ -11,13 +11,9 @@ public class UIWrapContent : MonoBehaviour
     public int itemSize = 100;
     public int minIndex;
     public int maxIndex;
-    public bool hideInactive;
     public OnInitializeItem onInitializeItem;
-    protected Transform mTrans;
-    protected UIPanel mPanel;
-    protected UIScrollView mScroll;
-    protected bool mHorizontal;
-    protected List<Transform> mChildren = new List<Transform>();
+    UIPanel mPanel;
+    readonly List<Transform> mChildren = new List<Transform>();
 
     protected virtual void Start()
     {
@@ -26,52 +22,27 @@ public class UIWrapContent : MonoBehaviour
         if (mPanel != null) mPanel.onClipMove += OnMove;
     }
 
-    protected virtual void OnMove(UIPanel panel) { WrapContent(); }
+    void OnMove(UIPanel panel) { WrapContent(); }
 
-    protected bool CacheScrollView()
-    {
-        mTrans = transform;
-        mPanel = NGUITools.FindInParents<UIPanel>(gameObject);
-        mScroll = mPanel != null ? mPanel.GetComponent<UIScrollView>() : null;
-        if (mScroll == null) return false;
-        mHorizontal = mScroll.movement == UIScrollView.Movement.Horizontal;
-        return true;
-    }
-
-    void CollectChildren()
-    {
-        mChildren.Clear();
-        for (int i = 0; i < transform.childCount; ++i)
-        {
-            Transform t = transform.GetChild(i);
-            if (!hideInactive || t.gameObject.activeInHierarchy) mChildren.Add(t);
-        }
-    }
-
-    // Lines the items up from the start in the order of their position along the scroll axis.
+    // Lines the items up downwards, in the order of their height.
     public void SortBasedOnScrollMovement()
     {
-        CacheScrollView();
-        CollectChildren();
-        if (mHorizontal) mChildren.Sort((a, b) => a.localPosition.x.CompareTo(b.localPosition.x));
-        else mChildren.Sort((a, b) => b.localPosition.y.CompareTo(a.localPosition.y));
-        ResetChildPositions();
-    }
-
-    protected virtual void ResetChildPositions()
-    {
+        mPanel = NGUITools.FindInParents<UIPanel>(gameObject);
+        mChildren.Clear();
+        for (int i = 0; i < transform.childCount; ++i) mChildren.Add(transform.GetChild(i));
+        mChildren.Sort((a, b) => b.localPosition.y.CompareTo(a.localPosition.y));
         for (int i = 0; i < mChildren.Count; ++i)
         {
             Transform t = mChildren[i];
-            t.localPosition = mHorizontal ? new Vector3(i * itemSize, 0f, 0f) : new Vector3(0f, -i * itemSize, 0f);
+            t.localPosition = new Vector3(0f, -i * itemSize, 0f);
             UpdateItem(t, i);
         }
     }
 
     // Items farther than half the run of all items from the clip centre jump to the other side.
-    public virtual void WrapContent()
+    public void WrapContent()
     {
-        if (mPanel == null) CacheScrollView();
+        if (mPanel == null) mPanel = NGUITools.FindInParents<UIPanel>(gameObject);
         if (mPanel == null) return;
         float extents = itemSize * mChildren.Count * 0.5f;
         if (extents <= 0f) return;
@@ -82,21 +53,21 @@ public class UIWrapContent : MonoBehaviour
         {
             Transform t = mChildren[i];
             Vector3 pos = t.localPosition;
-            float distance = mHorizontal ? pos.x - center.x : pos.y - center.y;
+            float distance = pos.y - center.y;
             float jump = distance < -extents ? extents * 2f : distance > extents ? -extents * 2f : 0f;
             if (jump == 0f) continue;
-            Vector3 moved = mHorizontal ? pos + new Vector3(jump, 0f, 0f) : pos + new Vector3(0f, jump, 0f);
-            int realIndex = Mathf.RoundToInt((mHorizontal ? moved.x : moved.y) / itemSize);
+            Vector3 moved = pos + new Vector3(0f, jump, 0f);
+            int realIndex = Mathf.RoundToInt(moved.y / itemSize);
             if (limited && (realIndex < minIndex || realIndex > maxIndex)) continue;
             t.localPosition = moved;
             UpdateItem(t, i);
         }
     }
 
-    protected virtual void UpdateItem(Transform item, int index)
+    void UpdateItem(Transform item, int index)
     {
         if (onInitializeItem == null) return;
-        int realIndex = Mathf.RoundToInt((mHorizontal ? item.localPosition.x : item.localPosition.y) / itemSize);
+        int realIndex = Mathf.RoundToInt(item.localPosition.y / itemSize);
         onInitializeItem(item.gameObject, index, realIndex);
     }
 }
@@ -105,8 +76,7 @@ public class UICenterOnChild : MonoBehaviour
 {
     public delegate void OnCenterCallback(GameObject centeredObject);
 
-    public float springStrength = 8f;
-    public SpringPanel.OnFinished onFinished;
+    const float springStrength = 8f;
     public OnCenterCallback onCenter;
     GameObject mCenteredObject;
     UIScrollView mScrollView;
@@ -114,7 +84,6 @@ public class UICenterOnChild : MonoBehaviour
     public GameObject centeredObject { get { return mCenteredObject; } }
 
     protected virtual void Start() { Recenter(); }
-    protected virtual void OnEnable() { }
 
     // Centres the active child nearest the centre of the clip.
     public void Recenter()
@@ -142,10 +111,8 @@ public class UICenterOnChild : MonoBehaviour
         {
             Transform pt = panel.transform;
             Vector3 offset = pt.InverseTransformPoint(target.position) - pt.InverseTransformPoint(panelCenter);
-            if (!mScrollView.canMoveHorizontally) offset.x = 0f;
-            if (!mScrollView.canMoveVertically) offset.y = 0f;
             offset.z = 0f;
-            SpringPanel.Begin(panel.gameObject, pt.localPosition - offset, springStrength).onFinished = onFinished;
+            SpringPanel.Begin(panel.gameObject, pt.localPosition - offset, springStrength);
         }
         mCenteredObject = target != null ? target.gameObject : null;
         if (onCenter != null) onCenter(mCenteredObject);
