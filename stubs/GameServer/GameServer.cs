@@ -1,0 +1,416 @@
+// Stand-in for the game server, which is not in this repository. A console program: it listens on
+// 127.0.0.1 at the port the zone sheet in data/ names, reads the client's frames, decodes each
+// request with the game's own message classes (MsgRegist/MessageMap), logs its type and fields and
+// answers with the paired response (id | 0x8000, same sequence, nErrorCode 0). Login and role
+// creation answer with a role made from the account and the request's values. No game rules; the
+// only thing kept is which accounts have created a role while the program runs.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Xml;
+using ProtoBuf;
+using RALSAVO;
+
+public static class GameServer
+{
+    // Every frame from the client starts with this byte (not counted in the length).
+    const byte StartByte = 0;
+    const int FixedHeadLength = 30;
+
+    static Dictionary<ushort, Type> requestTypes = new Dictionary<ushort, Type>();
+    // account -> the role it created (name, gender).
+    static Dictionary<string, COSCreateRoleReq> roles = new Dictionary<string, COSCreateRoleReq>();
+
+    public static int Main(string[] args)
+    {
+        string dataPath = args.Length > 0 ? args[0] : FindDataPath();
+        if (dataPath == null)
+        {
+            Console.Error.WriteLine("GameServer: no data/ folder found; pass its path as the first argument.");
+            return 1;
+        }
+        List<int> ports = ZonePorts(dataPath);
+        if (ports.Count == 0)
+        {
+            Console.Error.WriteLine("GameServer: the zone sheet under " + dataPath + " names no 127.0.0.1 zone.");
+            return 1;
+        }
+        MsgRegist.init();
+        FindRequestTypes();
+        List<Thread> threads = new List<Thread>();
+        foreach (int port in ports)
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, port);
+            listener.Start();
+            Log("listening on 127.0.0.1:" + port);
+            Thread t = new Thread(() => AcceptLoop(listener));
+            t.Start();
+            threads.Add(t);
+        }
+        foreach (Thread t in threads)
+        {
+            t.Join();
+        }
+        return 0;
+    }
+
+    /// <summary>
+    /// The first ancestor of the working directory or of the program's folder that holds a data
+    /// folder next to Game.csproj.
+    /// </summary>
+    static string FindDataPath()
+    {
+        foreach (string start in new string[] { Directory.GetCurrentDirectory(), AppContext.BaseDirectory })
+        {
+            for (DirectoryInfo dir = new DirectoryInfo(start); dir != null; dir = dir.Parent)
+            {
+                if (Directory.Exists(Path.Combine(dir.FullName, "data")) && File.Exists(Path.Combine(dir.FullName, "Game.csproj")))
+                {
+                    return Path.Combine(dir.FullName, "data");
+                }
+            }
+        }
+        return null;
+    }
+
+    /// <summary>
+    /// Ports of the 127.0.0.1 rows of the zone sheet (the XML that ZoneReader.WriteBinary turns
+    /// into Table/zone.bin: RECORDS of elements with zoneid, ip, port, name, show).
+    /// </summary>
+    public static List<int> ZonePorts(string dataPath)
+    {
+        List<int> ports = new List<int>();
+        foreach (string file in Directory.GetFiles(dataPath, "zone.xml", SearchOption.AllDirectories))
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.Load(file);
+            XmlNode records = doc.SelectSingleNode("RECORDS");
+            if (records == null)
+            {
+                continue;
+            }
+            foreach (XmlNode node in records.ChildNodes)
+            {
+                XmlElement row = node as XmlElement;
+                int port;
+                if (row != null && row.GetAttribute("ip") == "127.0.0.1" && int.TryParse(row.GetAttribute("port"), out port) && !ports.Contains(port))
+                {
+                    ports.Add(port);
+                }
+            }
+        }
+        return ports;
+    }
+
+    /// <summary>
+    /// MessageMap keeps requests by type name: ask it for the id of each message class of the game.
+    /// </summary>
+    static void FindRequestTypes()
+    {
+        foreach (Type type in typeof(MsgRegist).Assembly.GetTypes())
+        {
+            if (!typeof(IReq).IsAssignableFrom(type) || type.IsAbstract || type.GetConstructor(Type.EmptyTypes) == null)
+            {
+                continue;
+            }
+            int id = MessageMap.GetMsgIDByReq((IExtensible)Activator.CreateInstance(type));
+            if (id >= 0 && !requestTypes.ContainsKey((ushort)id))
+            {
+                requestTypes.Add((ushort)id, type);
+            }
+        }
+    }
+
+    static void AcceptLoop(TcpListener listener)
+    {
+        while (true)
+        {
+            TcpClient client = listener.AcceptTcpClient();
+            Log("client connected from " + client.Client.RemoteEndPoint);
+            Thread t = new Thread(() => Serve(client));
+            t.IsBackground = true;
+            t.Start();
+        }
+    }
+
+    static void Serve(TcpClient client)
+    {
+        try
+        {
+            using (client)
+            {
+                NetworkStream stream = client.GetStream();
+                byte[] frame;
+                while ((frame = ReadFrame(stream)) != null)
+                {
+                    byte[] reply = Answer(frame);
+                    if (reply != null)
+                    {
+                        stream.Write(reply, 0, reply.Length);
+                    }
+                }
+            }
+        }
+        catch (IOException)
+        {
+        }
+        Log("client disconnected");
+    }
+
+    /// <summary>
+    /// One client frame: the start byte, then the big-endian package length (which counts itself)
+    /// and the rest. Null when the client has closed the connection.
+    /// </summary>
+    static byte[] ReadFrame(Stream stream)
+    {
+        byte[] start = new byte[1];
+        if (!ReadAll(stream, start, 0, 1))
+        {
+            return null;
+        }
+        if (start[0] != StartByte)
+        {
+            throw new IOException("frame does not start with 0x00");
+        }
+        byte[] lenBytes = new byte[4];
+        if (!ReadAll(stream, lenBytes, 0, 4))
+        {
+            return null;
+        }
+        int offset = 0;
+        int len = 0;
+        CodeEngine.Decode(lenBytes, ref offset, ref len);
+        if (len < FixedHeadLength)
+        {
+            throw new IOException("bad package length " + len);
+        }
+        byte[] frame = new byte[len];
+        Array.Copy(lenBytes, frame, 4);
+        if (!ReadAll(stream, frame, 4, len - 4))
+        {
+            return null;
+        }
+        return frame;
+    }
+
+    static bool ReadAll(Stream stream, byte[] buf, int offset, int count)
+    {
+        while (count > 0)
+        {
+            int n = stream.Read(buf, offset, count);
+            if (n <= 0)
+            {
+                return false;
+            }
+            offset += n;
+            count -= n;
+        }
+        return true;
+    }
+
+    /// <summary>
+    /// Decodes one request frame, logs it and builds the reply frame.
+    /// </summary>
+    public static byte[] Answer(byte[] frame)
+    {
+        CSHead head = new CSHead();
+        int offset = 0;
+        head.Decode(frame, ref offset);
+        byte[] body = new byte[frame.Length - offset];
+        Array.Copy(frame, offset, body, 0, body.Length);
+
+        string account = head.nOptionalLen > 4 ? Encoding.UTF8.GetString(head.arrOptional, 4, head.nOptionalLen - 4) : string.Empty;
+        Type reqType;
+        if (!requestTypes.TryGetValue(head.nMsgID, out reqType))
+        {
+            Log(string.Format("seq {0} unknown msgId 0x{1:X4} ({2} bytes), account '{3}'", head.nSequence, head.nMsgID, body.Length, account));
+            return null;
+        }
+        object req;
+        using (MemoryStream ms = new MemoryStream(body))
+        {
+            req = Serializer.NonGeneric.Deserialize(reqType, ms);
+        }
+        Log(string.Format("seq {0} 0x{1:X4} {2} {3}", head.nSequence, head.nMsgID, reqType.Name, Describe(req)));
+
+        ushort respId = (ushort)(head.nMsgID | 0x8000);
+        // The game's own decoder of the paired id gives a fresh response object.
+        IExtensible resp = MessageMap.DecodeBuf(respId, new byte[0]);
+        if (resp == null)
+        {
+            Log(string.Format("  no response registered for 0x{0:X4}", respId));
+            return null;
+        }
+        PropertyInfo errorCode = resp.GetType().GetProperty("nErrorCode");
+        if (errorCode != null)
+        {
+            errorCode.SetValue(resp, 0);
+        }
+        long roleId = head.roleID;
+        if (req is COSLoginReq)
+        {
+            roleId = Login((COSLoginReq)req, (COSLoginResp)resp);
+        }
+        else if (req is COSCreateRoleReq)
+        {
+            roleId = CreateRole((COSCreateRoleReq)req, (COSCreateRoleResp)resp);
+        }
+
+        byte[] respBody;
+        using (MemoryStream ms = new MemoryStream())
+        {
+            Serializer.NonGeneric.Serialize(ms, resp);
+            respBody = ms.ToArray();
+        }
+        CSHead respHead = new CSHead();
+        respHead.nPackageLen = FixedHeadLength + respBody.Length;
+        respHead.arrOptional = new byte[0];
+        respHead.nMsgID = respId;
+        respHead.nVersion = head.nVersion;
+        respHead.roleID = roleId;
+        respHead.nSequence = head.nSequence;
+        byte[] reply = new byte[respHead.nPackageLen];
+        int index = 0;
+        respHead.Encode(ref reply, ref index);
+        Array.Copy(respBody, 0, reply, index, respBody.Length);
+        Log(string.Format("  -> 0x{0:X4} {1} {2}", respId, resp.GetType().Name, Describe(resp)));
+        return reply;
+    }
+
+    static long Login(COSLoginReq req, COSLoginResp resp)
+    {
+        COSCreateRoleReq role;
+        lock (roles)
+        {
+            roles.TryGetValue(req.szAccountID, out role);
+        }
+        long roleId = RoleId(req.szAccountID);
+        resp.bHasRole = role != null;
+        resp.nServerTime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+        resp.arrData.Add((int)roleId);
+        if (role == null)
+        {
+            resp.szRandomName = req.szAccountID;
+            return 0;
+        }
+        resp.stRolePublicInfo = PublicInfo(roleId, req.szAccountID, req.nZoneID, RoleName(role), role.gender);
+        resp.stRolePrivateInfo = PrivateInfo(roleId);
+        resp.stRoleAttrInfo = new RoleAttrInfo { nRoleID = roleId };
+        resp.stAvatarInfo = new AvatarInfo { nRoleID = roleId };
+        resp.stRoleSkillInfo = new RoleSkillInfo();
+        resp.stRoleItemBuffer = new RoleItemBuffer();
+        resp.stRoleChannelInfo = new RoleChannelInfo { nRoleID = roleId };
+        resp.stChannelDetailInfo = new ChannelDetailInfo();
+        return roleId;
+    }
+
+    static long CreateRole(COSCreateRoleReq req, COSCreateRoleResp resp)
+    {
+        lock (roles)
+        {
+            roles[req.szAccountID] = req;
+        }
+        long roleId = RoleId(req.szAccountID);
+        resp.stRolePublicInfo = PublicInfo(roleId, req.szAccountID, req.nZoneID, RoleName(req), req.gender);
+        resp.stRolePrivateInfo = PrivateInfo(roleId);
+        resp.stRoleAttrInfo = new RoleAttrInfo { nRoleID = roleId };
+        resp.stAvatarInfo = new AvatarInfo { nRoleID = roleId };
+        resp.stRoleSkillInfo = new RoleSkillInfo();
+        resp.stRoleItemBuffer = new RoleItemBuffer();
+        resp.stRoleChannelInfo = new RoleChannelInfo { nRoleID = roleId };
+        resp.stChannelDetailInfo = new ChannelDetailInfo();
+        return roleId;
+    }
+
+    static string RoleName(COSCreateRoleReq role)
+    {
+        return string.IsNullOrEmpty(role.szRoleName) ? role.szAccountID : role.szRoleName;
+    }
+
+    static RolePublicInfo PublicInfo(long roleId, string account, int zoneId, string name, Gender gender)
+    {
+        return new RolePublicInfo { nRoleID = roleId, szAccountID = account, nZoneID = zoneId, szRoleName = name, gender = gender, nLevel = 1 };
+    }
+
+    static RolePrivateInfo PrivateInfo(long roleId)
+    {
+        return new RolePrivateInfo { nRoleID = roleId, nStamina = 100 };
+    }
+
+    /// <summary>
+    /// A role id made from the account (FNV-1a), never 0.
+    /// </summary>
+    static long RoleId(string account)
+    {
+        uint hash = 2166136261;
+        foreach (byte b in Encoding.UTF8.GetBytes(account))
+        {
+            hash = (hash ^ b) * 16777619;
+        }
+        return (hash & 0x7fffffff) + 1;
+    }
+
+    /// <summary>
+    /// The message's protobuf fields that are set, as name=value.
+    /// </summary>
+    static string Describe(object message)
+    {
+        StringBuilder sb = new StringBuilder("{");
+        foreach (PropertyInfo p in message.GetType().GetProperties())
+        {
+            if (p.GetCustomAttribute<ProtoMemberAttribute>() == null)
+            {
+                continue;
+            }
+            PropertyInfo specified = message.GetType().GetProperty(p.Name + "Specified");
+            if (specified != null && !(bool)specified.GetValue(message))
+            {
+                continue;
+            }
+            object value = p.GetValue(message);
+            if (value == null || (value is ICollection && ((ICollection)value).Count == 0))
+            {
+                continue;
+            }
+            if (sb.Length > 1)
+            {
+                sb.Append(", ");
+            }
+            sb.Append(p.Name).Append('=').Append(Value(value));
+        }
+        return sb.Append('}').ToString();
+    }
+
+    static string Value(object value)
+    {
+        if (value is string)
+        {
+            return "\"" + value + "\"";
+        }
+        if (value is IExtensible)
+        {
+            return Describe(value);
+        }
+        if (value is IEnumerable)
+        {
+            List<string> items = new List<string>();
+            foreach (object item in (IEnumerable)value)
+            {
+                items.Add(Value(item));
+            }
+            return "[" + string.Join(", ", items) + "]";
+        }
+        return value.ToString();
+    }
+
+    static void Log(string text)
+    {
+        Console.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff") + " " + text);
+    }
+}
