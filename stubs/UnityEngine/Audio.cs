@@ -1,0 +1,142 @@
+// Stands in for the Unity engine API (AudioSource, AudioClip, AudioListener, AudioSettings, Microphone,
+// AudioType, AudioRolloffMode, AudioDataLoadState): clips hold their samples, sources hold their settings
+// and run a play clock on game time; nothing is heard. There is no microphone.
+using System;
+
+namespace UnityEngine
+{
+    public enum AudioType { UNKNOWN = 0, ACC = 1, AIFF = 2, MOD = 12, MPEG = 13, OGGVORBIS = 14, WAV = 20 }
+    public enum AudioRolloffMode { Logarithmic = 0, Linear = 1, Custom = 2 }
+    public enum AudioDataLoadState { Unloaded = 0, Loading = 1, Loaded = 2, Failed = 3 }
+    public enum AudioVelocityUpdateMode { Auto = 0, Fixed = 1, Dynamic = 2 }
+
+    public sealed class AudioClip : Object
+    {
+        float[] m_Data = new float[0];
+        public delegate void PCMReaderCallback(float[] data);
+        public delegate void PCMSetPositionCallback(int position);
+
+        public int samples { get; private set; }
+        public int channels { get; private set; } = 1;
+        public int frequency { get; private set; } = 44100;
+        public float length => frequency > 0 ? (float)samples / frequency : 0f;
+        public bool isReadyToPlay => true;
+        public bool preloadAudioData => true;
+        public bool loadInBackground => false;
+        public AudioDataLoadState loadState => AudioDataLoadState.Loaded;
+
+        public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
+        {
+            var c = new AudioClip { samples = lengthSamples, channels = Math.Max(1, channels), frequency = frequency };
+            c.name = name;
+            c.m_Data = new float[lengthSamples * c.channels];
+            return c;
+        }
+        public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream, PCMReaderCallback pcmreadercallback)
+        {
+            var c = Create(name, lengthSamples, channels, frequency, stream);
+            pcmreadercallback?.Invoke(c.m_Data);
+            return c;
+        }
+        public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream, PCMReaderCallback pcmreadercallback, PCMSetPositionCallback pcmsetpositioncallback)
+            => Create(name, lengthSamples, channels, frequency, stream, pcmreadercallback);
+
+        public bool GetData(float[] data, int offsetSamples)
+        {
+            int start = offsetSamples * channels;
+            for (int i = 0; i < data.Length; i++) data[i] = m_Data.Length > 0 ? m_Data[(start + i) % m_Data.Length] : 0f;
+            return true;
+        }
+        public bool SetData(float[] data, int offsetSamples)
+        {
+            int start = offsetSamples * channels;
+            for (int i = 0; i < data.Length && m_Data.Length > 0; i++) m_Data[(start + i) % m_Data.Length] = data[i];
+            return true;
+        }
+        public bool LoadAudioData() => true;
+        public bool UnloadAudioData() => true;
+    }
+
+    public class AudioSource : Behaviour
+    {
+        float m_StartedAt = -1f, m_PausedAt = -1f;
+
+        public AudioClip clip { get; set; }
+        public float volume { get; set; } = 1f;
+        public float pitch { get; set; } = 1f;
+        public bool loop { get; set; }
+        public bool mute { get; set; }
+        public bool playOnAwake { get; set; } = true;
+        public int priority { get; set; } = 128;
+        public float panStereo { get; set; }
+        public float spatialBlend { get; set; }
+        public float minDistance { get; set; } = 1f;
+        public float maxDistance { get; set; } = 500f;
+        public float dopplerLevel { get; set; } = 1f;
+        public AudioRolloffMode rolloffMode { get; set; }
+        public bool bypassEffects { get; set; }
+        public bool ignoreListenerVolume { get; set; }
+        public bool ignoreListenerPause { get; set; }
+        public AudioVelocityUpdateMode velocityUpdateMode { get; set; }
+
+        // Where the play clock is, in seconds of the clip.
+        public float time
+        {
+            get
+            {
+                if (m_StartedAt < 0f || clip == null) return 0f;
+                float t = ((m_PausedAt >= 0f ? m_PausedAt : Time.time) - m_StartedAt) * Math.Abs(pitch);
+                return loop && clip.length > 0 ? t % clip.length : Math.Min(t, clip.length);
+            }
+            set { if (m_StartedAt >= 0f) m_StartedAt = (m_PausedAt >= 0f ? m_PausedAt : Time.time) - value / Math.Max(Math.Abs(pitch), 1e-5f); }
+        }
+        public int timeSamples { get => clip != null ? (int)(time * clip.frequency) : 0; set { if (clip != null) time = (float)value / clip.frequency; } }
+        public bool isPlaying
+        {
+            get
+            {
+                if (m_StartedAt < 0f || m_PausedAt >= 0f || clip == null) return false;
+                if (loop) return true;
+                return (Time.time - m_StartedAt) * Math.Abs(pitch) < clip.length;
+            }
+        }
+
+        public void Play() { m_StartedAt = Time.time; m_PausedAt = -1f; }
+        public void Play(ulong delay) => Play();
+        public void PlayDelayed(float delay) { m_StartedAt = Time.time + delay; m_PausedAt = -1f; }
+        public void PlayScheduled(double time) => Play();
+        public void PlayOneShot(AudioClip clip) { }
+        public void PlayOneShot(AudioClip clip, float volumeScale) { }
+        public void Stop() { m_StartedAt = -1f; m_PausedAt = -1f; }
+        public void Pause() { if (m_StartedAt >= 0f && m_PausedAt < 0f) m_PausedAt = Time.time; }
+        public void UnPause() { if (m_PausedAt >= 0f) { m_StartedAt += Time.time - m_PausedAt; m_PausedAt = -1f; } }
+        public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }
+        public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume) { }
+        public void GetOutputData(float[] samples, int channel) => Array.Clear(samples, 0, samples.Length);
+        public void GetSpectrumData(float[] samples, int channel, FFTWindow window) => Array.Clear(samples, 0, samples.Length);
+    }
+
+    public enum FFTWindow { Rectangular = 0, Triangle = 1, Hamming = 2, Hanning = 3, Blackman = 4, BlackmanHarris = 5 }
+
+    public class AudioListener : Behaviour
+    {
+        public static float volume { get; set; } = 1f;
+        public static bool pause { get; set; }
+    }
+
+    public static class AudioSettings
+    {
+        public static int outputSampleRate { get; set; } = 44100;
+        public static double dspTime => Time.unscaledTime;
+    }
+
+    public static class Microphone
+    {
+        public static string[] devices => new string[0];
+        public static AudioClip Start(string deviceName, bool loop, int lengthSec, int frequency) => null;
+        public static void End(string deviceName) { }
+        public static bool IsRecording(string deviceName) => false;
+        public static int GetPosition(string deviceName) => 0;
+        public static void GetDeviceCaps(string deviceName, out int minFreq, out int maxFreq) { minFreq = 0; maxFreq = 0; }
+    }
+}
