@@ -810,6 +810,8 @@ namespace RALSAVO
         Join_ByAssign = 7,
         [ProtoBuf.ProtoEnum(Name=@"Directly", Value=8)]
         Directly = 8,
+        [ProtoBuf.ProtoEnum(Name=@"APPLY_CANCEL", Value=9)]
+        APPLY_CANCEL = 9,
     }
 
 }

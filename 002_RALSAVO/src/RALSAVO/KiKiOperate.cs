@@ -50,5 +50,11 @@ namespace RALSAVO
         KiKiChangeMap = 17,
         [global::ProtoBuf.ProtoEnum(Name = @"KiKiNextLayer", Value = 18)]
         KiKiNextLayer = 18,
+        [global::ProtoBuf.ProtoEnum(Name = @"KiKiBrief", Value = 19)]
+        KiKiBrief = 19,
+        [global::ProtoBuf.ProtoEnum(Name = @"KiKiMove", Value = 20)]
+        KiKiMove = 20,
+        [global::ProtoBuf.ProtoEnum(Name = @"KiKiRandMove", Value = 21)]
+        KiKiRandMove = 21,
     }
 }

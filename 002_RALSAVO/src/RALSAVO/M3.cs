@@ -700,6 +700,12 @@ namespace RALSAVO
 		YES = 3,
 		[global::ProtoBuf.ProtoEnum(Name=@"NO", Value=4)]
 		NO = 4,
+		[global::ProtoBuf.ProtoEnum(Name=@"ANSWER_AGREE", Value=5)]
+		ANSWER_AGREE = 5,
+		[global::ProtoBuf.ProtoEnum(Name=@"Agree", Value=6)]
+		Agree = 6,
+		[global::ProtoBuf.ProtoEnum(Name=@"Refuse", Value=7)]
+		Refuse = 7,
 	}
 	
 	/// <summary>

@@ -94,6 +94,10 @@ namespace RALSAVO
 		activity_lvjump = 25,
 		[global::ProtoBuf.ProtoEnum(Name=@"none", Value=26)]
 		none = 26,
+		[global::ProtoBuf.ProtoEnum(Name=@"EnmSAT_Tiger", Value=27)]
+		EnmSAT_Tiger = 27,
+		[global::ProtoBuf.ProtoEnum(Name=@"SACT_GODDESSOFFORTUNE", Value=28)]
+		SACT_GODDESSOFFORTUNE = 28,
 	}
 	
 	[global::ProtoBuf.ProtoContract(Name=@"SpriteFeedWay")]
@@ -709,6 +713,8 @@ namespace RALSAVO
 		EVCT_FRESHTASK_OR_COMPLETEQUIZ = 34,
 		[global::ProtoBuf.ProtoEnum(Name=@"PatternOfLove", Value=35)]
 		PatternOfLove = 35,
+		[global::ProtoBuf.ProtoEnum(Name=@"VIP_RIDE_TRAVELSKILLREFRESH", Value=36)]
+		VIP_RIDE_TRAVELSKILLREFRESH = 36,
 	}
 	
 }

@@ -634,6 +634,8 @@ namespace RALSAVO {
     ASSET_SP_POPULARITY = 8255,
          [global::ProtoBuf.ProtoEnum(Name=@"ASSET_SP_LAVISH", Value=8256)]
     ASSET_SP_LAVISH = 8256,
+         [global::ProtoBuf.ProtoEnum(Name=@"ResDiamond", Value=8257)]
+    ResDiamond = 8257,
    }
   
    /// <summary>

@@ -1063,5 +1063,9 @@ namespace RALSAVO
 		WelfarePanelChannel = 268369946,
 		[global::ProtoBuf.ProtoEnum(Name = "MonthCardChannel", Value = 268369947)]
 		MonthCardChannel = 268369947,
+		[global::ProtoBuf.ProtoEnum(Name = "ACTIVITY", Value = 268369948)]
+		ACTIVITY = 268369948,
+		[global::ProtoBuf.ProtoEnum(Name = "EChannelUnknown", Value = 268369949)]
+		EChannelUnknown = 268369949,
 	}
 }
