@@ -1,0 +1,42 @@
+using System;
+using libSpeex;
+using UnityEngine;
+using Xunit;
+
+public class AudioCompressTests
+{
+    [Fact]
+    public void AVoiceClipIsCompressedAndComesBackClose()
+    {
+        const int frequency = 8000;
+        float[] samples = new float[frequency / 10];
+        for (int i = 0; i < samples.Length; i++)
+        {
+            // A quiet voice: small samples show any fault in the 16-bit packing.
+            samples[i] = 0.02f * (float)Math.Sin(2 * Math.PI * 440 * i / frequency);
+        }
+        AudioClip clip = AudioClip.Create("voice", samples.Length, 1, frequency, false);
+        clip.SetData(samples, 0);
+
+        AudioCompress.compress = new ZipCompress();
+        try
+        {
+            byte[] packed = AudioCompress.CompressAudioClip(clip);
+            Assert.True(packed.Length < samples.Length * 2);
+
+            AudioClip back = AudioCompress.DecompressAudioClip(packed, 1, false, frequency);
+            float[] result = new float[back.samples];
+            back.GetData(result, 0);
+
+            Assert.Equal(samples.Length, result.Length);
+            for (int i = 0; i < samples.Length; i++)
+            {
+                Assert.InRange(result[i] - samples[i], -0.002f, 0.002f);
+            }
+        }
+        finally
+        {
+            AudioCompress.compress = null;
+        }
+    }
+}
