@@ -57,6 +57,12 @@ namespace PathologicalGames
             return Spawn(prefab, pos, rot, parent, 0f);
         }
 
+        public ParticleSystem Spawn(ParticleSystem prefab, Vector3 pos, Quaternion rot)
+        {
+            Transform inst = Spawn(prefab.transform, pos, rot, null, 0f);
+            return inst == null ? null : inst.GetComponent<ParticleSystem>();
+        }
+
         /// <summary>
         /// Null when the prefab's instance limit is reached and it does not recycle its oldest
         /// instance (limitFIFO). A despawnAfter above 0 despawns the instance after that many seconds.
