@@ -9,40 +9,37 @@ public class EventDelegate
 {
     public delegate void Callback();
 
-    public MonoBehaviour target;
-    public string methodName;
-    bool oneShot;
+    MonoBehaviour mTarget;
+    string mMethodName;
     Callback mCallback;
+    bool mOneShot;
 
-    public EventDelegate() { }
     public EventDelegate(Callback call) { mCallback = call; }
-    public EventDelegate(MonoBehaviour target, string methodName) { this.target = target; this.methodName = methodName; }
+    public EventDelegate(MonoBehaviour target, string methodName) { mTarget = target; mMethodName = methodName; }
 
-    public bool isValid { get { return mCallback != null || (target != null && !string.IsNullOrEmpty(methodName)); } }
-    public bool isEnabled { get { return isValid && (target == null || target.enabled); } }
+    bool isValid { get { return mCallback != null || (mTarget != null && !string.IsNullOrEmpty(mMethodName)); } }
 
     // Runs the callback, or the named method of the target (public or not, declared on any base).
-    public bool Execute()
+    void Execute()
     {
-        if (mCallback != null) { mCallback(); return true; }
-        if (target == null || string.IsNullOrEmpty(methodName)) return false;
-        for (Type t = target.GetType(); t != null; t = t.BaseType)
+        if (mCallback != null) { mCallback(); return; }
+        if (mTarget == null || string.IsNullOrEmpty(mMethodName)) return;
+        for (Type t = mTarget.GetType(); t != null; t = t.BaseType)
         {
-            MethodInfo mi = t.GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
-            if (mi != null) { ((Callback)Delegate.CreateDelegate(typeof(Callback), target, mi))(); return true; }
+            MethodInfo mi = t.GetMethod(mMethodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
+            if (mi != null) { ((Callback)Delegate.CreateDelegate(typeof(Callback), mTarget, mi))(); return; }
         }
-        return false;
     }
 
     public override bool Equals(object obj)
     {
         if (obj is Callback cb) return mCallback != null && mCallback.Equals(cb);
         if (obj is EventDelegate del)
-            return mCallback != null ? mCallback.Equals(del.mCallback) : (del.mCallback == null && target == del.target && methodName == del.methodName);
+            return mCallback != null ? mCallback.Equals(del.mCallback) : (del.mCallback == null && mTarget == del.mTarget && mMethodName == del.mMethodName);
         return false;
     }
 
-    public override int GetHashCode() { return mCallback != null ? mCallback.GetHashCode() : (methodName ?? "").GetHashCode(); }
+    public override int GetHashCode() { return mCallback != null ? mCallback.GetHashCode() : (mMethodName ?? "").GetHashCode(); }
 
     // Runs every delegate of the list in order; one-shot delegates leave the list after running.
     public static void Execute(List<EventDelegate> list)
@@ -55,7 +52,7 @@ public class EventDelegate
             del.Execute();
             if (i >= list.Count) break;
             if (list[i] != del) continue;
-            if (del.oneShot) { list.RemoveAt(i); continue; }
+            if (del.mOneShot) { list.RemoveAt(i); continue; }
             ++i;
         }
     }
@@ -75,47 +72,22 @@ public class EventDelegate
         return del;
     }
 
-    public static void Set(List<EventDelegate> list, EventDelegate del)
-    {
-        if (list == null) return;
-        list.Clear();
-        list.Add(del);
-    }
-
     public static EventDelegate Add(List<EventDelegate> list, Callback callback) { return Add(list, callback, false); }
 
+    // Adds the callback unless the list holds it already.
     public static EventDelegate Add(List<EventDelegate> list, Callback callback, bool oneShot)
     {
         if (list == null) return null;
         foreach (EventDelegate d in list) if (d != null && d.Equals(callback)) return d;
-        EventDelegate del = new EventDelegate(callback) { oneShot = oneShot };
+        EventDelegate del = new EventDelegate(callback) { mOneShot = oneShot };
         list.Add(del);
         return del;
-    }
-
-    public static void Add(List<EventDelegate> list, EventDelegate ev) { Add(list, ev, ev.oneShot); }
-
-    public static void Add(List<EventDelegate> list, EventDelegate ev, bool oneShot)
-    {
-        if (list == null) return;
-        foreach (EventDelegate d in list) if (d != null && d.Equals(ev)) return;
-        ev.oneShot = oneShot;
-        list.Add(ev);
     }
 
     public static bool Remove(List<EventDelegate> list, Callback callback)
     {
         if (list == null) return false;
         int i = list.FindIndex(d => d != null && d.Equals(callback));
-        if (i < 0) return false;
-        list.RemoveAt(i);
-        return true;
-    }
-
-    public static bool Remove(List<EventDelegate> list, EventDelegate ev)
-    {
-        if (list == null) return false;
-        int i = list.FindIndex(d => d != null && d.Equals(ev));
         if (i < 0) return false;
         list.RemoveAt(i);
         return true;

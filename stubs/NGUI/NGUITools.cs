@@ -1,6 +1,5 @@
 // Stands in for the NGUI UI plug-in: NGUITools (object helpers and UI sound), NGUIMath (math
-// helpers) and NGUIText (text encoding helpers).
-using System.Text;
+// helpers) and NGUIText (colour encoding for text markup).
 using UnityEngine;
 
 public static class NGUITools
@@ -119,21 +118,4 @@ public static class NGUIText
 {
     // "RRGGBB" of a colour.
     public static string EncodeColor24(Color c) { return ((NGUIMath.ColorToInt(c) >> 8) & 0xFFFFFF).ToString("X6"); }
-
-    // The text without its [..] markup.
-    internal static string StripSymbols(string text)
-    {
-        if (string.IsNullOrEmpty(text)) return text ?? "";
-        StringBuilder sb = new StringBuilder(text.Length);
-        for (int i = 0; i < text.Length; ++i)
-        {
-            if (text[i] == '[')
-            {
-                int end = text.IndexOf(']', i + 1);
-                if (end > i) { i = end; continue; }
-            }
-            sb.Append(text[i]);
-        }
-        return sb.ToString();
-    }
 }

@@ -15,7 +15,7 @@ public class UICamera : MonoBehaviour
         public bool isOverUI { get { return current != null && current != fallThrough; } }
     }
 
-    public static List<UICamera> list = new List<UICamera>();
+    static List<UICamera> list = new List<UICamera>();
     public static GameObject fallThrough;
     static MouseOrTouch currentTouch;
     public static int currentTouchID = -1;
@@ -66,17 +66,18 @@ public class UICamera : MonoBehaviour
         return false;
     }
 
-    public static void Notify(GameObject go, string funcName, object obj)
+    static void Notify(GameObject go, string funcName, object obj)
     {
         if (go == null || !go.activeInHierarchy) return;
         if (obj == null) go.SendMessage(funcName, SendMessageOptions.DontRequireReceiver);
         else go.SendMessage(funcName, obj, SendMessageOptions.DontRequireReceiver);
     }
 
-    // A tap on go as NGUI delivers it: press, select, release, click; then the touch ends.
+    // A tap on go as NGUI delivers it (none if its collider is off): press, select, release, click.
     public static void SimulateClick(GameObject go)
     {
         if (go == null || !go.activeInHierarchy) return;
+        foreach (Collider c in go.GetComponents<Collider>()) if (!c.enabled) return;
         MouseOrTouch touch = GetTouch(-1);
         currentTouchID = -1;
         currentTouch = touch;

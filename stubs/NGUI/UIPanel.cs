@@ -1,16 +1,13 @@
 // Stands in for the NGUI UI plug-in: UIPanel (a group of widgets with depth, alpha and a clipping
 // region), UIRoot (the UI's root and its virtual screen size) and UIDrawCall's clipping modes.
-using System.Collections.Generic;
 using UnityEngine;
 
 public class UIPanel : UIRect
 {
     public delegate void OnClippingMoved(UIPanel panel);
 
-    public static List<UIPanel> list = new List<UIPanel>();
     public OnClippingMoved onClipMove;
     public UIDrawCall.Clipping clipping = UIDrawCall.Clipping.None;
-    public int depth;
     [SerializeField] float mAlpha = 1f;
     [SerializeField] Vector4 mClipRange = new Vector4(0f, 0f, 300f, 200f);
     [SerializeField] Vector2 mClipOffset = Vector2.zero;
@@ -19,8 +16,6 @@ public class UIPanel : UIRect
     public Vector4 baseClipRegion { get { return mClipRange; } set { mClipRange = value; if (onClipMove != null) onClipMove(this); } }
     public Vector2 clipOffset { get { return mClipOffset; } set { if (mClipOffset != value) { mClipOffset = value; if (onClipMove != null) onClipMove(this); } } }
     public Vector4 finalClipRegion { get { return new Vector4(mClipRange.x + mClipOffset.x, mClipRange.y + mClipOffset.y, mClipRange.z, mClipRange.w); } }
-    public float width { get { return finalClipRegion.z; } }
-    public float height { get { return finalClipRegion.w; } }
 
     internal override Vector3[] localCorners
     {
@@ -48,8 +43,6 @@ public class UIPanel : UIRect
         return !(maxX < corners[0].x || minX > corners[2].x || maxY < corners[0].y || minY > corners[2].y);
     }
 
-    public bool IsVisible(UIWidget w) { Vector3[] c = w.worldCorners; return w.isVisible && IsVisible(c[0], c[1], c[2], c[3]); }
-
     // The offset that brings content spanning min..max (panel space) inside the clipping region.
     public virtual Vector3 CalculateConstrainOffset(Vector2 min, Vector2 max)
     {
@@ -66,22 +59,15 @@ public class UIPanel : UIRect
         if (max > areaMax) return areaMax - max;
         return 0f;
     }
-
-    protected virtual void OnEnable() { list.Add(this); }
-    protected virtual void OnDisable() { list.Remove(this); }
 }
 
 public class UIRoot : MonoBehaviour
 {
-    public static List<UIRoot> list = new List<UIRoot>();
     public int manualWidth = 1280;
     public int manualHeight = 720;
 
     // The height of the virtual screen the UI is laid out for.
     public int activeHeight { get { return manualHeight; } }
-
-    protected virtual void OnEnable() { list.Add(this); }
-    protected virtual void OnDisable() { list.Remove(this); }
 }
 
 public class UIDrawCall : MonoBehaviour

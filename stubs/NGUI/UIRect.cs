@@ -8,18 +8,11 @@ public abstract class UIRect : MonoBehaviour
         public Transform target;
         public float relative;
         public int absolute;
-        public UIRect rect;
+        internal UIRect rect;
         public Camera targetCam;
 
-        public AnchorPoint() { }
-        public AnchorPoint(float relative) { this.relative = relative; }
-
-        public void Set(Transform target, float relative, float absolute)
-        {
-            this.target = target;
-            this.relative = relative;
-            this.absolute = Mathf.FloorToInt(absolute + 0.5f);
-        }
+        internal AnchorPoint() { }
+        internal AnchorPoint(float relative) { this.relative = relative; }
 
         // The target's sides (left, top, right, bottom) in relativeTo's space, or null if the
         // target is not a UI rectangle.
@@ -44,7 +37,7 @@ public abstract class UIRect : MonoBehaviour
     internal abstract Vector3[] localCorners { get; }
 
     // Sides in relativeTo's space, from this rectangle's corners.
-    public virtual Vector3[] GetSides(Transform relativeTo)
+    internal Vector3[] GetSides(Transform relativeTo)
     {
         Vector3[] c = localCorners;
         Vector3[] s = new Vector3[4];

@@ -4,10 +4,7 @@ using UnityEngine;
 
 public abstract class UIBasicSprite : UIWidget
 {
-    public enum Type { Simple, Sliced, Tiled, Filled, Advanced }
-
-    public Type type = Type.Simple;
-    [SerializeField] protected float mFillAmount = 1f;
+    float mFillAmount = 1f;
 
     public float fillAmount { get { return mFillAmount; } set { float v = Mathf.Clamp01(value); if (v != mFillAmount) { mFillAmount = v; MarkAsChanged(); } } }
 }

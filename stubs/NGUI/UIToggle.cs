@@ -7,15 +7,13 @@ public class UIToggle : UIWidgetContainer
 {
     public delegate bool Validate(bool choice);
 
-    public static BetterList<UIToggle> list = new BetterList<UIToggle>();
+    static readonly BetterList<UIToggle> list = new BetterList<UIToggle>();
     public static UIToggle current;
 
     public int group;
-    public UIWidget activeSprite;
-    public bool startsActive;
-    public bool instantTween;
     public List<EventDelegate> onChange = new List<EventDelegate>();
     public Validate validator;
+    bool startsActive;
     bool mIsActive = true;
     bool mStarted;
 
@@ -30,50 +28,37 @@ public class UIToggle : UIWidgetContainer
         }
     }
 
-    public bool isColliderEnabled { get { Collider c = GetComponent<Collider>(); return c == null || c.enabled; } }
-
     protected virtual void OnEnable() { list.Add(this); }
     protected virtual void OnDisable() { list.Remove(this); }
 
+    // The starting state is set, and notified, as the toggle starts.
     protected virtual void Start()
     {
         if (mStarted) return;
         mIsActive = !startsActive;
         mStarted = true;
-        bool instant = instantTween;
-        instantTween = true;
         Set(startsActive);
-        instantTween = instant;
     }
 
-    protected virtual void OnClick() { if (enabled && isColliderEnabled) value = !value; }
+    protected virtual void OnClick()
+    {
+        Collider c = GetComponent<Collider>();
+        if (enabled && (c == null || c.enabled)) value = !value;
+    }
 
     // Switches the toggle; switching one of a group on switches the others of the group off.
-    public void Set(bool state, bool notify = true)
+    public void Set(bool state)
     {
         if (validator != null && !validator(state)) return;
-        if (!mStarted)
-        {
-            mIsActive = state;
-            startsActive = state;
-            if (activeSprite != null) activeSprite.alpha = state ? 1f : 0f;
-            return;
-        }
+        if (!mStarted) { mIsActive = startsActive = state; return; }
         if (mIsActive == state) return;
         if (group != 0 && state)
             foreach (UIToggle t in list.ToArray())
                 if (t != this && t != null && t.group == group) t.Set(false);
         mIsActive = state;
-        if (activeSprite != null)
-        {
-            if (instantTween || !NGUITools.GetActive(this)) activeSprite.alpha = state ? 1f : 0f;
-            else TweenAlpha.Begin(activeSprite.gameObject, 0.15f, state ? 1f : 0f);
-        }
-        if (notify && current == null)
-        {
-            current = this;
-            try { EventDelegate.Execute(onChange); }
-            finally { current = null; }
-        }
+        if (current != null) return;
+        current = this;
+        try { EventDelegate.Execute(onChange); }
+        finally { current = null; }
     }
 }

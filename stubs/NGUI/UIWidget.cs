@@ -7,19 +7,17 @@ public class UIWidget : UIRect
     public enum Pivot { TopLeft, Top, TopRight, Left, Center, Right, BottomLeft, Bottom, BottomRight }
     public delegate void OnPostFillCallback(UIWidget widget, int bufferOffset, BetterList<Vector3> verts, BetterList<Vector2> uvs, BetterList<Color32> cols);
 
-    [SerializeField] protected Color mColor = Color.white;
-    [SerializeField] protected Pivot mPivot = Pivot.Center;
-    [SerializeField] protected int mWidth = 100;
-    [SerializeField] protected int mHeight = 100;
-    [SerializeField] protected int mDepth;
+    Color mColor = Color.white;
+    Pivot mPivot = Pivot.Center;
+    int mWidth = 100;
+    int mHeight = 100;
+    int mDepth;
     public OnPostFillCallback onPostFill;
-    protected Material mMat;
-    protected Texture mTex;
-    protected bool mChanged = true;
+    Material mMat;
+    Texture mTex;
 
     public virtual Color color { get { return mColor; } set { mColor = value; MarkAsChanged(); } }
     public override float alpha { get { return mColor.a; } set { Color c = mColor; c.a = value; color = c; } }
-    public bool isVisible { get { return enabled && gameObject.activeInHierarchy && mColor.a > 0.001f; } }
     public virtual Pivot pivot { get { return mPivot; } set { mPivot = value; } }
     public Vector2 pivotOffset { get { return NGUIMath.GetPivotOffset(mPivot); } }
     public int depth { get { return mDepth; } set { mDepth = value; } }
@@ -54,7 +52,8 @@ public class UIWidget : UIRect
         MarkAsChanged();
     }
 
-    public virtual void MarkAsChanged() { mChanged = true; }
+    // Nothing is drawn, so there is no geometry to rebuild.
+    public virtual void MarkAsChanged() { }
     public virtual void MakePixelPerfect()
     {
         Vector3 p = transform.localPosition;
@@ -78,7 +77,6 @@ public class UIWidget : UIRect
     }
 
     protected virtual void Awake() { }
-    protected virtual void OnEnable() { mChanged = true; }
     protected virtual void OnUpdate() { }
     protected virtual void Update() { if (isAnchored) OnAnchor(); OnUpdate(); }
 
