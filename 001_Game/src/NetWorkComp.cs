@@ -1,5 +1,6 @@
 using ProtoBuf;
 using SLua;
+using sdolib;
 using UnityEngine;
 
 /// <summary>
