@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using Ixlarel.Asset;
 using Ixlarel.Config;
 using Ixlarel.Net;
-using UnityEngine.NGUIEx;
 using RALSAVO.Net;
 using RALSAVO.Protocol;
 /// <summary>

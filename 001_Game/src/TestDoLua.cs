@@ -5,7 +5,6 @@ using ZXing;
 using ZXing.QrCode;
 using ZXing.Common;
 using System.Xml.Serialization;
-using UnityEngine.UI;
 
 public class TestDoLua : MonoBehaviour {
 
