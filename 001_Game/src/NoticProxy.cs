@@ -2,7 +2,6 @@ using System;
 using RALSAVO;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 
 public class NoticProxy : Singleton<NoticProxy>
 {

@@ -1,4 +1,4 @@
-// Stands in for the Unity engine API (AndroidJavaObject, AndroidJavaClass, AndroidJavaProxy): there is
+// Stands in for the Unity engine API (AndroidJavaObject, AndroidJavaClass): there is
 // no Java VM here, so calls do nothing and give the type's default value.
 using System;
 
@@ -15,20 +15,11 @@ namespace UnityEngine
         public FieldType Get<FieldType>(string fieldName) => default;
         public void Set<FieldType>(string fieldName, FieldType val) { }
         public FieldType GetStatic<FieldType>(string fieldName) => default;
-        public void SetStatic<FieldType>(string fieldName, FieldType val) { }
-        public IntPtr GetRawObject() => IntPtr.Zero;
-        public IntPtr GetRawClass() => IntPtr.Zero;
         public void Dispose() { }
     }
 
     public class AndroidJavaClass : AndroidJavaObject
     {
         public AndroidJavaClass(string className) : base(className) { }
-    }
-
-    public class AndroidJavaProxy
-    {
-        public readonly string javaInterface;
-        public AndroidJavaProxy(string javaInterface) { this.javaInterface = javaInterface; }
     }
 }

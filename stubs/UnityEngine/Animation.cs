@@ -1,5 +1,5 @@
 // Stands in for the Unity engine API (Animation, AnimationState, AnimationClip, AnimationEvent,
-// AnimationCurve, Keyframe, WrapMode, PlayMode, QueueMode, AnimationBlendMode, AnimationCullingType):
+// AnimationCurve, Keyframe, WrapMode, PlayMode, AnimationCullingType):
 // legacy animation keeps its clips and states and runs their clocks on game time; nothing is posed.
 using System;
 using System.Collections;
@@ -10,39 +10,19 @@ namespace UnityEngine
 {
     public enum WrapMode { Once = 1, Loop = 2, PingPong = 4, Default = 0, ClampForever = 8, Clamp = 1 }
     public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
-    public enum QueueMode { CompleteOthers = 0, PlayNow = 2 }
-    public enum AnimationBlendMode { Blend = 0, Additive = 1 }
-    public enum AnimationCullingType { AlwaysAnimate = 0, BasedOnRenderers = 1, BasedOnClipBounds = 2, BasedOnUserBounds = 3 }
+    public enum AnimationCullingType { AlwaysAnimate = 0 }
 
     public sealed class AnimationEvent
     {
         public float time { get; set; }
-        public string functionName { get; set; }
-        public string stringParameter { get; set; }
-        public float floatParameter { get; set; }
-        public int intParameter { get; set; }
-        public Object objectReferenceParameter { get; set; }
     }
 
     public class AnimationClip : Object
     {
         readonly List<AnimationEvent> m_Events = new List<AnimationEvent>();
         public float length { get; set; }
-        public float frameRate { get; set; } = 30f;
         public WrapMode wrapMode { get; set; }
-        public bool legacy { get; set; } = true;
-        public bool empty => length <= 0f;
-        public bool isLooping => wrapMode == WrapMode.Loop || wrapMode == WrapMode.PingPong;
-        public Bounds localBounds { get; set; }
         public AnimationEvent[] events { get => m_Events.ToArray(); set { m_Events.Clear(); m_Events.AddRange(value); } }
-        public void AddEvent(AnimationEvent evt) => m_Events.Add(evt);
-        public void SetCurve(string relativePath, Type type, string propertyName, AnimationCurve curve)
-        {
-            if (curve != null && curve.length > 0) length = Math.Max(length, curve[curve.length - 1].time);
-        }
-        public void ClearCurves() { }
-        public void SampleAnimation(GameObject go, float time) { }
-        public void EnsureQuaternionContinuity() { }
     }
 
     public sealed class AnimationState
@@ -58,10 +38,6 @@ namespace UnityEngine
         public WrapMode wrapMode { get; set; }
         public float weight { get; set; }
         public int layer { get; set; }
-        public AnimationBlendMode blendMode { get; set; }
-        public void AddMixingTransform(Transform mix) { }
-        public void AddMixingTransform(Transform mix, bool recursive) { }
-        public void RemoveMixingTransform(Transform mix) { }
 
         // The state's clock runs on game time while it is enabled.
         public float time
@@ -71,7 +47,6 @@ namespace UnityEngine
         }
         public float speed { get => m_Speed; set { float t = time; m_Speed = value; time = t; } }
         public float normalizedTime { get => length > 0 ? time / length : 0f; set => time = value * length; }
-        public float normalizedSpeed { get => length > 0 ? speed / length : 0f; set => speed = value * length; }
         public bool enabled { get => m_Enabled; set { float t = time; m_Enabled = value; time = t; } }
 
         internal WrapMode EffectiveWrap => wrapMode != WrapMode.Default ? wrapMode : (m_Owner != null && m_Owner.wrapMode != WrapMode.Default ? m_Owner.wrapMode : (clip != null ? clip.wrapMode : WrapMode.Once));
@@ -92,15 +67,11 @@ namespace UnityEngine
         readonly List<AnimationState> m_States = new List<AnimationState>();
 
         public AnimationClip clip { get; set; }
-        public bool playAutomatically { get; set; } = true;
         public WrapMode wrapMode { get; set; }
-        public bool animatePhysics { get; set; }
         public AnimationCullingType cullingType { get; set; }
-        public Bounds localBounds { get; set; }
 
         public AnimationState this[string name] => m_States.FirstOrDefault(s => s.name == name);
         public IEnumerator GetEnumerator() => m_States.ToArray().GetEnumerator();
-        public int GetClipCount() => m_States.Count;
         public bool isPlaying => m_States.Any(s => s.Running);
         public bool IsPlaying(string name) { var s = this[name]; return s != null && s.Running; }
 
@@ -138,22 +109,9 @@ namespace UnityEngine
         public void CrossFade(string animation) => Play(animation);
         public void CrossFade(string animation, float fadeLength) => Play(animation);
         public void CrossFade(string animation, float fadeLength, PlayMode mode) => Play(animation, mode);
-        public void Blend(string animation) { var s = Find(animation); if (s != null) s.enabled = true; }
-        public void Blend(string animation, float targetWeight) => Blend(animation);
-        public void Blend(string animation, float targetWeight, float fadeLength) => Blend(animation);
-        public AnimationState PlayQueued(string animation) { Play(animation); return this[animation]; }
-        public AnimationState PlayQueued(string animation, QueueMode queue) { Play(animation); return this[animation]; }
-        public AnimationState PlayQueued(string animation, QueueMode queue, PlayMode mode) { Play(animation, mode); return this[animation]; }
-        public AnimationState CrossFadeQueued(string animation) => PlayQueued(animation);
-        public AnimationState CrossFadeQueued(string animation, float fadeLength) => PlayQueued(animation);
-        public AnimationState CrossFadeQueued(string animation, float fadeLength, QueueMode queue) => PlayQueued(animation, queue);
-        public AnimationState CrossFadeQueued(string animation, float fadeLength, QueueMode queue, PlayMode mode) => PlayQueued(animation, queue, mode);
         public void Stop() { foreach (var s in m_States) { s.enabled = false; s.time = 0f; } }
         public void Stop(string name) { var s = this[name]; if (s != null) { s.enabled = false; s.time = 0f; } }
-        public void Rewind() { foreach (var s in m_States) s.time = 0f; }
-        public void Rewind(string name) { var s = this[name]; if (s != null) s.time = 0f; }
         public void Sample() { }
-        public void SyncLayer(int layer) { }
 
     }
 
@@ -182,18 +140,6 @@ namespace UnityEngine
         public Keyframe[] keys { get => m_Keys.ToArray(); set { m_Keys = new List<Keyframe>(value ?? new Keyframe[0]); m_Keys.Sort((a, b) => a.time.CompareTo(b.time)); } }
         public int length => m_Keys.Count;
         public Keyframe this[int index] => m_Keys[index];
-
-        public int AddKey(float time, float value) => AddKey(new Keyframe(time, value));
-        public int AddKey(Keyframe key)
-        {
-            if (m_Keys.Any(k => k.time == key.time)) return -1;
-            m_Keys.Add(key);
-            m_Keys.Sort((a, b) => a.time.CompareTo(b.time));
-            return m_Keys.IndexOf(key);
-        }
-        public int MoveKey(int index, Keyframe key) { m_Keys.RemoveAt(index); return AddKey(key); }
-        public void RemoveKey(int index) => m_Keys.RemoveAt(index);
-        public void SmoothTangents(int index, float weight) { }
 
         public float Evaluate(float time)
         {

@@ -1,6 +1,6 @@
-// Stands in for the Unity engine API (AssetBundle, AssetBundleManifest, AssetBundleRequest,
-// AssetBundleCreateRequest, Hash128): the art bundles are not here, so a bundle loads as a blank
-// placeholder named after its file, and the assets asked of it are blank placeholders of those names.
+// Stands in for the Unity engine API (AssetBundle, AssetBundleManifest, AssetBundleRequest, Hash128):
+// the art bundles are not here, so a bundle loads as a blank placeholder named after its file, and the
+// assets asked of it are blank placeholders of those names.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -33,18 +33,12 @@ namespace UnityEngine
         bool m_Unloaded;
 
         public bool isStreamedSceneAssetBundle => false;
-        public Object mainAsset => LoadAsset(name);
 
         internal static AssetBundle Placeholder(string path) => new AssetBundle { name = Path.GetFileName((path ?? "").Replace('\\', '/')) };
 
         public static AssetBundle LoadFromFile(string path) => Placeholder(path);
         public static AssetBundle LoadFromFile(string path, uint crc) => Placeholder(path);
         public static AssetBundle LoadFromFile(string path, uint crc, ulong offset) => Placeholder(path);
-        public static AssetBundleCreateRequest LoadFromFileAsync(string path) => new AssetBundleCreateRequest { assetBundle = Placeholder(path) };
-        public static AssetBundle LoadFromMemory(byte[] binary) => Placeholder("bundle");
-        public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary) => new AssetBundleCreateRequest { assetBundle = Placeholder("bundle") };
-        [Obsolete] public static AssetBundle CreateFromFile(string path) => LoadFromFile(path);
-        [Obsolete] public static AssetBundleCreateRequest CreateFromMemory(byte[] binary) => LoadFromMemoryAsync(binary);
 
         public bool Contains(string name) => !m_Unloaded;
         public Object LoadAsset(string name) => LoadAsset(name, typeof(Object));
@@ -60,40 +54,26 @@ namespace UnityEngine
         public AssetBundleRequest LoadAssetAsync(string name) => new AssetBundleRequest { m_Asset = LoadAsset(name) };
         public AssetBundleRequest LoadAssetAsync<T>(string name) where T : Object => new AssetBundleRequest { m_Asset = LoadAsset<T>(name) };
         public AssetBundleRequest LoadAssetAsync(string name, Type type) => new AssetBundleRequest { m_Asset = LoadAsset(name, type) };
-        public Object[] LoadAllAssets() => m_Assets.Values.ToArray();
-        public T[] LoadAllAssets<T>() where T : Object => m_Assets.Values.OfType<T>().ToArray();
-        public Object[] LoadAllAssets(Type type) => m_Assets.Values.Where(type.IsInstanceOfType).ToArray();
-        public AssetBundleRequest LoadAllAssetsAsync() => new AssetBundleRequest { m_All = LoadAllAssets() };
         public string[] GetAllAssetNames() => new[] { Path.GetFileNameWithoutExtension(name).ToLowerInvariant() };
-        public string[] GetAllScenePaths() => new string[0];
         public void Unload(bool unloadAllLoadedObjects)
         {
             if (unloadAllLoadedObjects) foreach (var o in m_Assets.Values) DestroyImmediate(o);
             m_Assets.Clear();
             m_Unloaded = true;
         }
-        public static AssetBundle[] GetAllLoadedAssetBundles() => new AssetBundle[0];
-        public static void UnloadAllAssetBundles(bool unloadAllObjects) { }
     }
 
     // No bundle is listed, so a manifest has no names and no dependencies.
     public class AssetBundleManifest : Object
     {
         public string[] GetAllAssetBundles() => new string[0];
-        public string[] GetAllAssetBundlesWithVariant() => new string[0];
         public string[] GetAllDependencies(string assetBundleName) => new string[0];
-        public string[] GetDirectDependencies(string assetBundleName) => new string[0];
         public Hash128 GetAssetBundleHash(string assetBundleName) => Hash128.Compute(assetBundleName);
     }
 
     public class AssetBundleRequest : ResourceRequest
     {
         internal Object[] m_All;
-        public Object[] allAssets => m_All ?? (asset != null ? new[] { asset } : new Object[0]);
     }
 
-    public class AssetBundleCreateRequest : AsyncOperation
-    {
-        public AssetBundle assetBundle { get; internal set; }
-    }
 }

@@ -1,14 +1,11 @@
-// Stands in for the Unity engine API (AudioSource, AudioClip, AudioListener, AudioSettings, Microphone,
-// AudioType, AudioRolloffMode, AudioDataLoadState): clips hold their samples, sources hold their settings
-// and run a play clock on game time; nothing is heard. There is no microphone.
+// Stands in for the Unity engine API (AudioSource, AudioClip, Microphone, AudioDataLoadState): clips hold
+// their samples, sources hold their settings and run a play clock on game time; nothing is heard.
+// There is no microphone.
 using System;
 
 namespace UnityEngine
 {
-    public enum AudioType { UNKNOWN = 0, ACC = 1, AIFF = 2, MOD = 12, MPEG = 13, OGGVORBIS = 14, WAV = 20 }
-    public enum AudioRolloffMode { Logarithmic = 0, Linear = 1, Custom = 2 }
-    public enum AudioDataLoadState { Unloaded = 0, Loading = 1, Loaded = 2, Failed = 3 }
-    public enum AudioVelocityUpdateMode { Auto = 0, Fixed = 1, Dynamic = 2 }
+    public enum AudioDataLoadState { Loading = 1, Loaded = 2 }
 
     public sealed class AudioClip : Object
     {
@@ -20,9 +17,6 @@ namespace UnityEngine
         public int channels { get; private set; } = 1;
         public int frequency { get; private set; } = 44100;
         public float length => frequency > 0 ? (float)samples / frequency : 0f;
-        public bool isReadyToPlay => true;
-        public bool preloadAudioData => true;
-        public bool loadInBackground => false;
         public AudioDataLoadState loadState => AudioDataLoadState.Loaded;
 
         public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
@@ -53,8 +47,6 @@ namespace UnityEngine
             for (int i = 0; i < data.Length && m_Data.Length > 0; i++) m_Data[(start + i) % m_Data.Length] = data[i];
             return true;
         }
-        public bool LoadAudioData() => true;
-        public bool UnloadAudioData() => true;
     }
 
     public class AudioSource : Behaviour
@@ -66,18 +58,9 @@ namespace UnityEngine
         public float pitch { get; set; } = 1f;
         public bool loop { get; set; }
         public bool mute { get; set; }
-        public bool playOnAwake { get; set; } = true;
         public int priority { get; set; } = 128;
-        public float panStereo { get; set; }
-        public float spatialBlend { get; set; }
         public float minDistance { get; set; } = 1f;
         public float maxDistance { get; set; } = 500f;
-        public float dopplerLevel { get; set; } = 1f;
-        public AudioRolloffMode rolloffMode { get; set; }
-        public bool bypassEffects { get; set; }
-        public bool ignoreListenerVolume { get; set; }
-        public bool ignoreListenerPause { get; set; }
-        public AudioVelocityUpdateMode velocityUpdateMode { get; set; }
 
         // Where the play clock is, in seconds of the clip.
         public float time
@@ -90,7 +73,6 @@ namespace UnityEngine
             }
             set { if (m_StartedAt >= 0f) m_StartedAt = (m_PausedAt >= 0f ? m_PausedAt : Time.time) - value / Math.Max(Math.Abs(pitch), 1e-5f); }
         }
-        public int timeSamples { get => clip != null ? (int)(time * clip.frequency) : 0; set { if (clip != null) time = (float)value / clip.frequency; } }
         public bool isPlaying
         {
             get
@@ -103,31 +85,11 @@ namespace UnityEngine
 
         public void Play() { m_StartedAt = Time.time; m_PausedAt = -1f; }
         public void Play(ulong delay) => Play();
-        public void PlayDelayed(float delay) { m_StartedAt = Time.time + delay; m_PausedAt = -1f; }
-        public void PlayScheduled(double time) => Play();
         public void PlayOneShot(AudioClip clip) { }
         public void PlayOneShot(AudioClip clip, float volumeScale) { }
         public void Stop() { m_StartedAt = -1f; m_PausedAt = -1f; }
         public void Pause() { if (m_StartedAt >= 0f && m_PausedAt < 0f) m_PausedAt = Time.time; }
         public void UnPause() { if (m_PausedAt >= 0f) { m_StartedAt += Time.time - m_PausedAt; m_PausedAt = -1f; } }
-        public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }
-        public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume) { }
-        public void GetOutputData(float[] samples, int channel) => Array.Clear(samples, 0, samples.Length);
-        public void GetSpectrumData(float[] samples, int channel, FFTWindow window) => Array.Clear(samples, 0, samples.Length);
-    }
-
-    public enum FFTWindow { Rectangular = 0, Triangle = 1, Hamming = 2, Hanning = 3, Blackman = 4, BlackmanHarris = 5 }
-
-    public class AudioListener : Behaviour
-    {
-        public static float volume { get; set; } = 1f;
-        public static bool pause { get; set; }
-    }
-
-    public static class AudioSettings
-    {
-        public static int outputSampleRate { get; set; } = 44100;
-        public static double dspTime => Time.unscaledTime;
     }
 
     public static class Microphone
@@ -137,6 +99,5 @@ namespace UnityEngine
         public static void End(string deviceName) { }
         public static bool IsRecording(string deviceName) => false;
         public static int GetPosition(string deviceName) => 0;
-        public static void GetDeviceCaps(string deviceName, out int minFreq, out int maxFreq) { minFreq = 0; maxFreq = 0; }
     }
 }

@@ -1,19 +1,15 @@
-// Stands in for the Unity engine API (Camera, CameraClearFlags, DepthTextureMode): a camera holds its
-// settings and does the projection maths between world, screen and viewport; it renders nothing.
+// Stands in for the Unity engine API (Camera): a camera holds its settings and does the projection
+// maths between world, screen and viewport; it renders nothing.
 using System.Linq;
 
 namespace UnityEngine
 {
-    public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4 }
-    [System.Flags] public enum DepthTextureMode { None = 0, Depth = 1, DepthNormals = 2, MotionVectors = 4 }
 
     public class Camera : Behaviour
     {
         public static Camera main => World.Objects.Where(g => g.m_Tag == "MainCamera" && g.activeInHierarchy)
             .SelectMany(g => g.m_Components.OfType<Camera>()).FirstOrDefault(c => c.enabled);
         public static Camera current { get; internal set; }
-        public static Camera[] allCameras => World.Objects.Where(g => g.activeInHierarchy).SelectMany(g => g.m_Components.OfType<Camera>()).Where(c => c.enabled).ToArray();
-        public static int allCamerasCount => allCameras.Length;
 
         public float fieldOfView { get; set; } = 60f;
         public bool orthographic { get; set; }
@@ -22,18 +18,9 @@ namespace UnityEngine
         public float farClipPlane { get; set; } = 1000f;
         public float depth { get; set; }
         public int cullingMask { get; set; } = -1;
-        public int eventMask { get; set; } = -1;
-        public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
         public Color backgroundColor { get; set; } = new Color(0.19f, 0.3f, 0.47f, 0f);
         public Rect rect { get; set; } = new Rect(0, 0, 1, 1);
         public RenderTexture targetTexture { get; set; }
-        public DepthTextureMode depthTextureMode { get; set; }
-        public bool useOcclusionCulling { get; set; } = true;
-        public bool allowHDR { get; set; }
-        public bool allowMSAA { get; set; } = true;
-        public float[] layerCullDistances { get; set; } = new float[32];
-        public bool layerCullSpherical { get; set; }
-        public int targetDisplay { get; set; }
 
         float FullWidth => targetTexture != null ? targetTexture.width : Screen.width;
         float FullHeight => targetTexture != null ? targetTexture.height : Screen.height;
@@ -46,11 +33,6 @@ namespace UnityEngine
         public int pixelHeight => (int)pixelRect.height;
         float m_Aspect = -1f;
         public float aspect { get => m_Aspect > 0 ? m_Aspect : (pixelHeight > 0 ? (float)pixelWidth / pixelHeight : 1f); set => m_Aspect = value; }
-        public void ResetAspect() { m_Aspect = -1f; }
-        public Vector3 velocity => Vector3.zero;
-
-        public Matrix4x4 worldToCameraMatrix => Matrix4x4.Scale(new Vector3(1, 1, -1)) * Matrix4x4.TRS(transform.position, transform.rotation, Vector3.one).inverse;
-        public Matrix4x4 cameraToWorldMatrix => worldToCameraMatrix.inverse;
 
         // Half sizes of the view at distance z (in camera space, +z ahead).
         Vector2 HalfExtents(float z)
@@ -85,15 +67,5 @@ namespace UnityEngine
         public Ray ScreenPointToRay(Vector3 p) => ViewportPointToRay(ScreenToViewportPoint(p));
 
         public void Render() { }
-        public void RenderWithShader(Shader shader, string replacementTag) { }
-        public void SetReplacementShader(Shader shader, string replacementTag) { }
-        public void ResetReplacementShader() { }
-        public void CopyFrom(Camera other)
-        {
-            fieldOfView = other.fieldOfView; orthographic = other.orthographic; orthographicSize = other.orthographicSize;
-            nearClipPlane = other.nearClipPlane; farClipPlane = other.farClipPlane; depth = other.depth; cullingMask = other.cullingMask;
-            clearFlags = other.clearFlags; backgroundColor = other.backgroundColor; rect = other.rect; targetTexture = other.targetTexture;
-            transform.position = other.transform.position; transform.rotation = other.transform.rotation;
-        }
     }
 }

@@ -1,6 +1,6 @@
 // Stands in for the Unity engine API (Coroutine and the yield instructions: WaitForSeconds,
-// WaitForSecondsRealtime, WaitForEndOfFrame, WaitForFixedUpdate, WaitUntil, WaitWhile,
-// CustomYieldInstruction, AsyncOperation). The player loop (World) steps them each frame.
+// WaitForEndOfFrame, WaitUntil, WaitWhile, CustomYieldInstruction, AsyncOperation).
+// The player loop (World) steps them each frame.
 using System;
 using System.Collections;
 
@@ -28,7 +28,6 @@ namespace UnityEngine
     }
 
     public class WaitForEndOfFrame : YieldInstruction { }
-    public sealed class WaitForFixedUpdate : YieldInstruction { }
 
     public abstract class CustomYieldInstruction : IEnumerator
     {
@@ -36,23 +35,6 @@ namespace UnityEngine
         public object Current => null;
         public bool MoveNext() => keepWaiting;
         public virtual void Reset() { }
-    }
-
-    public class WaitForSecondsRealtime : CustomYieldInstruction
-    {
-        float m_Until = -1f;
-        public float waitTime { get; set; }
-        public WaitForSecondsRealtime(float time) { waitTime = time; }
-        public override bool keepWaiting
-        {
-            get
-            {
-                if (m_Until < 0f) m_Until = Time.realtimeSinceStartup + waitTime;
-                if (Time.realtimeSinceStartup < m_Until) return true;
-                m_Until = -1f;
-                return false;
-            }
-        }
     }
 
     public sealed class WaitUntil : CustomYieldInstruction
@@ -76,7 +58,6 @@ namespace UnityEngine
         public virtual bool isDone => m_Done;
         public virtual float progress => isDone ? 1f : 0f;
         public int priority { get; set; }
-        public bool allowSceneActivation { get; set; } = true;
         public event Action<AsyncOperation> completed
         {
             add { if (isDone) value?.Invoke(this); else m_Completed += value; }

@@ -11,11 +11,6 @@ namespace UnityEngine
     {
         internal bool m_Awoken, m_Started, m_StartPending;
 
-        public bool useGUILayout { get; set; } = true;
-        public bool runInEditMode { get; set; }
-
-        public static void print(object message) => Debug.Log(message);
-
         // ---- coroutines ----
         public Coroutine StartCoroutine(IEnumerator routine)
         {
@@ -38,7 +33,6 @@ namespace UnityEngine
             if (c != null) c.m_MethodName = methodName;
             return c;
         }
-        [Obsolete] public Coroutine StartCoroutine_Auto(IEnumerator routine) => StartCoroutine(routine);
         public void StopCoroutine(IEnumerator routine) => World.StopCoroutines(this, c => c.m_Routine == routine);
         public void StopCoroutine(Coroutine routine) { if (routine != null) World.StopCoroutines(this, c => c == routine); }
         public void StopCoroutine(string methodName) => World.StopCoroutines(this, c => c.m_MethodName == methodName);
@@ -53,15 +47,11 @@ namespace UnityEngine
         }
         public void CancelInvoke() => World.Invokes.RemoveAll(i => i.owner == this);
         public void CancelInvoke(string methodName) => World.Invokes.RemoveAll(i => i.owner == this && i.method == methodName);
-        public bool IsInvoking() => World.Invokes.Any(i => i.owner == this);
-        public bool IsInvoking(string methodName) => World.Invokes.Any(i => i.owner == this && i.method == methodName);
     }
 
     public class UnityException : Exception
     {
-        public UnityException() { }
         public UnityException(string message) : base(message) { }
-        public UnityException(string message, Exception inner) : base(message, inner) { }
     }
 
     public class MissingReferenceException : Exception

@@ -1,4 +1,4 @@
-// Stands in for the Unity engine API (UnityEngine.Object, HideFlags): names, instancing, destruction
+// Stands in for the Unity engine API (UnityEngine.Object): names, instancing, destruction
 // (a destroyed object compares equal to null), DontDestroyOnLoad and finding objects.
 using System;
 using System.Collections.Generic;
@@ -6,9 +6,6 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    [Flags]
-    public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSaveInEditor = 4, NotEditable = 8, DontSaveInBuild = 16, DontUnloadUnusedAsset = 32, DontSave = 52, HideAndDontSave = 61 }
-
     public class Object
     {
         static int s_NextId;
@@ -18,8 +15,6 @@ namespace UnityEngine
         internal bool m_Destroyed;
 
         public virtual string name { get => m_Name; set => m_Name = value; }
-        public HideFlags hideFlags { get; set; }
-        public int GetInstanceID() => m_InstanceID;
 
         public override bool Equals(object other) => other is Object o ? this == o : (other == null && m_Destroyed);
         public override int GetHashCode() => m_InstanceID;
@@ -64,10 +59,6 @@ namespace UnityEngine
             GameObject go = target as GameObject ?? (target as Component)?.gameObject;
             if (go != null) go.transform.root.gameObject.m_DontDestroyOnLoad = true;
         }
-
-        // ---- finding ----
-        public static Object FindObjectOfType(Type type) => FindObjectsOfType(type).FirstOrDefault();
-        public static T FindObjectOfType<T>() where T : Object => (T)FindObjectOfType(typeof(T));
         public static Object[] FindObjectsOfType(Type type)
         {
             var result = new List<Object>();
@@ -80,7 +71,6 @@ namespace UnityEngine
             }
             return result.ToArray();
         }
-        public static T[] FindObjectsOfType<T>() where T : Object => FindObjectsOfType(typeof(T)).Cast<T>().ToArray();
 
         internal Object MemberwiseCopy() => (Object)MemberwiseClone();
     }

@@ -7,23 +7,10 @@ namespace UnityEngine
         static int s_Seed;
 
         public static int seed { get => s_Seed; set { s_Seed = value; s_Rng = new System.Random(value); } }
-        public static void InitState(int newSeed) { seed = newSeed; }
 
         public static float value => (float)s_Rng.NextDouble();
         public static float Range(float min, float max) => min + (float)s_Rng.NextDouble() * (max - min);
         public static int Range(int min, int max) => max > min ? s_Rng.Next(min, max) : (max < min ? s_Rng.Next(max + 1, min + 1) : min);
-        public static Vector2 insideUnitCircle
-        {
-            get { Vector2 v; do v = new Vector2(Range(-1f, 1f), Range(-1f, 1f)); while (v.sqrMagnitude > 1f); return v; }
-        }
-        public static Vector3 insideUnitSphere
-        {
-            get { Vector3 v; do v = new Vector3(Range(-1f, 1f), Range(-1f, 1f), Range(-1f, 1f)); while (v.sqrMagnitude > 1f); return v; }
-        }
-        public static Vector3 onUnitSphere
-        {
-            get { Vector3 v; do v = insideUnitSphere; while (v.sqrMagnitude < 1e-6f); return v.normalized; }
-        }
         public static Quaternion rotation => Quaternion.Euler(Range(0f, 360f), Range(0f, 360f), Range(0f, 360f));
     }
 }

@@ -80,21 +80,6 @@ namespace UnityEngine
         public static ResourceRequest LoadAsync(string path) => LoadAsync(path, typeof(Object));
         public static ResourceRequest LoadAsync<T>(string path) where T : Object => LoadAsync(path, typeof(T));
         public static ResourceRequest LoadAsync(string path, Type type) => new ResourceRequest { m_Asset = Load(path, type) };
-
-        public static Object[] LoadAll(string path) => LoadAll(path, typeof(Object));
-        public static T[] LoadAll<T>(string path) where T : Object => LoadAll(path, typeof(T)).OfType<T>().ToArray();
-        public static Object[] LoadAll(string path, Type type)
-        {
-            string dir = Path.Combine(Root, path ?? "");
-            if (!Directory.Exists(dir) || !(type == typeof(Object) || type == typeof(TextAsset))) return new Object[0];
-            return Directory.GetFiles(dir).Where(f => !f.EndsWith(".meta")).OrderBy(f => f)
-                .Select(f => (Object)new TextAsset(File.ReadAllBytes(f), Path.GetFileNameWithoutExtension(f))).ToArray();
-        }
-
-        public static void UnloadAsset(Object assetToUnload)
-        {
-            foreach (var k in s_Cache.Where(p => p.Value == assetToUnload).Select(p => p.Key).ToList()) s_Cache.Remove(k);
-        }
         public static AsyncOperation UnloadUnusedAssets() => new AsyncOperation();
     }
 }

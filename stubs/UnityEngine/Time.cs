@@ -12,15 +12,8 @@ namespace UnityEngine
         public static float unscaledTime => s_Unscaled;
         public static float unscaledDeltaTime => s_UnscaledDelta;
         public static float realtimeSinceStartup => s_Unscaled;
-        public static float timeSinceLevelLoad => s_Time - s_LevelLoad;
-        public static float fixedTime => s_Time;
-        public static float fixedDeltaTime { get => EngineLoop.FrameTime; set { } }
-        public static float fixedUnscaledDeltaTime => EngineLoop.FrameTime;
-        public static float maximumDeltaTime { get; set; } = 0.3333333f;
         public static int frameCount => s_FrameCount;
-        public static int renderedFrameCount => s_FrameCount;
         public static float timeScale { get => s_TimeScale; set => s_TimeScale = value < 0f ? 0f : value; }
-        public static int captureFramerate { get; set; }
 
         internal static void Advance(float step)
         {

@@ -14,11 +14,6 @@ namespace UnityEngine
     {
         readonly List<KeyValuePair<string, byte[]>> m_Fields = new List<KeyValuePair<string, byte[]>>();
         public Dictionary<string, string> headers { get; } = new Dictionary<string, string> { { "Content-Type", "application/x-www-form-urlencoded" } };
-        public void AddField(string fieldName, string value) => m_Fields.Add(new KeyValuePair<string, byte[]>(fieldName, Encoding.UTF8.GetBytes(value ?? "")));
-        public void AddField(string fieldName, int i) => AddField(fieldName, i.ToString());
-        public void AddBinaryData(string fieldName, byte[] contents) => m_Fields.Add(new KeyValuePair<string, byte[]>(fieldName, contents));
-        public void AddBinaryData(string fieldName, byte[] contents, string fileName) => AddBinaryData(fieldName, contents);
-        public void AddBinaryData(string fieldName, byte[] contents, string fileName, string mimeType) => AddBinaryData(fieldName, contents);
         public byte[] data
         {
             get
@@ -46,7 +41,6 @@ namespace UnityEngine
 
         public string url { get; }
         public Dictionary<string, string> responseHeaders { get; } = new Dictionary<string, string>();
-        public ThreadPriority threadPriority { get; set; }
 
         public WWW(string url) : this(url, null, null) { }
         public WWW(string url, WWWForm form) : this(url, form?.data, form?.headers) { }
@@ -111,8 +105,6 @@ namespace UnityEngine
         public bool isDone { get { Poll(); return m_Done; } }
         public override bool keepWaiting => !isDone;
         public float progress => isDone ? 1f : 0f;
-        public float uploadProgress => isDone ? 1f : 0f;
-        public int bytesDownloaded => isDone ? m_Bytes.Length : 0;
         public string error { get { Poll(); return m_Bundle ? null : m_Error; } }
         public byte[] bytes { get { Poll(); return m_Bytes ?? new byte[0]; } }
         public string text => Encoding.UTF8.GetString(bytes);
@@ -124,22 +116,7 @@ namespace UnityEngine
                 return m_Texture;
             }
         }
-        public Texture2D textureNonReadable => texture;
-        public void LoadImageIntoTexture(Texture2D tex) => tex.LoadImage(bytes);
         public AssetBundle assetBundle => m_AssetBundle ??= (isDone && (m_Bundle || m_Error == null) ? AssetBundle.Placeholder(url) : null);
-        public AudioClip GetAudioClip() => GetAudioClip(false, false);
-        public AudioClip GetAudioClip(bool threeD) => GetAudioClip(threeD, false);
-        public AudioClip GetAudioClip(bool threeD, bool stream) => GetAudioClip(threeD, stream, AudioType.UNKNOWN);
-        public AudioClip GetAudioClip(bool threeD, bool stream, AudioType audioType)
-        {
-            var c = AudioClip.Create(Path.GetFileNameWithoutExtension(url), 0, 1, 44100, stream);
-            return c;
-        }
-
-        public static string EscapeURL(string s) => s == null ? null : Uri.EscapeDataString(s).Replace("%20", "+");
-        public static string EscapeURL(string s, Encoding e) => EscapeURL(s);
-        public static string UnEscapeURL(string s) => s == null ? null : Uri.UnescapeDataString(s.Replace('+', ' '));
-        public static string UnEscapeURL(string s, Encoding e) => UnEscapeURL(s);
 
         public void Dispose() { m_Task = null; }
     }

@@ -174,7 +174,6 @@ namespace UnityEngine
             switch (y)
             {
                 case WaitForSeconds w: co.m_ResumeAt = Time.time + w.m_Seconds; break;
-                case WaitForSecondsRealtime r: co.m_ResumeAt = Time.realtimeSinceStartup + r.waitTime; break;
                 case IEnumerator nested: co.m_Child = StartCoroutine(co.m_Owner, nested, co); break;
                 case Coroutine other: co.m_Child = other; break;
             }
@@ -189,7 +188,6 @@ namespace UnityEngine
             switch (y)
             {
                 case WaitForSeconds _: return Time.time >= co.m_ResumeAt;
-                case WaitForSecondsRealtime _: return Time.realtimeSinceStartup >= co.m_ResumeAt;
                 case CustomYieldInstruction c: return !c.keepWaiting;
                 case AsyncOperation a: return a.isDone;
                 case IEnumerator _:
