@@ -34,7 +34,6 @@ namespace UnityEngine
         public static bool isPlaying => true;
         public static RuntimePlatform platform => RuntimePlatform.LinuxPlayer;
         public static NetworkReachability internetReachability => NetworkReachability.ReachableViaLocalAreaNetwork;
-        public static string version { get; set; } = "1.0.0";
         public static int targetFrameRate { get; set; } = -1;
 
         /// <summary>Set by Quit(); the host stops its loop when it is true.</summary>

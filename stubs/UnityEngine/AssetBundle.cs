@@ -13,7 +13,6 @@ namespace UnityEngine
         readonly string m_Hex;
         Hash128(string hex) { m_Hex = hex; }
         public bool isValid => !string.IsNullOrEmpty(m_Hex) && m_Hex.Trim('0').Length > 0;
-        public static Hash128 Parse(string hashString) => new Hash128((hashString ?? "").PadLeft(32, '0'));
         public static Hash128 Compute(string data)
         {
             using var md5 = System.Security.Cryptography.MD5.Create();
@@ -51,8 +50,6 @@ namespace UnityEngine
                 m_Assets[key] = o = Resources.Placeholder(type, Path.GetFileNameWithoutExtension(name));
             return o;
         }
-        public AssetBundleRequest LoadAssetAsync(string name) => new AssetBundleRequest { m_Asset = LoadAsset(name) };
-        public AssetBundleRequest LoadAssetAsync<T>(string name) where T : Object => new AssetBundleRequest { m_Asset = LoadAsset<T>(name) };
         public AssetBundleRequest LoadAssetAsync(string name, Type type) => new AssetBundleRequest { m_Asset = LoadAsset(name, type) };
         public string[] GetAllAssetNames() => new[] { Path.GetFileNameWithoutExtension(name).ToLowerInvariant() };
         public void Unload(bool unloadAllLoadedObjects)

@@ -9,7 +9,6 @@ namespace UnityEngine
     {
         public static Camera main => World.Objects.Where(g => g.m_Tag == "MainCamera" && g.activeInHierarchy)
             .SelectMany(g => g.m_Components.OfType<Camera>()).FirstOrDefault(c => c.enabled);
-        public static Camera current { get; internal set; }
 
         public float fieldOfView { get; set; } = 60f;
         public bool orthographic { get; set; }

@@ -33,9 +33,6 @@ namespace UnityEngine
             Console.Error.WriteLine("Exception: " + exception);
             Application.RaiseLog(exception.GetType().Name + ": " + exception.Message, exception.StackTrace ?? "", LogType.Exception);
         }
-        public static void Assert(bool condition) { if (!condition) Write(LogType.Assert, "Assertion failed"); }
-        public static void Assert(bool condition, object message) { if (!condition) Write(LogType.Assert, message); }
-        public static void Assert(bool condition, string message) { if (!condition) Write(LogType.Assert, message); }
 
         // Nothing is drawn.
         public static void DrawLine(Vector3 start, Vector3 end) { }

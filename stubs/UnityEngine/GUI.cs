@@ -1,12 +1,11 @@
 // Stands in for the Unity engine API (immediate-mode GUI: GUI, GUILayout, GUILayoutOption, GUIStyle,
-// GUIStyleState, GUISkin, GUIContent, RectOffset, Event, EventType, TextAnchor): OnGUI is never called
+// GUIStyleState, GUISkin, GUIContent, RectOffset, Event, EventType): OnGUI is never called
 // here and nothing is drawn, so buttons are not pressed and fields keep the values they are given.
 using System;
 
 namespace UnityEngine
 {
     public enum EventType { MouseDown = 0, MouseUp = 1, MouseMove = 2, MouseDrag = 3, KeyDown = 4, KeyUp = 5, Layout = 8, Used = 12 }
-    public enum TextAnchor { UpperLeft = 0, UpperRight = 2, LowerLeft = 6, LowerRight = 8 }
 
     public class Event
     {
@@ -23,7 +22,6 @@ namespace UnityEngine
     public class GUIContent
     {
         public string text { get; set; } = "";
-        public static GUIContent none => new GUIContent();
         public GUIContent() { }
     }
 
@@ -38,7 +36,6 @@ namespace UnityEngine
     {
         public int left { get; set; }
         public int right { get; set; }
-        public int top { get; set; }
         public int bottom { get; set; }
         public RectOffset() { }
     }
@@ -54,7 +51,6 @@ namespace UnityEngine
         public int fontSize { get; set; }
         public FontStyle fontStyle { get; set; }
         public Font font { get; set; }
-        public TextAnchor alignment { get; set; }
         public bool wordWrap { get; set; }
         public bool richText { get; set; } = true;
         public float fixedWidth { get; set; }
@@ -63,11 +59,10 @@ namespace UnityEngine
         public GUIStyle(GUIStyle other)
         {
             if (other == null) return;
-            name = other.name; fontSize = other.fontSize; fontStyle = other.fontStyle; font = other.font; alignment = other.alignment;
+            name = other.name; fontSize = other.fontSize; fontStyle = other.fontStyle; font = other.font; 
             wordWrap = other.wordWrap; richText = other.richText; fixedWidth = other.fixedWidth; fixedHeight = other.fixedHeight;
             normal = new GUIStyleState { textColor = other.normal.textColor, background = other.normal.background };
         }
-        public static GUIStyle none => new GUIStyle();
     }
 
     public sealed class GUISkin : Object
@@ -83,35 +78,15 @@ namespace UnityEngine
     public static class GUI
     {
         public delegate void WindowFunction(int id);
-        public static Color color { get; set; } = Color.white;
         public static Color backgroundColor { get; set; } = Color.white;
-        public static bool enabled { get; set; } = true;
-        public static int depth { get; set; }
-
-        public static void Label(Rect position, string text) { }
-        public static void Label(Rect position, string text, GUIStyle style) { }
-        public static void Label(Rect position, Texture image) { }
-        public static void Label(Rect position, GUIContent content) { }
-        public static void Label(Rect position, GUIContent content, GUIStyle style) { }
-        public static void Box(Rect position, string text) { }
-        public static void Box(Rect position, string text, GUIStyle style) { }
-        public static void Box(Rect position, GUIContent content) { }
         public static bool Button(Rect position, string text) => false;
         public static bool Button(Rect position, string text, GUIStyle style) => false;
         public static bool Button(Rect position, Texture image) => false;
         public static bool Button(Rect position, Texture image, GUIStyle style) => false;
         public static bool Button(Rect position, GUIContent content) => false;
         public static bool Button(Rect position, GUIContent content, GUIStyle style) => false;
-        public static bool RepeatButton(Rect position, string text) => false;
-        public static bool Toggle(Rect position, bool value, string text) => value;
-        public static bool Toggle(Rect position, bool value, string text, GUIStyle style) => value;
         public static void DrawTexture(Rect position, Texture image) { }
-        public static Rect Window(int id, Rect clientRect, WindowFunction func, string text) => clientRect;
-        public static Rect Window(int id, Rect clientRect, WindowFunction func, string text, GUIStyle style) => clientRect;
-        public static void DragWindow() { }
         public static void DragWindow(Rect position) { }
-        public static Vector2 BeginScrollView(Rect position, Vector2 scrollPosition, Rect viewRect) => scrollPosition;
-        public static void EndScrollView() { }
     }
 
 
@@ -126,13 +101,10 @@ namespace UnityEngine
         public static void Label(string text, GUIStyle style, params GUILayoutOption[] options) { }
         public static void Label(Texture image, params GUILayoutOption[] options) { }
         public static void Label(GUIContent content, params GUILayoutOption[] options) { }
-        public static void Box(string text, params GUILayoutOption[] options) { }
-        public static void Box(string text, GUIStyle style, params GUILayoutOption[] options) { }
         public static bool Button(string text, params GUILayoutOption[] options) => false;
         public static bool Button(string text, GUIStyle style, params GUILayoutOption[] options) => false;
         public static bool Button(Texture image, params GUILayoutOption[] options) => false;
         public static bool Button(GUIContent content, params GUILayoutOption[] options) => false;
-        public static bool RepeatButton(string text, params GUILayoutOption[] options) => false;
         public static bool Toggle(bool value, string text, params GUILayoutOption[] options) => value;
         public static bool Toggle(bool value, string text, GUIStyle style, params GUILayoutOption[] options) => value;
         public static void Space(float pixels) { }

@@ -17,10 +17,7 @@ namespace UnityEngine
 
     public enum KeyCode
     {
-        None = 0, Tab = 9, Clear = 12, Pause = 19, Space = 32, Delete = 127,
-        A = 97, C = 99, H = 104, K = 107, L = 108, O = 111, S = 115, T = 116, V = 118, W = 119, X = 120, Y = 121, Z = 122,
-        RightArrow = 275, LeftArrow = 276, Insert = 277, End = 279, F9 = 290, F10 = 291, Menu = 319
-    }
+        None = 0, Space = 32,         A = 97, H = 104, K = 107, L = 108, S = 115,         RightArrow = 275, LeftArrow = 276, F9 = 290, F10 = 291    }
 
     public enum LocationServiceStatus { Stopped = 0, Running = 2, Failed = 3 }
 

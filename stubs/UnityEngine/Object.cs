@@ -51,8 +51,6 @@ namespace UnityEngine
         }
         public static void DestroyImmediate(Object obj) => World.DestroyNow(obj);
         public static void DestroyImmediate(Object obj, bool allowDestroyingAssets) => World.DestroyNow(obj);
-        public static void DestroyObject(Object obj) => Destroy(obj);
-        public static void DestroyObject(Object obj, float t) => Destroy(obj, t);
 
         public static void DontDestroyOnLoad(Object target)
         {

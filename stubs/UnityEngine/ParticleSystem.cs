@@ -4,7 +4,7 @@ using System;
 
 namespace UnityEngine
 {
-    public enum ParticleSystemSimulationSpace { Local = 0, World = 1, Custom = 2 }
+    public enum ParticleSystemSimulationSpace { Local = 0 }
     public enum ParticleSystemScalingMode { Local = 1 }
 
     public struct ParticleSystemMinMaxCurve

@@ -83,7 +83,7 @@ namespace UnityEngine
             return s_Names.Count - 1;
         }
     }
-    public enum CollisionFlags { None = 0, Above = 2, Below = 4 }
+    public enum CollisionFlags { None = 0 }
     public enum RigidbodyConstraints { None = 0, FreezeRotation = 112 }
 
     public static class Physics

@@ -36,8 +36,6 @@ namespace UnityEngine
             set { this = Euler(value); }
         }
 
-        public Quaternion normalized => Normalize(this);
-
         static float Wrap(float a) { a %= 360f; if (a < 0) a += 360f; return a; }
 
         public static Quaternion Euler(float ex, float ey, float ez)

@@ -17,14 +17,6 @@ namespace UnityEngine
         static readonly Dictionary<string, Shader> s_Shaders = new Dictionary<string, Shader>();
         static readonly List<string> s_Props = new List<string>();
         public int renderQueue { get; set; } = 2000;
-
-        // Shaders are art: any name gives a shader of that name.
-        public static Shader Find(string name)
-        {
-            if (name == null) return null;
-            if (!s_Shaders.TryGetValue(name, out var s) || s == null) s_Shaders[name] = s = new Shader { name = name };
-            return s;
-        }
         internal static string IdToName(int id) => id >= 1 && id <= s_Props.Count ? s_Props[id - 1] : "#" + id;
     }
 
@@ -47,7 +39,6 @@ namespace UnityEngine
         internal Material() { }
 
         public Shader shader { get; set; }
-        public int renderQueue { get => m_RenderQueue >= 0 ? m_RenderQueue : (shader != null ? shader.renderQueue : 2000); set => m_RenderQueue = value; }
         public Color color { get => GetColor("_Color"); set => SetColor("_Color", value); }
         public Texture mainTexture { get => GetTexture("_MainTex"); set => SetTexture("_MainTex", value); }
         public Vector2 mainTextureOffset { get => GetTextureOffset("_MainTex"); set => SetTextureOffset("_MainTex", value); }
@@ -80,7 +71,6 @@ namespace UnityEngine
         bool m_Enabled = true;
 
         public bool enabled { get => m_Enabled; set => m_Enabled = value; }
-        public bool isVisible => m_Enabled && gameObject.activeInHierarchy;
         public Material sharedMaterial { get => m_Materials.Length > 0 ? m_Materials[0] : null; set { if (m_Materials.Length == 0) m_Materials = new Material[1]; m_Materials[0] = value; } }
         public Material material { get => materials.Length > 0 ? m_Materials[0] : null; set => sharedMaterial = value; }
         // Like Unity, the first read of .material(s) gives this renderer copies of its shared materials.
@@ -142,17 +132,12 @@ namespace UnityEngine
         public static void Blit(Texture source, RenderTexture dest, Material mat) { dest?.Create(); }
         public static void Blit(Texture source, RenderTexture dest, Material mat, int pass) { dest?.Create(); }
         public static void Blit(Texture source, Material mat) { }
-        public static void DrawTexture(Rect screenRect, Texture texture) { }
     }
 
     public static class GL
     {
         public static void IssuePluginEvent(int eventID) { }
         public static void IssuePluginEvent(IntPtr callback, int eventID) { }
-        public static void Clear(bool clearDepth, bool clearColor, Color backgroundColor) { }
-        public static void Begin(int mode) { }
-        public static void End() { }
-        public static void Color(Color c) { }
     }
 
     public enum LightType { Point = 2 }

@@ -76,9 +76,6 @@ namespace UnityEngine
             if (result != null) s_Cache[key] = result;
             return result;
         }
-
-        public static ResourceRequest LoadAsync(string path) => LoadAsync(path, typeof(Object));
-        public static ResourceRequest LoadAsync<T>(string path) where T : Object => LoadAsync(path, typeof(T));
         public static ResourceRequest LoadAsync(string path, Type type) => new ResourceRequest { m_Asset = Load(path, type) };
         public static AsyncOperation UnloadUnusedAssets() => new AsyncOperation();
     }

@@ -8,10 +8,10 @@ using System.IO.Compression;
 namespace UnityEngine
 {
     public enum TextureFormat { RGB24 = 3, RGBA32 = 4, ARGB32 = 5 }
-    public enum RenderTextureFormat { ARGB32 = 0, Default = 7 }
-    public enum RenderTextureReadWrite { Default = 0, Linear = 1 }
+    public enum RenderTextureFormat { Default = 7 }
+    public enum RenderTextureReadWrite { Default = 0 }
     public enum FilterMode { Bilinear = 1 }
-    public enum TextureWrapMode { Repeat = 0, Clamp = 1 }
+    public enum TextureWrapMode { Repeat = 0 }
 
     public class Texture : Object
     {
@@ -156,7 +156,6 @@ namespace UnityEngine
         public Vector2 pivot { get; private set; }
         public Bounds bounds => new Bounds(Vector3.zero, new Vector3(rect.width, rect.height, 0));
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) => new Sprite { texture = texture, rect = rect, pivot = pivot };
-        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit) => Create(texture, rect, pivot);
     }
 
     public static class ScreenCapture
