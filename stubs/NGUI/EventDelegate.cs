@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 
-public class EventDelegate
+public partial class EventDelegate
 {
     public delegate void Callback();
 

@@ -115,7 +115,7 @@ public static class NGUIMath
     }
 }
 
-public static class NGUIText
+public static partial class NGUIText
 {
     // "RRGGBB" of a colour.
     public static string EncodeColor24(Color c) { return ((NGUIMath.ColorToInt(c) >> 8) & 0xFFFFFF).ToString("X6"); }

@@ -56,7 +56,7 @@ public class UIButton : UIWidgetContainer
     }
 }
 
-public class UIPlaySound : MonoBehaviour
+public partial class UIPlaySound : MonoBehaviour
 {
     public AudioClip audioClip;
     public float volume = 1f;

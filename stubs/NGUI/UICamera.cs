@@ -4,7 +4,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-public class UICamera : MonoBehaviour
+public partial class UICamera : MonoBehaviour
 {
     public class MouseOrTouch
     {

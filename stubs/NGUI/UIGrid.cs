@@ -50,7 +50,7 @@ public abstract class UILayout : UIWidgetContainer
     protected virtual void Update() { if (repositionNow) { repositionNow = false; Reposition(); } }
 }
 
-public class UIGrid : UILayout
+public partial class UIGrid : UILayout
 {
     public int maxPerLine;
     public float cellWidth = 200f;
@@ -64,7 +64,7 @@ public class UIGrid : UILayout
     }
 }
 
-public class UITable : UILayout
+public partial class UITable : UILayout
 {
     public Vector2 padding = Vector2.zero;
     float mBottom;

@@ -1,7 +1,7 @@
 // Stands in for the NGUI UI plug-in: UILabel, a text widget. Holds its text and styling.
 using UnityEngine;
 
-public class UILabel : UIWidget
+public partial class UILabel : UIWidget
 {
     public enum Effect { None, Shadow, Outline, Outline8 }
     public enum Overflow { ShrinkContent, ClampContent, ResizeFreely, ResizeHeight }

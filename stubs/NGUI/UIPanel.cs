@@ -3,7 +3,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-public class UIPanel : UIRect
+public partial class UIPanel : UIRect
 {
     public delegate void OnClippingMoved(UIPanel panel);
 
@@ -71,7 +71,7 @@ public class UIPanel : UIRect
     protected virtual void OnDisable() { list.Remove(this); }
 }
 
-public class UIRoot : MonoBehaviour
+public partial class UIRoot : MonoBehaviour
 {
     public static List<UIRoot> list = new List<UIRoot>();
     public int manualWidth = 1280;

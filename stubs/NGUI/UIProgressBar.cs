@@ -3,7 +3,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-public class UIProgressBar : UIWidgetContainer
+public partial class UIProgressBar : UIWidgetContainer
 {
     public static UIProgressBar current;
     public List<EventDelegate> onChange = new List<EventDelegate>();

@@ -1,7 +1,7 @@
 // Stands in for the NGUI UI plug-in: UIRect, the base of widgets and panels, with its four anchors.
 using UnityEngine;
 
-public abstract class UIRect : MonoBehaviour
+public abstract partial class UIRect : MonoBehaviour
 {
     public class AnchorPoint
     {

@@ -3,7 +3,7 @@
 // UIDraggableCamera. There is no drag input here: content moves by calls.
 using UnityEngine;
 
-public class UIScrollView : MonoBehaviour
+public partial class UIScrollView : MonoBehaviour
 {
     public delegate void OnDragNotification();
     public delegate Vector3 OnCustomConstraint(Bounds b);

@@ -2,7 +2,7 @@
 // UITexture (a widget showing one texture). They hold their state; nothing is drawn.
 using UnityEngine;
 
-public abstract class UIBasicSprite : UIWidget
+public abstract partial class UIBasicSprite : UIWidget
 {
     public enum Type { Simple, Sliced, Tiled, Filled, Advanced }
 

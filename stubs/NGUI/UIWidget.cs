@@ -2,7 +2,7 @@
 // pivot. Nothing is drawn; the widget holds its state.
 using UnityEngine;
 
-public class UIWidget : UIRect
+public partial class UIWidget : UIRect
 {
     public enum Pivot { TopLeft, Top, TopRight, Left, Center, Right, BottomLeft, Bottom, BottomRight }
     public delegate void OnPostFillCallback(UIWidget widget, int bufferOffset, BetterList<Vector3> verts, BetterList<Vector2> uvs, BetterList<Color32> cols);

@@ -1,5 +1,6 @@
 // Stands in for the Unity engine API (Animation, AnimationState, AnimationClip, AnimationEvent,
-// AnimationCurve, Keyframe, WrapMode, PlayMode, QueueMode, AnimationBlendMode, AnimationCullingType):
+// AnimationCurve, Keyframe, WrapMode, PlayMode, QueueMode, AnimationBlendMode, AnimationCullingType;
+// Motion, AnimationPlayMode and TrackedReference only for the Lua binder, which names them):
 // legacy animation keeps its clips and states and runs their clocks on game time; nothing is posed.
 using System;
 using System.Collections;
@@ -12,6 +13,7 @@ namespace UnityEngine
     public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
     public enum QueueMode { CompleteOthers = 0, PlayNow = 2 }
     public enum AnimationBlendMode { Blend = 0, Additive = 1 }
+    public enum AnimationPlayMode { }
     public enum AnimationCullingType { AlwaysAnimate = 0, BasedOnRenderers = 1, BasedOnClipBounds = 2, BasedOnUserBounds = 3 }
 
     public sealed class AnimationEvent
@@ -24,7 +26,11 @@ namespace UnityEngine
         public Object objectReferenceParameter { get; set; }
     }
 
-    public class AnimationClip : Object
+    public class Motion : Object { }
+
+    public class TrackedReference { }
+
+    public class AnimationClip : Motion
     {
         readonly List<AnimationEvent> m_Events = new List<AnimationEvent>();
         public float length { get; set; }

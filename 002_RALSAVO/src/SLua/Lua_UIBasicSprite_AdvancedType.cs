@@ -1,0 +1,11 @@
+using System;
+using SLua;
+
+// Registers UIBasicSprite.AdvancedType with Lua; its generated wrapper is not here, so reflection binds its members.
+public class Lua_UIBasicSprite_AdvancedType : LuaObject
+{
+    static public void reg(IntPtr l)
+    {
+        reflect(l, typeof(UIBasicSprite.AdvancedType));
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+using SLua;
+
+// Registers UIStretch.Style with Lua; its generated wrapper is not here, so reflection binds its members.
+public class Lua_UIStretch_Style : LuaObject
+{
+    static public void reg(IntPtr l)
+    {
+        reflect(l, typeof(UIStretch.Style));
+    }
+}
