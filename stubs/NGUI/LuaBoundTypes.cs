@@ -122,6 +122,7 @@ public class UIAnchor
 public abstract partial class UIBasicSprite
 {
     public enum AdvancedType { }
+    public enum Type { }
     public enum FillDirection { }
     public enum Flip { }
 }
@@ -197,7 +198,9 @@ public class UIImageButton { }
 
 public partial class UIInput
 {
+    public enum InputType { }
     public enum KeyboardType { }
+    public enum Validation { }
     public enum OnReturnKey { }
 }
 
@@ -221,6 +224,7 @@ public class UIKeyNavigation
 public partial class UILabel
 {
     public enum Crispness { }
+    public enum Overflow { }
 }
 
 public class UIOrthoCamera { }
