@@ -1,6 +1,5 @@
 // Stands in for the Unity engine API (Animation, AnimationState, AnimationClip, AnimationEvent,
-// AnimationCurve, Keyframe, WrapMode, PlayMode, AnimationCullingType; Motion, AnimationPlayMode,
-// AnimationBlendMode and TrackedReference only for the Lua binder, which names them):
+// AnimationCurve, Keyframe, WrapMode, PlayMode, AnimationCullingType):
 // legacy animation keeps its clips and states and runs their clocks on game time; nothing is posed.
 using System;
 using System.Collections;
@@ -11,18 +10,12 @@ namespace UnityEngine
 {
     public enum WrapMode { Once = 1, Loop = 2, PingPong = 4, Default = 0, ClampForever = 8, Clamp = 1 }
     public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
-    public enum AnimationBlendMode { }
-    public enum AnimationPlayMode { }
     public enum AnimationCullingType { AlwaysAnimate = 0 }
 
     public sealed class AnimationEvent
     {
         public float time { get; set; }
     }
-
-    public class Motion : Object { }
-
-    public class TrackedReference { }
 
     public class AnimationClip : Motion
     {
