@@ -2,7 +2,7 @@
 // region), UIRoot (the UI's root and its virtual screen size) and UIDrawCall's clipping modes.
 using UnityEngine;
 
-public class UIPanel : UIRect
+public partial class UIPanel : UIRect
 {
     public delegate void OnClippingMoved(UIPanel panel);
 
@@ -61,7 +61,7 @@ public class UIPanel : UIRect
     }
 }
 
-public class UIRoot : MonoBehaviour
+public partial class UIRoot : MonoBehaviour
 {
     public int manualWidth = 1280;
     public int manualHeight = 720;
