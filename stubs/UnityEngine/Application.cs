@@ -36,10 +36,14 @@ namespace UnityEngine
         public static NetworkReachability internetReachability => NetworkReachability.ReachableViaLocalAreaNetwork;
         public static int targetFrameRate { get; set; } = -1;
 
-        /// <summary>Set by Quit(); the host stops its loop when it is true.</summary>
-        public static bool isQuitting { get; private set; }
-        public static void Quit() { isQuitting = true; }
-        public static void Quit(int exitCode) { isQuitting = true; }
+        /// <summary>Set by Quit(), which has sent OnApplicationQuit to the active scripts; the host stops its loop then.</summary>
+        public static bool isQuitting { get; internal set; }
+        public static void Quit()
+        {
+            if (isQuitting) return;
+            isQuitting = true;
+            World.SendToLive("OnApplicationQuit");
+        }
         public static void OpenURL(string url) { Debug.Log("Application.OpenURL: " + url); }
     }
 }

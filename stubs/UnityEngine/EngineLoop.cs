@@ -70,10 +70,13 @@ namespace UnityEngine
             return true;
         }
 
-        /// <summary>Destroys every object, clears PlayerPrefs in memory and loaded assets, resets time (for tests).</summary>
+        /// <summary>Ends the running session as a quit does (OnApplicationQuit), destroys every object, clears
+        /// PlayerPrefs in memory and loaded assets, resets time (for tests).</summary>
         public static void Reset()
         {
+            Application.Quit();
             World.Clear();
+            Application.isQuitting = false;
             Resources.ClearCache();
             PlayerPrefs.Unload();
             PlayerPrefs.s_Loaded = true;

@@ -227,6 +227,12 @@ namespace UnityEngine
                 if (mb.m_Started && IsLive(mb) && Messages.FindNoArgs(mb.GetType(), method) != null) Call(mb, method);
         }
 
+        internal static void SendToLive(string method)
+        {
+            foreach (var mb in Behaviours.ToArray())
+                if (mb.m_Awoken && IsLive(mb)) Call(mb, method);
+        }
+
         internal static void RunInvokes()
         {
             foreach (var inv in Invokes.ToArray())
