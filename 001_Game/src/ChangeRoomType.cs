@@ -1,0 +1,7 @@
+/// <summary>
+/// What the room-settings dialog changes.
+/// </summary>
+public enum ChangeRoomType
+{
+	ChangePlayType,
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Difficulty of an AU chart.
+/// </summary>
+public enum DifficultyEnum
+{
+	LOW,
+	NORMAL,
+	HARD,
+}
