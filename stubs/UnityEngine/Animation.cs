@@ -17,7 +17,7 @@ namespace UnityEngine
         public float time { get; set; }
     }
 
-    public class AnimationClip : Object
+    public class AnimationClip : Motion
     {
         readonly List<AnimationEvent> m_Events = new List<AnimationEvent>();
         public float length { get; set; }
