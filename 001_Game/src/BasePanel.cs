@@ -1,8 +1,6 @@
 using UnityEngine;
-using siki;
 using System.Collections;
 using System.Collections.Generic;
-using ralsavo;
 using sdolib;
 using SLua;
 using System;

@@ -1,5 +1,4 @@
 using System;
-using ralsavo;
 using UnityEngine;
 
 /// <summary>

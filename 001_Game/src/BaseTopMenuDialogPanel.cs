@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using ralsavo;
 using sdolib;
 
 [Obsolete("弃用。。。 使用TopMenuTigger",false)]

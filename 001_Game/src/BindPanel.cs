@@ -1,5 +1,4 @@
 using UnityEngine;
-using ralsavo;
 
 public class BindPanel : BaseDialogPanel, IBindProxy {
 

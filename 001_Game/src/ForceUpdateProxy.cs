@@ -1,7 +1,6 @@
 using sdolib;
 using UnityEngine;
 using System.Collections.Generic;
-using sdolib.CSLib;
 
 /// <summary>
 /// Records a server push that a newer client is required and shows the change notes for versions

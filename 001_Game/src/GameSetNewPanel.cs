@@ -2,9 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using System;
-using MIROVIAColliderHelper;
 using RALSAVO;
-using PET;
 
 public class GameSetNewPanel : BaseDialogPanel
 {

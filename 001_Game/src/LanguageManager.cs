@@ -1,4 +1,3 @@
-using libx;
 using System.Collections.Generic;
 using sdolib;
 using UnityEngine;

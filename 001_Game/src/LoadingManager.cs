@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using libx;
 using UnityEngine;
 using System.Collections.Generic;
 

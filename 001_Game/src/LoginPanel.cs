@@ -1,4 +1,3 @@
-using Phantom;
 using sdolib;
 using System;
 using System.Collections;

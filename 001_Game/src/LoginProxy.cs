@@ -4,7 +4,6 @@ using LitJson;
 using sdolib;
 using RALSAVO;
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
 /// Tracks zone selection at login and connects the login and channel-list panels.

@@ -1,4 +1,4 @@
-using System;using System.Collections.Generic;using AOT;using UnityEngine;using System.Text;using LitJson;using System.Runtime.InteropServices;
+using System;using System.Collections.Generic;using UnityEngine;using System.Text;using LitJson;using System.Runtime.InteropServices;
 #region iOS接口逻辑类访问 C
 /// <summary>
 /// This class has no members.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using PD.SDK;
 using System;
 using RALSAVO;
 using SLua;

@@ -5,7 +5,6 @@ using sdolib;
 using System;
 using RALSAVO;
 using ProtoBuf;
-using engine.utils;
 
 public class RoleManager : NetSingletonMonoBehaviour<RoleManager>
 {

@@ -337,7 +337,8 @@ public enum SDK_STATE
 {
     SDK_NOT = 0,
     SDK_OK = 1,
-    SDK_FAIL = 2
+    SDK_FAIL = 2,
+    NONE = 3
 }
 
 public enum TipsPanelState
