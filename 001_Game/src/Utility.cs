@@ -52,21 +52,6 @@ public static class Utility
 		return comp;
 	}
 
-	public static void SkinnedMeshRenderer_LocalBounds_Scale(SkinnedMeshRenderer renderer, float scale)
-	{
-		Bounds bounds = renderer.localBounds;
-		bounds.extents = bounds.extents * scale;
-		renderer.localBounds = bounds;
-	}
-
-	/// <summary>
-	/// Bones of a biped skeleton are named "Bip...".
-	/// </summary>
-	public static bool IsBipBone(string name)
-	{
-		return name != null && name.StartsWith("Bip");
-	}
-
 	/// <summary>
 	/// The colour of a hex string "RRGGBB" or "RRGGBBAA"; color when the string is not one.
 	/// </summary>
