@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 
 namespace UnityEngine
@@ -53,8 +54,8 @@ namespace UnityEngine
                 var go = GameObject.CreatePlaceholder(name, true);
                 return go.GetComponent(type);
             }
-            if (type.IsAbstract || type == typeof(TextAsset) || type.GetConstructor(Type.EmptyTypes) == null) return null;
-            var o = (Object)Activator.CreateInstance(type);
+            if (type.IsAbstract || type == typeof(TextAsset) || type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) == null) return null;
+            var o = (Object)Activator.CreateInstance(type, true);
             o.name = name;
             return o;
         }
