@@ -1,6 +1,5 @@
 using UnityEngine;
 using RALSAVO;
-using RALSAVO.Game;
 
 /// <summary>
 /// Plain (non-Mono) view helper for one player slot; the owner must assign Icon, go and nameLabel

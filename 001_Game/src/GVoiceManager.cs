@@ -1105,7 +1105,7 @@ public class GVoiceManager : SingletonBehaviour<GVoiceManager>
     {
         CHSAnchorInfoNoti noti = (CHSAnchorInfoNoti)noti_;
         m_arrAnchorRooms.Clear();
-        AnchorInfo info = null;
+        RALSAVO.AnchorInfo info = null;
         for (int i = 0, icnt = noti.infos.Count; i < icnt; i++)
         {
             // Only the broadcast entry whose room ID is exactly "anchor_1_" is kept, so
@@ -1118,7 +1118,7 @@ public class GVoiceManager : SingletonBehaviour<GVoiceManager>
             }
         }
 
-        AnchorLike like = null;
+        RALSAVO.AnchorLike like = null;
         if (info != null)
         {
             for (int i = 0, icnt = noti.likes.Count; i < icnt; i++)

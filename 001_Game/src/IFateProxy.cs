@@ -1,0 +1,6 @@
+/// <summary>
+/// View of FateProxy: the fate lot panel.
+/// </summary>
+public interface IFateProxy
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// View of MicroPhoneProxy: a panel that records voice messages through it.
+/// </summary>
+public interface IMicroPhoneProxy
+{
+}
