@@ -133,7 +133,7 @@ public class UIWrapContentEx : MonoBehaviour
         if (m_Panel == null || itemSize <= 0)
             return;
         float moved = m_Panel.clipOffset.y - m_ClipStart.y;
-        int first = Mathf.FloorToInt(-moved / itemSize);
+        int first = (int)Math.Floor(-moved / itemSize);
         if (first != m_First)
         {
             m_First = first;
