@@ -14,7 +14,7 @@ using Pathfinding.Util;
 /// </summary>
 public class GiftTime
 {
-    public RALSAVO.RoleAnimation animationType;
+    public int animationType;
 	public int time;
     public string desc;
 }

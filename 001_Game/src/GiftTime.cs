@@ -1,3 +1,4 @@
+#if GIFTTIME_SECOND_COPY // GiftTime is built from its copy in FriendManager.cs; this copy stays out.
 public class GiftTime
 {
 	/// <summary>
@@ -11,3 +12,4 @@ public class GiftTime
 	{
 	}
 }
+#endif

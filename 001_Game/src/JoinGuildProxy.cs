@@ -261,7 +261,7 @@ public class JoinGuildProxy : Singleton<JoinGuildProxy>
             return;
         }
         // Detail updates are dropped unless the join tab is active.
-        if (Singleton<GuildProxy>.instance.m_CurTab != GuildPanel.Tab.JOIN)
+        if (Singleton<GuildProxy>.instance.m_CurTab != GuildTab.Join)
         {
             return;
         }
@@ -294,7 +294,7 @@ public class JoinGuildProxy : Singleton<JoinGuildProxy>
         if (m_SearchGuild != null)
         {
             string strNum = m_SearchGuild.memberNum.ToString() + "/" + m_SearchGuild.memContain.ToString();
-            if (Singleton<GuildProxy>.instance.m_CurTab == GuildPanel.Tab.JOIN && panel.initedJoinGuildPanel)
+            if (Singleton<GuildProxy>.instance.m_CurTab == GuildTab.Join && panel.initedJoinGuildPanel)
             {
                 panel.joinGuildPanel.SetGuildItem(  0,
                                                     m_SearchRank.ToString(),
@@ -312,13 +312,13 @@ public class JoinGuildProxy : Singleton<JoinGuildProxy>
             {
                 // Without braces only the SetGuildItem call is conditional. The return runs for
                 // any uncached row.
-                if (Singleton<GuildProxy>.instance.m_CurTab == GuildPanel.Tab.JOIN && panel.initedJoinGuildPanel)
+                if (Singleton<GuildProxy>.instance.m_CurTab == GuildTab.Join && panel.initedJoinGuildPanel)
                 panel.joinGuildPanel.SetGuildItem(index,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty,string.Empty);
                 return;
             }
             GuildInfo info = m_GuildInfos[index];
             string num = info.memberNum.ToString() + "/" + info.memContain.ToString();
-            if (Singleton<GuildProxy>.instance.m_CurTab == GuildPanel.Tab.JOIN && panel.initedJoinGuildPanel)
+            if (Singleton<GuildProxy>.instance.m_CurTab == GuildTab.Join && panel.initedJoinGuildPanel)
                 panel.joinGuildPanel.SetGuildItem(   index, 
                                                 index.ToString(), 
                                                 info.guildID.ToString(), 
@@ -380,14 +380,14 @@ public class JoinGuildProxy : Singleton<JoinGuildProxy>
         {
             if (m_SearchGuild != null)
             {
-                if (Singleton<GuildProxy>.instance.m_CurTab == GuildPanel.Tab.JOIN)
+                if (Singleton<GuildProxy>.instance.m_CurTab == GuildTab.Join)
                 {
                     panel.joinGuildPanel.SetGuildSize(1);
                 }
             }
             else
             {
-                if (Singleton<GuildProxy>.instance.m_CurTab == GuildPanel.Tab.JOIN)
+                if (Singleton<GuildProxy>.instance.m_CurTab == GuildTab.Join)
                 {
                     panel.joinGuildPanel.SetGuildSize(count);
                 }	
@@ -615,7 +615,7 @@ public class JoinGuildProxy : Singleton<JoinGuildProxy>
 
                 // The join panel is resized to the number of entries in this reply, not the total
                 // count.
-                if (Singleton<GuildProxy>.instance.m_CurTab == GuildPanel.Tab.JOIN)
+                if (Singleton<GuildProxy>.instance.m_CurTab == GuildTab.Join)
                 {
                     GuildPanel panel = SingletonBehaviour<UIManager>.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel);
                     if (panel != null)

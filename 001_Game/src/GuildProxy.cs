@@ -1,0 +1,252 @@
+using UnityEngine;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using sdolib;
+using RALSAVO;
+
+/// <summary>
+/// The player's own guild: its info and his membership (post), the guilds he applied to, the
+/// guild panel's current tab, sign-in, building upgrades and the guild's power checks.
+/// </summary>
+public class GuildProxy : Singleton<GuildProxy>
+{
+    public GuildInfo myGuildInfo;
+    public GuildMemberInfo m_MemberInfo;
+    public GuildTab m_CurTab;
+    public List<GuildInfo> m_guildInfoList;
+    public List<uint> m_applyTime;
+    public int ifTodaySigned;
+    // Raised when the player's guild changes (joined, left or disbanded).
+    public event Action m_ResetGuild;
+
+    private List<PostInfo> m_PostInfoList = new List<PostInfo>();
+
+    public GuildProxy()
+    {
+        GuildPanel.Action_Tab += tab => m_CurTab = tab;
+    }
+
+    public void Clear()
+    {
+        myGuildInfo = null;
+        m_MemberInfo = null;
+        m_guildInfoList = null;
+        m_applyTime = null;
+        ifTodaySigned = 0;
+        m_PostInfoList.Clear();
+    }
+
+    public List<GuildBuildInfo> GetGuildUpInfo()
+    {
+        return myGuildInfo == null ? null : myGuildInfo.arrBuildInfo;
+    }
+
+    /// <summary>
+    /// The leader and the chairman hold every power; another post holds the powers set in its
+    /// postPower.
+    /// </summary>
+    public bool IsHavePower(GuildPowerType type, bool showMessage = false)
+    {
+        bool has = false;
+        if (m_MemberInfo != null)
+        {
+            if (m_MemberInfo.postIndex == GuildPostType.GUILD_POST_LEADER || m_MemberInfo.postIndex == GuildPostType.GUILDPOST_CHAIRMAN)
+            {
+                has = true;
+            }
+            else
+            {
+                PostInfo post = m_PostInfoList.Find(p => p.postIndex == m_MemberInfo.postIndex);
+                has = post != null && (post.postPower & (uint)type) != 0;
+            }
+        }
+        if (!has && showMessage)
+        {
+            Singleton<MessageBoxManager>.instance.ShowStringTableMessage("guild_no_power");
+        }
+        return has;
+    }
+
+    public bool GetInvGuildPower()
+    {
+        return m_MemberInfo != null;
+    }
+
+    public void PendingShowGuildPanel()
+    {
+        if (myGuildInfo == null)
+        {
+            Singleton<JoinGuildProxy>.instance.PendingShowJoinGuildPanel();
+            return;
+        }
+        SingletonBehaviour<UIManager>.instance.AddPanelStartAsync(UIPath.GuildPanel, go =>
+        {
+            SingletonBehaviour<UIManager>.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel).InitTab();
+        });
+    }
+
+    /// <summary>
+    /// Donation and worship are done on the activity page of the guild panel.
+    /// </summary>
+    public void PendingShowDonatePanel(int count = -1, int subType = 0, int taskType = 0, string desc = "")
+    {
+        ShowActivityPage();
+    }
+
+    public void ShowGuildWorshipPanel()
+    {
+        ShowActivityPage();
+    }
+
+    private void ShowActivityPage()
+    {
+        if (myGuildInfo == null)
+        {
+            PendingShowGuildPanel();
+            return;
+        }
+        SingletonBehaviour<UIManager>.instance.AddPanelStartAsync(UIPath.GuildPanel, go =>
+        {
+            SingletonBehaviour<UIManager>.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel).SetRightToggle(GuildTab.Activity);
+        });
+    }
+
+    /// <summary>
+    /// Loads the guild of a role (the player's own when roleId is 0). For the player it keeps the
+    /// guild, the membership and the posts, and with refresh set redraws an open guild panel.
+    /// </summary>
+    public IEnumerator Req_GetRoleGuildInfo(long roleId = 0, bool refresh = false)
+    {
+        long myId = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
+        if (roleId == 0)
+        {
+            roleId = myId;
+        }
+        var net = new WaitForResp<RLSGetRoleGuildInfoReq, RLSGetRoleGuildInfoResp>(new RLSGetRoleGuildInfoReq() { roleid = roleId });
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+        if (net.error != null || roleId != myId)
+        {
+            yield break;
+        }
+        uint oldGuild = myGuildInfo == null ? 0 : myGuildInfo.guildID;
+        myGuildInfo = net.resp.guildInfo != null && net.resp.guildInfo.guildID != 0 ? net.resp.guildInfo : null;
+        m_MemberInfo = myGuildInfo == null ? null : net.resp.memberInfo;
+        uint newGuild = myGuildInfo == null ? 0 : myGuildInfo.guildID;
+        if (oldGuild != newGuild && m_ResetGuild != null)
+        {
+            m_ResetGuild();
+        }
+        if (myGuildInfo != null)
+        {
+            var postNet = new WaitForResp<RLSGetPostListReq, RLSGetPostListResp>(new RLSGetPostListReq() { roleID = myId, guildID = newGuild });
+            yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(postNet);
+            if (postNet.error == null)
+            {
+                m_PostInfoList.Clear();
+                m_PostInfoList.AddRange(postNet.resp.postInfoList);
+            }
+        }
+        if (refresh)
+        {
+            GuildPanel panel = SingletonBehaviour<UIManager>.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel);
+            if (panel != null)
+            {
+                panel.InitTab();
+            }
+        }
+    }
+
+    public IEnumerator GetRoleGuildInfo(long roleId, RefData<GuildInfo> guildInfo)
+    {
+        var net = new WaitForResp<RLSGetRoleGuildInfoReq, RLSGetRoleGuildInfoResp>(new RLSGetRoleGuildInfoReq() { roleid = roleId });
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+        if (net.error == null && net.resp.guildInfo != null && net.resp.guildInfo.guildID != 0)
+        {
+            guildInfo.data = net.resp.guildInfo;
+        }
+    }
+
+    /// <summary>
+    /// Loads the guilds the player has applied to and when, for the join page.
+    /// </summary>
+    public IEnumerator Req_GetApplyList()
+    {
+        var net = new WaitForResp<RLSGetApplyListReq, RLSGetApplyListResp>(new RLSGetApplyListReq() { roleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId });
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+        if (net.error == null)
+        {
+            m_guildInfoList = net.resp.guildInfos;
+            m_applyTime = net.resp.applyTime;
+            GuildPanel panel = SingletonBehaviour<UIManager>.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel);
+            if (panel != null)
+            {
+                panel.SetGuildInfo();
+            }
+        }
+    }
+
+    /// <summary>
+    /// Withdraws an application (APPLY_CANCEL) and reloads the apply list.
+    /// </summary>
+    public IEnumerator Req_RemoveGuild(long roleId, JoinType joinType, uint guildId)
+    {
+        var net = new WaitForResp<RLSJoinGuildReq, RLSJoinGuildResp>(new RLSJoinGuildReq() { roleID = roleId, joinType = joinType, guildID = guildId });
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+        if (net.error == null)
+        {
+            yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetApplyList());
+        }
+    }
+
+    /// <summary>
+    /// Invites a role into a guild, the player's own when guildId is 0.
+    /// </summary>
+    public IEnumerator Req_InvJoinGuild(long roleId, JoinType joinType, uint guildId)
+    {
+        if (guildId == 0 && myGuildInfo != null)
+        {
+            guildId = myGuildInfo.guildID;
+        }
+        var net = new WaitForResp<RLSJoinGuildReq, RLSJoinGuildResp>(new RLSJoinGuildReq() { roleID = roleId, joinType = joinType, guildID = guildId });
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+    }
+
+    public IEnumerator Req_GuildLevelUp(GuildBuildType type)
+    {
+        var net = new WaitForResp<RLSUpdateGuildBuildReq, RLSUpdateGuildBuildResp>(new RLSUpdateGuildBuildReq() { nBuildType = type });
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+        if (net.error == null)
+        {
+            yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetRoleGuildInfo(0, true));
+        }
+    }
+
+    public IEnumerator Req_GuildQuickened(GuildBuildType type, int money)
+    {
+        var net = new WaitForResp<RLSSpeedUpGuildBuildReq, RLSSpeedUpGuildBuildResp>(new RLSSpeedUpGuildBuildReq() { nBuildType = type, nMoney = money });
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+        if (net.error == null)
+        {
+            yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetRoleGuildInfo(0, true));
+        }
+    }
+
+    /// <summary>
+    /// A guild activity (sign-in, worship, task); keeps today's sign-in state for the panel.
+    /// </summary>
+    public IEnumerator GuildActiveReq(GuildActiveOpt opt, int worshipCardID, int taskType, int taskID)
+    {
+        var net = new WaitForResp<RLSGuildActiveReq, RLSGuildActiveResp>(new RLSGuildActiveReq() { opt = opt, worshipCardID = worshipCardID, taskType = taskType, taskID = taskID });
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+        if (net.error == null)
+        {
+            ifTodaySigned = net.resp.ifTodaySigned;
+            GuildPanel panel = SingletonBehaviour<UIManager>.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel);
+            if (panel != null)
+            {
+                panel.SetSign();
+            }
+        }
+    }
+}
