@@ -225,7 +225,7 @@ public class AuNewMainCore {
 
 		KeyResult roundResult = new KeyResult();
 		roundResult.key = KeyInfo.Edge;
-		roundResult.result = this.currentRoundState;
+		roundResult.result = (KeyInfo)this.currentRoundState;
 		rd.results[matchKeys.Count] = roundResult;
 
 		return rd;

@@ -1,0 +1,8 @@
+/// <summary>
+/// Direction of a DJ link key.
+/// </summary>
+public enum DragDirection
+{
+    Left,
+    Right,
+}
