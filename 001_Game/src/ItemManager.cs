@@ -1,6 +1,7 @@
 using System.Xml.Serialization;
 using UnityEngine;
 
+#if ITEMFILTERTYPE_SECOND_COPY
 public enum ItemFilterType
 {
     /// <summary>
@@ -17,6 +18,7 @@ public enum ItemFilterType
     FT_CONSUME,
     FT_ETC
 }
+#endif
 
 public class TryGoods
 {
