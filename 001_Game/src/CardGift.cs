@@ -74,14 +74,14 @@ public class CardGift : BaseDialogPanel {
             }
         }
     }
-    public void MonthView(String text, bool state) {
+    public void MonthView(String text, bool state = true) {
         this.btnleft.transform.Find("receive").GetComponent<UILabel>().text = text;
         // The claim button and the "received" image are mutually exclusive: state true shows the
         // button and hides the image.
         this.btnleft.gameObject.SetActive(state);
         this.receivetop.gameObject.SetActive(!state);
     }
-    public void SuperView(String text, bool state) {
+    public void SuperView(String text, bool state = true) {
         this.btnright.gameObject.SetActive(state);
         this.btnright.transform.Find("receive").GetComponent<UILabel>().text = text;
         this.receivebtm.gameObject.SetActive(!state);

@@ -929,7 +929,7 @@ public class CustomEffectPanel : BaseDialogPanel
         }
         Singleton<EffectMessage>.instance.ShowConfirmBox(tips, delegate (EffectMessage.Result result)
         {
-            if (result == EffectMessage.Result.AGREE)
+            if (result == EffectMessage.Result.OK)
             {
                 ChangeEffect();
             }

@@ -1041,8 +1041,10 @@ public class CustomEffectProxy : Singleton<CustomEffectProxy>
     }
 }
 
+#if NAMECOLOR_SECOND_COPY
 public class NameColor
 {
     public string name;
     public string color;
 }
+#endif

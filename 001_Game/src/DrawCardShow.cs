@@ -294,7 +294,7 @@ public class DrawCardShow : MonoBehaviour
 
     void RaffleCallBack(MessageBoxManager.Result value)
     {
-        if (value == MessageBoxManager.Result.Ok)
+        if (value == MessageBoxManager.Result.OK)
         {
             SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(SingletonMonoBehaviour<ServerMsgManager>.instance.ReqACTRaffleRefresh(SingletonMonoBehaviour<RoleManager>.instance.RoleId, (int)m_actKey._actSubType, m_actKey._startTime));
         }

@@ -169,7 +169,7 @@ public class ItemDropProxy : Singleton<ItemDropProxy>
         bool bContainLottery = false;
         if (Singleton<LuckRewardViewTable>.instance.u_Datas.ContainsKey(m_ItemId))
         {
-            LuckRewardViewTable.TValue value = Singleton<LuckRewardViewTable>.instance.u_Datas[m_ItemId];
+            LuckyItemID value = Singleton<LuckRewardViewTable>.instance.u_Datas[m_ItemId];
             uint startId = value.Low;
             uint endId = value.High;
             if (startId != 0 || endId != 0)

@@ -6,8 +6,6 @@ using Ixlarel.Asset;
 using Ixlarel.Config;
 using Ixlarel.Net;
 using RALSAVO;
-using RALSAVO.Net;
-using RALSAVO.Protocol;
 /// <summary>
 /// Exchange panel. Each tab shows the entries of m_Listinfo with one SubType that suit the player's
 /// gender, drawn into a fixed pool of MAX_COUNT recycled rows.

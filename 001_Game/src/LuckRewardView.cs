@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using Ixlarel.Asset;
 using Ixlarel.Config;
 using Ixlarel.Net;
-using RALSAVO.Net;
-using RALSAVO.Protocol;
 /// <summary>
 /// Reward preview dialog. Tab clicks only raise Action_SelectLuckTab, and the list changes only
 /// when InitView is called.

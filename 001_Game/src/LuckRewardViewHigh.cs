@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using Ixlarel.Asset;
 using Ixlarel.Config;
 using Ixlarel.Net;
-using RALSAVO.Net;
-using RALSAVO.Protocol;
 /// <summary>
 /// High reward preview with two lists. The myfriend tab shows filtered items, and the freeplayer
 /// tab shows GodRaffleTable entries.

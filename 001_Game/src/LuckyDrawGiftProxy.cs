@@ -1,7 +1,6 @@
 using qy;
 using RALSAVO;
 using sdolib;
-using sdolib.codegen;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -89,6 +89,7 @@ public class ContentItemView<T,U> : MonoBehaviour where U: IWrapContentExItem<T>
         Utility.Show(parent, true);
     }
 }
+#if PAYITEMINFO_SECOND_COPY
 public struct PayItemInfo
 {
     public string iconPath;
@@ -102,6 +103,7 @@ public struct PayItemInfo
     public GameObject left;
     public GameObject right;
 }
+#endif
 public class PayItem : MonoBehaviour, IWrapContentExItem<PayItemInfo>
 {
 

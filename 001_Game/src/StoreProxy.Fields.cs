@@ -38,8 +38,10 @@ public partial class StoreProxy
     bool m_bNeedRefreshStore;
     List<int> m_SelectedLabels = new List<int>();
     Dictionary<uint, ItemExtra> m_CartGoods = new Dictionary<uint, ItemExtra>();
-    HashSet<uint> m_AskForIngores = new HashSet<uint>();
+    HashSet<long> m_AskForIngores = new HashSet<long>();
     uint currentTryItemId;
+    /// <summary>The coupon chosen in the cart for the next purchase, or null.</summary>
+    public ItemUnit CurCoupon;
 
     /// <summary>The try-on player of a gender, made under the 3D view the first time it is asked for.</summary>
     Player GetPlayer(uint gender)
@@ -64,6 +66,12 @@ public partial class StoreProxy
     public static string GetItemIconPath(ItemData item)
     {
         return "Icon/item/" + item.OriginalIconName;
+    }
+
+    public static string GetItemIconPath(uint itemId)
+    {
+        ItemData item = Singleton<ItemReader>.instance.GetItem(itemId);
+        return item != null ? GetItemIconPath(item) : string.Empty;
     }
 
     public static string GetItemName(ItemData item)

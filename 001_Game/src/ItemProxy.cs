@@ -1,0 +1,85 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using RALSAVO;
+
+/// <summary>
+/// The player's bag: the item units the server lists for the role, by instance id. Screens count
+/// and look up items here, and ItemChangeHandler tells them when the bag was filled again.
+/// </summary>
+public class ItemProxy : Singleton<ItemProxy>
+{
+    public Action ItemChangeHandler;
+
+    private readonly Dictionary<ulong, ItemUnit> m_Items = new Dictionary<ulong, ItemUnit>();
+    private int m_CapLimit;
+
+    public IEnumerator Req_GetItemList()
+    {
+        WaitForResp<PDBGetItemListReq, PDBGetItemListResp> net = new WaitForResp<PDBGetItemListReq, PDBGetItemListResp>(
+            new PDBGetItemListReq
+            {
+                nRoleID = RoleManager.instance.myPlayerData.publicInfo.RoleID
+            },
+            waitResult: true);
+
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+
+        if (net.error == null && net.resp.nErrorCode == 0)
+        {
+            m_Items.Clear();
+            foreach (ItemUnit unit in net.resp.arrItemUnit)
+                m_Items[unit.nItemInsID] = unit;
+            m_CapLimit = net.resp.nCapLimit;
+            if (ItemChangeHandler != null)
+                ItemChangeHandler();
+        }
+    }
+
+    /// <summary>How many of the item the bag holds, counting only units up to maxLevel.</summary>
+    public int GetItemCountByItemID(int itemId, uint maxLevel = uint.MaxValue)
+    {
+        int count = 0;
+        foreach (ItemUnit unit in m_Items.Values)
+        {
+            if (unit.nItemID == itemId && unit.nLevel <= maxLevel)
+                count += (int)unit.nQuantity;
+        }
+        return count;
+    }
+
+    public ItemUnit GetItemUnit(ulong insId)
+    {
+        ItemUnit unit;
+        m_Items.TryGetValue(insId, out unit);
+        return unit;
+    }
+
+    /// <summary>Quantity of the unit with that instance id (0 when the bag has none).</summary>
+    public int GetItemCountByInsID(ulong insId)
+    {
+        ItemUnit unit = GetItemUnit(insId);
+        return unit != null ? (int)unit.nQuantity : 0;
+    }
+
+    public string GetItemIconByItemID(ItemQuick item)
+    {
+        return StoreProxy.GetItemIconPath((uint)item);
+    }
+
+    /// <summary>The first unit of the item in the bag, or null.</summary>
+    public ItemUnit GetItemUnitByItemID(int itemId)
+    {
+        foreach (ItemUnit unit in m_Items.Values)
+        {
+            if (unit.nItemID == itemId)
+                return unit;
+        }
+        return null;
+    }
+
+    public static string GetItemQuantityDesc(uint itemId, long quantity)
+    {
+        return "x" + quantity;
+    }
+}
