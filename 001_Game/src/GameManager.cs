@@ -1,0 +1,181 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using sdolib;
+
+/// <summary>
+/// The object the first scene holds and the engine starts: it makes the managers, joins the
+/// proxies to their messages and runs the game states (Login, Register, WorldMap, GamePlay ...),
+/// each through its BaseStateChangeControl.
+/// </summary>
+public class GameManager : SingletonBehaviour<GameManager>
+{
+	public bool standAlone;
+
+	/// <summary>
+	/// The managers' prefab; when none is set, the managers are made on one object here.
+	/// </summary>
+	public GameObject ManagerPrefab;
+
+	public GameObject LuaManagerPrefab;
+
+	public GameState DefaultState = GameState.Login;
+
+	public bool BgMusic;
+
+	public bool ShowLogoMovie;
+
+	/// <summary>
+	/// Called with (old, new) once a state has been entered and shown.
+	/// </summary>
+	public List<Action<GameState, GameState>> GameStateChangeAction = new List<Action<GameState, GameState>>();
+
+	/// <summary>
+	/// Called with (old, new) before the old state is left.
+	/// </summary>
+	public List<Action<GameState, GameState>> PreGameStateChangeAction = new List<Action<GameState, GameState>>();
+
+	private GameState mState = GameState.None;
+
+	private GameState mLastState = GameState.None;
+
+	private bool mStatePending;
+
+	private BaseStateChangeControl mCurrentState;
+
+	public GameState state
+	{
+		get { return mState; }
+	}
+
+	public GameState lastState
+	{
+		get { return mLastState; }
+	}
+
+	public bool statePending
+	{
+		get { return mStatePending; }
+	}
+
+	public BaseStateChangeControl CurrentState
+	{
+		get { return mCurrentState; }
+	}
+
+	protected override void Awake()
+	{
+		base.Awake();
+		DontDestroyOnLoad(gameObject);
+		Const.standAlone = standAlone;
+		CreateManagers();
+		Singleton<EventManager>.instance.gameStateChange = SetState;
+		RegisterProxies();
+	}
+
+	/// <summary>
+	/// NetworkManager comes first: NetMessageManager.Awake reads it.
+	/// </summary>
+	private void CreateManagers()
+	{
+		GameObject managers;
+		if (ManagerPrefab != null)
+		{
+			managers = (GameObject)Instantiate(ManagerPrefab);
+		}
+		else
+		{
+			managers = new GameObject("Managers");
+			managers.AddComponent<NetworkManager>();
+			managers.AddComponent<NetMessageManager>();
+			managers.AddComponent<UIManager>();
+		}
+		DontDestroyOnLoad(managers);
+	}
+
+	/// <summary>
+	/// The proxies listen to their server messages from the start.
+	/// </summary>
+	private void RegisterProxies()
+	{
+		Singleton<LoginProxy>.instance.RegisterEvent();
+		Singleton<ForceUpdateProxy>.instance.RegisterEvent();
+	}
+
+	private void Start()
+	{
+		SetState(DefaultState);
+	}
+
+	public void SetState(GameState newState)
+	{
+		StartCoroutine(ChangeState(newState));
+	}
+
+	public IEnumerator WaitForSetState(GameState newState)
+	{
+		yield return StartCoroutine(ChangeState(newState));
+	}
+
+	/// <summary>
+	/// Back to the state before this one.
+	/// </summary>
+	public void PreState()
+	{
+		SetState(mLastState);
+	}
+
+	public IEnumerator PreStateCoroutine()
+	{
+		yield return StartCoroutine(ChangeState(mLastState));
+	}
+
+	/// <summary>
+	/// Sets the state that PreState goes back to.
+	/// </summary>
+	public void PreEnterState(GameState preState)
+	{
+		mLastState = preState;
+	}
+
+	/// <summary>
+	/// One change at a time: a change asked for while another runs waits for it.
+	/// </summary>
+	private IEnumerator ChangeState(GameState newState)
+	{
+		while (mStatePending)
+		{
+			yield return null;
+		}
+		mStatePending = true;
+		GameState oldState = mState;
+		WeakAction.Execute(PreGameStateChangeAction, oldState, newState);
+		if (mCurrentState != null)
+		{
+			mCurrentState.Quit();
+		}
+		mCurrentState = CreateControl(newState, oldState);
+		mLastState = oldState;
+		mState = newState;
+		mCurrentState.Enter();
+		yield return StartCoroutine(mCurrentState.Load());
+		mStatePending = false;
+		WeakAction.Execute(GameStateChangeAction, oldState, newState);
+	}
+
+	private BaseStateChangeControl CreateControl(GameState newState, GameState oldState)
+	{
+		switch (newState)
+		{
+			case GameState.Login:
+				return new RegisterManager.LoginChageStateControl(oldState);
+			case GameState.Register:
+				return new RegisterManager.RegisterChangeStateControl(oldState);
+			case GameState.WorldMap:
+				return new WorldMapManager.ChageStateControl(oldState);
+			default:
+				return new BaseStateChangeControl(newState, oldState);
+		}
+	}
+}

@@ -1,0 +1,273 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Opens, finds and closes the panels. A panel is the prefab at its UIPath, made under the UI root
+/// and known by that path until it is destroyed; a prefab without its panel component gets the
+/// component named like the prefab.
+/// </summary>
+public class UIManager : SingletonBehaviour<UIManager>
+{
+	public const string LoadingIconPath = "UI/LoadingIconPanel";
+
+	/// <summary>
+	/// Parent of every panel.
+	/// </summary>
+	public GameObject root2d;
+
+	public GameObject backgroud;
+
+	/// <summary>
+	/// Called with the panel path when a panel has been added / removed.
+	/// </summary>
+	public List<Action<string>> OnPanelAddAction = new List<Action<string>>();
+
+	public List<Action<string>> OnPanelRemoveAction = new List<Action<string>>();
+
+	private Dictionary<string, GameObject> mPanels = new Dictionary<string, GameObject>();
+
+	private Dictionary<string, GameObject> mPrefabs = new Dictionary<string, GameObject>();
+
+	protected override void Awake()
+	{
+		base.Awake();
+		if (root2d == null)
+		{
+			root2d = new GameObject("UIRoot");
+			DontDestroyOnLoad(root2d);
+		}
+		if (backgroud == null)
+		{
+			backgroud = new GameObject("Backgroud");
+			backgroud.transform.parent = root2d.transform;
+		}
+	}
+
+	public void AddPanelAsync(string name)
+	{
+		AddPanelAsync(name, (Action<GameObject>)null);
+	}
+
+	public void AddPanelAsync(string name, Action<GameObject> callBack)
+	{
+		StartCoroutine(AddPanel(name, null, callBack, false));
+	}
+
+	/// <summary>
+	/// The data reaches the panel's InitData before its Start.
+	/// </summary>
+	public void AddPanelAsync<T>(string name, UIData<T> data)
+	{
+		StartCoroutine(AddPanel(name, data, null, false));
+	}
+
+	/// <summary>
+	/// The callback runs once the panel's Start has run.
+	/// </summary>
+	public void AddPanelStartAsync(string name, Action<GameObject> callBack)
+	{
+		StartCoroutine(AddPanel(name, null, callBack, true));
+	}
+
+	private IEnumerator AddPanel(string name, object data, Action<GameObject> callBack, bool afterStart)
+	{
+		GameObject prefab = LoadPrefab(name);
+		yield return null;
+		GameObject go;
+		if (!mPanels.TryGetValue(name, out go) || go == null)
+		{
+			go = CreatePanel(name, prefab);
+		}
+		else
+		{
+			go.SetActive(true);
+		}
+		if (data != null)
+		{
+			go.SendMessage("InitData", data, SendMessageOptions.DontRequireReceiver);
+		}
+		if (afterStart)
+		{
+			yield return null;
+		}
+		if (callBack != null)
+		{
+			callBack(go);
+		}
+		WeakAction.Execute(OnPanelAddAction, name);
+	}
+
+	private GameObject LoadPrefab(string name)
+	{
+		GameObject prefab;
+		if (!mPrefabs.TryGetValue(name, out prefab) || prefab == null)
+		{
+			prefab = Resources.Load<GameObject>(name);
+			mPrefabs[name] = prefab;
+		}
+		return prefab;
+	}
+
+	private GameObject CreatePanel(string name, GameObject prefab)
+	{
+		string prefabName = name.Substring(name.LastIndexOf('/') + 1);
+		GameObject go = NGUITools.AddChild(root2d, prefab);
+		go.name = prefabName;
+		BasePanel panel = go.GetComponent<BasePanel>();
+		if (panel == null)
+		{
+			Type type = typeof(UIManager).Assembly.GetType(prefabName);
+			if (type != null && typeof(Component).IsAssignableFrom(type))
+			{
+				panel = go.AddComponent(type) as BasePanel;
+			}
+		}
+		if (panel != null)
+		{
+			panel.panelName = name;
+		}
+		mPanels[name] = go;
+		return go;
+	}
+
+	/// <summary>
+	/// Loads the prefab ahead, so the panel opens at once later.
+	/// </summary>
+	public void PreLoadPanel(string name)
+	{
+		LoadPrefab(name);
+	}
+
+	public T GetPanelComp<T>(string name) where T : Component
+	{
+		return GetPanelComp<T>(name, true);
+	}
+
+	/// <summary>
+	/// The component of an open panel; includeInactive also finds it on a hidden panel.
+	/// </summary>
+	public T GetPanelComp<T>(string name, bool includeInactive) where T : Component
+	{
+		GameObject go = GetExistPanel(name);
+		if (go == null || (!includeInactive && !go.activeInHierarchy))
+		{
+			return null;
+		}
+		return go.GetComponent<T>();
+	}
+
+	public GameObject GetExistPanel(string name)
+	{
+		GameObject go;
+		if (mPanels.TryGetValue(name, out go) && go != null)
+		{
+			return go;
+		}
+		return null;
+	}
+
+	public GameObject GetPanel(string name)
+	{
+		return GetExistPanel(name);
+	}
+
+	public bool IsPanelActive(string name)
+	{
+		GameObject go = GetExistPanel(name);
+		return go != null && go.activeInHierarchy;
+	}
+
+	public void DestroyPanel(string name)
+	{
+		DestroyPanel(name, false, false, true);
+	}
+
+	public void DestroyPanel(string name, bool onBack)
+	{
+		DestroyPanel(name, onBack, false, true);
+	}
+
+	public void DestroyPanel(string name, bool onBack, bool immediately)
+	{
+		DestroyPanel(name, onBack, immediately, true);
+	}
+
+	/// <summary>
+	/// Removes the panel; with destroy false it is only hidden and stays known.
+	/// </summary>
+	public void DestroyPanel(string name, bool onBack, bool immediately, bool destroy)
+	{
+		GameObject go = GetExistPanel(name);
+		if (go == null)
+		{
+			return;
+		}
+		if (destroy)
+		{
+			mPanels.Remove(name);
+			if (immediately)
+			{
+				DestroyImmediate(go);
+			}
+			else
+			{
+				Destroy(go);
+			}
+		}
+		else
+		{
+			go.SetActive(false);
+		}
+		WeakAction.Execute(OnPanelRemoveAction, name);
+	}
+
+	/// <summary>
+	/// Destroys every open panel but those named.
+	/// </summary>
+	public void DestroyAllPanel(string[] except)
+	{
+		List<string> names = new List<string>(mPanels.Keys);
+		foreach (string name in names)
+		{
+			if (Array.IndexOf(except, name) < 0)
+			{
+				DestroyPanel(name);
+			}
+		}
+	}
+
+	public void ShowUI(string name)
+	{
+		GameObject go = GetExistPanel(name);
+		if (go != null)
+		{
+			go.SetActive(true);
+		}
+	}
+
+	public void HideUI(string name)
+	{
+		GameObject go = GetExistPanel(name);
+		if (go != null)
+		{
+			go.SetActive(false);
+		}
+	}
+
+	public void ShowLoadingIcon()
+	{
+		AddPanelAsync(LoadingIconPath);
+	}
+
+	public void HideLoadingIcon()
+	{
+		DestroyPanel(LoadingIconPath);
+	}
+
+	public void SetBackgroud(bool show)
+	{
+		backgroud.SetActive(show);
+	}
+}

@@ -1,0 +1,135 @@
+// The player: does what the Unity player would. It sets the application paths, creates the
+// GameManager object as the first scene holds it, runs the player loop, and takes typed lines:
+//   click <path>         an NGUI click on that active object (path from the root, e.g. UIRoot/LoginPanel/box/OnlineGame)
+//   type <path> <text>   sets the UIInput value of that object
+//   ui                   prints the active objects with label texts, input values and toggle states
+//   wait <s>             runs frames for s seconds of game time
+//   quit
+using System;
+using System.IO;
+using System.Text;
+using System.Threading;
+using UnityEngine;
+
+public static class Host
+{
+    public static int Main(string[] args)
+    {
+        string data = args.Length > 0 ? args[0] : FindData();
+        EngineLoop.Configure(data, Path.Combine(data, "persistent"), Path.Combine(data, "StreamingAssets"));
+        new GameObject("GameManager").AddComponent<GameManager>();
+        Wait(1f);
+        string line;
+        while ((line = Console.ReadLine()) != null)
+        {
+            string[] parts = line.Trim().Split(new char[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+            if (parts.Length == 0)
+            {
+                continue;
+            }
+            try
+            {
+                switch (parts[0])
+                {
+                    case "click":
+                        UICamera.SimulateClick(Find(parts[1]));
+                        break;
+                    case "type":
+                        Find(parts[1]).GetComponent<UIInput>().value = parts.Length > 2 ? parts[2] : string.Empty;
+                        break;
+                    case "ui":
+                        foreach (Transform t in UnityEngine.Object.FindObjectsOfType(typeof(Transform)))
+                        {
+                            if (t.parent == null)
+                            {
+                                Print(t, 0);
+                            }
+                        }
+                        break;
+                    case "wait":
+                        Wait(float.Parse(parts[1], System.Globalization.CultureInfo.InvariantCulture));
+                        break;
+                    case "quit":
+                        return 0;
+                    default:
+                        Console.WriteLine("unknown command: " + parts[0]);
+                        break;
+                }
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine(parts[0] + " failed: " + e.Message);
+            }
+        }
+        return 0;
+    }
+
+    /// <summary>
+    /// The data folder next to Game.csproj, above the working directory or the program.
+    /// </summary>
+    static string FindData()
+    {
+        foreach (string start in new string[] { Directory.GetCurrentDirectory(), AppContext.BaseDirectory })
+        {
+            for (DirectoryInfo dir = new DirectoryInfo(start); dir != null; dir = dir.Parent)
+            {
+                if (Directory.Exists(Path.Combine(dir.FullName, "data")) && File.Exists(Path.Combine(dir.FullName, "Game.csproj")))
+                {
+                    return Path.Combine(dir.FullName, "data");
+                }
+            }
+        }
+        throw new DirectoryNotFoundException("no data folder next to Game.csproj; pass its path as the first argument");
+    }
+
+    static GameObject Find(string path)
+    {
+        GameObject go = GameObject.Find(path);
+        if (go == null || !go.activeInHierarchy)
+        {
+            throw new ArgumentException("no active object at " + path);
+        }
+        return go;
+    }
+
+    /// <summary>
+    /// Frames at the player's pace, so game time keeps up with the network.
+    /// </summary>
+    static void Wait(float seconds)
+    {
+        for (float t = 0; t < seconds; t += EngineLoop.FrameTime)
+        {
+            EngineLoop.Frame();
+            Thread.Sleep((int)(EngineLoop.FrameTime * 1000));
+        }
+    }
+
+    static void Print(Transform t, int depth)
+    {
+        if (!t.gameObject.activeSelf)
+        {
+            return;
+        }
+        StringBuilder sb = new StringBuilder(new string(' ', depth * 2)).Append(t.name);
+        UILabel label = t.GetComponent<UILabel>();
+        if (label != null)
+        {
+            sb.Append(" label=\"").Append(label.text).Append('"');
+        }
+        UIInput input = t.GetComponent<UIInput>();
+        if (input != null)
+        {
+            sb.Append(" input=\"").Append(input.value).Append('"');
+        }
+        UIToggle toggle = t.GetComponent<UIToggle>();
+        if (toggle != null)
+        {
+            sb.Append(" toggle=").Append(toggle.value ? "on" : "off");
+        }
+        Console.WriteLine(sb.ToString());
+        for (int i = 0; i < t.childCount; i++)
+        {
+            Print(t.GetChild(i), depth + 1);
+        }
+    }
+}
