@@ -21,7 +21,7 @@ public class ItemProxy : Singleton<ItemProxy>
             {
                 nRoleID = RoleManager.instance.myPlayerData.publicInfo.RoleID
             },
-            waitResult: true);
+            true);
 
         yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
 

@@ -1,0 +1,169 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using RALSAVO;
+
+/// <summary>
+/// The activities the server runs for the role: each activity (big type and type) with its rows of
+/// the activity sheet, the role's state of each row and the activity's time frame; and the special
+/// activities (raffles, login gifts ...) by type. activeUpdate / activeUpdateRaff tell the screens
+/// when an activity's state changed.
+/// </summary>
+public class ActProxy : Singleton<ActProxy>
+{
+    public Dictionary<SpecialActType, SpecialActInfo> m_SpecialInfo = new Dictionary<SpecialActType, SpecialActInfo>();
+    public Action<ActivityAllInfokey> activeUpdate;
+    public Action<SpecialActType> activeUpdateRaff;
+
+    private Dictionary<ActivityAllInfokey, List<ActivityAllInfo>> m_AllInfo = new Dictionary<ActivityAllInfokey, List<ActivityAllInfo>>();
+    private Dictionary<ActivityAllInfokey, ActivityFrameInfo> m_Frames = new Dictionary<ActivityAllInfokey, ActivityFrameInfo>();
+
+    public IEnumerator GetActivityInfoReq()
+    {
+        WaitForResp<ACSGetActivityInfoReq, ACSGetActivityInfoResp> net = new WaitForResp<ACSGetActivityInfoReq, ACSGetActivityInfoResp>(
+            new ACSGetActivityInfoReq
+            {
+                nRoleID = RoleManager.instance.myPlayerData.publicInfo.RoleID
+            },
+            true);
+
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+
+        if (net.error != null || net.resp.nErrorCode != 0)
+            yield break;
+
+        m_Frames.Clear();
+        m_AllInfo.Clear();
+        foreach (ActivityFrameInfo frame in net.resp.arrFrameInfo)
+            m_Frames[new ActivityAllInfokey((ActBigtype)frame.BigType, frame.Type)] = frame;
+        foreach (ActivityInfo info in net.resp.arrActivityInfo)
+            SetActivityInfo(info);
+        foreach (ActivityAllInfokey key in m_AllInfo.Keys)
+        {
+            if (activeUpdate != null)
+                activeUpdate(key);
+        }
+    }
+
+    /// <summary>Puts the role's state of one row in place (a row new to the list is added).</summary>
+    private ActivityAllInfokey SetActivityInfo(ActivityInfo info)
+    {
+        ActivityAllInfokey key = new ActivityAllInfokey((ActBigtype)info.BigType, info.Type);
+        List<ActivityAllInfo> list;
+        if (!m_AllInfo.TryGetValue(key, out list))
+        {
+            list = new List<ActivityAllInfo>();
+            m_AllInfo[key] = list;
+        }
+        ActivityAllInfo entry = list.Find(e => e.ActInfo.ID == info.ID);
+        if (entry == null)
+        {
+            entry = new ActivityAllInfo();
+            entry.act = Singleton<ActConfigTable>.instance.GetItem((uint)info.ID);
+            list.Add(entry);
+        }
+        entry.ActInfo = info;
+        m_Frames.TryGetValue(key, out entry.Frameinfo);
+        return key;
+    }
+
+    public IEnumerator GetSpecialActInfoReq()
+    {
+        WaitForResp<ACSGetSpecialActInfoReq, ACSGetSpecialActInfoResp> net = new WaitForResp<ACSGetSpecialActInfoReq, ACSGetSpecialActInfoResp>(
+            new ACSGetSpecialActInfoReq
+            {
+                nRoleID = RoleManager.instance.myPlayerData.publicInfo.RoleID
+            },
+            true);
+
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+
+        if (net.error != null || net.resp.nErrorCode != 0)
+            yield break;
+
+        foreach (SpecialActInfo info in net.resp.arrSpecialActInfo)
+        {
+            m_SpecialInfo[info.actType] = info;
+            if (activeUpdateRaff != null)
+                activeUpdateRaff(info.actType);
+        }
+    }
+
+    /// <summary>Takes part in a special activity (a raffle spin ...) and keeps its new state.</summary>
+    public IEnumerator SpecialActionReq(SpecialActType type, int useRaffleCard, int createRoleDays)
+    {
+        WaitForResp<ACSSpecialActionReq, ACSSpecialActionResp> net = new WaitForResp<ACSSpecialActionReq, ACSSpecialActionResp>(
+            new ACSSpecialActionReq
+            {
+                nRoleID = RoleManager.instance.myPlayerData.publicInfo.RoleID,
+                nActType = type,
+                nUseRaffleCard = useRaffleCard,
+                createRoleDays = createRoleDays
+            },
+            true);
+
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+
+        if (net.error != null || net.resp.nErrorCode != 0 || net.resp.stSpecialActInfo == null)
+            yield break;
+
+        m_SpecialInfo[type] = net.resp.stSpecialActInfo;
+        if (activeUpdateRaff != null)
+            activeUpdateRaff(type);
+    }
+
+    /// <summary>The role's state of a special activity, or null when the server sent none.</summary>
+    public SpecialActInfo GetSpecialActInfo(SpecialActType type)
+    {
+        SpecialActInfo info;
+        m_SpecialInfo.TryGetValue(type, out info);
+        return info;
+    }
+
+    public Dictionary<ActivityAllInfokey, List<ActivityAllInfo>> GetActivityAllInfo()
+    {
+        return m_AllInfo;
+    }
+
+    /// <summary>The entries of an activity, or null when the server sent none. copy gives a list of its own.</summary>
+    public List<ActivityAllInfo> GetListActivityAllInfo(ActivityAllInfokey key, bool copy = true)
+    {
+        List<ActivityAllInfo> list;
+        if (key == null || !m_AllInfo.TryGetValue(key, out list))
+            return null;
+        return copy ? new List<ActivityAllInfo>(list) : list;
+    }
+
+    /// <summary>The role's state of each entry of an activity, or null when the server sent none.</summary>
+    public List<ActivityInfo> GetItemList(ActBigtype bigtype, int type, bool copy = true)
+    {
+        List<ActivityAllInfo> list = GetListActivityAllInfo(new ActivityAllInfokey(bigtype, type), false);
+        if (list == null)
+            return null;
+        return list.ConvertAll(e => e.ActInfo);
+    }
+
+    public ActivityFrameInfo GetActivityFrameInfo(ActivityAllInfokey key)
+    {
+        ActivityFrameInfo frame;
+        if (key == null || !m_Frames.TryGetValue(key, out frame))
+            return null;
+        return frame;
+    }
+
+    /// <summary>The prizes of a list that suit the role's gender.</summary>
+    public List<global::ItemBase> GetPrizeCount(List<global::ItemBase> prizes)
+    {
+        List<global::ItemBase> ret = new List<global::ItemBase>();
+        if (prizes == null)
+            return ret;
+        uint gender = RoleManager.instance.RoleGender;
+        foreach (global::ItemBase prize in prizes)
+        {
+            ItemData item = Singleton<ItemReader>.instance.GetItem((uint)prize.nItemID);
+            if (item == null || item.Gender == 0 || (item.Gender & gender) != 0)
+                ret.Add(prize);
+        }
+        return ret;
+    }
+}
