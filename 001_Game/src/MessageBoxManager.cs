@@ -112,7 +112,9 @@ public class MessageBoxManager : Singleton<MessageBoxManager>
 
         Cancle,
 
-        Close
+        Close,
+
+        YES = OK
     }
 
     public void ShowOKMessageBox(string content, string okLabel, Action<Result> callBack)

@@ -2067,7 +2067,7 @@ public class RoleManager : NetSingletonMonoBehaviour<RoleManager>
         SaveAssetChatMessages.Clear();
         foreach (string systems in SaveAssetSystemMessages)
         {
-            Singleton<MessageBoxManager>.instance.ShowMessage(systems, showFirst: false);
+            Singleton<MessageBoxManager>.instance.ShowMessage(systems);
         }
         SaveAssetSystemMessages.Clear();
         WeakAction.Execute(OnRoleAssetUpdate);

@@ -73,6 +73,27 @@ public class SDKManager : SingletonMonoBehaviour<SDKManager>
 	}
 
 	/// <summary>
+	/// The platform has no exit dialog of its own here: the game asks.
+	/// </summary>
+	public static bool isSupportShowExit()
+	{
+		return false;
+	}
+
+	/// <summary>
+	/// The platform's service number shown to players; none here.
+	/// </summary>
+	public static string GetQQNumber()
+	{
+		return string.Empty;
+	}
+
+	public static string GetChannelName(int channelId)
+	{
+		return Singleton<ChannelReader>.instance.GetChannelName(channelId);
+	}
+
+	/// <summary>
 	/// The account box has the account: the sign-in is done at once.
 	/// </summary>
 	public void Login()
@@ -132,6 +153,17 @@ public class SDKManager : SingletonMonoBehaviour<SDKManager>
 	{
 		yield return null;
 		SingletonMonoBehaviour<RoleManager>.instance.Login(user, password, zoneId);
+	}
+
+	public void QuitGame()
+	{
+	}
+
+	/// <summary>
+	/// Tells the platform's pay SDK how an order ended; there is none here.
+	/// </summary>
+	public void payResult(bool success, string order)
+	{
 	}
 
 	public void SelectServer(string zoneName, string zoneId)
