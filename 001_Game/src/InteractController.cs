@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using BelroraEvent;
 using UnityEngine;
 
@@ -8,46 +7,26 @@ using UnityEngine;
 /// </summary>
 public class InteractController : MonoBehaviour, IEventDispatcher
 {
-    private Dictionary<EditorEventType, List<ProcessDelegate>> m_Listeners = new Dictionary<EditorEventType, List<ProcessDelegate>>();
+    private EventDispatcher m_Dispatcher = new EventDispatcher();
 
     public void addEventListener(EditorEventType type, ProcessDelegate call)
     {
-        List<ProcessDelegate> list;
-        if (!m_Listeners.TryGetValue(type, out list))
-        {
-            list = new List<ProcessDelegate>();
-            m_Listeners.Add(type, list);
-        }
-        if (!list.Contains(call))
-        {
-            list.Add(call);
-        }
+        m_Dispatcher.addEventListener(type, call);
     }
 
     public void removeEventListener(EditorEventType type, ProcessDelegate call)
     {
-        List<ProcessDelegate> list;
-        if (m_Listeners.TryGetValue(type, out list))
-        {
-            list.Remove(call);
-        }
+        m_Dispatcher.removeEventListener(type, call);
     }
 
     public void dispatch(EditorEvent data)
     {
-        List<ProcessDelegate> list;
-        if (m_Listeners.TryGetValue(data.type, out list))
-        {
-            foreach (ProcessDelegate call in list.ToArray())
-            {
-                call(data);
-            }
-        }
+        m_Dispatcher.dispatch(data);
     }
 
     public void removeAllEvents()
     {
-        m_Listeners.Clear();
+        m_Dispatcher.removeAllEvents();
     }
 
     void OnDestroy()

@@ -38,9 +38,9 @@ public class Note : MonoBehaviourBase
     /// None leaves the note running; Miss only recolours it and lets it play out until the auto
     /// stop.
     /// </summary>
-    void noteCheck_OnDone(sdolib.CheckType t)
+    void noteCheck_OnDone(CheckType t)
     {
-        if (t == sdolib.CheckType.Miss)
+        if (t == CheckType.Miss)
         {
             PlayMiss();
         }

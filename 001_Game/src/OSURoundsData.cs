@@ -2,12 +2,14 @@ using System.Collections;
 using UnityEngine;
 using BelroraEvent;
 
+#if OSUAUTOPLAYMODE_SECOND_COPY
 public enum OSUAutoPlayMode{
 	OFF,
 	PERFECT,
 	NORMAL,
 	SERVER
 }
+#endif
 
 public class OSURoundsData {
 	public static OSUAutoPlayMode autoMode;

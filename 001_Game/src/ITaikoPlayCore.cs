@@ -1,0 +1,6 @@
+/// <summary>
+/// The play core a Taiko view is handed (ITaikoViewer.setCore).
+/// </summary>
+public interface ITaikoPlayCore
+{
+}
