@@ -651,7 +651,7 @@ public class QuestChainProxy : Singleton<QuestChainProxy>
     /// needRefresh is 1 for a VIP refresh and 0 for a plain fetch. The coroutine yields 1 on
     /// success and 0 on a network error.
     /// </summary>
-    public IEnumerator Req_GetChainTask(int needRefresh)
+    public IEnumerator Req_GetChainTask(int needRefresh = 0)
     {
         TSKGetChainTaskReq req = new TSKGetChainTaskReq();
         req.nNeedRefresh = needRefresh;

@@ -173,7 +173,7 @@ public class TextureLoader : SingletonMonoBehaviour<TextureLoader>
         var data = SingletonMonoBehaviour<PreLoadManager>.instance.GetVersionFileData(path);
         if (data != null)
         {
-            if (data.fileLocalType == EFileLocalType.EApk)
+            if (data.fileLocalType == FileLocationType.Apk)
             {
                 path = Util.PlatformName + "/" + path;
                 return AndroidAgent.LoadAB(path);

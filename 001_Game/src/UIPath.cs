@@ -4,6 +4,7 @@
 /// </summary>
 public static class UIPath
 {
+	public const string AnchorOnlineMessageBoxPanel = "UI/AnchorOnlineMessageBoxPanel";
 	public const string AUGuidePanel = "UI/AUGuidePanel";
 	public const string ActGiftPanelActive = "UI/ActGiftPanelActive";
 	public const string ActionCardPanel = "UI/ActionCardPanel";
@@ -189,6 +190,8 @@ public static class UIPath
 	public const string TourPanel = "UI/TourPanel";
 	public const string TransactionPanel = "UI/TransactionPanel";
 	public const string UnLock_prefabName = "UI/UnLock";
+	public const string VIPCustomerPanel = "UI/VIPCustomerPanel";
+	public const string VipLevelUpPanel = "UI/VipLevelUpPanel";
 	public const string WaitingRoomPanel = "UI/WaitingRoomPanel";
 	public const string WaitringRoomChangePanel = "UI/WaitringRoomChangePanel";
 	public const string WebCameraPanel = "UI/WebCameraPanel";

@@ -52,7 +52,19 @@ namespace RALSAVO {
     [ProtoEnum(Name = "enmRoleType_TipOff", Value = 4)]
     enmRoleType_TipOff = 4,
     [ProtoEnum(Name = "enmRoleType_UnRegister", Value = 5)]
-    enmRoleType_UnRegister = 5
+    enmRoleType_UnRegister = 5,
+    [ProtoEnum(Name = "RoleType_GM", Value = 6)]
+    RoleType_GM = 6,
+    [ProtoEnum(Name = "RoleType_TV", Value = 7)]
+    RoleType_TV = 7,
+    [ProtoEnum(Name = "TYPE_NO_SPEEK", Value = 8)]
+    TYPE_NO_SPEEK = 8,
+    [ProtoEnum(Name = "eDBRoleTYPE_VIP", Value = 9)]
+    eDBRoleTYPE_VIP = 9,
+    [ProtoEnum(Name = "Confed", Value = 10)]
+    Confed = 10,
+    [ProtoEnum(Name = "RoleType_RoleType_PlayerRoleType", Value = 11)]
+    RoleType_RoleType_PlayerRoleType = 11
   }
 
   [ProtoContract(Name = "RoomDeleteReason")]
