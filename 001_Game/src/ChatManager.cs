@@ -1,0 +1,273 @@
+using UnityEngine;
+using System;
+using System.Collections.Generic;
+using RALSAVO;
+
+/// <summary>
+/// Keeps the chats of the session (channel, system, private and question chats), the private-chat
+/// partners and their unread counts, the channels the player hides, and the horn skin chosen for
+/// each horn card, and tells the chat views when a chat comes or goes.
+/// </summary>
+public class ChatManager : SingletonMonoBehaviour<ChatManager>
+{
+    // Older chats are dropped past this count.
+    private const int MaxChatCount = 200;
+    private const string ChatFilterKey = "ChatFilters";
+    private const string HornSkinKey = "HornSpeakerCardSkin_";
+
+    public List<Action<ChatVO>> OnGotNewMessageAction = new List<Action<ChatVO>>();
+    public List<Action<ChatVO>> OnRemoveMessageAction = new List<Action<ChatVO>>();
+    public List<Action> OnChatFilterChangeAction = new List<Action>();
+    public List<Action<PrivateChatRoleVO>> OnPrivateChatRoleAction = new List<Action<PrivateChatRoleVO>>();
+    public List<Action> OnPrivateChatRoleUpdateAction = new List<Action>();
+    public List<Action<BarrageData>> OnBarrageAction = new List<Action<BarrageData>>();
+
+    private List<ChatVO> m_Chats = new List<ChatVO>();
+    private List<PrivateChatRoleVO> m_PrivateChatRoles = new List<PrivateChatRoleVO>();
+    private ChatFilter[] m_ChatFilters;
+    private string m_LastChatMessage = string.Empty;
+
+    /// <summary>
+    /// The channels the player hides; kept in the player prefs.
+    /// </summary>
+    public ChatFilter[] ChatFilters
+    {
+        get
+        {
+            if (m_ChatFilters == null)
+            {
+                var filters = new List<ChatFilter>();
+                foreach (string s in PlayerPrefs.GetString(ChatFilterKey, string.Empty).Split(','))
+                {
+                    int value;
+                    if (int.TryParse(s, out value))
+                    {
+                        filters.Add((ChatFilter)value);
+                    }
+                }
+                m_ChatFilters = filters.ToArray();
+            }
+            return m_ChatFilters;
+        }
+        set
+        {
+            m_ChatFilters = value ?? new ChatFilter[0];
+            PlayerPrefs.SetString(ChatFilterKey, string.Join(",", Array.ConvertAll(m_ChatFilters, f => ((int)f).ToString())));
+            WeakAction.Execute(OnChatFilterChangeAction);
+        }
+    }
+
+    public bool ChatIsNotInFilter(ChatVO chat)
+    {
+        return Array.IndexOf(ChatFilters, chat.chatFilter) == -1;
+    }
+
+    public void Clear()
+    {
+        m_Chats.Clear();
+        m_PrivateChatRoles.Clear();
+        m_LastChatMessage = string.Empty;
+    }
+
+    /// <summary>
+    /// The last count chats, oldest first.
+    /// </summary>
+    public ChatVO[] GetAllChats(int count)
+    {
+        int start = Mathf.Max(0, m_Chats.Count - count);
+        return m_Chats.GetRange(start, m_Chats.Count - start).ToArray();
+    }
+
+    public ChatVO[] GetAllSystemChatList()
+    {
+        return m_Chats.FindAll(c => c.isSystem).ToArray();
+    }
+
+    public ChatVO[] GetPrivateChatList(long roleId)
+    {
+        return m_Chats.FindAll(c => c.isPrivate && (c.RoleId == roleId || c.DestId == roleId)).ToArray();
+    }
+
+    public ChatVO GetChatVO(int chatId)
+    {
+        return m_Chats.Find(c => c.ChatId == chatId);
+    }
+
+    public string GetLastChatMessage()
+    {
+        return m_LastChatMessage;
+    }
+
+    private void AddChat(ChatVO chat)
+    {
+        m_Chats.Add(chat);
+        if (chat.isPrivate)
+        {
+            long partner = chat.isSelf ? chat.DestId : chat.RoleId;
+            PrivateChatRoleVO role = GetPrivateChatRole(partner);
+            role.chatTime = chat.timestamp;
+            if (!chat.isSelf)
+            {
+                role.unReadMessageCount++;
+            }
+            WeakAction.Execute(OnPrivateChatRoleUpdateAction);
+        }
+        WeakAction.Execute(OnGotNewMessageAction, chat);
+        while (m_Chats.Count > MaxChatCount)
+        {
+            ChatVO old = m_Chats[0];
+            m_Chats.RemoveAt(0);
+            WeakAction.Execute(OnRemoveMessageAction, old);
+        }
+    }
+
+    public void AddSystemMessage(string message)
+    {
+        ChatVO chat = new ChatVO();
+        chat.type = ChatType.System;
+        chat.message = message;
+        AddChat(chat);
+    }
+
+    /// <summary>
+    /// A chat the player said in his current room.
+    /// </summary>
+    public void AddMessage(string message)
+    {
+        ChatVO chat = NewChatFrom(SingletonMonoBehaviour<RoleManager>.instance.RoleId, message);
+        chat.chatType = ChatType.CHT_CURRENT;
+        m_LastChatMessage = message;
+        AddChat(chat);
+    }
+
+    public void AddGuildMessage(string message, long roleId)
+    {
+        ChatVO chat = NewChatFrom(roleId, message);
+        chat.chatType = ChatType.CHT_GUILD;
+        AddChat(chat);
+    }
+
+    public void AddRoomMessage(string message, long roleId)
+    {
+        ChatVO chat = NewChatFrom(roleId, message);
+        chat.chatType = ChatType.CHT_CURRENT;
+        AddChat(chat);
+    }
+
+    /// <summary>
+    /// A friend's help request shown as a chat line; returns its chat id.
+    /// </summary>
+    public int AddQuesionChat(string message, object data, long fromId)
+    {
+        QuestionChatVO chat = new QuestionChatVO();
+        chat.message = message;
+        chat.data = data;
+        chat.RoleId = fromId;
+        chat.DestId = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
+        chat.chatType = ChatType.CHT_PRIVATE;
+        AddChat(chat);
+        return chat.ChatId;
+    }
+
+    private ChatVO NewChatFrom(long roleId, string message)
+    {
+        ChatVO chat = new ChatVO();
+        chat.RoleId = roleId;
+        chat.message = message;
+        return chat;
+    }
+
+    public void RemoveChat(List<ChatVO> chats)
+    {
+        foreach (ChatVO chat in chats.ToArray())
+        {
+            if (m_Chats.Remove(chat))
+            {
+                WeakAction.Execute(OnRemoveMessageAction, chat);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Drops the private chats with a role.
+    /// </summary>
+    public void ClearMessage(long roleId)
+    {
+        RemoveChat(new List<ChatVO>(GetPrivateChatList(roleId)));
+        PrivateChatRoleVO role = m_PrivateChatRoles.Find(r => r.roleId == roleId);
+        if (role != null)
+        {
+            role.unReadMessageCount = 0;
+            WeakAction.Execute(OnPrivateChatRoleUpdateAction);
+        }
+    }
+
+    public void ReadMessage(long roleId)
+    {
+        PrivateChatRoleVO role = m_PrivateChatRoles.Find(r => r.roleId == roleId);
+        if (role != null && role.unReadMessageCount != 0)
+        {
+            role.unReadMessageCount = 0;
+            WeakAction.Execute(OnPrivateChatRoleUpdateAction);
+        }
+    }
+
+    /// <summary>
+    /// Private-chat partners, the latest chat first.
+    /// </summary>
+    public List<PrivateChatRoleVO> GetAllPrivateChatRoles()
+    {
+        var roles = new List<PrivateChatRoleVO>(m_PrivateChatRoles);
+        roles.Sort((a, b) => b.chatTime.CompareTo(a.chatTime));
+        return roles;
+    }
+
+    private PrivateChatRoleVO GetPrivateChatRole(long roleId)
+    {
+        PrivateChatRoleVO role = m_PrivateChatRoles.Find(r => r.roleId == roleId);
+        if (role == null)
+        {
+            role = new PrivateChatRoleVO();
+            role.roleId = roleId;
+            role.chatTime = Singleton<TimeManager>.instance.GetServerSeconds();
+            m_PrivateChatRoles.Add(role);
+        }
+        return role;
+    }
+
+    /// <summary>
+    /// Opens a private chat with a role: he joins the partners and the chat views switch to him.
+    /// </summary>
+    public void PrivateChat(long roleId)
+    {
+        PrivateChatRoleVO role = GetPrivateChatRole(roleId);
+        WeakAction.Execute(OnPrivateChatRoleUpdateAction);
+        WeakAction.Execute(OnPrivateChatRoleAction, role);
+    }
+
+    public void DeletePriaveRole(long roleId)
+    {
+        ClearMessage(roleId);
+        m_PrivateChatRoles.RemoveAll(r => r.roleId == roleId);
+        WeakAction.Execute(OnPrivateChatRoleUpdateAction);
+    }
+
+    public int GetHornSpeakerCardIdSkin(uint itemId)
+    {
+        return PlayerPrefs.GetInt(HornSkinKey + itemId, 0);
+    }
+
+    public void SaveHornSpeakerCardIdSkin(uint itemId, int skin)
+    {
+        PlayerPrefs.SetInt(HornSkinKey + itemId, skin);
+    }
+
+    /// <summary>
+    /// Prefab name of a horn's banner: the horn card's own banner (skin 0), or one of its skins.
+    /// </summary>
+    public static string GetChatSkinName(uint hornCardItemId, int skinId)
+    {
+        string name = ChatHornProxy.GetChatSkinName(hornCardItemId);
+        return skinId == 0 ? name : name + "_" + skinId;
+    }
+}
