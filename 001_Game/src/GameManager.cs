@@ -67,6 +67,8 @@ public class GameManager : SingletonBehaviour<GameManager>
 	protected override void Awake()
 	{
 		base.Awake();
+		// Every table or bundle read asks the package list about its file first.
+		ResourceManager.MultiPackagePathFunction = Singleton<MultiPackageFileManager>.instance.AddFile;
 		DontDestroyOnLoad(gameObject);
 		Const.standAlone = standAlone;
 		CreateManagers();
