@@ -68,4 +68,18 @@ public static class Utility
 		}
 		return new Color((value >> 24) / 255f, ((value >> 16) & 0xFF) / 255f, ((value >> 8) & 0xFF) / 255f, (value & 0xFF) / 255f);
 	}
+
+	/// <summary>Scales the renderer's local bounds about their centre.</summary>
+	public static void SkinnedMeshRenderer_LocalBounds_Scale(SkinnedMeshRenderer renderer, float scale)
+	{
+		Bounds bounds = renderer.localBounds;
+		bounds.size = bounds.size * scale;
+		renderer.localBounds = bounds;
+	}
+
+	/// <summary>Whether a bone is one of the biped skeleton's, whose names start with "Bip".</summary>
+	public static bool IsBipBone(string boneName)
+	{
+		return boneName != null && boneName.StartsWith("Bip");
+	}
 }

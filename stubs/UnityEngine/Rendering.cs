@@ -103,6 +103,7 @@ namespace UnityEngine
         public Mesh sharedMesh { get; set; }
         public SkinQuality quality { get; set; }
         public bool updateWhenOffscreen { get; set; }
+        public Bounds localBounds { get; set; }
     }
 
     public class Mesh : Object
