@@ -38,10 +38,12 @@ public class LuaTests : IDisposable
     [Fact]
     public void ScriptCallsEngineAndNguiClassesThroughTheGameBinders()
     {
+        File.WriteAllText(Path.Combine(dir, "Lua", "test", "names.lua"), "return { label = 'made in lua' }");
         File.WriteAllText(Path.Combine(dir, "Lua", "test", "bind.lua"), @"
+local names = require('test/names')
 local go = UnityEngine.GameObject('FromLua')
 local label = go:AddComponent(UILabel)
-label.text = 'made in lua'
+label.text = names.label
 local fade = go:AddComponent(AnimatedAlpha)
 fade.alpha = 0.25
 local ok, err = pcall(function() fade.alpha = 'opaque' end)
