@@ -1002,7 +1002,7 @@ public class AuNewBelroraPanel : BasePanel, IAUNewViewer
 		return round;
 	}
 
-	public void ShowTeachRound( int index, AUKeyTypeEnum key1, AUKeyTypeEnum key2, AUKeyTypeEnum key3 )
+	public void ShowTeachRound( int index, AUKeyTypeEnum key1, AUKeyTypeEnum key2 = AUKeyTypeEnum.NONE, AUKeyTypeEnum key3 = AUKeyTypeEnum.NONE )
 	{
 		RoundCollector collector = SingletonMonoBehaviour< AuNewBelroraManager >.instance.core.rounds;
 

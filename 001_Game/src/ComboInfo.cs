@@ -1,5 +1,6 @@
 using UnityEngine;
 
+#if COMBOINFO_SECOND_COPY
 /// <summary>
 /// Display settings for one combo count.
 /// </summary>
@@ -12,3 +13,4 @@ public class ComboInfo
     public Color color;           //连击数字的颜色
 
 }
+#endif

@@ -4,7 +4,6 @@ using System.Linq;
 using System;
 
 using sdolib;
-using sdogame;
 
 using LitJson;
 

@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using RALSAVO;
+
+/// <summary>
+/// The match modes with skills and teams: each role's score is an RPGGameModeScore, and the team
+/// totals are summed from them.
+/// </summary>
+public class RPGBaseModeControl : NormalModeControl
+{
+    /// <summary>Told when the match starts (the stage launches its score stars).</summary>
+    public List<Action> OnStartPossAction = new List<Action>();
+
+    public bool isTeam
+    {
+        get
+        {
+            foreach (GamePlayModeScore score in scores.Values)
+            {
+                if (((RPGGameModeScore)score).team == Team.Blue)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+    }
+
+    protected override GamePlayModeScore CreateScore()
+    {
+        return new RPGGameModeScore();
+    }
+
+    public RPGGameModeScore GetRPGScore(RoleKey key)
+    {
+        return GetScore(key) as RPGGameModeScore;
+    }
+
+    public RPGGameModeScore GetRPGScore(long roleId)
+    {
+        return GetScore(roleId) as RPGGameModeScore;
+    }
+
+    private int TeamScore(Team team)
+    {
+        int total = 0;
+        foreach (GamePlayModeScore score in scores.Values)
+        {
+            if (((RPGGameModeScore)score).team == team)
+            {
+                total += score.score;
+            }
+        }
+        return total;
+    }
+
+    public int redScore
+    {
+        get { return TeamScore(Team.Red); }
+    }
+
+    public int blueScore
+    {
+        get { return TeamScore(Team.Blue); }
+    }
+
+    protected override void InitStage()
+    {
+        base.InitStage();
+        WeakAction.Execute(OnStartPossAction);
+    }
+
+    /// <summary>Casts my skill (spends my sp).</summary>
+    public void UseSp()
+    {
+        GASCastSkillReq req = new GASCastSkillReq();
+        req.nRoleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
+        new WaitForResp<GASCastSkillReq, GASCastSkillResp>(req);
+    }
+}

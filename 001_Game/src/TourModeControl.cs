@@ -1,0 +1,10 @@
+/// <summary>
+/// The tour match mode.
+/// </summary>
+public class TourModeControl : RPGBaseModeControl
+{
+    public override string UIName
+    {
+        get { return "UI/TourGamePlayPanel"; }
+    }
+}
