@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using System.Collections;
-using Config;
 
 /// <summary>
 /// Data for one shop row; empty price or tag strings hide their widgets.

@@ -1,8 +1,6 @@
 using UnityEngine;
 
-using VstoreMessage;
 using RALSAVO;
-using Config;
 
 /// <summary>
 /// All fields are preformatted strings, so the row only copies them into labels.

@@ -2,9 +2,7 @@ using UnityEngine;
 
 
 
-using VstoreMessage;
 using RALSAVO;
-using Config;
 
 /// <summary>
 /// Preformatted text for one rank-up material row.

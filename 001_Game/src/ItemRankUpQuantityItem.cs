@@ -1,8 +1,6 @@
 using UnityEngine;
 
 
-using VstoreMessage;
-using Config;
 
 /// <summary>
 /// Per-rank added quantity for four ranks, one string each.

@@ -1,6 +1,4 @@
 using UnityEngine;
-using MuGame;
-using Module.Log;
 using LitJson;
 public class LuckDrawCardProxy : Singleton<LuckDrawCardProxy>
 {

@@ -1,10 +1,6 @@
-using LC.NGUI;
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using Ixlarel.Asset;
-using Ixlarel.Config;
-using Ixlarel.Net;
 using RALSAVO;
 /// <summary>
 /// Exchange panel. Each tab shows the entries of m_Listinfo with one SubType that suit the player's

@@ -1,10 +1,6 @@
-using LC.NGUI;
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using Ixlarel.Asset;
-using Ixlarel.Config;
-using Ixlarel.Net;
 /// <summary>
 /// Reward preview dialog. Tab clicks only raise Action_SelectLuckTab, and the list changes only
 /// when InitView is called.

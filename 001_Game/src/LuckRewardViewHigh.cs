@@ -1,10 +1,6 @@
-using LC.NGUI;
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using Ixlarel.Asset;
-using Ixlarel.Config;
-using Ixlarel.Net;
 /// <summary>
 /// High reward preview with two lists. The myfriend tab shows filtered items, and the freeplayer
 /// tab shows GodRaffleTable entries.

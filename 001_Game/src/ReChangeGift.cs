@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using RALSAVO;
 using System;
 using sdolib;
-using ItemDataUtils;
 /// <summary>
 /// Gift list for the recharge-days activity; row i of the list is child activity i and
 /// actsubinfo[i], matched by the row's GameObject name.

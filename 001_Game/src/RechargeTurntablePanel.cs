@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using RALSAVO;
 using System;
-using ItemDataUtils;
 
 /// <summary>
 /// Prize wheel with Max_count slots, spun to the index the server chose.
