@@ -1,20 +1,17 @@
 using UnityEngine;
 
-namespace sdolib
+/// <summary>
+/// Show and Hide for game objects (activate and deactivate).
+/// </summary>
+public static class GameObjectExtension
 {
-    /// <summary>
-    /// Show and Hide for game objects (activate and deactivate).
-    /// </summary>
-    public static class GameObjectExtension
+    public static void Show(this GameObject go)
     {
-        public static void Show(this GameObject go)
-        {
-            go.SetActive(true);
-        }
+        go.SetActive(true);
+    }
 
-        public static void Hide(this GameObject go)
-        {
-            go.SetActive(false);
-        }
+    public static void Hide(this GameObject go)
+    {
+        go.SetActive(false);
     }
 }

@@ -1,0 +1,11 @@
+/// <summary>
+/// The room-settings view as ChangeRoomInfoProxy drives it.
+/// </summary>
+public interface IChangeRoomInfoProxy
+{
+    void SetChangeRoomType(ChangeRoomType type);
+
+    void SetMusics(SongInfo[] songs);
+
+    void SetCurrent(SongInfo song, int sceneId, PlayType playType, SongDifficulty difficulty, GamePlayMode mode);
+}

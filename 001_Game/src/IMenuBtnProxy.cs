@@ -1,0 +1,6 @@
+/// <summary>
+/// The main menu bar as MenuBtnProxy drives it (MenuBtnView).
+/// </summary>
+public interface IMenuBtnProxy
+{
+}
