@@ -21,6 +21,13 @@ public class ChatManager : SingletonMonoBehaviour<ChatManager>
     public List<Action<PrivateChatRoleVO>> OnPrivateChatRoleAction = new List<Action<PrivateChatRoleVO>>();
     public List<Action> OnPrivateChatRoleUpdateAction = new List<Action>();
     public List<Action<BarrageData>> OnBarrageAction = new List<Action<BarrageData>>();
+    public List<Action> OnAutoHornSendAction = new List<Action>();
+
+    /// <summary>
+    /// The automatic horn: a message broadcast again and again, one speaker card each time.
+    /// </summary>
+    public AutoHornVO CurrentAutoHorn = new AutoHornVO();
+    private float m_NextAutoHornTime;
 
     private List<ChatVO> m_Chats = new List<ChatVO>();
     private List<PrivateChatRoleVO> m_PrivateChatRoles = new List<PrivateChatRoleVO>();
@@ -269,5 +276,134 @@ public class ChatManager : SingletonMonoBehaviour<ChatManager>
     {
         string name = ChatHornProxy.GetChatSkinName(hornCardItemId);
         return skinId == 0 ? name : name + "_" + skinId;
+    }
+
+    /// <summary>
+    /// A click on a chat link "type*data": plays a voice message or shows a role's info.
+    /// </summary>
+    public static void RichTextClickHandler(string data)
+    {
+        if (string.IsNullOrEmpty(data))
+        {
+            return;
+        }
+        string[] output = data.Split('*');
+        if (output.Length < 2)
+        {
+            return;
+        }
+        switch ((ChatLinkType)int.Parse(output[0]))
+        {
+            case ChatLinkType.Record:
+                instance.PlayRecord(int.Parse(output[1]));
+                break;
+            case ChatLinkType.RoleInfo:
+                SingletonMonoBehaviour<RoleManager>.instance.ShowSimplePlayerInfo(long.Parse(output[1]), SourceChannel.Chat);
+                break;
+        }
+    }
+
+    /// <summary>
+    /// Plays a voice message chat and marks it heard.
+    /// </summary>
+    public void PlayRecord(int chatId)
+    {
+        RecordChatVO record = GetChatVO(chatId) as RecordChatVO;
+        if (record == null)
+        {
+            return;
+        }
+        record.readed = true;
+        SingletonBehaviour<GVoiceManager>.instance.TryPlayMesaageFile(record.guid);
+    }
+
+    public uint GetCurrentBigSpeakerCardId()
+    {
+        return GetSpeakerCardId(item => item.isBigSpeaker);
+    }
+
+    public uint GetCurrentUltimateSpeakerCardId()
+    {
+        return GetSpeakerCardId(item => item.isUSpeaker);
+    }
+
+    /// <summary>
+    /// The speaker card of a kind the player holds, or else the first card of that kind.
+    /// </summary>
+    private uint GetSpeakerCardId(Predicate<ItemData> kind)
+    {
+        uint first = 0;
+        foreach (ItemData item in Singleton<ItemReader>.instance.GetTypeItem(ItemType.SPEAKER_CARD))
+        {
+            if (!kind(item))
+            {
+                continue;
+            }
+            if (Singleton<ItemProxy>.instance.GetItemCountByItemID((int)item.Id) > 0)
+            {
+                return item.Id;
+            }
+            if (first == 0)
+            {
+                first = item.Id;
+            }
+        }
+        return first;
+    }
+
+    public void StartAutoHorn(string message, ChatType chatType, int count)
+    {
+        CurrentAutoHorn = new AutoHornVO();
+        CurrentAutoHorn.chatType = chatType;
+        CurrentAutoHorn.message = message;
+        CurrentAutoHorn.count = 0;
+        CurrentAutoHorn.totalCount = count;
+        CurrentAutoHorn.isSending = true;
+        m_NextAutoHornTime = Time.time;
+    }
+
+    public void PauseCurrentAutoHorn()
+    {
+        CurrentAutoHorn.pause = true;
+    }
+
+    /// <summary>
+    /// Goes on with a new message and count more broadcasts.
+    /// </summary>
+    public void ResumeCurrentAutoHorn(string message, int count)
+    {
+        CurrentAutoHorn.message = message;
+        CurrentAutoHorn.totalCount = CurrentAutoHorn.count + count;
+        CurrentAutoHorn.pause = false;
+    }
+
+    public void StopCurrentAutoHorn()
+    {
+        CurrentAutoHorn.isSending = false;
+        CurrentAutoHorn.pause = false;
+        WeakAction.Execute(OnAutoHornSendAction);
+    }
+
+    void Update()
+    {
+        if (!CurrentAutoHorn.isSending || CurrentAutoHorn.pause || Time.time < m_NextAutoHornTime)
+        {
+            return;
+        }
+        m_NextAutoHornTime = Time.time + CurrentAutoHorn.SendRate;
+        uint cardId = CurrentAutoHorn.chatType == ChatType.trump ? GetCurrentBigSpeakerCardId() : GetCurrentUltimateSpeakerCardId();
+        var req = new CHSBroadCastChatReq();
+        req.broadType = CurrentAutoHorn.chatType;
+        req.content = CurrentAutoHorn.message;
+        req.roleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
+        req.isUseCard = 1;
+        req.speakerCardID = (int)cardId;
+        new WaitForResp<CHSBroadCastChatReq, CHSBroadCastChatResp>(req);
+        CurrentAutoHorn.count++;
+        if (CurrentAutoHorn.count >= CurrentAutoHorn.totalCount)
+        {
+            CurrentAutoHorn.isSending = false;
+        }
+        WeakAction.Execute(OnAutoHornSendAction);
     }
 }

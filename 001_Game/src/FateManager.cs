@@ -8,6 +8,12 @@ using System;
 /// </summary>
 public class FateManager : NetSingletonMonoBehaviour<FateManager> {
 
+    // Kinds of fate lot (TLLotTime.type).
+    public const uint FRIEND_TYPE = 1;
+    public const uint MARRYTYPE = 2;
+    public const uint WISH_TYPE = 3;
+    public const uint BLESSING_TYPE = 4;
+
     public List<uint> myList = new List<uint>();//个人缘分签订阅
     public List<uint> loverList = new List<uint>();//个人情侣签订阅
     public uint refreshNum; //剩余刷新次数

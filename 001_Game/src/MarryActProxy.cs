@@ -2,6 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using LitJson;
 using RALSAVO;
+using Game.MarryAct;
 
 /// <summary>
 /// Client cache of wedding-event state: chests, refresh and wish counters, exchanges, event dates
