@@ -56,6 +56,22 @@ public partial class StoreProxy
         return player;
     }
 
+    /// <summary>Shows the store's avatar of the other gender.</summary>
+    void SwitchGender()
+    {
+        SetGender(m_eGender == GenderPolicy.MALE ? GenderPolicy.FEMALE : GenderPolicy.MALE);
+    }
+
+    /// <summary>Orders goods by their Sort value in the goods sheet, then by id.</summary>
+    int Sort_Goods(uint x, uint y)
+    {
+        GoodsData gx = Singleton<GoodsReader>.instance.GetItem(x);
+        GoodsData gy = Singleton<GoodsReader>.instance.GetItem(y);
+        uint sx = gx != null ? gx.Sort : uint.MaxValue;
+        uint sy = gy != null ? gy.Sort : uint.MaxValue;
+        return sx != sy ? sx.CompareTo(sy) : x.CompareTo(y);
+    }
+
     /// <summary>Quantity of the goods' first price option (0 when it has none).</summary>
     static int GetDefaultQuantity(GoodsData goods)
     {
