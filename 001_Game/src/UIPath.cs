@@ -95,6 +95,8 @@ public static class UIPath
 	public const string LoginPanel = "UI/LoginPanel";
 	public const string LoverConfessionConfirmPanel = "UI/LoverConfessionConfirmPanel";
 	public const string LoverConfessionPanel = "UI/LoverConfessionPanel";
+	public const string LoverConfessionFailPanel = "UI/LoverConfessionFailPanel";
+	public const string LoverConfessionSucessPanel = "UI/LoverConfessionSucessPanel";
 	public const string LoverTaskPanel = "UI/LoverTaskPanel";
 	public const string LuckMngBuy = "UI/LuckMngBuy";
 	public const string LuckRewardViewHigh = "UI/LuckRewardViewHigh";
