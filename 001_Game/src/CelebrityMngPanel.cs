@@ -1,5 +1,4 @@
 using UnityEngine;
-using Celebrity;
 using System;
 using System.Collections.Generic;
 using RALSAVO;

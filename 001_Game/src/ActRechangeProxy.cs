@@ -1,0 +1,6 @@
+/// <summary>
+/// Host of the top-up activity pages.
+/// </summary>
+public class ActRechangeProxy : ActPageHost<ActRechangeProxy>
+{
+}
