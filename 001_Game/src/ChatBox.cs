@@ -47,7 +47,7 @@ public class ChatBox : MonoBehaviour
             }
         }
 
-        SingletonMonoBehaviour<RoleManager>.instance.ShowSimplePlayerInfo(chat.RoleId, SourceChannel.bubble);
+        SingletonMonoBehaviour<RoleManager>.instance.ShowSimplePlayerInfo(chat.RoleId, RALSAVO.SourceChannel.bubble);
     }
 
     void Init()

@@ -47,7 +47,7 @@ public class ChatItemTemp : MonoBehaviour {
         // Question messages use the plain "other" bubble even when sent by self.
         if (chat is QuestionChatVO)
             itemGo = OtherTempPool.New();
-        else if (chat.type == global::ChatType.System)
+        else if (chat.type == RALSAVO.ChatType.System)
         {
             itemGo = SystemTempPool.New();
         }

@@ -1,6 +1,4 @@
 using System;
-using Knight.Core;
-using UGUnit;
 using UnityEngine;
 
 /// <summary>

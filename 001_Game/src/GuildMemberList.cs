@@ -1,4 +1,3 @@
-using ClientDataModel;
 using sdolib;
 using System;
 using System.Collections.Generic;

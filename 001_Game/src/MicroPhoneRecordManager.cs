@@ -1,6 +1,5 @@
 using UnityEngine;
 using sdolib;
-using LayerName = GameLayer.GameLayer;
 
 //录音机管理器，主要依赖于unity的音频管理与vovice 的录音逻辑
 [RequireComponent(typeof(AudioSource))]
