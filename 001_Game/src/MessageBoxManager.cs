@@ -114,7 +114,9 @@ public class MessageBoxManager : Singleton<MessageBoxManager>
 
         Close,
 
-        YES = OK
+        YES = OK,
+
+        Confirm = OK
     }
 
     public void ShowOKMessageBox(string content, string okLabel, Action<Result> callBack)

@@ -29,6 +29,11 @@ public class PreLoadManager : SingletonMonoBehaviour<PreLoadManager>
         {
             get { return mCurrentCount; }
         }
+
+        public float CurrentProgress
+        {
+            get { return mTotalCount > 0 ? (float)mCurrentCount / mTotalCount : 0f; }
+        }
     }
 
     public const string VersionFileName = "version.dat";

@@ -207,4 +207,61 @@ public class SDKManager : SingletonMonoBehaviour<SDKManager>
 	public void PlayerRoleNameChagned(bool isNewRole, string name)
 	{
 	}
+
+	/// <summary>
+	/// The IM account the server says the role is bound to, and whether binding is open.
+	/// </summary>
+	public bool m_bOpenBindIM;
+
+	public string m_strHeadUrl = string.Empty;
+
+	public string m_strNickName = string.Empty;
+
+	/// <summary>
+	/// Binding to the platform's IM needs the platform, which is not here: nothing is bound.
+	/// </summary>
+	public void BindIM()
+	{
+	}
+
+	/// <summary>
+	/// The platform's user centre is not here.
+	/// </summary>
+	public static bool HaveUserCentre()
+	{
+		return false;
+	}
+
+	public static void ShowUserCentre()
+	{
+	}
+
+	/// <summary>
+	/// The platform's analytics is not here.
+	/// </summary>
+	public static bool IsSupportTalkingData()
+	{
+		return false;
+	}
+
+	public static string GetTalkingDataChannelID()
+	{
+		return "TalkingData";
+	}
+
+	/// <summary>
+	/// The platform's ad service is not here: the answer comes at once, with no ads.
+	/// </summary>
+	public static void GetWebAds(int type, RefData<WebAdsData> refData)
+	{
+		refData.data.result = 0;
+	}
+
+	/// <summary>
+	/// No push service is here.
+	/// </summary>
+	public static bool IsSupportXGPush()
+	{
+		return false;
+	}
 }

@@ -71,6 +71,58 @@ public class UIManager : SingletonBehaviour<UIManager>
 		StartCoroutine(AddPanel(name, null, callBack, true));
 	}
 
+	/// <summary>
+	/// The callback gets the panel's component of type T, once the panel's Start has run.
+	/// </summary>
+	public void AddPanelStartAsync<T>(string name, Action<T> callBack) where T : Component
+	{
+		AddPanelStartAsync(name, (GameObject go) => callBack(go.GetComponent<T>()));
+	}
+
+	/// <summary>
+	/// The component T of the first open panel that has one, or null.
+	/// </summary>
+	public T GetPanelComp2<T>() where T : Component
+	{
+		foreach (GameObject go in mPanels.Values)
+		{
+			T comp = go != null ? go.GetComponent<T>() : null;
+			if (comp != null)
+			{
+				return comp;
+			}
+		}
+		return null;
+	}
+
+	/// <summary>
+	/// The share of the device's pixels the UI is drawn at: 1 at high resolution, LowResolutionScale
+	/// at low; GetAbsoluteX/Y turn screen pixels into device pixels.
+	/// </summary>
+	public const float LowResolutionScale = 0.75f;
+
+	private static float resolutionScale = 1f;
+
+	public static void SetHighResolution()
+	{
+		resolutionScale = 1f;
+	}
+
+	public static void SetLowResolution()
+	{
+		resolutionScale = LowResolutionScale;
+	}
+
+	public static float GetAbsoluteX(float x)
+	{
+		return x / resolutionScale;
+	}
+
+	public static float GetAbsoluteY(float y)
+	{
+		return y / resolutionScale;
+	}
+
 	private IEnumerator AddPanel(string name, object data, Action<GameObject> callBack, bool afterStart)
 	{
 		GameObject prefab = LoadPrefab(name);
