@@ -1,0 +1,65 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Loads avatar assets (bodies, clothes, gems, pets ...) by path, one a frame, high-priority
+/// requests first; keeps them in a cache and tells AssetLoaded's listeners each path that
+/// finished loading.
+/// </summary>
+public class AvatarLoader : SingletonMonoBehaviour<AvatarLoader>
+{
+    public List<Action<string>> AssetLoaded = new List<Action<string>>();
+
+    private Dictionary<string, GameObject> m_Caches = new Dictionary<string, GameObject>();
+
+    private List<string> m_Pending = new List<string>();
+
+    public GameObject GetAssetFromCaches(string path)
+    {
+        GameObject asset;
+        m_Caches.TryGetValue(path, out asset);
+        return asset;
+    }
+
+    /// <summary>Queues a load of path (at the front when highPriority); a cached or queued path is not queued again.</summary>
+    public void AddPendingLoad(string path, bool highPriority)
+    {
+        if (string.IsNullOrEmpty(path) || m_Caches.ContainsKey(path))
+        {
+            return;
+        }
+        if (m_Pending.Contains(path))
+        {
+            if (!highPriority)
+            {
+                return;
+            }
+            m_Pending.Remove(path);
+        }
+        if (highPriority)
+        {
+            m_Pending.Insert(0, path);
+        }
+        else
+        {
+            m_Pending.Add(path);
+        }
+    }
+
+    void Update()
+    {
+        if (m_Pending.Count == 0)
+        {
+            return;
+        }
+        string path = m_Pending[0];
+        m_Pending.RemoveAt(0);
+        GameObject asset = Resources.Load<GameObject>(path);
+        if (asset != null)
+        {
+            m_Caches[path] = asset;
+        }
+        WeakAction.Execute(AssetLoaded, path);
+    }
+}
