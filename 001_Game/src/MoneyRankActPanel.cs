@@ -2,8 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using RALSAVO;
-using RALSAVOEngine.IO;
-using RALSAVOEngine.Core;
 
 // 活动界面
 

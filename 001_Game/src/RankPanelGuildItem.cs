@@ -1,6 +1,5 @@
 using UnityEngine;
 using RALSAVO;
-using bbproto;
 
 /// <summary>
 /// Guild leaderboard row, where ohterInfo holds the guild and may be null.

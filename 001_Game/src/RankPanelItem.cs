@@ -1,6 +1,5 @@
 using UnityEngine;
 using RALSAVO;
-using bbproto;
 
 /// <summary>
 /// Player leaderboard row with medal, avatar, server, gender and rank movement.

@@ -1,6 +1,5 @@
 using UnityEngine;
 using RALSAVO;
-using bbproto;
 
 /// <summary>
 /// Couple leaderboard row: roleInfo fills the upper name and ohterInfo the lower one.

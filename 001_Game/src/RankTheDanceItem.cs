@@ -1,6 +1,5 @@
 using UnityEngine;
 using RALSAVO;
-using bbproto;
 
 /// <summary>
 /// Dance tournament row, fed RankPanelData through upDateData, not WrapVo.

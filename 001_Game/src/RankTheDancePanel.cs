@@ -5,7 +5,6 @@ using System.Linq;
 using UnityEngine;
 using sdolib;
 using RALSAVO;
-using Config;
 using LitJson;
 
 /// <summary>
