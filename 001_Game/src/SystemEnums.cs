@@ -187,6 +187,7 @@ public enum PanelType
 public enum Platform_Type : byte
 {
     None = 0,
+    Anysdk = 1,
     APPLE = 8,
     Max = 9
 }
