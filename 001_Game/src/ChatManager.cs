@@ -406,4 +406,55 @@ public class ChatManager : SingletonMonoBehaviour<ChatManager>
         }
         WeakAction.Execute(OnAutoHornSendAction);
     }
+
+    /// <summary>
+    /// Sends a private chat to a role; false when there is nothing to send.
+    /// </summary>
+    public bool SendChatMessageToServer(string message, long roleId)
+    {
+        if (string.IsNullOrEmpty(message))
+        {
+            return false;
+        }
+        var req = new CHSCenterMultiCastChatReq();
+        req.multiType = ChatType.type_private;
+        req.destRoleIDList.Add(roleId);
+        req.content = message;
+        req.roleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
+        new WaitForResp<CHSCenterMultiCastChatReq, CHSCenterMultiCastChatResp>(req);
+        m_LastChatMessage = message;
+        return true;
+    }
+
+    /// <summary>
+    /// Sends a chat to a channel: the current room, the guild and the city are multicast, any
+    /// other channel is a horn broadcast paid with a speaker card.
+    /// </summary>
+    public bool SendChatMessageToServer(string message, ChatType type, SpeakerSourceType source)
+    {
+        if (string.IsNullOrEmpty(message))
+        {
+            return false;
+        }
+        long roleId = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
+        if (type == ChatType.type_current || type == ChatType.type_guild || type == ChatType.type_city)
+        {
+            var req = new CHSMultiCastChatReq();
+            req.multiType = type;
+            req.content = message;
+            req.roleID = roleId;
+            new WaitForResp<CHSMultiCastChatReq, CHSMultiCastChatResp>(req);
+        }
+        else
+        {
+            var req = new CHSBroadCastChatReq();
+            req.broadType = type;
+            req.content = message;
+            req.roleID = roleId;
+            req.isUseCard = 1;
+            new WaitForResp<CHSBroadCastChatReq, CHSBroadCastChatResp>(req);
+        }
+        m_LastChatMessage = message;
+        return true;
+    }
 }
