@@ -1,7 +1,5 @@
 using RALSAVO;
-using Evt = RALSAVO.EventData;
 using System.Collections.Generic;
-using RALSAVO.Utility;
 using UnityEngine;
 
 /*
@@ -17,7 +15,7 @@ public class DanceHeadTextPanel : HeadTextPanel
     /// <summary>
     /// Previous round result per role, used to work out rank changes between rounds.
     /// </summary>
-    private Dictionary<long, RoundResult> lastResults = new Dictionary<long, RoundResult>();
+    private Dictionary<long, RALSAVO.RoundResult> lastResults = new Dictionary<long, RALSAVO.RoundResult>();
 
     protected override void Start()
     {
@@ -108,7 +106,7 @@ public class DanceHeadTextPanel : HeadTextPanel
         }
     }
 
-    void PlayExpress(GameObject go, RoundResult roundResult)
+    void PlayExpress(GameObject go, RALSAVO.RoundResult roundResult)
     {
         var bgSprite = GameUtils.GetComponentInChildrenByName<UISprite>(go, "expressbg");
         var pngSprite = GameUtils.GetComponentInChildrenByName<UISprite>(go, "expresspic");
