@@ -369,7 +369,7 @@ public class RoleSkillListPanel : ObserverMonoBehaviour
 		}
 		if (this.mRole.skillInfo != null)
 		{
-			SkillInfo[] arrSkillInfo = this.mRole.skillInfo.arrSkillInfo;
+			SkillInfo[] arrSkillInfo = this.mRole.skillInfo.arrSkillInfo.ToArray();
 			for (int j = 0; j < arrSkillInfo.Length; j++)
 			{
 				SkillInfo skillInfo = arrSkillInfo[j];
