@@ -1,6 +1,5 @@
 using UnityEngine;
 using RALSAVO;
-using UT = UtilityTool;
 
 /// <summary>
 /// Loading panel for an extra package. When the package's daily task can be claimed, closing the
