@@ -4,7 +4,6 @@ using UnityEngine;
 using Logic.Mission;
 using RALSAVO;
 using VstoreMessage;
-using Config;
 using CommonUI;
 
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using Config;
 
 public class FailSkillVo : WrapVo
 {
