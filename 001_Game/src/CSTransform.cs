@@ -8,7 +8,7 @@ public static class CSTransform
 	/// <summary>
 	/// Back to the parent's origin, unrotated, scale 1.
 	/// </summary>
-	public static void Reset(Transform t)
+	public static void Reset(this Transform t)
 	{
 		t.localPosition = Vector3.zero;
 		t.localRotation = Quaternion.identity;
@@ -52,15 +52,15 @@ public static class CSTransform
 		t.localScale = new Vector3(scale, scale, scale);
 	}
 
-	public static void SetLayer(GameObject go, int layer, bool children)
+	public static void SetLayer(GameObject go, int layer, bool children = true)
 	{
 		SetLayer(go.transform, layer, children);
 	}
 
 	/// <summary>
-	/// The layer of the object, and of all below it when children is set.
+	/// The layer of the object, and of all below it when children is set (by default for a GameObject).
 	/// </summary>
-	public static void SetLayer(Transform t, int layer, bool children)
+	public static void SetLayer(this Transform t, int layer, bool children)
 	{
 		t.gameObject.layer = layer;
 		if (children)

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Show and Hide for game objects (activate and deactivate).
+/// Show, Hide and IsVisible for game objects (activate, deactivate, active).
 /// </summary>
 public static class GameObjectExtension
 {
@@ -13,5 +13,10 @@ public static class GameObjectExtension
     public static void Hide(this GameObject go)
     {
         go.SetActive(false);
+    }
+
+    public static bool IsVisible(this GameObject go)
+    {
+        return go.activeSelf;
     }
 }

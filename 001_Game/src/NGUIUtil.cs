@@ -93,7 +93,7 @@ public static class NGUIUtil
         SetRolePhotoIcon(texture, roleId, string.Empty);
     }
 
-    public static void SetRolePhotoIcon(UITexture texture, RoleKey key)
+    public static void SetRolePhotoIcon(this UITexture texture, RoleKey key)
     {
         SetRolePhotoIcon(texture, key.roleId, string.Empty);
     }
