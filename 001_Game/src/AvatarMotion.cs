@@ -26,6 +26,15 @@ public class AvatarMotion : MonoBehaviour
         }
     }
 
+    /// <summary>The avatar left idle and walk for another state (dance, action card ...).</summary>
+    public void doOther()
+    {
+        if (lua != null && lua.luaObject != null && lua.HasSelfLuaFunction("Other"))
+        {
+            lua.CallSelfLuaFunction("Other");
+        }
+    }
+
     public void ClearAssets()
     {
         assets.Clear();
