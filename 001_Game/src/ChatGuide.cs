@@ -1,0 +1,8 @@
+/// <summary>
+/// Steps of a tutorial that never moves the step itself; click handlers move it, starting from 0.
+/// </summary>
+public enum ChatGuide
+{
+    s1 = 0,
+    s2 = 1
+}
