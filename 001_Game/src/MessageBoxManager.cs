@@ -116,7 +116,15 @@ public class MessageBoxManager : Singleton<MessageBoxManager>
 
         YES = OK,
 
-        Confirm = OK
+        Confirm = OK,
+
+        Ok = OK,
+
+        Yes = OK,
+
+        Cancel = Cancle,
+
+        BtnLeftClick = OK
     }
 
     public void ShowOKMessageBox(string content, string okLabel, Action<Result> callBack)

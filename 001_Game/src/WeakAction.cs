@@ -55,7 +55,7 @@ public static class WeakAction
 		}
 	}
 
-	public static void Execute(List<Action> list)
+	public static void Execute(this List<Action> list)
 	{
 		foreach (Action action in Live(list))
 		{
@@ -63,7 +63,7 @@ public static class WeakAction
 		}
 	}
 
-	public static void Execute<T>(List<Action<T>> list, T arg)
+	public static void Execute<T>(this List<Action<T>> list, T arg)
 	{
 		foreach (Action<T> action in Live(list))
 		{
@@ -71,7 +71,7 @@ public static class WeakAction
 		}
 	}
 
-	public static void Execute<T1, T2>(List<Action<T1, T2>> list, T1 arg1, T2 arg2)
+	public static void Execute<T1, T2>(this List<Action<T1, T2>> list, T1 arg1, T2 arg2)
 	{
 		foreach (Action<T1, T2> action in Live(list))
 		{
@@ -79,7 +79,7 @@ public static class WeakAction
 		}
 	}
 
-	public static void Execute<T1, T2, T3>(List<Action<T1, T2, T3>> list, T1 arg1, T2 arg2, T3 arg3)
+	public static void Execute<T1, T2, T3>(this List<Action<T1, T2, T3>> list, T1 arg1, T2 arg2, T3 arg3)
 	{
 		foreach (Action<T1, T2, T3> action in Live(list))
 		{
