@@ -6,6 +6,7 @@ public partial class UILabel : UIWidget
     public enum Effect { None, Shadow, Outline, Outline8 }
 
     [SerializeField] string mText = "";
+    public int fontSize = 16;
     public Effect effectStyle;
     public Color effectColor = Color.black;
     public Vector2 effectDistance = Vector2.one;

@@ -1,0 +1,28 @@
+using System.Collections;
+using RALSAVO;
+using UnityEngine;
+
+/// <summary>
+/// The collection book's main page: loads the state of the role's collection prize.
+/// </summary>
+public class PokedexMainProxy : Singleton<PokedexMainProxy>
+{
+    int m_PrizeState;
+
+    public PokedexMainProxy()
+    {}
+
+    public IEnumerator GetPokedexPrizeInfoReq()
+    {
+        PDBGetPrizeInfoReq req = new PDBGetPrizeInfoReq
+        {
+            nRoleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId
+        };
+        WaitForResp<PDBGetPrizeInfoReq, PDBGetPrizeInfoResp> net = new WaitForResp<PDBGetPrizeInfoReq, PDBGetPrizeInfoResp>(req, true);
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+        if (net.error == null && net.resp.nErrorCode == 0)
+        {
+            m_PrizeState = net.resp.prizeState;
+        }
+    }
+}
