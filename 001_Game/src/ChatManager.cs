@@ -1,5 +1,6 @@
 using UnityEngine;
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using RALSAVO;
 
@@ -31,6 +32,7 @@ public class ChatManager : SingletonMonoBehaviour<ChatManager>
 
     private List<ChatVO> m_Chats = new List<ChatVO>();
     private List<PrivateChatRoleVO> m_PrivateChatRoles = new List<PrivateChatRoleVO>();
+    private List<MailVO> m_Mails = new List<MailVO>();
     private ChatFilter[] m_ChatFilters;
     private string m_LastChatMessage = string.Empty;
 
@@ -73,6 +75,7 @@ public class ChatManager : SingletonMonoBehaviour<ChatManager>
     {
         m_Chats.Clear();
         m_PrivateChatRoles.Clear();
+        m_Mails.Clear();
         m_LastChatMessage = string.Empty;
     }
 
@@ -456,5 +459,80 @@ public class ChatManager : SingletonMonoBehaviour<ChatManager>
         }
         m_LastChatMessage = message;
         return true;
+    }
+
+    /// <summary>
+    /// Input validator of the chat fields: characters the game bans are not typed.
+    /// </summary>
+    public static char ChatInputValidate(string text, int charIndex, char addedChar)
+    {
+        return Util.IsBanCharacter(addedChar) ? '\0' : addedChar;
+    }
+
+    /// <summary>
+    /// A message as plain text: its bracketed rich-text tags are stripped, as the chat box does.
+    /// </summary>
+    public static string ReplaceChatMessage(string message)
+    {
+        return string.IsNullOrEmpty(message) ? string.Empty : System.Text.RegularExpressions.Regex.Replace(message, @"\[.*?\]", string.Empty);
+    }
+
+    public List<MailVO> GetAllMails()
+    {
+        return m_Mails;
+    }
+
+    /// <summary>
+    /// Loads the player's mail list.
+    /// </summary>
+    public IEnumerator LoadMail()
+    {
+        var req = new PDBGetMailListReq();
+        req.nRoleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
+        var net = new WaitForResp<PDBGetMailListReq, PDBGetMailListResp>(req, false);
+        yield return StartCoroutine(net);
+        if (net.error == null)
+        {
+            m_Mails.Clear();
+            foreach (MailDetail detail in net.resp.arrMailList)
+            {
+                var mail = new MailVO();
+                mail.mailDetail = detail;
+                m_Mails.Add(mail);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Loads the whole of a mail into it.
+    /// </summary>
+    public IEnumerator LoadMailDetail(MailVO mail)
+    {
+        var req = new PDBGetMailDetailReq();
+        req.nRoleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
+        req.nMailID = mail.mailDetail.nMailID;
+        var net = new WaitForResp<PDBGetMailDetailReq, PDBGetMailDetailResp>(req, false);
+        yield return StartCoroutine(net);
+        if (net.error == null && net.resp.stMailDetail != null)
+        {
+            mail.mailDetail = net.resp.stMailDetail;
+        }
+    }
+
+    /// <summary>
+    /// Takes the items of a mail; a mail taken is marked read.
+    /// </summary>
+    public IEnumerator ReceiveMail(MailVO mail)
+    {
+        var req = new PDBReceiveMailReq();
+        req.nRoleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
+        req.nMailID = mail.mailDetail.nMailID;
+        req.mailType = mail.mailDetail.mailType;
+        var net = new WaitForResp<PDBReceiveMailReq, PDBReceiveMailResp>(req);
+        yield return StartCoroutine(net);
+        if (net.error == null && net.resp.arrSuccMailID.Contains(mail.mailDetail.nMailID))
+        {
+            mail.mailDetail.bBeRead = true;
+        }
     }
 }
