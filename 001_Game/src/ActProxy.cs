@@ -9,7 +9,7 @@ using RALSAVO;
 /// activities (raffles, login gifts ...) by type. activeUpdate / activeUpdateRaff tell the screens
 /// when an activity's state changed.
 /// </summary>
-public class ActProxy : Singleton<ActProxy>
+public class ActProxy : ActPageHost<ActProxy>
 {
     public Dictionary<SpecialActType, SpecialActInfo> m_SpecialInfo = new Dictionary<SpecialActType, SpecialActInfo>();
     public Action<ActivityAllInfokey> activeUpdate;

@@ -110,4 +110,50 @@ public partial class StoreProxy
     {
         return item.hasLocal;
     }
+
+    /// <summary>
+    /// Runs the action when the role holds every asset of the cost; returns whether it did.
+    /// </summary>
+    public static bool CheckEnoughAsset_AndAction(Dictionary<AssetType, int> cost, System.Action action)
+    {
+        PlayerPrivateInfo info = SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.privateInfo;
+        foreach (KeyValuePair<AssetType, int> pair in cost)
+        {
+            if (info.GetAssetValue(pair.Key) < pair.Value)
+                return false;
+        }
+        if (action != null)
+            action();
+        return true;
+    }
+
+    /// <summary>Buys one goods once the role holds its cost (null: no cost to check).</summary>
+    public void Req_BuySingleMoney(ulong insId, uint itemId, uint quantity, Dictionary<AssetType, int> cost, System.Action onBought)
+    {
+        CheckEnoughAsset_AndAction(cost ?? new Dictionary<AssetType, int>(), () => Req_BuySingle(insId, itemId, quantity, cost, onBought));
+    }
+
+    /// <summary>Sends the purchase of one goods; onBought runs when the server accepts it.</summary>
+    public void Req_BuySingle(ulong insId, uint itemId, uint quantity, Dictionary<AssetType, int> cost, System.Action onBought)
+    {
+        SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(BuySingle(insId, itemId, quantity, onBought));
+    }
+
+    System.Collections.IEnumerator BuySingle(ulong insId, uint itemId, uint quantity, System.Action onBought)
+    {
+        PDBBuyReq req = new PDBBuyReq();
+        req.nRoleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
+        req.buyType = BuyType.enmBuyType_Normal;
+        ItemExtra goods = new ItemExtra();
+        goods.nItemInsID = insId;
+        goods.nItemID = (int)itemId;
+        goods.nQuantity = quantity;
+        req.arrGoodsInfo.Add(goods);
+        WaitForResp<PDBBuyReq, PDBBuyResp> net = new WaitForResp<PDBBuyReq, PDBBuyResp>(req, true);
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+        if (net.error != null || net.resp.nErrorCode != 0)
+            yield break;
+        if (onBought != null)
+            onBought();
+    }
 }
