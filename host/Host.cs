@@ -104,6 +104,15 @@ public static class Host
         }
     }
 
+    /// <summary>
+    /// The component if the object has one (GetComponent would make it on a blank placeholder).
+    /// </summary>
+    static T Existing<T>(Transform t) where T : Component
+    {
+        T[] found = t.gameObject.GetComponents<T>();
+        return found.Length > 0 ? found[0] : null;
+    }
+
     static void Print(Transform t, int depth)
     {
         if (!t.gameObject.activeSelf)
@@ -111,17 +120,17 @@ public static class Host
             return;
         }
         StringBuilder sb = new StringBuilder(new string(' ', depth * 2)).Append(t.name);
-        UILabel label = t.GetComponent<UILabel>();
+        UILabel label = Existing<UILabel>(t);
         if (label != null)
         {
             sb.Append(" label=\"").Append(label.text).Append('"');
         }
-        UIInput input = t.GetComponent<UIInput>();
+        UIInput input = Existing<UIInput>(t);
         if (input != null)
         {
             sb.Append(" input=\"").Append(input.value).Append('"');
         }
-        UIToggle toggle = t.GetComponent<UIToggle>();
+        UIToggle toggle = Existing<UIToggle>(t);
         if (toggle != null)
         {
             sb.Append(" toggle=").Append(toggle.value ? "on" : "off");

@@ -57,7 +57,7 @@ class ServerMsgManager : NetSingletonMonoBehaviour<ServerMsgManager>
             // The role comes from RoleManager here, not from a parameter, so this must run after
             // the role id is known.
             req.roleID = RoleManager.instance.RoleId;
-            req.actType = key._actType;
+            req.actType = (RALSAVO.NewActType)key._actType;
             req.actSubType = key._actSubType;
             req.nStartTime = key._startTime;
             var net = new WaitForResp<ACTGetActInfoReq, ACTGetActInfoResp>(req);
@@ -82,7 +82,7 @@ class ServerMsgManager : NetSingletonMonoBehaviour<ServerMsgManager>
     {
         ACTReceivePrizeReq req = new ACTReceivePrizeReq();
         req.roleID = RoleManager.instance.RoleId;
-        req.actType = key._actType;
+        req.actType = (RALSAVO.NewActType)key._actType;
         req.actSubType = key._actSubType;
         req.nStartTime = key._startTime;
         req.index = index;

@@ -1,6 +1,7 @@
 // Stands in for the Unity engine API (UnityEngine.Resources, ResourceRequest, TextAsset): text assets
 // load real files from <dataPath>/Resources; missing art (prefabs, textures, clips ...) loads as a
-// blank placeholder object of that name.
+// blank placeholder object of that name. A prefab whose children the code looks up by name can be
+// described in <path>.prefab: one child name a line, indented two spaces a level.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -60,6 +61,22 @@ namespace UnityEngine
             return o;
         }
 
+        // The placeholder of a described prefab, with its blank children.
+        static GameObject LoadPrefab(string file, string path)
+        {
+            var root = (GameObject)Placeholder(typeof(GameObject), path);
+            var parents = new List<Transform> { root.transform };
+            foreach (string line in File.ReadAllLines(file))
+            {
+                string childName = line.Trim();
+                if (childName.Length == 0 || childName.StartsWith("#")) continue;
+                int depth = Math.Min((line.Length - line.TrimStart().Length) / 2 + 1, parents.Count);
+                parents.RemoveRange(depth, parents.Count - depth);
+                parents.Add(Placeholders.MakeChild(parents[depth - 1], childName));
+            }
+            return root;
+        }
+
         public static Object Load(string path) => Load(path, typeof(Object));
         public static T Load<T>(string path) where T : Object => Load(path, typeof(T)) as T;
         public static Object Load(string path, Type systemTypeInstance)
@@ -68,7 +85,9 @@ namespace UnityEngine
             string key = systemTypeInstance.FullName + ":" + path;
             if (s_Cache.TryGetValue(key, out var cached) && cached != null) return cached;
             Object result = null;
-            if (systemTypeInstance == typeof(Object) || systemTypeInstance == typeof(TextAsset))
+            string prefab = Path.Combine(Root, path.Replace('\\', '/') + ".prefab");
+            if ((systemTypeInstance == typeof(Object) || systemTypeInstance == typeof(GameObject)) && File.Exists(prefab)) result = LoadPrefab(prefab, path);
+            else if (systemTypeInstance == typeof(Object) || systemTypeInstance == typeof(TextAsset))
             {
                 string file = FindFile(Root, path);
                 if (file != null) result = new TextAsset(File.ReadAllBytes(file), Path.GetFileNameWithoutExtension(file));
