@@ -8,4 +8,10 @@ public interface IChangeRoomInfoProxy
     void SetMusics(SongInfo[] songs);
 
     void SetCurrent(SongInfo song, int sceneId, PlayType playType, SongDifficulty difficulty, GamePlayMode mode);
+
+    void SetScenes(System.Collections.Generic.List<int> sceneIds);
+
+    void SetPlayType(System.Collections.Generic.List<PlayType> playTypes);
+
+    void SetPlayMode(System.Collections.Generic.List<GamePlayMode> modes);
 }

@@ -37,6 +37,7 @@ public static class UIPath
 	public const string ChanelList_prefabName = "UI/ChanelList";
 	public const string ChangeChanel_prefabName = "UI/ChangeChanel";
 	public const string ChangeChannelPanel = "UI/ChangeChannelPanel";
+	public const string SailBoatPanel = "UI/SailBoatPanel";
 	public const string ChangePrizePanel = "UI/ChangePrizePanel";
 	public const string ChangeVoicePanel = "UI/ChangeVoicePanel";
 	public const string ChatFilterPanel = "UI/ChatFilterPanel";

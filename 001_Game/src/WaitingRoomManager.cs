@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using RALSAVO;
 
 /// <summary>
@@ -45,11 +47,180 @@ public class WaitingRoomManager : SingletonMonoBehaviour<WaitingRoomManager>
     {
         channelDetailInfo = info;
         WeakAction.Execute(ChannelChangeAciton);
+        WeakAction.Execute(UpDateRoomList);
     }
 
     public void SetRoleChanelInfo(RoleChannelInfo info)
     {
         roleChannelInfo = info;
         WeakAction.Execute(ChannelChangeAciton);
+    }
+
+    /// <summary>The room the role is in; null while in the lobby.</summary>
+    public RoomInfo roomInfo;
+
+    /// <summary>Raised when the channel's room list changes.</summary>
+    public List<Action> UpDateRoomList = new List<Action>();
+
+    /// <summary>Raised when one player's room state changes.</summary>
+    public List<Action<RoleRoomDetail>> UpdateRoomRoleInfoAction = new List<Action<RoleRoomDetail>>();
+
+    /// <summary>The realm of the channel last entered.</summary>
+    public RealmType currentRealm = RealmType.RT_Free;
+
+    /// <summary>The string key of each play type, indexed by PlayType.</summary>
+    public string[] allPlayMode = Enum.GetNames(typeof(PlayType));
+
+    /// <summary>The scenes a room may choose (the game scenes).</summary>
+    public List<int> sceneShowList
+    {
+        get { return SingletonMonoBehaviour<RalsavoSceneManager>.instance.GameSceneList; }
+    }
+
+    /// <summary>The play types a room may choose.</summary>
+    public List<PlayType> modeshowList
+    {
+        get { return ((PlayType[])Enum.GetValues(typeof(PlayType))).Where(t => t != PlayType.None).ToList(); }
+    }
+
+    /// <summary>The play modes a room may choose.</summary>
+    public List<GamePlayMode> allPlayModes
+    {
+        get { return ((GamePlayMode[])Enum.GetValues(typeof(GamePlayMode))).Where(m => m != GamePlayMode.None).ToList(); }
+    }
+
+    public RealmType GetDefaultRealmType()
+    {
+        return currentRealm;
+    }
+
+    public RoomListInfo[] GetAllRoomInfos()
+    {
+        if (channelDetailInfo == null)
+        {
+            return new RoomListInfo[0];
+        }
+        return channelDetailInfo.arrRoomList.ToArray();
+    }
+
+    /// <summary>The listed room of that index, or null.</summary>
+    public RoomListInfo GetRoomInfoByRoomId(int roomIndex)
+    {
+        return Array.Find(GetAllRoomInfos(), r => r.nRoomIndex == roomIndex);
+    }
+
+    public IEnumerator EnterChannel(RealmType realm)
+    {
+        return EnterChannelNet(realm, 0);
+    }
+
+    public IEnumerator EnterChannel(int channelId)
+    {
+        return EnterChannelNet(currentRealm, channelId);
+    }
+
+    private IEnumerator EnterChannelNet(RealmType realm, int channelId)
+    {
+        var req = new COSEnterChannelReq();
+        req.nRoleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
+        req.realm = realm;
+        req.nChannelID = channelId;
+        var net = new WaitForResp<COSEnterChannelReq, COSEnterChannelResp>(req);
+        yield return StartCoroutine(net);
+        if (net.error == null)
+        {
+            currentRealm = realm;
+        }
+    }
+
+    /// <summary>Asks to join a room; a locked room first asks for its password.</summary>
+    public void JoinRoom(int roomIndex, JoinMeans joinMeans, bool password, GameMeans gameMeans, bool ignoreRepeat)
+    {
+        if (password)
+        {
+            Singleton<MessageBoxManager>.instance.ShowPasswordInputBox(Singleton<StringTableReader>.instance.GetItem("add_room"), Singleton<StringTableReader>.instance.GetItem("enter_password"), delegate(string pwd)
+            {
+                StartCoroutine(JoinRoomNet(roomIndex, joinMeans, pwd, gameMeans, ignoreRepeat));
+            });
+            return;
+        }
+        StartCoroutine(JoinRoomNet(roomIndex, joinMeans, null, gameMeans, ignoreRepeat));
+    }
+
+    private IEnumerator JoinRoomNet(int roomIndex, JoinMeans joinMeans, string password, GameMeans gameMeans, bool ignoreRepeat)
+    {
+        var req = new COSJoinRoomReq();
+        req.nRoleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
+        req.nRoomIndex = roomIndex;
+        req.joinMeans = joinMeans;
+        req.gameMeans = gameMeans;
+        if (password != null)
+        {
+            req.szPassword = password;
+        }
+        var net = new WaitForResp<COSJoinRoomReq, COSJoinRoomResp>(req, ignoreRepeat);
+        yield return StartCoroutine(net);
+        if (net.error == null && net.resp.stRoomDetailInfo != null)
+        {
+            JoinRoom(net.resp.stRoomDetailInfo);
+        }
+    }
+
+    /// <summary>Takes the room the server put the role in and goes to the waiting room.</summary>
+    public void JoinRoom(RoomDetailInfo detail)
+    {
+        roomInfo = new RoomInfo(detail);
+        Singleton<EventManager>.instance.DispatchEvent<GameState>(Singleton<EventManager>.instance.gameStateChange, GameState.WaitingRoom);
+    }
+
+    /// <summary>A room built here for standalone play.</summary>
+    public RoomInfo CreateRoomInfo(RoomType roomType)
+    {
+        roomInfo = new RoomInfo();
+        roomInfo.roomType = roomType;
+        RoleRoomDetail me = new RoleRoomDetail();
+        me.generalInfo = new RoleRoomGeneralInfo();
+        me.generalInfo.nRoleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
+        me.generalInfo.bIsHost = true;
+        roomInfo.nRoomPlayers.Add(me);
+        return roomInfo;
+    }
+
+    /// <summary>Sends the room's new song, scene, play type, difficulty and mode.</summary>
+    public void ChangeGameInfo(int musicId, int sceneId, PlayType playType, SongDifficulty difficulty, GamePlayMode mode)
+    {
+        var req = new GASSetRoomParamReq();
+        req.nRoleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
+        req.arrParamType.Add(ParamType.enmParamType_Scene);
+        req.arrParams.Add(sceneId);
+        req.arrParamType.Add(ParamType.enmParamType_Music);
+        req.arrParams.Add(musicId);
+        req.arrParamType.Add(ParamType.enmParamType_MusicLevel);
+        req.arrParams.Add((int)difficulty);
+        req.arrParamType.Add(ParamType.enmParamType_GamePlay);
+        req.arrParams.Add((int)playType);
+        req.arrParamType.Add(ParamType.enmParamType_GameMode);
+        req.arrParams.Add((int)mode);
+        StartCoroutine(new WaitForResp<GASSetRoomParamReq, GASSetRoomParamResp>(req));
+    }
+
+    /// <summary>Boards the room's sail boat as its captain and opens the boat panel.</summary>
+    public void OpenSailBoat()
+    {
+        StartCoroutine(OpenSailBoatNet());
+    }
+
+    private IEnumerator OpenSailBoatNet()
+    {
+        long me = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
+        var req = new GASDoActionReq();
+        req.nRoleID = me;
+        req.actionID = ActionID.ACTION_BOAT_ROOM_ON;
+        var net = new WaitForResp<GASDoActionReq, GASDoActionResp>(req);
+        yield return StartCoroutine(net);
+        if (net.error == null)
+        {
+            SingletonBehaviour<UIManager>.instance.AddPanelAsync<List<long>>(UIPath.SailBoatPanel, new UIData<List<long>>(new List<long> { me }));
+        }
     }
 }
