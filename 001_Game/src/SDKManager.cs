@@ -1,5 +1,7 @@
+using System;
 using System.Collections;
 using System.Collections.Generic;
+using LitJson;
 using UnityEngine;
 
 /// <summary>
@@ -264,4 +266,175 @@ public class SDKManager : SingletonMonoBehaviour<SDKManager>
 	{
 		return false;
 	}
+
+	/// <summary>
+	/// There is no device permission gate here: the microphone may record.
+	/// </summary>
+	public static bool isHasAudioRecordPermission()
+	{
+		return true;
+	}
+
+	/// <summary>
+	/// No pay SDK is here, so money cannot be topped up.
+	/// </summary>
+	public static bool IsChargeable()
+	{
+		return false;
+	}
+
+	/// <summary>
+	/// The Facebook SDK is not here.
+	/// </summary>
+	public static bool IsSupportFacebook()
+	{
+		return false;
+	}
+
+	public static bool IsSupportFacebookFriendList()
+	{
+		return false;
+	}
+
+	public void OpenFaceBookShare()
+	{
+	}
+
+	/// <summary>
+	/// The VIP service numbers come from the platform; none here.
+	/// </summary>
+	public static string GetBoyVipQQ()
+	{
+		return string.Empty;
+	}
+
+	public static string GetGirlVipQQ()
+	{
+		return string.Empty;
+	}
+
+	public void copyToClipboard(string text)
+	{
+		GUIUtility.systemCopyBuffer = text;
+	}
+
+	/// <summary>
+	/// The device's id (the phone's IMEI on a phone).
+	/// </summary>
+	public string getIMEI()
+	{
+		return SystemInfo.deviceUniqueIdentifier;
+	}
+
+	/// <summary>
+	/// The platform's share sheet is not here: nothing is shared.
+	/// </summary>
+	public void share(string title, string content, string desc, string link, string imagePath, string imageUrl, string platform, string type)
+	{
+	}
+
+	/// <summary>
+	/// The platform's answers to binding / joining a guild's QQ group, and to binding the IM.
+	/// </summary>
+	public Action<JsonData> platformBindQQGroup;
+
+	public Action<JsonData> platformJoinQQGroup;
+
+	public Action<JsonData> bindIMAction;
+
+	/// <summary>
+	/// QQ is not here: the group is not bound.
+	/// </summary>
+	public void bindQQGroup(string guildId, string guildName)
+	{
+	}
+
+	public bool isBindIM()
+	{
+		return false;
+	}
+
+	/// <summary>
+	/// The anchors' web service (PHP) is not here: the callbacks that report failure get an
+	/// empty answer, the anchor list stays as it is.
+	/// </summary>
+	public void SendPrizeToAnchorByPHP(List<int> itemId, List<int> quantity, List<ulong> itemInsId, string anchorId, Action<string> onSuccess, Action<string> onFail)
+	{
+		if (onFail != null)
+		{
+			onFail("{}");
+		}
+	}
+
+	public IEnumerator GetRoleInfoByPHP(long roleId, int zoneId, Action<string> onSuccess, Action<string> onFail)
+	{
+		if (onFail != null)
+		{
+			onFail("{}");
+		}
+		yield break;
+	}
+
+	public void getAnchorInfo(Action<string> callBack)
+	{
+	}
+
+	/// <summary>
+	/// The platform's camera, album and photo storage are not here: each asks ends at once in
+	/// PhotoManager's callback with a failure code, so the task's error step runs.
+	/// </summary>
+	public void takePhoto(int width, int height, string key)
+	{
+		PhotoManager.OnCrop(NoService, key);
+	}
+
+	public void pickPhoto(int width, int height, string key)
+	{
+		PhotoManager.OnCrop(NoService, key);
+	}
+
+	public void queryPhoto(string fileId, string key)
+	{
+		PhotoManager.OnQuery(NoService, key, fileId);
+	}
+
+	public void downloadPhoto(string fileId, string fileUrl, string key)
+	{
+		PhotoManager.OnDownload(NoService, key, fileId);
+	}
+
+	public void deletePhoto(string fileId, string key)
+	{
+		PhotoManager.OnDelete(NoService, key, fileId);
+	}
+
+	public void uploadPhoto(string filePath, string key)
+	{
+		PhotoManager.OnUpload(NoService, key);
+	}
+
+	/// <summary>
+	/// The same for the cloud file storage (COSManager).
+	/// </summary>
+	public void queryFile(string fileId, string key)
+	{
+		COSManager.OnQuery(NoService, key, fileId);
+	}
+
+	public void downloadFile(string fileId, string fileUrl, string key)
+	{
+		COSManager.OnDownload(NoService, key, fileId);
+	}
+
+	public void deleteFile(string fileId, string key)
+	{
+		COSManager.OnDelete(NoService, key, fileId);
+	}
+
+	public void uploadFile(int fileType, string filePath, string key)
+	{
+		COSManager.OnUpload(NoService, key);
+	}
+
+	private const int NoService = -1;
 }

@@ -20,6 +20,11 @@ public class UIManager : SingletonBehaviour<UIManager>
 	public GameObject backgroud;
 
 	/// <summary>
+	/// The sound of a pressed button.
+	/// </summary>
+	public AudioClip ButtonTouchSound;
+
+	/// <summary>
 	/// Called with the panel path when a panel has been added / removed.
 	/// </summary>
 	public List<Action<string>> OnPanelAddAction = new List<Action<string>>();
@@ -181,7 +186,51 @@ public class UIManager : SingletonBehaviour<UIManager>
 			panel.panelName = name;
 		}
 		mPanels[name] = go;
+		Transform pos;
+		if (mPanelPositions.TryGetValue(name, out pos) && pos != null)
+		{
+			go.transform.position = pos.position;
+		}
 		return go;
+	}
+
+	private Dictionary<string, Transform> mPanelPositions = new Dictionary<string, Transform>();
+
+	/// <summary>
+	/// Puts the panel at pos now if it is open, and each time it opens later (a small window
+	/// beside what was clicked).
+	/// </summary>
+	public void SetPanelPosition(string name, Transform pos)
+	{
+		mPanelPositions[name] = pos;
+		GameObject go = GetExistPanel(name);
+		if (go != null && pos != null)
+		{
+			go.transform.position = pos.position;
+		}
+	}
+
+	/// <summary>
+	/// The mask (backgroud) goes right under the topmost open dialog panel, and hides when no
+	/// dialog is open.
+	/// </summary>
+	public void CheckMask()
+	{
+		Transform top = null;
+		for (int i = 0; i < root2d.transform.childCount; i++)
+		{
+			Transform child = root2d.transform.GetChild(i);
+			if (child.gameObject.activeSelf && child.GetComponents<BaseDialogPanel>().Length > 0)
+			{
+				top = child;
+			}
+		}
+		backgroud.SetActive(top != null);
+		if (top != null)
+		{
+			int index = top.GetSiblingIndex();
+			backgroud.transform.SetSiblingIndex(backgroud.transform.GetSiblingIndex() < index ? index - 1 : index);
+		}
 	}
 
 	/// <summary>

@@ -116,6 +116,7 @@ public static class UIPath
 	public const string MessageBoardPanel = "UI/MessageBoardPanel";
 	public const string MessageBox = "UI/MessageBoxPanel";
 	public const string MessageBoxBig = "UI/MessageBoxBig";
+	public const string MessageMissionBoxPanel = "UI/MessageMissionBoxPanel";
 	public const string MessagePanel = "UI/MessagePanel";
 	public const string MessengerBottleMain = "UI/MessengerBottleMain";
 	public const string MicroPhoneRecordTipPanel = "UI/MicroPhoneRecordTipPanel";

@@ -1,5 +1,5 @@
 // Stands in for the Unity engine API (immediate-mode GUI: GUI, GUILayout, GUILayoutOption, GUIStyle,
-// GUIStyleState, GUISkin, GUIContent, RectOffset, Event, EventType): OnGUI is never called
+// GUIStyleState, GUISkin, GUIContent, RectOffset, Event, EventType, GUIUtility): OnGUI is never called
 // here and nothing is drawn, so buttons are not pressed and fields keep the values they are given.
 using System;
 
@@ -89,6 +89,12 @@ namespace UnityEngine
         public static void DragWindow(Rect position) { }
     }
 
+
+    public static class GUIUtility
+    {
+        // The clipboard: holds what is copied.
+        public static string systemCopyBuffer { get; set; } = "";
+    }
 
     public static class GUILayout
     {

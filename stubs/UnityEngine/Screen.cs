@@ -1,8 +1,13 @@
-// Stands in for the Unity engine API (UnityEngine.Screen, Handheld, TouchScreenKeyboard): a fixed-size
-// screen and no on-screen keyboard.
+// Stands in for the Unity engine API (UnityEngine.Screen, Handheld, TouchScreenKeyboard, SystemInfo): a
+// fixed-size screen, no on-screen keyboard, and this machine as the device.
 namespace UnityEngine
 {
 
+
+    public static class SystemInfo
+    {
+        public static string deviceUniqueIdentifier => System.Environment.MachineName;
+    }
 
     public static class Screen
     {
