@@ -58,9 +58,9 @@ public static class CSTransform
 	}
 
 	/// <summary>
-	/// The layer of the object, and of all below it when children is set (by default for a GameObject).
+	/// The layer of the object, and of all below it when children is set (by default).
 	/// </summary>
-	public static void SetLayer(this Transform t, int layer, bool children)
+	public static void SetLayer(this Transform t, int layer, bool children = true)
 	{
 		t.gameObject.layer = layer;
 		if (children)
