@@ -21,12 +21,11 @@ public class UIRichText : MonoBehaviour
 			mLabel = GetComponent<UILabel>();
 		}
 		mLabel.text = str;
-		// No font here: a wide (CJK) character takes the font size, any other half of it.
 		float w = 0f;
 		int lines = 1;
 		foreach (char ch in mLabel.text)
 		{
-			float cw = ch < 0x2E80 ? mLabel.fontSize * 0.5f : mLabel.fontSize;
+			float cw = UIRichTextAdvanced.CharWidth(ch, mLabel.fontSize);
 			if (ch == '\n' || w + cw > mLabel.width)
 			{
 				lines++;

@@ -523,7 +523,7 @@ public class UIRichTextAdvanced : UIWidget
 		return style;
 	}
 
-	private static float CharWidth(char ch, int fontSize)
+	public static float CharWidth(char ch, int fontSize)
 	{
 		// No font here: a wide (CJK) character takes the font size, any other half of it.
 		return ch < 0x2E80 ? fontSize * 0.5f : fontSize;
