@@ -76,6 +76,21 @@ public static class Util
     /// <summary>
     /// Length as the name limits count it: one byte for an ASCII character, two for any other.
     /// </summary>
+    /// <summary>
+    /// Lower-case hex md5 of the string's UTF-8 bytes.
+    /// </summary>
+    public static string md5(string str)
+    {
+        using (System.Security.Cryptography.MD5 md = System.Security.Cryptography.MD5.Create())
+        {
+            byte[] hash = md.ComputeHash(System.Text.Encoding.UTF8.GetBytes(str));
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            foreach (byte b in hash)
+                sb.Append(b.ToString("x2"));
+            return sb.ToString();
+        }
+    }
+
     public static int GetStringByteCount(string str)
     {
         int count = 0;
