@@ -114,7 +114,7 @@ public class AnswerBox : MonoBehaviour
         }
     }
 
-    public void SetQuestionInfo(int chatId, string title, string desc, string icon, string rarity, uint itemId)
+    public void SetQuestionInfo(int chatId, string title, string desc, string icon = null, string rarity = null, uint itemId = 0)
     {
         // Store the chat id on the box; the option click handler reads it back as the box index.
         UserData.Get(gameObject).obj = chatId;

@@ -33,8 +33,8 @@ public class BuyAvatarGuide : IGuideImpl
                 // grid, so children 0 to 3 are the gift items the later steps expect.
                 Singleton<StoreProxy>.instance.filterType = ItemFilterType.All;
                 Singleton<StoreProxy>.instance.UpdateStoreAvatarSort();
-                panel.SelectTopType(RALSAVO.StoreGroupType.STORE_GROUP_GIFT);
-                Singleton<StoreProxy>.instance.GroupTypeChanged(RALSAVO.StoreGroupType.STORE_GROUP_GIFT);
+                panel.SelectTopType(StoreGroupType.Gift);
+                Singleton<StoreProxy>.instance.GroupTypeChanged(StoreGroupType.Gift);
                 if (panel.GetWidgetScreenPos("store/normalstore/goods/bg/list/grid/" + 0.ToString(), ref kScreenPos, ref size))
                 {
                     Singleton<GuideProxy>.instance.TriggerGuidePointScreen(0, kScreenPos, new Vector3(0, 0, 0), size, true, string.Empty);

@@ -28,9 +28,9 @@ public class QuestChainProxy : Singleton<QuestChainProxy>
     /// </summary>
     public void RegisterEvent()
     {
-        NetworkManager.instance.Register(MSGID_TASKSERVER.MSGID_TASKSERVER_BROAD_CHAIN_TASK_CHANGE_NOTI.ToUInt16(), Noti_UpdateChainTask);
-        NetworkManager.instance.Register(MSGID_TASKSERVER.MSGID_TASKSERVER_ANSWER_ECHO_NOTI.ToUInt16(), Noti_AskForHelp);
-        NetworkManager.instance.Register(MSGID_TASKSERVER.MSGID_TASKSERVER_COMMIT_ANSWER_NOTI.ToUInt16(), Noti_AnswerQuestion);
+        NetworkManager.instance.Register(System.Convert.ToUInt16(MSGID_TASKSERVER.MSGID_TASKSERVER_BROAD_CHAIN_TASK_CHANGE_NOTI), Noti_UpdateChainTask);
+        NetworkManager.instance.Register(System.Convert.ToUInt16(MSGID_TASKSERVER.MSGID_TASKSERVER_ANSWER_ECHO_NOTI), Noti_AskForHelp);
+        NetworkManager.instance.Register(System.Convert.ToUInt16(MSGID_TASKSERVER.MSGID_TASKSERVER_COMMIT_ANSWER_NOTI), Noti_AnswerQuestion);
 
         LinkTaksPanel.Action_ChainForceComplete += CompleteChainTask;
         LinkTaksPanel.Action_ChainForceRefresh += RefreshChainTask;

@@ -331,7 +331,8 @@ public enum RespErrorType
     Repeat = 3,
     DecodeError = 4,
     Logout = 5,
-    OffLine = 6
+    OffLine = 6,
+    Resp_NoChainTask = 7
 }
 
 public enum SDK_STATE

@@ -178,6 +178,7 @@ public static class UIPath
 	public const string SpritePetSmashEggPanel = "UI/SpritePetSmashEggPanel";
 	public const string SpritePetWorkView = "UI/SpritePetWorkView";
 	public const string SpriteUpgradeEffect = "UI/SpriteUpgradeEffect";
+	public const string StoreLobbyPanel = "UI/StoreLobbyPanel";
 	public const string StorePanel = "UI/StorePanel";
 	public const string SuperiorGuidePanel = "UI/SuperiorGuidePanel";
 	public const string SystemMessagePanel = "UI/SystemMessagePanel";

@@ -74,6 +74,11 @@ public class WorldMapManager : SingletonMonoBehaviour<WorldMapManager>
 		mMenuTips.Remove(type);
 	}
 
+	public bool HasMenu(MenuType type)
+	{
+		return mMenus.Contains(type);
+	}
+
 	public void UpdateMenuTips(MenuType type, BtnMessage message)
 	{
 		mMenuTips[type] = message;

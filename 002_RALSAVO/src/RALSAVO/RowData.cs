@@ -351,6 +351,8 @@ namespace RALSAVO
         GuideStage_StartBattle = 21627,
         [ProtoBuf.ProtoEnum(Name = @"GuideStage_Login", Value = 21628)]
         GuideStage_Login = 21628,
+        [ProtoBuf.ProtoEnum(Name = @"CreateRoomStep5", Value = 21629)]
+        CreateRoomStep5 = 21629,
     }
 
     /// <summary>
