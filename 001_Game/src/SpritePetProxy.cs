@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System;
 using RALSAVO;
-using SDBTXLogic;
 
 public class SpritePetProxy : Singleton<SpritePetProxy>
 {

@@ -1,4 +1,3 @@
-using OneHundredSchool;
 using System;
 using System.Collections.Generic;
 using RALSAVO;
