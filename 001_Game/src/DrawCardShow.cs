@@ -154,15 +154,15 @@ public class DrawCardShow : MonoBehaviour
         // Always true after the guard above.
         if (raffleInfo != null)
         {
-            if (raffleInfo.actSubType == ActSubType.ActSubType_RaffleCard_9)
+            if (raffleInfo.actSubType == RALSAVO.ActSubType.enmActSubType_RaffleCard_9)
             {
                 InitCards(9);
             }
-            else if (raffleInfo.actSubType == ActSubType.ActSubType_RaffleCard_12)
+            else if (raffleInfo.actSubType == RALSAVO.ActSubType.enmActSubType_RaffleCard_12)
             {
                 InitCards(12);
             }
-            else if (raffleInfo.actSubType == ActSubType.ActSubType_RaffleCard_16)
+            else if (raffleInfo.actSubType == RALSAVO.ActSubType.enmActSubType_RaffleCard_16)
             {
                 InitCards(16);
             }

@@ -1,5 +1,4 @@
 using sdolib;
-using sdolib.CSLib;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using qy;
 using RALSAVO;
 using sdolib;
 using System;

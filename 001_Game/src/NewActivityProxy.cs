@@ -328,7 +328,7 @@ public class NewActivityProxy : Singleton<NewActivityProxy>
         for (int i = 0; i < actList.Count; ++i)
         {
             NewActFrame frame = new NewActFrame();
-            frame.actType = actList[i].actType;
+            frame.actType = (NewActType)actList[i].actType;
             frame.actSubType = actList[i].actSubType;
             frame.showTime = actList[i].showTime;
             frame.startTime = actList[i].startTime;
@@ -610,7 +610,7 @@ public class NewActivityProxy : Singleton<NewActivityProxy>
             return;
         }
 
-        ActKey key = GetActKey(resp.actType, resp.actSubType);
+        ActKey key = GetActKey((NewActType)resp.actType, resp.actSubType);
 
         if (key == null)
         {
@@ -641,7 +641,7 @@ public class NewActivityProxy : Singleton<NewActivityProxy>
             return;
         }
 
-        ActKey key = GetActKey(noti.actType, noti.actSubType);
+        ActKey key = GetActKey((NewActType)noti.actType, noti.actSubType);
 
         if(key == null)
         {
@@ -674,7 +674,7 @@ public class NewActivityProxy : Singleton<NewActivityProxy>
             return;
         }
 
-        ActKey key = GetActKey(resp.actType, resp.actSubType);
+        ActKey key = GetActKey((NewActType)resp.actType, resp.actSubType);
 
         List<ItemBase> prizeList = new List<ItemBase>();
         for (int i = 0, len = resp.prizeList.Count; i < len; ++i)
@@ -759,7 +759,7 @@ public class NewActivityProxy : Singleton<NewActivityProxy>
 
     private void ParseActInfoResp(ACTGetActInfoResp resp, ref ActInfo info)
     {
-        info.Type = resp.actType;
+        info.Type = (NewActType)resp.actType;
         info.subType = resp.actSubType;
         info.startTime = resp.nStartTime;
 
@@ -779,7 +779,7 @@ public class NewActivityProxy : Singleton<NewActivityProxy>
     /// </summary>
     private void ParseActInfoResp(ACTActInfoUpdateNoti noti, ref ActInfo info)
     {
-        info.Type = noti.actType;
+        info.Type = (NewActType)noti.actType;
         info.subType = noti.actSubType;
         info.startTime = noti.nStartTime;
 
@@ -1024,7 +1024,7 @@ public class NewActivityProxy : Singleton<NewActivityProxy>
         refreshResult.roleID = noti.roleID;
         refreshResult.actSubType = noti.actSubType;
         refreshResult.startTime = noti.nStartTime;
-        refreshResult.refreshReason = noti.reason;
+        refreshResult.refreshReason = (RefreshReason)noti.reason;
         refreshResult.prizeList = new List<RafflePrize>();
         for(int i = 0; i < noti.prizeList.Count; ++i)
         {
@@ -1061,7 +1061,7 @@ public class NewActivityProxy : Singleton<NewActivityProxy>
         PrizeNotiResult prizeNoti = new PrizeNotiResult();
         prizeNoti.roleID = noti.roleID;
         prizeNoti.roleName = noti.roleName;
-        prizeNoti.actType = noti.actType;
+        prizeNoti.actType = (NewActType)noti.actType;
         prizeNoti.actSubType = noti.actSubType;
         prizeNoti.startTime = noti.nStartTime;
         prizeNoti.timeTick = noti.timeTick;

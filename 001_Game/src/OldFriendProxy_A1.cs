@@ -27,13 +27,13 @@ public class OldFriendProxy_A1 : Singleton<OldFriendProxy_A1>
         // Clearing first prevents duplicate weak subscriptions when RegisterEvent is called again.
         Clear();
 
-        InviteBindKey = Singleton<NewActivityProxy>.instance.GetActKey(NewActType.NewActType_Invite, ActSubType.ActSubType_InviteBind);
-        InviteInstallKey = Singleton<NewActivityProxy>.instance.GetActKey(NewActType.NewActType_Invite, ActSubType.ActSubType_InviteInstall);
-        InviteReturnKey = Singleton<NewActivityProxy>.instance.GetActKey(NewActType.NewActType_Invite, ActSubType.ActSubType_InviteReturn);
-        ReturnLoginKey = Singleton<NewActivityProxy>.instance.GetActKey(NewActType.NewActType_Invite, ActSubType.ActSubType_ReturnLogin);
-        ReturnPayKey = Singleton<NewActivityProxy>.instance.GetActKey(NewActType.NewActType_Invite, ActSubType.ActSubType_ReturnPay);
-        ReturnDanceKey = Singleton<NewActivityProxy>.instance.GetActKey(NewActType.NewActType_Invite, ActSubType.ActSubType_ReturnDance);
-        InvitePayKey = Singleton<NewActivityProxy>.instance.GetActKey(NewActType.NewActType_Invite, ActSubType.ActSubType_InvitePay);
+        InviteBindKey = Singleton<NewActivityProxy>.instance.GetActKey(NewActType.NewActType_Invite, ActSubType.enmActSubType_InviteBind);
+        InviteInstallKey = Singleton<NewActivityProxy>.instance.GetActKey(NewActType.NewActType_Invite, ActSubType.enmActSubType_InviteInstall);
+        InviteReturnKey = Singleton<NewActivityProxy>.instance.GetActKey(NewActType.NewActType_Invite, ActSubType.enmActSubType_InviteReturn);
+        ReturnLoginKey = Singleton<NewActivityProxy>.instance.GetActKey(NewActType.NewActType_Invite, ActSubType.enmActSubType_ReturnLogin);
+        ReturnPayKey = Singleton<NewActivityProxy>.instance.GetActKey(NewActType.NewActType_Invite, ActSubType.enmActSubType_ReturnPay);
+        ReturnDanceKey = Singleton<NewActivityProxy>.instance.GetActKey(NewActType.NewActType_Invite, ActSubType.enmActSubType_ReturnDance);
+        InvitePayKey = Singleton<NewActivityProxy>.instance.GetActKey(NewActType.NewActType_Invite, ActSubType.enmActSubType_InvitePay);
 
         WeakAction.Add<ActInfo>(Singleton<NewActivityProxy>.instance.OnActInfoUpdate, RefreshPage);
         WeakAction.Add<long>(Singleton<NewActivityProxy>.instance.OnGetInviteCode, UpdateInviteCode);

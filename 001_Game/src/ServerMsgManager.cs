@@ -10,7 +10,7 @@ using System.Collections.Generic;
 /// </summary>
 class ServerMsgManager : NetSingletonMonoBehaviour<ServerMsgManager>
 {
-    public List<Action<long, List<NewActFrame>>> OnReqACTGetActFrameSuccess = new List<Action<long, List<NewActFrame>>>();
+    public List<Action<long, List<RALSAVO.NewActFrame>>> OnReqACTGetActFrameSuccess = new List<Action<long, List<RALSAVO.NewActFrame>>>();
     public List<Action<long, ACTGetActInfoResp>> OnReqACTGetActInfoSuccess = new List<Action<long, ACTGetActInfoResp>>();
     public List<Action<long, ACTActInfoUpdateNoti>> OnNotiACTGetActInfoSuccess = new List<Action<long, ACTActInfoUpdateNoti>>();
     public List<Action<long, ACTReceivePrizeResp, Action<ActKey, List<ItemBase>>>> OnReceiveSuccess = new List<Action<long, ACTReceivePrizeResp, Action<ActKey, List<ItemBase>>>>();
@@ -28,6 +28,7 @@ class ServerMsgManager : NetSingletonMonoBehaviour<ServerMsgManager>
 
     // - 邀请码
     public List<Action<ACTGetInviteCodeResp>> OnReqACTGetInviteCodeSuccess = new List<Action<ACTGetInviteCodeResp>>();
+    public List<Action<long>> OnReqACTBindInviteCodeSuccess = new List<Action<long>>();
     public List<Action<ACTGetInviteListResp>> OnReqActGetInviteListSuccess = new List<Action<ACTGetInviteListResp>>();
     public IEnumerator ReqACTGetActFrame(long roleID)
     {
@@ -57,7 +58,7 @@ class ServerMsgManager : NetSingletonMonoBehaviour<ServerMsgManager>
             // The role comes from RoleManager here, not from a parameter, so this must run after
             // the role id is known.
             req.roleID = RoleManager.instance.RoleId;
-            req.actType = key._actType;
+            req.actType = (RALSAVO.NewActType)key._actType;
             req.actSubType = key._actSubType;
             req.nStartTime = key._startTime;
             var net = new WaitForResp<ACTGetActInfoReq, ACTGetActInfoResp>(req);
@@ -82,7 +83,7 @@ class ServerMsgManager : NetSingletonMonoBehaviour<ServerMsgManager>
     {
         ACTReceivePrizeReq req = new ACTReceivePrizeReq();
         req.roleID = RoleManager.instance.RoleId;
-        req.actType = key._actType;
+        req.actType = (RALSAVO.NewActType)key._actType;
         req.actSubType = key._actSubType;
         req.nStartTime = key._startTime;
         req.index = index;
@@ -216,6 +217,7 @@ class ServerMsgManager : NetSingletonMonoBehaviour<ServerMsgManager>
 
         if (net.error == null && net.resp.nErrorCode == 0)
         {
+            WeakAction.Execute(OnReqACTBindInviteCodeSuccess, code);
         }
     }
 

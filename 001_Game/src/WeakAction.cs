@@ -31,6 +31,14 @@ public static class WeakAction
 		}
 	}
 
+	public static void Add<T1, T2, T3>(List<Action<T1, T2, T3>> list, Action<T1, T2, T3> action)
+	{
+		if (list != null && action != null && !list.Contains(action))
+		{
+			list.Add(action);
+		}
+	}
+
 	public static void Remove(List<Action> list, Action action)
 	{
 		if (list != null)
@@ -48,6 +56,14 @@ public static class WeakAction
 	}
 
 	public static void Remove<T1, T2>(List<Action<T1, T2>> list, Action<T1, T2> action)
+	{
+		if (list != null)
+		{
+			list.Remove(action);
+		}
+	}
+
+	public static void Remove<T1, T2, T3>(List<Action<T1, T2, T3>> list, Action<T1, T2, T3> action)
 	{
 		if (list != null)
 		{

@@ -1,0 +1,7 @@
+/// <summary>
+/// Tabs of the bag: the item groups it lists.
+/// </summary>
+public enum BagGroupType
+{
+    Beauty,
+}
