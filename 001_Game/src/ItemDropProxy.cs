@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using StringTable;
 using UnityEngine;
 
 public class ItemDropProxy : Singleton<ItemDropProxy>

@@ -1,4 +1,3 @@
-using GameMessage.Public;
 using LitJson;
 using RALSAVO;
 using System;

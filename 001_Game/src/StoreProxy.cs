@@ -756,7 +756,7 @@ public partial class StoreProxy : Singleton<StoreProxy>
 			if (firstAvatar != null)
             {
 				GuideProxy.instance.curType = GuideType.TypeNull;
-				if (BasePanel.GetWidgetScreenPos(firstAvatar, out pos, out size))
+				if (BasePanel.GetWidgetScreenPos(firstAvatar, ref pos, ref size))
 				{
 					GuideProxy.instance.TriggerGuidePointScreen(0, pos, new Vector3(0f, 0f, 0f), size, true);
 					m_expAvatarPointing = true;

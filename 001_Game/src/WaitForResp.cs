@@ -41,9 +41,9 @@ public class WaitForResp<TReq, TResp> : IEnumerator, NetworkManager.INetData whe
 	}
 
 	/// <summary>
-	/// ignoreRepeat sends even while the same request still waits for its response.
+	/// waitResult (the game's name for it) sends even while the same request still waits for its response.
 	/// </summary>
-	public WaitForResp(TReq req, bool ignoreRepeat)
+	public WaitForResp(TReq req, bool waitResult)
 	{
 		this.req = req;
 		reqMsgId = MessageMap.GetMsgIDByReq(req);
@@ -52,7 +52,7 @@ public class WaitForResp<TReq, TResp> : IEnumerator, NetworkManager.INetData whe
 			Finish(RespErrorType.Standalone);
 			return;
 		}
-		if (!ignoreRepeat && SingletonBehaviour<NetworkManager>.instance.WaittingForReq(reqMsgId))
+		if (!waitResult && SingletonBehaviour<NetworkManager>.instance.WaittingForReq(reqMsgId))
 		{
 			Finish(RespErrorType.Repeat);
 			return;

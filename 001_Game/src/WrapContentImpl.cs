@@ -70,4 +70,11 @@ public class WrapContentImpl<T> where T : WrapItem
         if (item != null)
             item.SetItem(vo);
     }
+
+    /// <summary>Shows count entries in the list the rows were made under (nothing before Init).</summary>
+    public void ResetContent(int count, bool resetPosition = true, bool toBottom = false)
+    {
+        if (m_Wrap != null)
+            m_Wrap.ResetContent(count, resetPosition, toBottom);
+    }
 }

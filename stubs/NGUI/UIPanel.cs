@@ -73,4 +73,6 @@ public partial class UIRoot : MonoBehaviour
 public class UIDrawCall : MonoBehaviour
 {
     public enum Clipping { None, TextureMask, SoftClip, ConstrainButDontClip }
+    // The queue the batch is drawn in (nothing is drawn here; it is only held).
+    public int renderQueue = 3000;
 }

@@ -13,6 +13,8 @@ public partial class UIWidget : UIRect
     int mHeight = 100;
     int mDepth;
     public OnPostFillCallback onPostFill;
+    // The batch the widget is drawn in; none is made here, so it stays null unless set.
+    public UIDrawCall drawCall;
     Material mMat;
     Texture mTex;
 

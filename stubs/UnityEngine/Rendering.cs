@@ -25,6 +25,8 @@ namespace UnityEngine
         readonly Dictionary<string, object> m_Values = new Dictionary<string, object>();
         readonly HashSet<string> m_Keywords = new HashSet<string>();
         int m_RenderQueue = -1;
+        // Like Unity: the shader's queue until one is set on the material.
+        public int renderQueue { get => m_RenderQueue >= 0 ? m_RenderQueue : (shader != null ? shader.renderQueue : 2000); set => m_RenderQueue = value; }
 
         public Material(Shader shader) { this.shader = shader; name = shader != null ? shader.name : ""; }
         public Material(Material source)
