@@ -41,7 +41,7 @@ public class WaitForResp<TReq, TResp> : IEnumerator, NetworkManager.INetData whe
 	}
 
 	/// <summary>
-	/// waitResult (the game's name for it) sends even while the same request still waits for its response.
+	/// waitResult sends and waits even while the same request still waits for its response.
 	/// </summary>
 	public WaitForResp(TReq req, bool waitResult)
 	{
