@@ -71,7 +71,7 @@ public class WrapContentImpl<T> where T : WrapItem
             item.SetItem(vo);
     }
 
-    /// <summary>Shows count entries in the list the rows were made under (nothing before Init).</summary>
+    /// <summary>Shows count entries on the list the rows were made under.</summary>
     public void ResetContent(int count, bool resetPosition = true, bool toBottom = false)
     {
         if (m_Wrap != null)
