@@ -1896,6 +1896,17 @@ public partial class Actor : Entity
         CSTransform.SetLayer(gameObject, hideLayer, true);
     }
 
+    public void Show()
+    {
+        ShowBody();
+        ShowEntity();
+    }
+
+    public void Hide()
+    {
+        HideBody();
+    }
+
 
     public void HideEntityRoot()
     {
@@ -3587,6 +3598,11 @@ public partial class Actor : Entity
         }
     }
     bool haveSpecialIdle = true;
+
+    void PlayIdleAnimation()
+    {
+        PlayAnimation((int)AnimationDefine.ID.idle, 0, true, 0, PlayMode.StopSameLayer);
+    }
 
     public void AddAnimationComponent()
     {

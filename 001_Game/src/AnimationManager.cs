@@ -56,6 +56,14 @@ public class AnimationManager : SingletonMonoBehaviour<AnimationManager>
         Load(actorClips, Key(id, gender), name);
     }
 
+    /// <summary>The loaded body clip of the id for the gender, or null.</summary>
+    public AnimationClip GetActorAnimationClip(int id, uint gender)
+    {
+        AnimationClip clip;
+        actorClips.TryGetValue(Key(id, gender), out clip);
+        return clip;
+    }
+
     public void AddActorAnimation(int id, uint gender, AnimationClip clip)
     {
         actorClips[Key(id, gender)] = clip;
@@ -80,6 +88,14 @@ public class AnimationManager : SingletonMonoBehaviour<AnimationManager>
             name = info != null ? info.name : null;
         }
         Load(faceClips, Key(id, gender), name);
+    }
+
+    /// <summary>The loaded face clip of the id for the gender, or null.</summary>
+    public AnimationClip GetFaceAnimationClip(int id, uint gender)
+    {
+        AnimationClip clip;
+        faceClips.TryGetValue(Key(id, gender), out clip);
+        return clip;
     }
 
     public void AddFaceAnimation(int id, uint gender, AnimationClip clip)

@@ -171,8 +171,8 @@ public class ArenaPanel : BaseDialogPanel
         foreach (var item in prize.prizes)
         {
             ItemBase itembase = new ItemBase();
-            itembase.nItemID = item.itemId;
-            itembase.nQuantity = item.quantity;
+            itembase.nItemID = (int)item.itemId;
+            itembase.nQuantity = (uint)item.quantity;
             comfirmGift.list.Add(itembase);
         }
         comfirmGift.ID = prize.prizeId;
@@ -286,8 +286,8 @@ public class ArenaPanel : BaseDialogPanel
                 foreach (var item in the.prizes)
                 {
                     ItemBase itembase = new ItemBase();
-                    itembase.nItemID = item.itemId;
-                    itembase.nQuantity = item.quantity;
+                    itembase.nItemID = (int)item.itemId;
+                    itembase.nQuantity = (uint)item.quantity;
                     items.Add(itembase);
                 }
                 StartCoroutine(Singleton<LuckyDrawMngProxy>.instance.ShowRewardView(items));

@@ -1,4 +1,3 @@
-using PD.SDK;
 using UnityEngine;
 using LuaInterface;
 

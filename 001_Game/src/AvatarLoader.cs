@@ -47,6 +47,23 @@ public class AvatarLoader : SingletonMonoBehaviour<AvatarLoader>
         }
     }
 
+    /// <summary>Moves the models of the items (already queued or not) to the front of the queue.</summary>
+    public static void SetLoadHighPriority(List<uint> itemIds)
+    {
+        if (itemIds == null)
+        {
+            return;
+        }
+        foreach (uint itemId in itemIds)
+        {
+            ItemData item = Singleton<ItemReader>.instance.GetItem(itemId);
+            if (item != null)
+            {
+                instance.AddPendingLoad(AvatarTool.GetItemFileName(item), true);
+            }
+        }
+    }
+
     void Update()
     {
         if (m_Pending.Count == 0)

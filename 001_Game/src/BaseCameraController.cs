@@ -1,4 +1,3 @@
-using RalsavoPlatform;
 using UnityEngine;
 
 public class BaseCameraController : MonoBehaviour

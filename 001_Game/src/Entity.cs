@@ -5,7 +5,7 @@ using UnityEngine;
 /// Base of the objects in the 3D world (actors, players, monsters): the model under EntityRoot,
 /// its bones by name, attaching objects to bones, and the graphics level setting.
 /// </summary>
-public class Entity : MonoBehaviour
+public class Entity : ObserverMonoBehaviour
 {
     /// <summary>The model of the entity (a child of its object).</summary>
     public GameObject EntityRoot { get; protected set; }
@@ -20,9 +20,10 @@ public class Entity : MonoBehaviour
         WeakAction.Add(GameSetting.OnGraphicsLevelChanged, OnGraphicsLevelChanged);
     }
 
-    protected virtual void OnDestroy()
+    protected override void OnDestroy()
     {
         WeakAction.Remove(GameSetting.OnGraphicsLevelChanged, OnGraphicsLevelChanged);
+        base.OnDestroy();
     }
 
     public virtual void OnGraphicsLevelChanged(int nLevel)

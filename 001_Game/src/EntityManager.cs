@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Avatar;
 
 /// <summary>
 /// Singleton that owns the shared "EntityRoot" object and the list of entities created through it;

@@ -1,10 +1,7 @@
 using UnityEngine;
 
 
-using Logic.Mission;
 using RALSAVO;
-using VstoreMessage;
-using CommonUI;
 
 
 /// <summary>

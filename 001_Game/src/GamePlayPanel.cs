@@ -3,7 +3,6 @@ using UnityEngine;
 using Game;
 
 using RALSAVO;
-using RALSAVO.T;
 using sdolib;
 
 public class GamePlayPanel : BasePanel, IGamePlayProxy

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using System;
-using LayerName = GameLayer.GameLayer;
 
 public class MusicBoxManager : SingletonMonoBehaviour<MusicBoxManager>
 {

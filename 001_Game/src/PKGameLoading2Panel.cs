@@ -2,7 +2,6 @@ using System.Collections;
 using UnityEngine;
 using System.Collections.Generic;
 using RALSAVO;
-using UT = UtilityTool;
 
 /// <summary>
 /// Versus loading screen. It shows a card, a 3D avatar and a load bar for each player, with one or

@@ -54,14 +54,20 @@ public class RPGBaseModeControl : NormalModeControl
         return total;
     }
 
+    /// <summary>Team totals set by a stage's own score (its stars) instead of the summed role scores.</summary>
+    private int? m_RedScore;
+    private int? m_BlueScore;
+
     public int redScore
     {
-        get { return TeamScore(Team.Red); }
+        get { return m_RedScore ?? TeamScore(Team.Red); }
+        set { m_RedScore = value; }
     }
 
     public int blueScore
     {
-        get { return TeamScore(Team.Blue); }
+        get { return m_BlueScore ?? TeamScore(Team.Blue); }
+        set { m_BlueScore = value; }
     }
 
     protected override void InitStage()

@@ -181,9 +181,14 @@ public class SpritePet : BasePet
         CSTransform.SetLayer(this.transform, info.host.layer, true);
     }
 
-    public void StartRoomPosition(float m_offX)
+    public void StartRoomPosition(float m_offX = 0f)
     {
         transform.localPosition = new Vector3(m_offX, m_offY, 0);
+    }
+
+    public void setlayer(int layer)
+    {
+        CSTransform.SetLayer(this.transform, layer, true);
     }
 
     protected override void AddAnimationComponent()

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using ralsavo;
 
 /// <summary>
 /// Drives the 3D preview camera. It hides the preview by setting the culling mask to 0 and shows it

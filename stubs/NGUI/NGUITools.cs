@@ -95,7 +95,7 @@ public static class NGUIMath
     }
 
     // Bounds of the active widgets under content, in relativeTo's space.
-    internal static Bounds CalculateRelativeWidgetBounds(Transform relativeTo, Transform content)
+    public static Bounds CalculateRelativeWidgetBounds(Transform relativeTo, Transform content)
     {
         Bounds b = new Bounds(Vector3.zero, Vector3.zero);
         bool any = false;
