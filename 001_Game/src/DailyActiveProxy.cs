@@ -648,7 +648,7 @@ public class DailyActiveProxy : Singleton<DailyActiveProxy>
                     {
                         MyRoleInfoPanel panel = UIManager.instance.GetPanelComp<MyRoleInfoPanel>(UIPath.MyRoleInfoPanel);
                         panel.SelectLover();
-                        CoroutineProvider.instance.StartCoroutine(LoverTaskPanelProxy.instance.GetLoverTaskReq());
+                        CoroutineProvider.instance.StartCoroutine(LoverTaskPanelProxy.instance.GetLoverTaskReq(0));
                     });
                 }
                 break;

@@ -736,7 +736,7 @@ public class QuestChainProxy : Singleton<QuestChainProxy>
             Singleton<MessageBoxManager>.instance.ShowMessage(Singleton<StringTableReader>.instance.GetItem("get_reward"));
             // The task is fetched again after the reward so the next round appears.
             SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetChainTask(0));
-            LuaOutputInterface.ShowRewardsView(ItemBase.ParseItemList(net.resp.arrItem));
+            LuaOutputInterface.ShowRewardsView(ItemBase.ParseItemList(net.resp.arrItem), 0);
         }
     }
 
