@@ -18,6 +18,7 @@ public class LoverTaskPanel : BaseDialogPanel
     public GameObject m_Done;
     public GameObject m_Info;
     public GameObject m_GiftItem;
+    private readonly System.Collections.Generic.List<GameObject> m_Rows = new System.Collections.Generic.List<GameObject>();
     public UIGrid m_GiftGrid;
 
     public UILabel m_Content;
@@ -74,12 +75,15 @@ public class LoverTaskPanel : BaseDialogPanel
     /// <summary>One icon with its count per gift item; null (unknown task) shows none.</summary>
     public void SetGift(List<ItemBase> gift)
     {
-        Util.ClearChild(m_GiftGrid.transform);
+        foreach (GameObject old in m_Rows)
+            Destroy(old);
+        m_Rows.Clear();
         if (gift != null)
         {
             foreach (ItemBase item in gift)
             {
                 GameObject go = NGUITools.AddChild(m_GiftGrid.gameObject, m_GiftItem);
+                m_Rows.Add(go);
                 go.SetActive(true);
                 NGUIUtil.SetUITexturePath(go.transform.Find("icon").GetComponent<UITexture>(), StoreProxy.GetItemIconPath((uint)item.nItemID));
                 go.transform.Find("count").GetComponent<UILabel>().text = item.nQuantity.ToString();

@@ -1067,5 +1067,9 @@ namespace RALSAVO
 		ACTIVITY = 268369948,
 		[global::ProtoBuf.ProtoEnum(Name = "EChannelUnknown", Value = 268369949)]
 		EChannelUnknown = 268369949,
+		[global::ProtoBuf.ProtoEnum(Name = "FixUpMatch", Value = 268369950)]
+		FixUpMatch = 268369950,
+		[global::ProtoBuf.ProtoEnum(Name = "bubble", Value = 268369951)]
+		bubble = 268369951,
 	}
 }
