@@ -48,11 +48,11 @@ public class ChatVO
 
 	public long RoleId;
 
-	public RoleType roleType;
+	public RALSAVO.RoleType roleType;
 
 	public long DestId;
 
-	public RoleType destRoleType;
+	public RALSAVO.RoleType destRoleType;
 
 	public int DestVipLevel;
 
@@ -128,17 +128,17 @@ public class ChatVO
 
 	public DateTime time => mTime;
 
-	public bool RoleIsTipOff => roleType == RoleType.PERSON_TIP_OFF;
+	public bool RoleIsTipOff => roleType == RALSAVO.RoleType.TYPE_NO_SPEEK;
 
-	public bool RoleIsTV => roleType == RoleType.PERSON_TV;
+	public bool RoleIsTV => roleType == RALSAVO.RoleType.RoleType_TV;
 
-	public bool RoleIsGM => roleType == RoleType.PERSON_GM;
+	public bool RoleIsGM => roleType == RALSAVO.RoleType.RoleType_GM;
 
-	public bool DestRoleIsTipOff => destRoleType == RoleType.PERSON_TIP_OFF;
+	public bool DestRoleIsTipOff => destRoleType == RALSAVO.RoleType.TYPE_NO_SPEEK;
 
-	public bool DestRoleIsTV => destRoleType == RoleType.PERSON_TV;
+	public bool DestRoleIsTV => destRoleType == RALSAVO.RoleType.RoleType_TV;
 
-	public bool DestRoleIsGM => destRoleType == RoleType.PERSON_GM;
+	public bool DestRoleIsGM => destRoleType == RALSAVO.RoleType.RoleType_GM;
 
 	public bool Serialized
 	{

@@ -797,7 +797,7 @@ public class FriendManager : NetSingletonMonoBehaviour<FriendManager>
                 req.friendID = roleId;
                 foreach (KeyValuePair<uint, int> kv in dic)
                 {
-                    ItemBase itemBase = new ItemBase();
+                    RALSAVO.ItemBase itemBase = new RALSAVO.ItemBase();
                     itemBase.nItemID = (int)kv.Key;
                     itemBase.nQuantity = (uint)kv.Value;
                     req.arrGiftList.Add(itemBase);

@@ -1,5 +1,4 @@
 using sdolib;
-using sdolib.CSLib;
 using RALSAVO;
 using System.Collections;
 using System.Collections.Generic;

@@ -419,14 +419,14 @@ public class GuildTaskPanelProxy : Singleton<GuildTaskPanelProxy>
             return;
         }
         string tx = string.Empty;
-        if (resp.source == SpeakerSourceType.Guild)
+        if ((SpeakerSourceType)resp.source == SpeakerSourceType.Guild)
         {
             // For guild invitations the song is assumed to exist; GetSongInfo returning null would
             // throw here.
             string songName = Singleton<MusicInfoManager>.instance.GetSongInfo(resp.nMusicID).songName;
             tx = resp.stInvitorInfo.szRoleName + string.Format(Singleton<StringTableReader>.instance.GetItem("GuildTaskPanelProxy_1"), songName);
         }
-        else if (resp.source != SpeakerSourceType.SingleSCommonMUse)
+        else if ((SpeakerSourceType)resp.source != SpeakerSourceType.SingleSCommonMUse)
         {
             // When the song is unknown, these stay empty and the texts without a song name are
             // used instead.
@@ -437,7 +437,7 @@ public class GuildTaskPanelProxy : Singleton<GuildTaskPanelProxy>
                 text = Singleton<MusicInfoManager>.instance.GetSongInfo(resp.nMusicID).songName;
                 text2 = Singleton<StringTableReader>.instance.GetItem(SingletonMonoBehaviour<WaitingRoomManager>.instance.allPlayMode[(int)Singleton<MusicInfoManager>.instance.GetSongInfo(resp.nMusicID).playType]);
             }
-            if (resp.source == SpeakerSourceType.GuildHelp)
+            if ((SpeakerSourceType)resp.source == SpeakerSourceType.GuildHelp)
             {
                 if (Singleton<MusicInfoManager>.instance.GetSongInfo(resp.nMusicID) != null)
                 {

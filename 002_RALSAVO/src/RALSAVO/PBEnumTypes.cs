@@ -701,6 +701,8 @@ namespace RALSAVO
 		enmVIPConfig_HeadPic = 28,
 		[global::ProtoBuf.ProtoEnum(Name=@"enmVIPConfig_GodRaffle", Value=29)]
 		enmVIPConfig_GodRaffle = 29,
+		[global::ProtoBuf.ProtoEnum(Name=@"VIPAutoGenVIP", Value=30)]
+		VIPAutoGenVIP = 30,
 		/// <summary>
 		/// Same bound of 32 as enmSwitch_Max. The config keys in use stay below it, so new keys
 		/// must take a value under 32.
