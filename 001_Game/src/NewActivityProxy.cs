@@ -1024,7 +1024,7 @@ public class NewActivityProxy : Singleton<NewActivityProxy>
         refreshResult.roleID = noti.roleID;
         refreshResult.actSubType = noti.actSubType;
         refreshResult.startTime = noti.nStartTime;
-        refreshResult.refreshReason = noti.reason;
+        refreshResult.refreshReason = (RefreshReason)noti.reason;
         refreshResult.prizeList = new List<RafflePrize>();
         for(int i = 0; i < noti.prizeList.Count; ++i)
         {
