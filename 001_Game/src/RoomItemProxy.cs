@@ -238,11 +238,11 @@ public class RoomItemProxy : Singleton<RoomItemProxy>
             }
             // Self-only cards are hidden when aiming at another player, and player-only cards when
             // aiming at oneself.
-            if (actionCard.useTarget == ActionCardReader.UseTarget.SELF_ONLY && !bSelfClick)
+            if (actionCard.useTarget == ActionCardReader.UseTarget.OnlySelf && !bSelfClick)
             {
                 continue;
             }
-            if (actionCard.useTarget == ActionCardReader.UseTarget.PLAYERS && bSelfClick)
+            if (actionCard.useTarget == ActionCardReader.UseTarget.OnlyOther && bSelfClick)
             {
                 continue;
             }

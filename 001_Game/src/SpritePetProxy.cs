@@ -833,7 +833,7 @@ public class SpritePetProxy : Singleton<SpritePetProxy>
 
     void ChooseItem(PetBtnType btnType)
     {
-        if (btnType == PetBtnType.PetBtnTypeEgg)
+        if (btnType == PetBtnType.PetBtnTypeSmashEgg)
         {
             Singleton<SpritePetSmashEggProxy>.instance.ShowSpritePetSmashEggPanel();
         }

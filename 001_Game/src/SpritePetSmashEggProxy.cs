@@ -124,8 +124,8 @@ public class SpritePetSmashEggProxy : Singleton<SpritePetSmashEggProxy>
 			
 			RALSAVO.SpriteProperty property = smashEggNet.resp.status.property;
 			RALSAVO.WorkStatus work = smashEggNet.resp.status.work;
-			RALSAVO.SpriteProperty underFeed = smashEggNet.resp.status.feedSelf;
-			RALSAVO.SpriteProperty upFeed = smashEggNet.resp.status.consumeInFeedByLover;
+			List<RALSAVO.FeedStatus> underFeed = smashEggNet.resp.status.feedSelf;
+			List<RALSAVO.ConsumeInFeed> upFeed = smashEggNet.resp.status.consumeInFeedByLover;
 			
 			//刷新宠物数据
 			SpritePetProxy.instance.ModifyPetData (property);

@@ -38,6 +38,7 @@ public static class UIPath
 	public const string ChangeChanel_prefabName = "UI/ChangeChanel";
 	public const string ChangeChannelPanel = "UI/ChangeChannelPanel";
 	public const string SailBoatPanel = "UI/SailBoatPanel";
+	public const string SpecialBuyPanel = "UI/SpecialBuyPanel";
 	public const string ChangePrizePanel = "UI/ChangePrizePanel";
 	public const string ChangeVoicePanel = "UI/ChangeVoicePanel";
 	public const string ChatFilterPanel = "UI/ChatFilterPanel";

@@ -223,4 +223,32 @@ public class WaitingRoomManager : SingletonMonoBehaviour<WaitingRoomManager>
             SingletonBehaviour<UIManager>.instance.AddPanelAsync<List<long>>(UIPath.SailBoatPanel, new UIData<List<long>>(new List<long> { me }));
         }
     }
+
+    /// <summary>Leaves the room and goes back to the world map.</summary>
+    public void ExitRoom()
+    {
+        StartCoroutine(ExitRoomNet());
+    }
+
+    private IEnumerator ExitRoomNet()
+    {
+        var req = new COSExitRoomReq();
+        req.nRoleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
+        var net = new WaitForResp<COSExitRoomReq, COSExitRoomResp>(req);
+        yield return StartCoroutine(net);
+        if (net.error == null || net.error == RespErrorType.Standalone)
+        {
+            roomInfo = null;
+            Singleton<EventManager>.instance.DispatchEvent<GameState>(Singleton<EventManager>.instance.gameStateChange, GameState.WorldMap);
+        }
+    }
+
+    /// <summary>Asks the server to put the player out of the room (the host's right).</summary>
+    public void KickPlayer(long roleId)
+    {
+        var req = new GASKickPlayerReq();
+        req.nRoleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
+        req.nVictimID = roleId;
+        StartCoroutine(new WaitForResp<GASKickPlayerReq, GASKickPlayerResp>(req));
+    }
 }
