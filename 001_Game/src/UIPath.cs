@@ -38,6 +38,7 @@ public static class UIPath
 	public const string ChangeChanel_prefabName = "UI/ChangeChanel";
 	public const string ChangeChannelPanel = "UI/ChangeChannelPanel";
 	public const string SailBoatPanel = "UI/SailBoatPanel";
+	public const string SpecialBuyPanel = "UI/SpecialBuyPanel";
 	public const string ChangePrizePanel = "UI/ChangePrizePanel";
 	public const string ChangeVoicePanel = "UI/ChangeVoicePanel";
 	public const string ChatFilterPanel = "UI/ChatFilterPanel";
@@ -179,6 +180,7 @@ public static class UIPath
 	public const string SpritePetSmashEggPanel = "UI/SpritePetSmashEggPanel";
 	public const string SpritePetWorkView = "UI/SpritePetWorkView";
 	public const string SpriteUpgradeEffect = "UI/SpriteUpgradeEffect";
+	public const string StoreLobbyPanel = "UI/StoreLobbyPanel";
 	public const string StorePanel = "UI/StorePanel";
 	public const string SuperiorGuidePanel = "UI/SuperiorGuidePanel";
 	public const string SystemMessagePanel = "UI/SystemMessagePanel";
