@@ -25,4 +25,17 @@ public class ActPageHost<T> : Singleton<T> where T : class, new()
         }
         return SingletonBehaviour<UIManager>.instance.GetPanelComp<Transform>(path);
     }
+
+    /// <summary>
+    /// Shows the activity's page (its ShowPanel opens and fills the panel); a key of None opens
+    /// the first page, so the window picks its own activity. Nothing opens without a page.
+    /// </summary>
+    public void ShowActivityPanel(ActivityAllInfokey key)
+    {
+        ActPageInfo page = key.bigtype == ActBigtype.None ? (m_Pages.Count > 0 ? m_Pages[0] : null) : m_Pages.Find(p => p.eType.Equals(key));
+        if (page != null && page.ShowPanel != null)
+        {
+            page.ShowPanel(page.eType);
+        }
+    }
 }

@@ -38,11 +38,13 @@ public class ActProxy : ActPageHost<ActProxy>
             m_Frames[new ActivityAllInfokey((ActBigtype)frame.BigType, frame.Type)] = frame;
         foreach (ActivityInfo info in net.resp.arrActivityInfo)
             SetActivityInfo(info);
+        actInfoSate = true;
         foreach (ActivityAllInfokey key in m_AllInfo.Keys)
         {
             if (activeUpdate != null)
                 activeUpdate(key);
         }
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(GetPointOnlineActReq());
     }
 
     /// <summary>Puts the role's state of one row in place (a row new to the list is added).</summary>
@@ -165,5 +167,51 @@ public class ActProxy : ActPageHost<ActProxy>
                 ret.Add(prize);
         }
         return ret;
+    }
+
+    /// <summary>The activities have been loaded since login.</summary>
+    public bool actInfoSate;
+
+    /// <summary>The coin raffle is shown in the activity window (not as a world-map button).</summary>
+    public bool raffShow;
+
+    public void SetRaffShow(bool show)
+    {
+        raffShow = show;
+    }
+
+    /// <summary>The times (server seconds) of the on-time online prizes.</summary>
+    public List<int> OnLinePointTime = new List<int>();
+
+    public IEnumerator GetPointOnlineActReq()
+    {
+        WaitForResp<ACSGetPointOnlineActReq, ACSGetPointOnlineActResp> net = new WaitForResp<ACSGetPointOnlineActReq, ACSGetPointOnlineActResp>(new ACSGetPointOnlineActReq());
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+        if (net.error == null && net.resp.nErrorCode == 0)
+            OnLinePointTime = net.resp.arrTimePoint;
+    }
+
+    /// <summary>The prizes of activity rows, by row id, as last asked.</summary>
+    public Dictionary<int, List<RALSAVO.ItemBase>> m_PrizeInfo = new Dictionary<int, List<RALSAVO.ItemBase>>();
+
+    public IEnumerator GetPrizeInfoReq(int id)
+    {
+        WaitForResp<ACSGetPrizeReq, ACSGetPrizeResp> net = new WaitForResp<ACSGetPrizeReq, ACSGetPrizeResp>(new ACSGetPrizeReq { nID = id });
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+        if (net.error == null && net.resp.nErrorCode == 0)
+        {
+            m_PrizeInfo[id] = net.resp.arrPrizeList;
+        }
+    }
+
+    /// <summary>The prizes just given show in the chat and the asset bars.</summary>
+    public void UpdateAssetToUI()
+    {
+        RoleManager.instance.UpdateAssetToUI();
+    }
+
+    public void ShowActPanel(ActivityAllInfokey key)
+    {
+        ShowActivityPanel(key);
     }
 }

@@ -535,4 +535,76 @@ public class ChatManager : SingletonMonoBehaviour<ChatManager>
             mail.mailDetail.bBeRead = true;
         }
     }
+
+    private HashSet<long> m_HistoryLoaded = new HashSet<long>();
+
+    /// <summary>The chat the server kept for the role; asked at login.</summary>
+    public IEnumerator LoadChat()
+    {
+        var net = new WaitForResp<CHSGetMsgReq, CHSGetMsgResp>(new CHSGetMsgReq { roleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId }, false);
+        yield return StartCoroutine(net);
+    }
+
+    /// <summary>Asks once a session for the private chat history with the role.</summary>
+    public void LoadPlayerHistroyChat(long roleId)
+    {
+        if (!m_HistoryLoaded.Add(roleId))
+        {
+            return;
+        }
+        var req = new CHSGetMsgReq();
+        req.chatType = ChatType.type_private;
+        req.roleID = roleId;
+        new WaitForResp<CHSGetMsgReq, CHSGetMsgResp>(req);
+    }
+
+    /// <summary>A line on the anchor's TV, broadcast to the zone.</summary>
+    public void SetChatMessageToTV(string message)
+    {
+        var req = new CHSCenterBroadCastChatReq();
+        req.broadType = ChatType.TV;
+        req.content = message;
+        req.roleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
+        new WaitForResp<CHSCenterBroadCastChatReq, CHSCenterBroadCastChatResp>(req);
+        m_LastChatMessage = message;
+    }
+
+    /// <summary>
+    /// A voice chat: the uploaded record's file id, its text and length ride as a record line's
+    /// JSON; to the role when private, else to the chat type's group.
+    /// </summary>
+    public void SendChatMessageToServer_GVoice(string fileId, string text, int recordTime, ChatType chatType, long roleId)
+    {
+        RecordChatVO record = new RecordChatVO();
+        record.guid = fileId;
+        record.recordTime = recordTime;
+        record.message = text;
+        record.RoleId = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
+        record.DestId = roleId;
+        string content = record.GetJson().ToJson();
+        if (chatType == ChatType.type_private)
+        {
+            var req = new CHSCenterMultiCastChatReq();
+            req.multiType = chatType;
+            req.destRoleIDList.Add(roleId);
+            req.content = content;
+            req.roleID = record.RoleId;
+            new WaitForResp<CHSCenterMultiCastChatReq, CHSCenterMultiCastChatResp>(req);
+        }
+        else
+        {
+            var req = new CHSMultiCastChatReq();
+            req.multiType = chatType;
+            req.chatSytle = 1;
+            req.content = content;
+            req.roleID = record.RoleId;
+            new WaitForResp<CHSMultiCastChatReq, CHSMultiCastChatResp>(req);
+        }
+    }
+
+    /// <summary>The voice records heard are dropped from the chat; their files go with GVoice's cache.</summary>
+    public void ClearRecordCache()
+    {
+        RemoveChat(m_Chats.FindAll(c => c is RecordChatVO));
+    }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using RALSAVO;
+using UnityEngine;
 
 /// <summary>
 /// The player's bag: the item units the server lists for the role, by instance id. Screens count
@@ -81,5 +82,219 @@ public class ItemProxy : Singleton<ItemProxy>
     public static string GetItemQuantityDesc(uint itemId, long quantity)
     {
         return "x" + quantity;
+    }
+
+    /// <summary>The bag's units; trade and the wardrobe pick from them.</summary>
+    public Dictionary<ulong, ItemUnit> TransferItems
+    {
+        get { return m_Items; }
+    }
+
+    /// <summary>The instance ids of the arena suit (avatar plan 2), and its change.</summary>
+    public List<ulong> arenaAvatars = new List<ulong>();
+
+    public event Action<List<ulong>> ArenaAvatarsChange;
+
+    /// <summary>The bag tab to show, and whether the bag opens on it.</summary>
+    public BagGroupType groupType = BagGroupType.Beauty;
+
+    public event Action<BagGroupType, bool> GroupTypeChangedAction;
+
+    public void Clear()
+    {
+        m_Items.Clear();
+        arenaAvatars.Clear();
+        m_CapLimit = 0;
+    }
+
+    public void BagCapUpdate(int cap)
+    {
+        m_CapLimit = cap;
+        if (ItemChangeHandler != null)
+            ItemChangeHandler();
+    }
+
+    public void GroupTypeChanged(BagGroupType type, bool show)
+    {
+        groupType = type;
+        if (GroupTypeChangedAction != null)
+            GroupTypeChangedAction(type, show);
+    }
+
+    /// <summary>The bag opens once its items are loaded again.</summary>
+    public void PendingShowBagPanel()
+    {
+        SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(LoadThenShow(Req_GetItemList(), UIPath.BagPanel));
+    }
+
+    /// <summary>The arena suit panel opens once the arena suit is loaded.</summary>
+    public void PendingShowArenaSuitPanel()
+    {
+        SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(LoadThenShow(Req_GetAvatarPlan(2), UIPath.ArenaSuitPanel));
+    }
+
+    private IEnumerator LoadThenShow(IEnumerator load, string panel)
+    {
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(load);
+        SingletonBehaviour<UIManager>.instance.AddPanelAsync(panel);
+    }
+
+    /// <summary>Loads an avatar plan; plan 2 is the arena suit, kept as the bag units it wears.</summary>
+    public IEnumerator Req_GetAvatarPlan(int planId)
+    {
+        WaitForResp<PDBGetAvatarPlanReq, PDBGetAvatarPlanResp> net = new WaitForResp<PDBGetAvatarPlanReq, PDBGetAvatarPlanResp>(
+            new PDBGetAvatarPlanReq { nRoleID = RoleManager.instance.RoleId, nPlanID = planId });
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+        if (net.error == null && net.resp.nErrorCode == 0 && planId == 2)
+        {
+            arenaAvatars.Clear();
+            if (net.resp.stAvatarInfo != null)
+            {
+                foreach (AvatarItem item in net.resp.stAvatarInfo.arrAvatarItem)
+                {
+                    ItemUnit unit = GetItemUnitByItemID(item.nItemID);
+                    if (unit != null)
+                        arenaAvatars.Add(unit.nItemInsID);
+                }
+            }
+            if (ArenaAvatarsChange != null)
+                ArenaAvatarsChange(arenaAvatars);
+        }
+    }
+
+    /// <summary>Wears the items: the request goes at once, the role's look changes when it is answered.</summary>
+    public IEnumerator Req_UpdateAvatar(List<AvatarItem> items)
+    {
+        AvatarInfo info = new AvatarInfo();
+        info.nRoleID = RoleManager.instance.RoleId;
+        info.avatarType = AvatarType.enmAvatarType_Normal;
+        info.arrAvatarItem.AddRange(items);
+        WaitForResp<PDBUpdateAvatarReq, PDBUpdateAvatarResp> net = new WaitForResp<PDBUpdateAvatarReq, PDBUpdateAvatarResp>(
+            new PDBUpdateAvatarReq { nRoleID = info.nRoleID, avatarType = info.avatarType, stAvatarInfo = info });
+        return WaitUpdateAvatar(net);
+    }
+
+    public IEnumerator Req_UpdateAvatar(List<uint> itemIds)
+    {
+        List<AvatarItem> items = new List<AvatarItem>();
+        foreach (uint id in itemIds)
+            items.Add(new AvatarItem { nItemID = (int)id });
+        return Req_UpdateAvatar(items);
+    }
+
+    private IEnumerator WaitUpdateAvatar(WaitForResp<PDBUpdateAvatarReq, PDBUpdateAvatarResp> net)
+    {
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+        if (net.error == null && net.resp.nErrorCode == 0)
+            RoleManager.instance.UpdateMyPlayerAvatar(net.req.stAvatarInfo);
+    }
+
+    /// <summary>Uses the items (ids and counts side by side) on the role.</summary>
+    public IEnumerator Req_UseItem(long roleId, int[] itemIds, uint[] counts)
+    {
+        PDBUseItemReq req = new PDBUseItemReq();
+        req.nRoleID = RoleManager.instance.RoleId;
+        req.nTargetID = roleId;
+        for (int i = 0; i < itemIds.Length; i++)
+        {
+            req.arrOperateItemInfo.Add(new OperateItemInfo { operateItemType = OperateItemType.enmOperateItemType_ItemID, nItemID = itemIds[i], nQuantity = counts[i] });
+        }
+        WaitForResp<PDBUseItemReq, PDBUseItemResp> net = new WaitForResp<PDBUseItemReq, PDBUseItemResp>(req);
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+        if (net.error == null && net.resp.nErrorCode == 0)
+            yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetItemList());
+    }
+
+    /// <summary>Renames the role, with the name's colour (0 for none).</summary>
+    public IEnumerator SetNickEnum(string name, int color)
+    {
+        PDBUpdateRolePersonReq req = new PDBUpdateRolePersonReq();
+        req.nRoleID = RoleManager.instance.RoleId;
+        req.nRolePersonType = (int)(RolePersonType.enmRolePerson_RoleName | RolePersonType.enmRolePerson_NameRGB);
+        req.szRoleName = name;
+        req.nNameRGB = color;
+        WaitForResp<PDBUpdateRolePersonReq, PDBUpdateRolePersonResp> net = new WaitForResp<PDBUpdateRolePersonReq, PDBUpdateRolePersonResp>(req);
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+        if (net.error == null && net.resp.nErrorCode == 0)
+        {
+            RoleManager.instance.myPlayerData.publicInfo.Nick = name;
+            RoleManager.instance.myPlayerData.publicInfo.publicInfo.nNameRGB = color;
+            RoleManager.instance.UpdateMyRoleInfo();
+        }
+    }
+
+    /// <summary>The coupons in the bag that may be used on a cart of maxPrice (a full-cut one needs its threshold).</summary>
+    public List<ItemUnit> GetCoupons(int maxPrice)
+    {
+        List<ItemUnit> coupons = new List<ItemUnit>();
+        foreach (ItemUnit unit in m_Items.Values)
+        {
+            ItemData data = Singleton<ItemReader>.instance.GetItem((uint)unit.nItemID);
+            if (data != null && data.isTicket && (!data.isFullCut || maxPrice >= (int)data.paramss[0].Key))
+                coupons.Add(unit);
+        }
+        return coupons;
+    }
+
+    /// <summary>The bag's units of the given item types.</summary>
+    public List<ItemUnit> GetItems_BySpecificType(params ItemType[] types)
+    {
+        List<ItemUnit> units = new List<ItemUnit>();
+        foreach (ItemUnit unit in m_Items.Values)
+        {
+            if (Array.IndexOf(types, (ItemType)unit.nItemType) >= 0)
+                units.Add(unit);
+        }
+        return units;
+    }
+
+    /// <summary>
+    /// A timed item's time: with forever, how many of its units are permanent; else the longest
+    /// time one of its units holds.
+    /// </summary>
+    public long GetItemTimeByItemID(int itemId, bool forever)
+    {
+        long result = 0;
+        foreach (ItemUnit unit in m_Items.Values)
+        {
+            if (unit.nItemID != itemId)
+                continue;
+            bool permanent = unit.nQuantity == 0 || unit.nQuantity == int.MaxValue;
+            if (forever && permanent)
+                result++;
+            else if (!forever && !permanent)
+                result = Math.Max(result, unit.nQuantity);
+        }
+        return result;
+    }
+
+    /// <summary>A timed item given with quantity 0 or int.MaxValue is permanent.</summary>
+    public static bool IsTimeForever(uint itemId, long quantity)
+    {
+        ItemData data = Singleton<ItemReader>.instance.GetItem(itemId);
+        return data != null && data.useMeans == GoodsUseMeans.EnmUseMeans_Time && (quantity == 0 || quantity == int.MaxValue);
+    }
+
+    /// <summary>How long or how many: days for a timed item (or forever), else the count.</summary>
+    public static string GetTimeDesc(int itemId, long quantity)
+    {
+        ItemData data = Singleton<ItemReader>.instance.GetItem((uint)itemId);
+        if (data == null || data.useMeans != GoodsUseMeans.EnmUseMeans_Time)
+            return GetItemQuantityDesc((uint)itemId, quantity);
+        if (IsTimeForever((uint)itemId, quantity))
+            return Singleton<StringTableReader>.instance.GetItem("forever");
+        return Math.Max(1, quantity / 86400) + Singleton<StringTableReader>.instance.GetItem("Day");
+    }
+
+    /// <summary>The title among the worn items, 0 when none is worn.</summary>
+    public static uint GetTitle(List<uint> avatarList)
+    {
+        foreach (uint id in avatarList)
+        {
+            ItemData data = Singleton<ItemReader>.instance.GetItem(id);
+            if (data != null && data.isTitle)
+                return id;
+        }
+        return 0;
     }
 }

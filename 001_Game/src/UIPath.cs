@@ -25,6 +25,7 @@ public static class UIPath
 	public const string AvatarFilterPanel = "UI/AvatarFilterPanel";
 	public const string AvatarGradePanel = "UI/AvatarGradePanel";
 	public const string AvatarStylePanel = "UI/AvatarStylePanel";
+	public const string ArenaSuitPanel = "UI/ArenaSuitPanel";
 	public const string BagPanel = "UI/BagPanel";
 	public const string BindKey = "UI/BindKey";
 	public const string BlessingLabelPanel = "UI/BlessingLabelPanel";
@@ -65,6 +66,7 @@ public static class UIPath
 	public const string FriendPanel = "UI/FriendPanel";
 	public const string GCoinBuyConfirmPanel = "UI/GCoinBuyConfirmPanel";
 	public const string GCoinBuyPanel = "UI/GCoinBuyPanel";
+	public const string FirstPayPanel = "UI/FirstPayPanel";
 	public const string GameAnnouncement = "UI/GameAnnouncement";
 	public const string GameLoadingPanel = "UI/GameLoadingPanel";
 	public const string GamePlayLoadingPanel = "UI/GamePlayLoadingPanel";
@@ -137,6 +139,7 @@ public static class UIPath
 	public const string OpenPacketPanel = "UI/OpenPacketPanel";
 	public const string PKGameLoading2Panel = "UI/PKGameLoading2Panel";
 	public const string PayGoodsAskPanel = "UI/PayGoodsAskPanel";
+	public const string PayPanel = "UI/PayPanel";
 	public const string PayGoodsPanel = "UI/PayGoodsPanel";
 	public const string PayGoodsSendPanel = "UI/PayGoodsSendPanel";
 	public const string PhysicalBuyPanel = "UI/PhysicalBuyPanel";
@@ -198,6 +201,7 @@ public static class UIPath
 	public const string UnLock_prefabName = "UI/UnLock";
 	public const string VIPCustomerPanel = "UI/VIPCustomerPanel";
 	public const string VipLevelUpPanel = "UI/VipLevelUpPanel";
+	public const string VipPanel = "UI/VipPanel";
 	public const string WaitingRoomPanel = "UI/WaitingRoomPanel";
 	public const string WaitringRoomChangePanel = "UI/WaitringRoomChangePanel";
 	public const string WebCameraPanel = "UI/WebCameraPanel";

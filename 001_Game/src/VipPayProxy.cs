@@ -1,7 +1,10 @@
+using System;
+using System.Collections.Generic;
 using RALSAVO;
 
 /// <summary>
-/// Top-up and VIP: whether a VIP level grants a privilege (the VIP sheet's value for it is above 0).
+/// Top-up and VIP: whether a VIP level grants a privilege (the VIP sheet's value for it is above 0),
+/// and the top-up, first top-up and VIP panels.
 /// </summary>
 public class VipPayProxy : Singleton<VipPayProxy>
 {
@@ -20,5 +23,76 @@ public class VipPayProxy : Singleton<VipPayProxy>
                 Singleton<MessageBoxManager>.instance.ShowMessage(lowest.Desc);
         }
         return false;
+    }
+
+    /// <summary>The first top-up's prizes, one pool a prize; the first-pay panel shows them.</summary>
+    public List<global::ItemBase> firstPayPrizes = new List<global::ItemBase>();
+
+    public int ms_PoolsCount
+    {
+        get { return firstPayPrizes.Count; }
+    }
+
+    /// <summary>The first top-up's prizes the role of that gender wears.</summary>
+    public List<uint> GetPrizeCount(uint gender)
+    {
+        List<uint> ids = new List<uint>();
+        foreach (global::ItemBase prize in firstPayPrizes)
+        {
+            ItemData item = Singleton<ItemReader>.instance.GetItem((uint)prize.nItemID);
+            if (item != null && (item.Gender == 0 || (item.Gender & gender) != 0))
+                ids.Add((uint)prize.nItemID);
+        }
+        return ids;
+    }
+
+    /// <summary>The top-up panel; its VIP and first top-up buttons open those panels; showVip fills in the role's VIP level.</summary>
+    public void ShowPayPanel(bool showVip)
+    {
+        PayPanel.Action_Vip -= ShowVipPanel;
+        PayPanel.Action_Vip += ShowVipPanel;
+        PayPanel.Action_FirstPay -= ShowFirstPayPanel;
+        PayPanel.Action_FirstPay += ShowFirstPayPanel;
+        PayPanel.Action_Exit -= OnPayPanelExit;
+        PayPanel.Action_Exit += OnPayPanelExit;
+        SingletonBehaviour<UIManager>.instance.AddPanelStartAsync<PayPanel>(UIPath.PayPanel, panel =>
+        {
+            if (showVip)
+            {
+                int level = RoleManager.instance.myPlayerData.publicInfo.VipLevel;
+                panel.SetVipInfo("VIP" + level, "VIP" + Math.Min(level + 1, Singleton<VIPReader>.instance.MaxVipLevel), string.Empty);
+            }
+        });
+    }
+
+    private void OnPayPanelExit()
+    {
+    }
+
+    public static void ShowRechangePanel()
+    {
+        Singleton<VipPayProxy>.instance.ShowPayPanel(true);
+    }
+
+    public void ShowVipPanel()
+    {
+        SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.VipPanel);
+    }
+
+    public void ShowFirstPayPanel()
+    {
+        SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.FirstPayPanel);
+    }
+
+    /// <summary>
+    /// A top-up goes through the platform's pay SDK; without it (SDKManager.IsChargeable) nothing
+    /// is bought and the player is told the top-up is not open.
+    /// </summary>
+    public void ClickedPay(int index)
+    {
+        if (!SDKManager.IsChargeable())
+        {
+            Singleton<MessageBoxManager>.instance.ShowMessage(Singleton<StringTableReader>.instance.GetItem("VipPayProxy4"));
+        }
     }
 }
