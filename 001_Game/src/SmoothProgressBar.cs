@@ -26,7 +26,7 @@ public class SmoothProgressBar : MonoBehaviour
     /// </summary>
     /// <param name="v"></param>
     /// <param name="smooth"></param>
-    public void SetValue(float v, bool smooth)
+    public void SetValue(float v, bool smooth = true)
     {
         if (smooth)
         {
