@@ -20,6 +20,13 @@ public class AvatarStyleProxy : Singleton<AvatarStyleProxy>
         SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.AvatarStylePanel);
     }
 
+    /// <summary>Back from the store: the outfit panel of a task still waiting for its outfit opens again.</summary>
+    public void CheckStartShow()
+    {
+        if (missionId != 0)
+            ShowAvatarStylePanel(missionId, source);
+    }
+
     public void Clear()
     {
         lastGradeAvatars.Clear();

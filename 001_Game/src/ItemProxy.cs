@@ -78,6 +78,29 @@ public class ItemProxy : Singleton<ItemProxy>
         return null;
     }
 
+    /// <summary>The bag's units by instance id, for screens that pick items to move (trade, custom effects); they filter them.</summary>
+    public Dictionary<ulong, ItemUnit> TransferItems
+    {
+        get { return m_Items; }
+    }
+
+    /// <summary>The coupons in the bag that can be used on a purchase of maxPrice (a full-cut coupon needs its threshold reached).</summary>
+    public List<ItemUnit> GetCoupons(int maxPrice)
+    {
+        List<ItemUnit> coupons = new List<ItemUnit>();
+        foreach (ItemUnit unit in m_Items.Values)
+        {
+            ItemData item = Singleton<ItemReader>.instance.GetItem((uint)unit.nItemID);
+            if (item == null || !item.isTicket || unit.nQuantity == 0)
+                continue;
+            List<KeyValuePair<uint, int>> ps = item.paramss;
+            if (item.isFullCut && (ps == null || ps.Count == 0 || maxPrice < (int)ps[0].Key))
+                continue;
+            coupons.Add(unit);
+        }
+        return coupons;
+    }
+
     public static string GetItemQuantityDesc(uint itemId, long quantity)
     {
         return "x" + quantity;
