@@ -38,6 +38,7 @@ public class ActProxy : ActPageHost<ActProxy>
             m_Frames[new ActivityAllInfokey((ActBigtype)frame.BigType, frame.Type)] = frame;
         foreach (ActivityInfo info in net.resp.arrActivityInfo)
             SetActivityInfo(info);
+        actInfoSate = true;
         foreach (ActivityAllInfokey key in m_AllInfo.Keys)
         {
             if (activeUpdate != null)
@@ -165,5 +166,52 @@ public class ActProxy : ActPageHost<ActProxy>
                 ret.Add(prize);
         }
         return ret;
+    }
+
+    /// <summary>True once the role's activity states have arrived.</summary>
+    public bool actInfoSate;
+
+    /// <summary>Whether the lucky draw is open (its entry shows in the activity windows).</summary>
+    public bool RaffShow { get; private set; }
+
+    public void SetRaffShow(bool show)
+    {
+        RaffShow = show;
+    }
+
+    /// <summary>Redraws the role's assets after a prize changed them.</summary>
+    public void UpdateAssetToUI()
+    {
+        RoleManager.instance.UpdateAssetToUI();
+    }
+
+    /// <summary>The server times at which the on-time online rewards come (POINT_ONLINE_ACT's time segments).</summary>
+    public List<int> OnLinePointTime
+    {
+        get
+        {
+            List<int> times = new List<int>();
+            SpecialActInfo info = GetSpecialActInfo(SpecialActType.POINT_ONLINE_ACT);
+            if (info != null && info.ifOpen != 0)
+            {
+                foreach (TimeSegment segment in info.timeSegment)
+                    times.Add(segment.nStart);
+            }
+            return times;
+        }
+    }
+
+    /// <summary>Claims the prize of an activity entry, shows it, and asks again for the activity states.</summary>
+    public IEnumerator GetPrizeInfoReq(int ID)
+    {
+        WaitForResp<ACSGetPrizeReq, ACSGetPrizeResp> net = new WaitForResp<ACSGetPrizeReq, ACSGetPrizeResp>(new ACSGetPrizeReq { nID = ID }, true);
+
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+
+        if (net.error != null || net.resp.nErrorCode != 0)
+            yield break;
+
+        SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Singleton<LuckyDrawMngProxy>.instance.ShowRewardView(global::ItemBase.ParseItemList(net.resp.arrPrizeList)));
+        SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(GetActivityInfoReq());
     }
 }

@@ -168,7 +168,7 @@ public class FlayStepGameProxy : Singleton<FlayStepGameProxy>
         {
             FlayStepGamePanel wl = go.GetComponent<FlayStepGamePanel>();
             wl.SetBriefInfo(false);
-            if (!SingletonMonoBehaviour<RoleManager>.instance.HasDataFlag(RALSAVO.GameDataFlag.GAME_DATA_FLAG_KIKI_GUIDE))
+            if (!SingletonMonoBehaviour<RoleManager>.instance.HasDataFlag(RALSAVO.GameDataFlag.enmDateFlag_Kiki))
             {
                 Singleton<GuideProxy>.instance.BeginGuide(GuideType.KikiGuide);
             }

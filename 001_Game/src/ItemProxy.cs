@@ -82,4 +82,41 @@ public class ItemProxy : Singleton<ItemProxy>
     {
         return "x" + quantity;
     }
+
+    /// <summary>
+    /// How long the bag holds an item. forever: positive when a unit is held for good (timeless);
+    /// otherwise the longest remaining time of its units (long.MaxValue for a timeless one).
+    /// </summary>
+    public long GetItemTimeByItemID(int itemId, bool forever)
+    {
+        long time = 0;
+        foreach (ItemUnit unit in m_Items.Values)
+        {
+            if (unit.nItemID != itemId)
+                continue;
+            if (IsTimeForever((uint)itemId, unit.nQuantity))
+                return forever ? 1 : long.MaxValue;
+            if (!forever)
+                time = Math.Max(time, unit.nQuantity);
+        }
+        return time;
+    }
+
+    /// <summary>Whether a quantity of an item is for good: an item not counted in time, or a time of 0 or int.MaxValue.</summary>
+    public static bool IsTimeForever(uint itemId, long quantity)
+    {
+        ItemData data = Singleton<ItemReader>.instance.GetItem(itemId);
+        if (data == null || data.useMeans != (uint)UseMeans.enmUseMeans_Time)
+            return true;
+        return quantity == 0 || quantity == int.MaxValue;
+    }
+
+    /// <summary>The text of a quantity of an item: its duration for an item counted in time, else its count.</summary>
+    public static string GetTimeDesc(int itemId, long quantity)
+    {
+        ItemData data = Singleton<ItemReader>.instance.GetItem((uint)itemId);
+        if (data != null && data.useMeans == (uint)UseMeans.enmUseMeans_Time)
+            return DateTimeUtils.TimeFormat3((int)Math.Min(quantity, int.MaxValue));
+        return GetItemQuantityDesc((uint)itemId, quantity);
+    }
 }
