@@ -44,7 +44,6 @@ public class ActProxy : ActPageHost<ActProxy>
             if (activeUpdate != null)
                 activeUpdate(key);
         }
-        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(GetPointOnlineActReq());
     }
 
     /// <summary>Puts the role's state of one row in place (a row new to the list is added).</summary>
@@ -169,45 +168,51 @@ public class ActProxy : ActPageHost<ActProxy>
         return ret;
     }
 
-    /// <summary>The activities have been loaded since login.</summary>
+    /// <summary>True once the role's activity states have arrived.</summary>
     public bool actInfoSate;
 
-    /// <summary>The coin raffle is shown in the activity window (not as a world-map button).</summary>
-    public bool raffShow;
+    /// <summary>Whether the lucky draw is open (its entry shows in the activity windows).</summary>
+    public bool RaffShow { get; private set; }
 
     public void SetRaffShow(bool show)
     {
-        raffShow = show;
+        RaffShow = show;
     }
 
-    /// <summary>The times (server seconds) of the on-time online prizes.</summary>
-    public List<int> OnLinePointTime = new List<int>();
-
-    public IEnumerator GetPointOnlineActReq()
-    {
-        WaitForResp<ACSGetPointOnlineActReq, ACSGetPointOnlineActResp> net = new WaitForResp<ACSGetPointOnlineActReq, ACSGetPointOnlineActResp>(new ACSGetPointOnlineActReq());
-        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
-        if (net.error == null && net.resp.nErrorCode == 0)
-            OnLinePointTime = net.resp.arrTimePoint;
-    }
-
-    /// <summary>The prizes of activity rows, by row id, as last asked.</summary>
-    public Dictionary<int, List<RALSAVO.ItemBase>> m_PrizeInfo = new Dictionary<int, List<RALSAVO.ItemBase>>();
-
-    public IEnumerator GetPrizeInfoReq(int id)
-    {
-        WaitForResp<ACSGetPrizeReq, ACSGetPrizeResp> net = new WaitForResp<ACSGetPrizeReq, ACSGetPrizeResp>(new ACSGetPrizeReq { nID = id });
-        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
-        if (net.error == null && net.resp.nErrorCode == 0)
-        {
-            m_PrizeInfo[id] = net.resp.arrPrizeList;
-        }
-    }
-
-    /// <summary>The prizes just given show in the chat and the asset bars.</summary>
+    /// <summary>Redraws the role's assets after a prize changed them.</summary>
     public void UpdateAssetToUI()
     {
         RoleManager.instance.UpdateAssetToUI();
+    }
+
+    /// <summary>The server times at which the on-time online rewards come (POINT_ONLINE_ACT's time segments).</summary>
+    public List<int> OnLinePointTime
+    {
+        get
+        {
+            List<int> times = new List<int>();
+            SpecialActInfo info = GetSpecialActInfo(SpecialActType.POINT_ONLINE_ACT);
+            if (info != null && info.ifOpen != 0)
+            {
+                foreach (TimeSegment segment in info.timeSegment)
+                    times.Add(segment.nStart);
+            }
+            return times;
+        }
+    }
+
+    /// <summary>Claims the prize of an activity entry, shows it, and asks again for the activity states.</summary>
+    public IEnumerator GetPrizeInfoReq(int ID)
+    {
+        WaitForResp<ACSGetPrizeReq, ACSGetPrizeResp> net = new WaitForResp<ACSGetPrizeReq, ACSGetPrizeResp>(new ACSGetPrizeReq { nID = ID }, true);
+
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+
+        if (net.error != null || net.resp.nErrorCode != 0)
+            yield break;
+
+        SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Singleton<LuckyDrawMngProxy>.instance.ShowRewardView(global::ItemBase.ParseItemList(net.resp.arrPrizeList)));
+        SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(GetActivityInfoReq());
     }
 
     public void ShowActPanel(ActivityAllInfokey key)

@@ -107,10 +107,41 @@ public class ItemProxy : Singleton<ItemProxy>
         return "x" + quantity;
     }
 
-    /// <summary>The bag's units; trade and the wardrobe pick from them.</summary>
-    public Dictionary<ulong, ItemUnit> TransferItems
+    /// <summary>
+    /// How long the bag holds an item. forever: positive when a unit is held for good (timeless);
+    /// otherwise the longest remaining time of its units (long.MaxValue for a timeless one).
+    /// </summary>
+    public long GetItemTimeByItemID(int itemId, bool forever)
     {
-        get { return m_Items; }
+        long time = 0;
+        foreach (ItemUnit unit in m_Items.Values)
+        {
+            if (unit.nItemID != itemId)
+                continue;
+            if (IsTimeForever((uint)itemId, unit.nQuantity))
+                return forever ? 1 : long.MaxValue;
+            if (!forever)
+                time = Math.Max(time, unit.nQuantity);
+        }
+        return time;
+    }
+
+    /// <summary>Whether a quantity of an item is for good: an item not counted in time, or a time of 0 or int.MaxValue.</summary>
+    public static bool IsTimeForever(uint itemId, long quantity)
+    {
+        ItemData data = Singleton<ItemReader>.instance.GetItem(itemId);
+        if (data == null || data.useMeans != (uint)UseMeans.enmUseMeans_Time)
+            return true;
+        return quantity == 0 || quantity == int.MaxValue;
+    }
+
+    /// <summary>The text of a quantity of an item: its duration for an item counted in time, else its count.</summary>
+    public static string GetTimeDesc(int itemId, long quantity)
+    {
+        ItemData data = Singleton<ItemReader>.instance.GetItem((uint)itemId);
+        if (data != null && data.useMeans == (uint)UseMeans.enmUseMeans_Time)
+            return DateTimeUtils.TimeFormat3((int)Math.Min(quantity, int.MaxValue));
+        return GetItemQuantityDesc((uint)itemId, quantity);
     }
 
     /// <summary>The instance ids of the arena suit (avatar plan 2), and its change.</summary>
@@ -246,19 +277,6 @@ public class ItemProxy : Singleton<ItemProxy>
         }
     }
 
-    /// <summary>The coupons in the bag that may be used on a cart of maxPrice (a full-cut one needs its threshold).</summary>
-    public List<ItemUnit> GetCoupons(int maxPrice)
-    {
-        List<ItemUnit> coupons = new List<ItemUnit>();
-        foreach (ItemUnit unit in m_Items.Values)
-        {
-            ItemData data = Singleton<ItemReader>.instance.GetItem((uint)unit.nItemID);
-            if (data != null && data.isTicket && (!data.isFullCut || maxPrice >= (int)data.paramss[0].Key))
-                coupons.Add(unit);
-        }
-        return coupons;
-    }
-
     /// <summary>The bag's units of the given item types.</summary>
     public List<ItemUnit> GetItems_BySpecificType(params ItemType[] types)
     {
@@ -269,44 +287,6 @@ public class ItemProxy : Singleton<ItemProxy>
                 units.Add(unit);
         }
         return units;
-    }
-
-    /// <summary>
-    /// A timed item's time: with forever, how many of its units are permanent; else the longest
-    /// time one of its units holds.
-    /// </summary>
-    public long GetItemTimeByItemID(int itemId, bool forever)
-    {
-        long result = 0;
-        foreach (ItemUnit unit in m_Items.Values)
-        {
-            if (unit.nItemID != itemId)
-                continue;
-            bool permanent = unit.nQuantity == 0 || unit.nQuantity == int.MaxValue;
-            if (forever && permanent)
-                result++;
-            else if (!forever && !permanent)
-                result = Math.Max(result, unit.nQuantity);
-        }
-        return result;
-    }
-
-    /// <summary>A timed item given with quantity 0 or int.MaxValue is permanent.</summary>
-    public static bool IsTimeForever(uint itemId, long quantity)
-    {
-        ItemData data = Singleton<ItemReader>.instance.GetItem(itemId);
-        return data != null && data.useMeans == GoodsUseMeans.EnmUseMeans_Time && (quantity == 0 || quantity == int.MaxValue);
-    }
-
-    /// <summary>How long or how many: days for a timed item (or forever), else the count.</summary>
-    public static string GetTimeDesc(int itemId, long quantity)
-    {
-        ItemData data = Singleton<ItemReader>.instance.GetItem((uint)itemId);
-        if (data == null || data.useMeans != GoodsUseMeans.EnmUseMeans_Time)
-            return GetItemQuantityDesc((uint)itemId, quantity);
-        if (IsTimeForever((uint)itemId, quantity))
-            return Singleton<StringTableReader>.instance.GetItem("forever");
-        return Math.Max(1, quantity / 86400) + Singleton<StringTableReader>.instance.GetItem("Day");
     }
 
     /// <summary>The title among the worn items, 0 when none is worn.</summary>
