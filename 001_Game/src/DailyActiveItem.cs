@@ -46,9 +46,11 @@ public class DailyActiveItem : CustomBaseItem
         }
         else if (data.subinfo != null)
         {
-            nameLabel.text = data.subinfo.subActDesc;
-            descLabel.text = data.subinfo.subActTimeDesc;
-            progressLabel.text = string.Format("{0}/{1}", data.subinfo.option2, data.subinfo.option1);
+            // subActDesc holds "name|description".
+            string[] descs = data.subinfo.subActDesc.Split('|');
+            nameLabel.text = descs[0];
+            descLabel.text = descs.Length > 1 ? descs[1] : string.Empty;
+            progressLabel.text = data.subinfo.subActTimeDesc;
             getBtn.GetComponent<UIButton>().isEnabled = data.subinfo.actStatus != RALSAVO.ActStatus.STATUS_COMPLETED;
         }
     }

@@ -22,6 +22,7 @@ public class WorldMapPanel : BasePanel
     protected override void Awake()
     {
         base.Awake();
+        // Each bar carries a MenuBtnView, which wires its buttons to its MenuBtnProxy.
         GetBar(LeftMenuPath);
         GetBar(ChatBoxPath);
         mBtns = GetBar(BtnsPath);
@@ -30,7 +31,6 @@ public class WorldMapPanel : BasePanel
         {
             return;
         }
-        MenuBtnProxy proxy = mBtns.GetComponent<MenuBtnProxy>();
         foreach (WorldMapManager.MenuType type in Enum.GetValues(typeof(WorldMapManager.MenuType)))
         {
             Transform btn = grid.Find(type + "Btn");
@@ -39,7 +39,8 @@ public class WorldMapPanel : BasePanel
                 continue;
             }
             WorldMapManager.MenuType menu = type;
-            UIEventListener.Get(btn.gameObject).onClick += (GameObject go) => proxy.ClickMenu(menu);
+            // The bar's proxy is looked up at the click, as the bar makes it in its own Awake.
+            UIEventListener.Get(btn.gameObject).onClick += (GameObject go) => mBtns.GetComponent<MenuBtnProxy>().ClickMenu(menu);
             mMenuBtns[type] = btn.gameObject;
         }
     }
