@@ -38,6 +38,7 @@ public static class UIPath
 	public const string ChangeChanel_prefabName = "UI/ChangeChanel";
 	public const string ChangeChannelPanel = "UI/ChangeChannelPanel";
 	public const string SailBoatPanel = "UI/SailBoatPanel";
+	public const string SpecialBuyPanel = "UI/SpecialBuyPanel";
 	public const string ChangePrizePanel = "UI/ChangePrizePanel";
 	public const string ChangeVoicePanel = "UI/ChangeVoicePanel";
 	public const string ChatFilterPanel = "UI/ChatFilterPanel";
@@ -116,6 +117,7 @@ public static class UIPath
 	public const string MessageBoardPanel = "UI/MessageBoardPanel";
 	public const string MessageBox = "UI/MessageBoxPanel";
 	public const string MessageBoxBig = "UI/MessageBoxBig";
+	public const string MessageMissionBoxPanel = "UI/MessageMissionBoxPanel";
 	public const string MessagePanel = "UI/MessagePanel";
 	public const string MessengerBottleMain = "UI/MessengerBottleMain";
 	public const string MicroPhoneRecordTipPanel = "UI/MicroPhoneRecordTipPanel";
