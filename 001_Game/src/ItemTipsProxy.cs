@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using RALSAVO;
 
 /// <summary>
@@ -90,9 +91,35 @@ public class ItemTipsProxy : Singleton<ItemTipsProxy>
         CloseTips();
     }
 
-    /// <summary>The panel reports a finished purchase of the shown item.</summary>
+    /// <summary>Buys quantity of the shown item at its store price; onBought runs once the server accepts.</summary>
+    public void BuyItem(int quantity)
+    {
+        GoodsData goods = Singleton<GoodsReader>.instance.GetItem(itemId);
+        if (goods == null)
+            return;
+        Singleton<StoreProxy>.instance.Req_BuySingleMoney(0, itemId, (uint)quantity, StoreProxy.GetMoneyGoodsPrice(goods, quantity), OnItemBought);
+    }
+
+    /// <summary>Uses quantity of the shown unit on targetId (myself when 0).</summary>
+    public void UseItem(int quantity)
+    {
+        long target = targetId != 0 ? targetId : SingletonMonoBehaviour<RoleManager>.instance.RoleId;
+        SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(
+            Singleton<ItemProxy>.instance.Req_UseItem(target, new int[] { (int)itemId }, new uint[] { (uint)quantity }));
+        CloseTips();
+    }
+
+    /// <summary>Sends quantity of the shown gift unit to the anchor of my voice room.</summary>
+    public void SendItem(int quantity)
+    {
+        SingletonMonoBehaviour<AnchorProxy>.instance.DoSendPrize(new List<int> { (int)itemId }, new List<int> { quantity }, new List<ulong> { itemInsId });
+        CloseTips();
+    }
+
+    /// <summary>A finished purchase of the shown item: the bag is fetched again and onBought runs.</summary>
     public void OnItemBought()
     {
+        SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Singleton<ItemProxy>.instance.Req_GetItemList());
         if (onBought != null)
             onBought();
     }
