@@ -317,11 +317,11 @@ public class RaffleProxy : Singleton<RaffleProxy> {
             RespErrorType? errorType = error;
             if (errorType == null) {
                 if (net.resp.nErrorCode == (int)ErrorCode.RET_SUCCESS) {
-                    if (net.resp.operate == RaffleOperate.RAFFLE_UPDATE) {
+                    if (net.resp.operate == RaffleOperate.enmRaffleOperate_RefreshPrize) {
                         Singleton<MessageBoxManager>.instance.ShowMessage(Singleton<StringTableReader>.instance.GetItem("RaffleRefresh"));
                         SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(GetRaffleInfoReq(net.resp.type));
                     }
-                    else if (net.resp.operate == RaffleOperate.RAFFLE_START) {
+                    else if (net.resp.operate == RaffleOperate.enmRaffleOperate_GoRaffle) {
                         var panel = SingletonBehaviour<UIManager>.instance.GetPanelComp<RandDailypanel>(UIPath.RandDailyPanel);
                         // A multi-draw (times > 1) skips the wheel animation, shows the rewards
                         // directly and reloads own records. A single draw animates to resultID,

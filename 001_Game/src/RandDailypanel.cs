@@ -28,8 +28,8 @@ public class RandDailypanel : BaseDialogPanel
     protected override void Awake()
     {
         base.Awake();
-        UIEventListener.Get(m_DrawBtn).onClick = go => Operate(RaffleOperate.RAFFLE_START, m_Info == null ? null : m_Info.arrGoRaffleUse);
-        UIEventListener.Get(m_RefreshBtn).onClick = go => Operate(RaffleOperate.RAFFLE_UPDATE, m_Info == null ? null : m_Info.arrRefreshUse);
+        UIEventListener.Get(m_DrawBtn).onClick = go => Operate(RaffleOperate.enmRaffleOperate_GoRaffle, m_Info == null ? null : m_Info.arrGoRaffleUse);
+        UIEventListener.Get(m_RefreshBtn).onClick = go => Operate(RaffleOperate.enmRaffleOperate_RefreshPrize, m_Info == null ? null : m_Info.arrRefreshUse);
         UIEventListener.Get(m_ReceiveBtn).onClick = go => SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Singleton<RaffleProxy>.instance.GetRafflePrizeReq(RaffleType.RAFFLE_DAILY));
         UIEventListener.Get(m_MyLogBtn).onClick = go => Singleton<RaffleProxy>.instance.SetRaffLog(0);
         UIEventListener.Get(m_AllLogBtn).onClick = go => Singleton<RaffleProxy>.instance.SetRaffLog(1);
