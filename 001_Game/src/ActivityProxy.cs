@@ -11,22 +11,27 @@ public class ActivityProxy : Singleton<ActivityProxy>
     private Dictionary<ActivityType, PageInfo> m_Pages = new Dictionary<ActivityType, PageInfo>();
     private Dictionary<ActivityType, RoleActInfo> m_ActInfos = new Dictionary<ActivityType, RoleActInfo>();
 
+    private bool m_Requested;
+
+    /// <summary>Adds a page; it gets the role's activities at once if they are known, else they are asked for.</summary>
     public void RegisterPage(PageInfo info)
     {
         m_Pages[info.eType] = info;
+        if (m_ActInfos.Count > 0 && info.activeCallBack != null)
+        {
+            info.activeCallBack(m_ActInfos, false);
+        }
+        else if (!m_Requested)
+        {
+            m_Requested = true;
+            SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetActInfo(0, false));
+        }
     }
 
     public PageInfo GetPage(ActivityType type)
     {
         PageInfo info;
         m_Pages.TryGetValue(type, out info);
-        return info;
-    }
-
-    public RoleActInfo GetActInfo(ActivityType type)
-    {
-        RoleActInfo info;
-        m_ActInfos.TryGetValue(type, out info);
         return info;
     }
 
@@ -38,6 +43,7 @@ public class ActivityProxy : Singleton<ActivityProxy>
         req.mode = mode;
         WaitForResp<ACSGetActInfoReq, ACSGetActInfoResp> net = new WaitForResp<ACSGetActInfoReq, ACSGetActInfoResp>(req, false);
         yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+        m_Requested = false;
         if (net.error != null || net.resp.nErrorCode != 0)
         {
             yield break;

@@ -156,6 +156,7 @@ namespace RALSAVO
 		GameSettingGuided = 16388,
 		[global::ProtoBuf.ProtoEnum(Name = "GameDataFlag_RefreshType", Value = 16389)]
 		GameDataFlag_RefreshType = 16389,
+		HasCustomEffect = 16390,
 	}
 	
 	[global::ProtoBuf.ProtoContract(Name = "GameEndReason")]
