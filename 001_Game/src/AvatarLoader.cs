@@ -79,4 +79,41 @@ public class AvatarLoader : SingletonMonoBehaviour<AvatarLoader>
         }
         WeakAction.Execute(AssetLoaded, path);
     }
+
+    /// <summary>The items gathered between BeginPreload and EndPreload, whose models PreLoad queues.</summary>
+    private List<uint> m_Preload = new List<uint>();
+
+    private bool m_Gathering;
+
+    public void BeginPreload()
+    {
+        m_Preload.Clear();
+        m_Gathering = true;
+    }
+
+    public void AddPreload(uint itemId)
+    {
+        if (m_Gathering)
+        {
+            m_Preload.Add(itemId);
+        }
+    }
+
+    public void EndPreload()
+    {
+        m_Gathering = false;
+    }
+
+    public void PreLoad()
+    {
+        foreach (uint itemId in m_Preload)
+        {
+            ItemData item = Singleton<ItemReader>.instance.GetItem(itemId);
+            if (item != null)
+            {
+                AddPendingLoad(AvatarTool.GetItemFileName(item), false);
+            }
+        }
+        m_Preload.Clear();
+    }
 }

@@ -29,7 +29,9 @@ public enum ItemFilterType
     Cloth = 17,
     Beauty = 18,
     Clip = 19,
-    Material = 20
+    Material = 20,
+    IFT_Soul,
+    IFT_End
 }
 
 /// <summary>

@@ -3,6 +3,13 @@ using UnityEngine;
 
 public class NumberBoardProxy : Singleton<NumberBoardProxy>
 {
+    /// <summary>The longest number each kind of board takes.</summary>
+    public static class BoardStyle
+    {
+        /// <summary>A count of items given to the guild battle, like the other item-count boards.</summary>
+        public const int BattleDonation = 3;
+    }
+
     //数字发生改变的回调函数
     private Action<string> m_ConformCallback;
     private Action<string> m_ChangedCallback;

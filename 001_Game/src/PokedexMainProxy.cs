@@ -25,4 +25,16 @@ public class PokedexMainProxy : Singleton<PokedexMainProxy>
             m_PrizeState = net.resp.prizeState;
         }
     }
+
+    /// <summary>Opens the collection book once its prize state is loaded.</summary>
+    public void showPokedexMainPanel()
+    {
+        SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(ShowPokedexMainPanel());
+    }
+
+    private IEnumerator ShowPokedexMainPanel()
+    {
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(GetPokedexPrizeInfoReq());
+        SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.PokedexMainPanel);
+    }
 }

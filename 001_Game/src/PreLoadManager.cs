@@ -164,4 +164,16 @@ public class PreLoadManager : SingletonMonoBehaviour<PreLoadManager>
         }
         return false;
     }
+
+    /// <summary>A package is being loaded (the game waits with what would interrupt it).</summary>
+    public bool Loadpacking
+    {
+        get { return currentLoader != null; }
+    }
+
+    /// <summary>True when the song's files (the song package) are here; otherwise, with downloadNow, they are loaded and done runs.</summary>
+    public bool CheckMusicFilesInLocal(int musicId, bool downloadNow, Action done)
+    {
+        return CheckFileInLocal(MultiExternalPackage.Song, downloadNow, null, done);
+    }
 }

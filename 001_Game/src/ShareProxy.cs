@@ -22,4 +22,10 @@ public class ShareProxy
     {
         return Singleton<ModuleToggleReader>.instance.GetItem("Share");
     }
+
+    /// <summary>Opens the share view with the screenshot and its text.</summary>
+    public static void ShowScreenshotView(UnityEngine.Texture2D screen, string content)
+    {
+        SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.ShareScreenshotPanel, new UIData<System.Collections.Generic.KeyValuePair<UnityEngine.Texture2D, string>>(new System.Collections.Generic.KeyValuePair<UnityEngine.Texture2D, string>(screen, content)));
+    }
 }

@@ -140,6 +140,7 @@ public static class UIPath
 	public const string PKGameLoading2Panel = "UI/PKGameLoading2Panel";
 	public const string PayGoodsAskPanel = "UI/PayGoodsAskPanel";
 	public const string PayPanel = "UI/PayPanel";
+	public const string PokedexMainPanel = "UI/PokedexMainPanel";
 	public const string PayGoodsPanel = "UI/PayGoodsPanel";
 	public const string PayGoodsSendPanel = "UI/PayGoodsSendPanel";
 	public const string PhysicalBuyPanel = "UI/PhysicalBuyPanel";
@@ -187,6 +188,7 @@ public static class UIPath
 	public const string StoreLobbyPanel = "UI/StoreLobbyPanel";
 	public const string StorePanel = "UI/StorePanel";
 	public const string SuperiorGuidePanel = "UI/SuperiorGuidePanel";
+	public const string ShareScreenshotPanel = "UI/ShareScreenshotPanel";
 	public const string SystemMessagePanel = "UI/SystemMessagePanel";
 	public const string TextInputBoxPanel = "UI/TextInputBoxPanel";
 	public const string ThanDanceBattleRankPanel = "UI/ThanDanceBattleRankPanel";

@@ -251,4 +251,76 @@ public class WaitingRoomManager : SingletonMonoBehaviour<WaitingRoomManager>
         req.nVictimID = roleId;
         StartCoroutine(new WaitForResp<GASKickPlayerReq, GASKickPlayerResp>(req));
     }
+
+    /// <summary>Follows the role into the room it is in.</summary>
+    public void TrackRole(long roleId)
+    {
+        StartCoroutine(TrackRoleNet(roleId, GameMeans.Play));
+    }
+
+    /// <summary>Goes into the role's room to watch its game.</summary>
+    public void SetObserver(long roleId)
+    {
+        StartCoroutine(TrackRoleNet(roleId, GameMeans.enmGameMeans_Observe));
+    }
+
+    private IEnumerator TrackRoleNet(long roleId, GameMeans gameMeans)
+    {
+        var req = new COSTrackReq();
+        req.nRoleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
+        req.nTargetID = roleId;
+        var net = new WaitForResp<COSTrackReq, COSTrackResp>(req);
+        yield return StartCoroutine(net);
+        if (net.error == null && net.resp.nErrorCode == 0 && net.resp.stRoomGeneralInfo != null)
+        {
+            RoomGeneralInfo room = net.resp.stRoomGeneralInfo;
+            JoinRoom(room.nRoomIndex, JoinMeans.enmJoinMeans_Track, !string.IsNullOrEmpty(room.szPassword), gameMeans, false);
+        }
+    }
+
+    /// <summary>Invites the role into the room the player is in.</summary>
+    public void InviteRole(long roleId)
+    {
+        var req = new COSInvitePlayerReq();
+        req.nRoleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
+        req.arrPlayerList.Add(roleId);
+        req.gamemeans = GameMeans.GameMeansGame;
+        StartCoroutine(new WaitForResp<COSInvitePlayerReq, COSInvitePlayerResp>(req));
+    }
+
+    /// <summary>Goes back into the room a game was played in.</summary>
+    public void JoinRoomByRoomIndex(int roomIndex)
+    {
+        JoinRoom(roomIndex, JoinMeans.Normal, false, GameMeans.Play, true);
+    }
+
+    /// <summary>
+    /// A quick match from a tip's six '|' fields: the roles and NPCs to play with (',' between
+    /// ids), the match id, the play type, the mode and the song.
+    /// </summary>
+    public IEnumerator StartFixUpNet(string[] info)
+    {
+        var req = new COSFixupMatchReq();
+        req.source = SourceChannel.KaraokeNewCL;
+        req.nRoleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
+        foreach (string id in info[0].Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            req.arrTarget.Add(long.Parse(id));
+        foreach (string id in info[1].Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            req.arrNPCID.Add(int.Parse(id));
+        req.nID = int.Parse(info[2]);
+        req.gamePlay = (GamePlay)int.Parse(info[3]);
+        req.gameMode = (GameMode)int.Parse(info[4]);
+        req.nMusicID = int.Parse(info[5]);
+        yield return StartCoroutine(new WaitForResp<COSFixupMatchReq, COSFixupMatchResp>(req));
+    }
+
+    /// <summary>Plays a game made here (a wedding's record played back); the game state loads it.</summary>
+    public void StartGame(WeddingCgGameInfo gameInfo, bool playBack)
+    {
+        gameInfo.isPlayBack = playBack;
+        if (SingletonMonoBehaviour<GamePlayManager>.instance.LoadGame(gameInfo))
+        {
+            SingletonBehaviour<GameManager>.instance.SetState(GameState.GamePlay);
+        }
+    }
 }
