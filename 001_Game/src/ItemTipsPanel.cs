@@ -1,15 +1,40 @@
 using UnityEngine;
 
 /// <summary>
-/// The tips of one item (UIPath.ItemTipsPanel), with its operation buttons under root/itemarea/button (level up, make ...).
+/// The tips of one item (UIPath.ItemTipsPanel): its icon, name and description, as ItemTipsProxy
+/// holds them, and its buttons under root/itemarea/button: level up (button_1_1) opens the
+/// refining panel, make (button_2_1) crafts the item from its chips.
 /// </summary>
 public class ItemTipsPanel : BaseDialogPanel
 {
+    const string LevelUpBtnPath = "root/itemarea/button/button_1_1";
+    const string MakeBtnPath = "root/itemarea/button/button_2_1";
+
+    public UITexture m_Icon;
+    public UILabel m_Name;
+    public UILabel m_Desc;
     public GameObject m_Close;
 
     protected override void Awake()
     {
         base.Awake();
-        UIEventListener.Get(m_Close).onClick = (GameObject go) => Close();
+        UIEventListener.Get(transform.Find(LevelUpBtnPath).gameObject).onClick = (GameObject go) =>
+            SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.RefinePanel);
+        UIEventListener.Get(transform.Find(MakeBtnPath).gameObject).onClick = (GameObject go) =>
+            SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Singleton<ItemTipsProxy>.instance.Req_SynthItem(Singleton<ItemTipsProxy>.instance.itemId));
+        UIEventListener.Get(m_Close).onClick = (GameObject go) => Singleton<ItemTipsProxy>.instance.CloseTips();
+    }
+
+    protected override void OnEnable()
+    {
+        base.OnEnable();
+        ItemData item = Singleton<ItemReader>.instance.GetItem(Singleton<ItemTipsProxy>.instance.itemId);
+        if (item == null)
+        {
+            return;
+        }
+        NGUIUtil.SetUITexturePath(m_Icon, StoreProxy.GetItemIconPath(item));
+        m_Name.text = item.Name;
+        m_Desc.text = item.Desc;
     }
 }
