@@ -214,4 +214,9 @@ public class ActProxy : ActPageHost<ActProxy>
         SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Singleton<LuckyDrawMngProxy>.instance.ShowRewardView(global::ItemBase.ParseItemList(net.resp.arrPrizeList)));
         SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(GetActivityInfoReq());
     }
+
+    public void ShowActPanel(ActivityAllInfokey key)
+    {
+        ShowActivityPanel(key);
+    }
 }
