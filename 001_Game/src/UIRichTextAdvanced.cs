@@ -176,6 +176,18 @@ public class UIRichTextAdvanced : UIWidget
 		}
 	}
 
+	/// <summary>
+	/// The label template is only copied, never shown itself.
+	/// </summary>
+	protected override void Awake()
+	{
+		base.Awake();
+		if (labelTemp != null && labelTemp.gameObject != gameObject)
+		{
+			labelTemp.gameObject.SetActive(false);
+		}
+	}
+
 	public override void MarkAsChanged()
 	{
 		base.MarkAsChanged();
