@@ -38,7 +38,9 @@ public class FriendPanel : BaseDialogPanel, IFriendProxy
     protected override void Awake()
     {
         base.Awake();
-        proxy = gameObject.AddComponent<FriendProxy>();
+        proxy = GetComponent<FriendProxy>();
+        if (proxy == null)
+            proxy = gameObject.AddComponent<FriendProxy>();
         m_FriendItem.SetActive(false);
         m_ChatItem.SetActive(false);
         m_MailItem.SetActive(false);
