@@ -251,4 +251,77 @@ public class WaitingRoomManager : SingletonMonoBehaviour<WaitingRoomManager>
         req.nVictimID = roleId;
         StartCoroutine(new WaitForResp<GASKickPlayerReq, GASKickPlayerResp>(req));
     }
+
+    /// <summary>Joins the room the role is in, to play.</summary>
+    public void TrackRole(long roleId)
+    {
+        StartCoroutine(TrackRoleNet(roleId, GameMeans.Play));
+    }
+
+    /// <summary>Joins the room the role is in, to watch.</summary>
+    public void SetObserver(long roleId)
+    {
+        StartCoroutine(TrackRoleNet(roleId, GameMeans.enmGameMeans_Observe));
+    }
+
+    private IEnumerator TrackRoleNet(long roleId, GameMeans gameMeans)
+    {
+        var req = new COSTrackReq();
+        req.nRoleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
+        req.nTargetID = roleId;
+        var net = new WaitForResp<COSTrackReq, COSTrackResp>(req);
+        yield return StartCoroutine(net);
+        if (net.error == null && net.resp.nErrorCode == 0 && net.resp.stRoomGeneralInfo != null)
+        {
+            RoomGeneralInfo room = net.resp.stRoomGeneralInfo;
+            JoinRoom(room.nRoomIndex, JoinMeans.enmJoinMeans_Track, !string.IsNullOrEmpty(room.szPassword), gameMeans, false);
+        }
+    }
+
+    /// <summary>Invites the role into the room the player is in.</summary>
+    public void InviteRole(long roleId)
+    {
+        var req = new COSInvitePlayerReq();
+        req.nRoleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
+        req.arrPlayerList.Add(roleId);
+        req.gamemeans = GameMeans.Play;
+        StartCoroutine(new WaitForResp<COSInvitePlayerReq, COSInvitePlayerResp>(req));
+    }
+
+    /// <summary>Goes back into the room of that index (after a game).</summary>
+    public void JoinRoomByRoomIndex(int roomIndex)
+    {
+        JoinRoom(roomIndex, JoinMeans.Normal, false, GameMeans.Play, true);
+    }
+
+    /// <summary>
+    /// Asks for a team match from a tip's six fields: source, match id, game play, game mode, song and
+    /// song star.
+    /// </summary>
+    public IEnumerator StartFixUpNet(string[] info)
+    {
+        var req = new COSFixupMatchReq();
+        req.nRoleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
+        req.source = (SourceChannel)Convert.ToInt32(info[0]);
+        req.nID = Convert.ToInt32(info[1]);
+        req.gamePlay = (GamePlay)Convert.ToInt32(info[2]);
+        req.gameMode = (GameMode)Convert.ToInt32(info[3]);
+        req.nMusicID = Convert.ToInt32(info[4]);
+        req.nMusicStar = Convert.ToInt32(info[5]);
+        var net = new WaitForResp<COSFixupMatchReq, COSFixupMatchResp>(req);
+        yield return StartCoroutine(net);
+    }
+
+    /// <summary>Loads the game and goes to play it; local is a game played without a room (a replay).</summary>
+    public void StartGame(GameInfo gameInfo, bool local)
+    {
+        if (!local && roomInfo != null)
+        {
+            gameInfo.roomType = roomInfo.roomType;
+        }
+        if (SingletonMonoBehaviour<GamePlayManager>.instance.LoadGame(gameInfo))
+        {
+            Singleton<EventManager>.instance.DispatchEvent<GameState>(Singleton<EventManager>.instance.gameStateChange, GameState.GamePlay);
+        }
+    }
 }
