@@ -252,13 +252,13 @@ public class WaitingRoomManager : SingletonMonoBehaviour<WaitingRoomManager>
         StartCoroutine(new WaitForResp<GASKickPlayerReq, GASKickPlayerResp>(req));
     }
 
-    /// <summary>Follows the role into the room it is in.</summary>
+    /// <summary>Joins the room the role is in, to play.</summary>
     public void TrackRole(long roleId)
     {
         StartCoroutine(TrackRoleNet(roleId, GameMeans.Play));
     }
 
-    /// <summary>Goes into the role's room to watch its game.</summary>
+    /// <summary>Joins the room the role is in, to watch.</summary>
     public void SetObserver(long roleId)
     {
         StartCoroutine(TrackRoleNet(roleId, GameMeans.enmGameMeans_Observe));
@@ -284,43 +284,44 @@ public class WaitingRoomManager : SingletonMonoBehaviour<WaitingRoomManager>
         var req = new COSInvitePlayerReq();
         req.nRoleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
         req.arrPlayerList.Add(roleId);
-        req.gamemeans = GameMeans.GameMeansGame;
+        req.gamemeans = GameMeans.Play;
         StartCoroutine(new WaitForResp<COSInvitePlayerReq, COSInvitePlayerResp>(req));
     }
 
-    /// <summary>Goes back into the room a game was played in.</summary>
+    /// <summary>Goes back into the room of that index (after a game).</summary>
     public void JoinRoomByRoomIndex(int roomIndex)
     {
         JoinRoom(roomIndex, JoinMeans.Normal, false, GameMeans.Play, true);
     }
 
     /// <summary>
-    /// A quick match from a tip's six '|' fields: the roles and NPCs to play with (',' between
-    /// ids), the match id, the play type, the mode and the song.
+    /// Asks for a team match from a tip's six fields: source, match id, game play, game mode, song and
+    /// song star.
     /// </summary>
     public IEnumerator StartFixUpNet(string[] info)
     {
         var req = new COSFixupMatchReq();
-        req.source = SourceChannel.KaraokeNewCL;
         req.nRoleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
-        foreach (string id in info[0].Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
-            req.arrTarget.Add(long.Parse(id));
-        foreach (string id in info[1].Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
-            req.arrNPCID.Add(int.Parse(id));
-        req.nID = int.Parse(info[2]);
-        req.gamePlay = (GamePlay)int.Parse(info[3]);
-        req.gameMode = (GameMode)int.Parse(info[4]);
-        req.nMusicID = int.Parse(info[5]);
-        yield return StartCoroutine(new WaitForResp<COSFixupMatchReq, COSFixupMatchResp>(req));
+        req.source = (SourceChannel)Convert.ToInt32(info[0]);
+        req.nID = Convert.ToInt32(info[1]);
+        req.gamePlay = (GamePlay)Convert.ToInt32(info[2]);
+        req.gameMode = (GameMode)Convert.ToInt32(info[3]);
+        req.nMusicID = Convert.ToInt32(info[4]);
+        req.nMusicStar = Convert.ToInt32(info[5]);
+        var net = new WaitForResp<COSFixupMatchReq, COSFixupMatchResp>(req);
+        yield return StartCoroutine(net);
     }
 
-    /// <summary>Plays a game made here (a wedding's record played back); the game state loads it.</summary>
-    public void StartGame(WeddingCgGameInfo gameInfo, bool playBack)
+    /// <summary>Loads the game and goes to play it; local is a game played without a room (a replay).</summary>
+    public void StartGame(GameInfo gameInfo, bool local)
     {
-        gameInfo.isPlayBack = playBack;
+        if (!local && roomInfo != null)
+        {
+            gameInfo.roomType = roomInfo.roomType;
+        }
         if (SingletonMonoBehaviour<GamePlayManager>.instance.LoadGame(gameInfo))
         {
-            SingletonBehaviour<GameManager>.instance.SetState(GameState.GamePlay);
+            Singleton<EventManager>.instance.DispatchEvent<GameState>(Singleton<EventManager>.instance.gameStateChange, GameState.GamePlay);
         }
     }
 }
