@@ -85,6 +85,20 @@ public class WorldMapManager : SingletonMonoBehaviour<WorldMapManager>
 	}
 
 	/// <summary>
+	/// Sets only the text beside a menu button, keeping its effect.
+	/// </summary>
+	public void UpdateMenuTips(MenuType type, string tips)
+	{
+		BtnMessage message;
+		if (!mMenuTips.TryGetValue(type, out message))
+		{
+			message = new BtnMessage();
+			mMenuTips[type] = message;
+		}
+		message.tips = tips;
+	}
+
+	/// <summary>
 	/// The world map state: the role's data not loaded yet is loaded before the map shows.
 	/// </summary>
 	public class ChageStateControl : BaseStateChangeControl
