@@ -230,7 +230,7 @@ public class SelectItemsPanel : BaseDialogPanel
                 data.SelectCount = count;
                 UpdataList(false);
             }
-        });
+        }, null);
     }
 
     void OnTextInputChangeHandler()

@@ -294,11 +294,10 @@ public partial class StoreProxy
         }
     }
 
-    /// <summary>An avatar part could not be put on: told to the player.</summary>
+    /// <summary>An avatar part could not be put on (its bone is missing): logged.</summary>
     public void PlayerAvatarPutFailed(string error)
     {
         sdolib.DebugerLog.LogError(error);
-        Singleton<MessageBoxManager>.instance.ShowStringTableMessage("avatar_put_failed");
     }
 
     /// <summary>The try-on avatar changed: the try-on count and the checkout follow.</summary>
