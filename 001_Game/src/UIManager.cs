@@ -172,14 +172,17 @@ public class UIManager : SingletonBehaviour<UIManager>
 		string prefabName = name.Substring(name.LastIndexOf('/') + 1);
 		GameObject go = NGUITools.AddChild(root2d, prefab);
 		go.name = prefabName;
-		BasePanel panel = go.GetComponent<BasePanel>();
+		Type type = typeof(UIManager).Assembly.GetType(prefabName);
+		// The panel class named like the prefab is asked for first: asking a blank placeholder for
+		// any BasePanel would make a plain one.
+		BasePanel panel = type != null && typeof(BasePanel).IsAssignableFrom(type) ? go.GetComponent(type) as BasePanel : null;
 		if (panel == null)
 		{
-			Type type = typeof(UIManager).Assembly.GetType(prefabName);
-			if (type != null && typeof(Component).IsAssignableFrom(type))
-			{
-				panel = go.AddComponent(type) as BasePanel;
-			}
+			panel = go.GetComponent<BasePanel>();
+		}
+		if (panel == null && type != null && typeof(Component).IsAssignableFrom(type))
+		{
+			panel = go.AddComponent(type) as BasePanel;
 		}
 		if (panel != null)
 		{
