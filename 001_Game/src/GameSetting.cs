@@ -321,7 +321,11 @@ public static class GameSetting
         Low = 0,
         Middle = 1,
         High = 2,
-        Custom = 3
+        Custom = 3,
+        // Names of the levels on the new settings panel, in the same order.
+        Smoothly = Low,
+        Best = Middle,
+        Recommended = Custom
     }
 
     /// <summary>
