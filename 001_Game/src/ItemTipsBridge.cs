@@ -10,6 +10,9 @@ public class ItemTipsBridge : MonoBehaviour
     public bool m_NormalView = true;
     public GameObject m_RegardObject;
 
+    /// <summary>UserData holds the bag unit's instance id instead of the item id.</summary>
+    public bool m_BagItem;
+
     public static ItemTipsBridge Get(GameObject go)
     {
         ItemTipsBridge bridge = go.GetComponent<ItemTipsBridge>();
@@ -23,6 +26,11 @@ public class ItemTipsBridge : MonoBehaviour
         if (!m_AvatarView)
             return;
         object id = UserData.Get(gameObject).obj;
+        if (m_BagItem && id is ulong)
+        {
+            RALSAVO.ItemUnit unit = Singleton<ItemProxy>.instance.GetItemUnit((ulong)id);
+            id = unit != null ? (object)(uint)unit.nItemID : null;
+        }
         if (!(id is uint))
             return;
         Transform target = (m_RegardObject != null ? m_RegardObject : gameObject).transform;
