@@ -13,7 +13,7 @@ public class VipPlayerBridge : ObserverMonoBehaviour
 
     private bool m_Bound;
 
-    public static VipPlayerBridge Get(GameObject go)
+    public static new VipPlayerBridge Get(GameObject go)
     {
         VipPlayerBridge bridge = go.GetComponent<VipPlayerBridge>();
         if (bridge == null)
