@@ -1,33 +1,49 @@
 using UnityEngine;
 
 /// <summary>
-/// Drives an actor while an action card plays on it: the card's state while it plays, the idle
-/// when it ends.
+/// Drives an actor on a stage: idle stands, work walks, and an action card puts the actor into
+/// its action card state until the card ends.
 /// </summary>
 public class ActorCharacterControl : CharacterControl
 {
-    Actor mActor;
+    protected Actor mActor;
 
-    void Awake()
+    public bool InActionCard { get; private set; }
+
+    protected virtual void Awake()
     {
         mActor = GetComponent<Actor>();
     }
 
-    public void ActionCardBegin()
+    public override void Work()
     {
-        Work();
-        if (mActor != null)
-        {
-            mActor.ActionCard();
-        }
+        base.Work();
+        if (mActor != null && !InActionCard)
+            mActor.PlayAnimation((int)AnimationDefine.ID.walk, 0, true, 0, PlayMode.StopAll);
     }
 
+    public override void Idle()
+    {
+        base.Idle();
+        if (mActor != null && !InActionCard)
+            mActor.PlayAnimation((int)AnimationDefine.ID.idle, 0, true, 0, PlayMode.StopSameLayer);
+    }
+
+    public void ActionCardBegin()
+    {
+        InActionCard = true;
+        if (mActor != null)
+            mActor.ActionCard();
+    }
+
+    /// <summary>Leaves the action card state and goes back to what the control was doing.</summary>
     public void ActionCardEnd()
     {
+        if (!InActionCard)
+            return;
+        InActionCard = false;
         if (mActor != null)
-        {
             mActor.ActionCardEnd();
-        }
-        Idle();
+        if (IsWorking) Work(); else Idle();
     }
 }

@@ -1,113 +1,104 @@
 using UnityEngine;
 
 /// <summary>
-/// A creature of the monster table in the 3D world: its model under EntityRoot, its body clips
-/// (Anim) and its face clips played by name from AnimationManager's other clips.
+/// A monster of the monster table in the 3D world: its model (loaded through AvatarLoader) under
+/// EntityRoot, body and face clips played by name, and a face idle it returns to.
 /// </summary>
 public class Monster : Entity
 {
-    /// <summary>Plays clips by name; a clip is loaded and added as a state when first asked.</summary>
-    public class AnimController : BaseAnimationController
+    public int Id { get; private set; }
+
+    /// <summary>Plays the clips; null until the model is there.</summary>
+    public MonsterAnimationController Anim { get; private set; }
+
+    private int mLayer;
+    private string mModelPath;
+    private string mFaceIdle;
+
+    public bool Init(int id, int layer)
     {
-        private void Awake()
-        {
-            SetLayerCount(3);
-            AddAnimationComponent();
-        }
+        Id = id;
+        mLayer = layer;
+        CSTransform.SetLayer(gameObject, layer, true);
 
-        public void LoadAnimationClip(string name)
-        {
-            if (GetAnimationState(name) != null)
-            {
-                return;
-            }
-            SingletonMonoBehaviour<AnimationManager>.instance.LoadOtherAnimationClip(name);
-            AnimationClip clip = SingletonMonoBehaviour<AnimationManager>.instance.GetOtherAnimationClip(name);
-            if (clip != null)
-            {
-                AddAnimationState(name, clip);
-            }
-        }
-
-        public void Play(string name, int layer, PlayMode playMode, float fadeInTime, float speed)
-        {
-            LoadAnimationClip(name);
-            PlayAnimation(name, layer, 0f, fadeInTime, playMode);
-            SetSpeed(GetAnimationState(name), speed);
-        }
-    }
-
-    public MonsterReader.TInfo info;
-
-    public AnimController Anim;
-
-    public AnimController FaceAnim;
-
-    /// <summary>The face clip the monster returns to.</summary>
-    public string faceIdle = string.Empty;
-
-    /// <summary>Makes the monster of the id on the layer: its model, and its face under the model's "face" object.</summary>
-    public void Init(int id, int layer)
-    {
-        info = Singleton<MonsterReader>.instance.GetItem(new MonsterReader.TKey(id));
+        MonsterReader.TInfo info = Singleton<MonsterReader>.instance.GetItem(new MonsterReader.TKey(id));
         if (info == null)
         {
-            return;
+            sdolib.DebugerLog.LogError("Monster.Init: monster " + id + " doesn't exist!");
+            return false;
         }
-        GameObject model = Resources.Load<GameObject>(info.model);
-        EntityRoot = Utility.Attach(gameObject, model != null ? (GameObject)Instantiate(model) : new GameObject(info.name));
-        EntityRoot.name = info.model;
-        foreach (Transform t in EntityRoot.GetComponentsInChildren<Transform>(true))
+        mFaceIdle = info.faceIdle;
+        mModelPath = PathSetting.AvatarPath + info.model;
+
+        if (AvatarLoader.instance.GetAssetFromCaches(mModelPath) != null)
         {
-            t.gameObject.layer = layer;
+            AddBody();
         }
-        CollectBones();
-        Anim = EntityRoot.AddComponent<AnimController>();
-        Transform face = AvatarTool.FindChildByName(EntityRoot.transform, "face");
-        FaceAnim = (face != null ? face.gameObject : EntityRoot).AddComponent<AnimController>();
-        faceIdle = info.faceIdle;
-        if (!string.IsNullOrEmpty(faceIdle))
+        else
         {
-            FaceAnim.Play(faceIdle, 0, PlayMode.StopSameLayer, 0f, 1f);
+            // The body is made when the loader reports the model.
+            observer.Add<string>(AvatarLoader.instance.AssetLoaded, new System.Action<string>(ModelLoadCompleted));
+            AvatarLoader.instance.AddPendingLoad(mModelPath, true);
+        }
+        return true;
+    }
+
+    private void ModelLoadCompleted(string path)
+    {
+        if (path == mModelPath && EntityRoot == null)
+        {
+            AddBody();
         }
     }
 
-    public void PlayAnimation(string name, int layer, int playMode, float fadeInTime, float speed = 1f)
+    private void AddBody()
+    {
+        GameObject asset = AvatarLoader.instance.GetAssetFromCaches(mModelPath);
+        if (asset == null)
+        {
+            sdolib.DebugerLog.LogError("Monster.AddBody: " + mModelPath + " doesn't exist!");
+            return;
+        }
+        EntityRoot = Object.Instantiate(asset) as GameObject;
+        EntityRoot.name = "EntityRoot";
+        Utility.Attach(gameObject, EntityRoot);
+        CSTransform.Reset(EntityRoot.transform);
+        CSTransform.SetLayer(EntityRoot, mLayer, true);
+        CollectBones();
+
+        Anim = EntityRoot.AddComponent<MonsterAnimationController>();
+        Anim.Init();
+        if (!string.IsNullOrEmpty(mFaceIdle))
+        {
+            PlayFaceIdle();
+        }
+    }
+
+    public void PlayAnimation(string name, int layer = 0, int playMode = 0, float fadeInTime = 0.1f, float speed = 1f)
     {
         if (Anim != null)
-        {
             Anim.Play(name, layer, (PlayMode)playMode, fadeInTime, speed);
-        }
     }
 
-    /// <summary>Plays the face clip once, then the face goes back to its idle clip after stayTime.</summary>
     public void PlayFaceAnimation(string name, int layer, float fadeInTime, float fadeOutTime, float stayTime)
     {
-        if (FaceAnim == null)
-        {
-            return;
-        }
-        FaceAnim.Play(name, layer, PlayMode.StopSameLayer, fadeInTime, 1f);
-        CancelInvoke("BackToFaceIdle");
-        if (!string.IsNullOrEmpty(faceIdle))
-        {
-            AnimationState state = FaceAnim.theAnim != null ? FaceAnim.theAnim[name] : null;
-            Invoke("BackToFaceIdle", (state != null ? state.length : 0f) + stayTime);
-        }
+        if (Anim != null)
+            Anim.PlayFace(name, layer, fadeInTime, fadeOutTime, stayTime);
     }
 
-    /// <summary>The clip becomes the face's idle and plays now.</summary>
     public void SetFaceIdleAndPlay(string name)
     {
-        faceIdle = name;
-        if (FaceAnim != null)
-        {
-            FaceAnim.Play(name, 0, PlayMode.StopSameLayer, 0.1f, 1f);
-        }
+        if (Anim != null && !string.IsNullOrEmpty(mFaceIdle))
+            Anim.Stop(mFaceIdle);
+        mFaceIdle = name;
+        PlayFaceIdle();
     }
 
-    private void BackToFaceIdle()
+    /// <summary>The face idle loops on layer 1 under the face clips played later.</summary>
+    private void PlayFaceIdle()
     {
-        FaceAnim.Play(faceIdle, 0, PlayMode.StopSameLayer, 0.1f, 1f);
+        if (Anim == null || string.IsNullOrEmpty(mFaceIdle))
+            return;
+        Anim.Play(mFaceIdle, 1, PlayMode.StopSameLayer, 0.1f, 1f, true);
     }
 }

@@ -2,92 +2,137 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// Drives the OSU-mode tutorial that the Lua guide script runs: opens its panel, shows the score,
-/// the combo and the teaching role, and puts the keys the script asks for; a key hit perfect adds
-/// to the combo, any other result breaks it.
+/// The OSU-mode tutorial as the Lua guide drives it: opens the tutorial panel, loads its keys at
+/// screen positions, makes them hittable step by step, counts the combo, shows score and combo,
+/// and clears everything when the tutorial is over.
 /// </summary>
 public class OSUGuideProxy : Singleton<OSUGuideProxy>
 {
+    private SuperiorGuidePanel m_kHandPanel;
     private int m_Combo;
 
     private OSUGuidePanel Panel
     {
-        get { return SingletonBehaviour<UIManager>.instance.GetPanelComp<OSUGuidePanel>(UIPath.OSUGuidePanel, false); }
+        get { return UIManager.instance.GetPanelComp<OSUGuidePanel>(UIPath.OSUGuidePanel, false); }
     }
 
     public void ShowOSUGuidePanel()
     {
         m_Combo = 0;
-        SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.OSUGuidePanel);
+        UIManager.instance.AddPanelStartAsync(UIPath.OSUGuidePanel, delegate(GameObject go)
+        {
+            OSUGuidePanel panel = go.GetComponent<OSUGuidePanel>();
+            if (panel != null && panel.m_Role != null)
+            {
+                panel.m_Role.SetRoleInfo(RoleManager.instance.myPlayerData.publicInfo.Nick, RoleManager.instance.RoleId);
+            }
+            if (panel != null)
+            {
+                panel.SetComboNum(0);
+            }
+        });
     }
 
     public void SetRoleActive(bool active)
     {
-        if (Panel != null)
-        {
-            Panel.SetRoleActive(active);
-        }
+        OSUGuidePanel panel = Panel;
+        if (panel != null)
+            panel.SetRoleActive(active);
     }
 
     public void SetScore(int score)
     {
-        if (Panel != null)
-        {
-            Panel.SetScore(score);
-        }
+        OSUGuidePanel panel = Panel;
+        if (panel != null)
+            panel.SetScore(score);
     }
 
     public void SetComboNum(int combo)
     {
         m_Combo = combo;
-        if (Panel != null)
-        {
-            Panel.SetCombo(combo);
-        }
+        OSUGuidePanel panel = Panel;
+        if (panel != null)
+            panel.SetComboNum(combo);
     }
 
     /// <summary>
-    /// A key at the screen point; with step it may be hit at once (else when StepOsuKey says so).
-    /// guide: a teaching key, whose hit does not count for the combo.
+    /// Loads tutorial key index of the type at screenPos (UIRoot design pixels). With step the key
+    /// is hittable at once, else only after StepOsuKey; with guide the guide hand points at it
+    /// until it is done. A perfect hit raises the combo and reports it to comboAction.
     /// </summary>
-    public void LoadOSUKeyFormScreenPos(int index, OSUGuideKeyType type, Vector3 screenPos, bool guide, bool step, Action<int> perfectAction, Action<int, int> completeKeyAction, Action<int> comboAction)
+    public void LoadOSUKeyFormScreenPos(int index, OSUGuideKeyType eType, Vector3 screenPos, bool guide, bool step, Action<int> perfectAction, Action<int, int> completeKeyAction, Action<int> comboAction)
     {
-        if (Panel == null)
-        {
+        OSUGuidePanel panel = Panel;
+        if (panel == null)
             return;
-        }
-        OSUGuideKey key = Panel.LoadKey(index, type, screenPos);
-        key.m_ActionPerfectPoint += perfectAction;
-        key.m_ActionComplete += completeKeyAction;
-        key.m_ActionComplete += (int keyIndex, int result) =>
+        Action<int> onPerfect = delegate(int key)
         {
-            if (guide)
-            {
-                return;
-            }
-            SetComboNum(result == 0 ? m_Combo + 1 : 0);
+            if (perfectAction != null)
+                perfectAction(key);
+            m_Combo++;
             if (comboAction != null)
-            {
                 comboAction(m_Combo);
-            }
         };
-        if (step)
+        Action<int, int> onComplete = delegate(int key, int result)
         {
-            key.Step();
-        }
+            HideGuideHand();
+            if (completeKeyAction != null)
+                completeKeyAction(key, result);
+            OSUGuidePanel current = Panel;
+            if (current != null)
+                current.DestroyKey(key);
+        };
+        OSUGuideKey osuKey = panel.LoadKey(index, eType, screenPos, onPerfect, onComplete);
+        if (osuKey == null)
+            return;
+        if (step)
+            osuKey.Step();
+        if (guide)
+            ShowGuideHand(osuKey.transform, panel);
     }
 
     public void StepOsuKey(int index)
     {
-        if (Panel != null)
+        OSUGuidePanel panel = Panel;
+        if (panel != null)
+            panel.StepKey(index);
+    }
+
+    /// <summary>
+    /// 到过场时，清除教学所有的活动
+    /// </summary>
+    public void Over()
+    {
+        HideGuideHand();
+        OSUGuidePanel panel = Panel;
+        if (panel != null)
+            panel.DestroyAllKey();
+        m_Combo = 0;
+        UIManager.instance.DestroyPanel(UIPath.OSUGuidePanel, false);
+    }
+
+    private void ShowGuideHand(Transform target, OSUGuidePanel panel)
+    {
+        m_kHandPanel = UIManager.instance.GetPanelComp<SuperiorGuidePanel>(UIPath.SuperiorGuidePanel);
+        if (m_kHandPanel == null)
         {
-            Panel.StepKey(index);
+            // The hand panel comes up asynchronously; the hand shows from the next key on.
+            UIManager.instance.AddPanelAsync(UIPath.SuperiorGuidePanel);
+            return;
+        }
+        if (m_kHandPanel.m_kCamera != null && panel.m_kCamera != null)
+            m_kHandPanel.m_kCamera.depth = panel.m_kCamera.depth + 0.02f;
+        Vector2 kUIPos = new Vector2();
+        Vector3 kWorldPos = new Vector3();
+        if (BasePanel.GetWidgetScreenPos(target, ref kWorldPos, ref kUIPos, null))
+        {
+            m_kHandPanel.TriggerPointScreen(0, kWorldPos, Vector3.zero, true);
         }
     }
 
-    public void Over()
+    private void HideGuideHand()
     {
-        m_Combo = 0;
-        SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.OSUGuidePanel);
+        if (m_kHandPanel != null)
+            m_kHandPanel.DisablePoint(0);
     }
 }

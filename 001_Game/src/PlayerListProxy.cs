@@ -1,16 +1,18 @@
+using UnityEngine;
+
 /// <summary>
-/// The list of the players in the waiting room: shows it, or refreshes it when it is open.
+/// Opens the list of the players in my waiting room (PlayerListPanel); an open list is refreshed.
 /// </summary>
 public class PlayerListProxy : Singleton<PlayerListProxy>
 {
     public void Show()
     {
-        PlayerListPanel panel = SingletonBehaviour<UIManager>.instance.GetPanelComp<PlayerListPanel>(UIPath.PlayerListPanel, false);
+        PlayerListPanel panel = UIManager.instance.GetPanelComp<PlayerListPanel>(UIPath.PlayerListPanel, false);
         if (panel != null)
         {
             panel.Refresh();
             return;
         }
-        SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.PlayerListPanel);
+        UIManager.instance.AddPanelAsync(UIPath.PlayerListPanel);
     }
 }

@@ -1,48 +1,54 @@
-using System;
-using System.Collections.Generic;
+using UnityEngine;
 
 /// <summary>
-/// The panel that holds the tooltips: one tooltip of each type, its child named after the type,
-/// with the tooltip class of that type.
+/// The panel that holds one tooltip of each ToolTipType; TooltipsManager asks it for the tooltip
+/// of a type, which is brought up and put in front.
 /// </summary>
 public class ToolTipPanel : BasePanel
 {
-    private Dictionary<ToolTipType, UIBaseTooltips> m_Tips = new Dictionary<ToolTipType, UIBaseTooltips>();
+    public UIBaseTooltips m_TextTips;
+    public UIGameSkillTooltips m_GameSkillTips;
+    public UIStaminaTooptips m_StaminaTips;
+    public AvatarViewTip m_AvatarViewTips;
+    public SimpleTipsBox m_SimpleTips;
+    public ItemBufferTips m_ItemBufferTips;
+    public RoomPlayerListTips m_RoomPlayerListTips;
 
-    private static Type TipsClass(ToolTipType type)
+    /// <summary>The tooltip of the type (null for a type the panel has none of), without showing it.</summary>
+    public UIBaseTooltips GetTips(ToolTipType type)
     {
         switch (type)
         {
-            case ToolTipType.Stamina: return typeof(UIStaminaTooptips);
-            case ToolTipType.AvatarView: return typeof(AvatarViewTip);
-            case ToolTipType.CommonSimple: return typeof(SimpleTipsBox);
-            case ToolTipType.ItemBuffer: return typeof(ItemBufferTips);
-            case ToolTipType.RoomPlayerList: return typeof(RoomPlayerListTips);
-            default: return typeof(UIBaseTooltips);
+            case ToolTipType.Text:
+                return m_TextTips;
+            case ToolTipType.GameSkill:
+            case ToolTipType.GameSkill2:
+                return m_GameSkillTips;
+            case ToolTipType.Stamina:
+                return m_StaminaTips;
+            case ToolTipType.AvatarView:
+                return m_AvatarViewTips;
+            case ToolTipType.CommonSimple:
+                return m_SimpleTips;
+            case ToolTipType.ItemBuffer:
+                return m_ItemBufferTips;
+            case ToolTipType.RoomPlayerList:
+                return m_RoomPlayerListTips;
+            default:
+                return null;
         }
     }
 
-    public UIBaseTooltips GetTips(ToolTipType type)
-    {
-        UIBaseTooltips tips;
-        m_Tips.TryGetValue(type, out tips);
-        return tips;
-    }
-
-    /// <summary>The tooltip of the type, found the first time under its child.</summary>
+    /// <summary>Brings up the tooltip of the type in front of the others.</summary>
     public UIBaseTooltips CreateTips(ToolTipType type)
     {
         UIBaseTooltips tips = GetTips(type);
         if (tips == null)
         {
-            UnityEngine.Transform child = transform.Find(type.ToString());
-            if (child == null)
-            {
-                return null;
-            }
-            tips = (UIBaseTooltips)child.GetComponent(TipsClass(type));
-            m_Tips[type] = tips;
+            return null;
         }
+        tips.gameObject.SetActive(true);
+        tips.transform.SetAsLastSibling();
         return tips;
     }
 }

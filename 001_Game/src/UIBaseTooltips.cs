@@ -1,14 +1,13 @@
 using UnityEngine;
 
 /// <summary>
-/// Base of a tooltip of the tooltip panel: its text, its background (whose size places it), and
-/// where it shows (a screen point, or a point of the panel).
+/// Base of the tooltips of ToolTipPanel: a text label over a background, shown and hidden, and
+/// placed by screen point, by local position or by a point in the panel's space.
 /// </summary>
 public class UIBaseTooltips : MonoBehaviour
 {
     public UILabel m_Label;
-
-    public UIWidget m_Background;
+    public UIWidget m_BackGround;
 
     public virtual void Show(string text)
     {
@@ -24,17 +23,19 @@ public class UIBaseTooltips : MonoBehaviour
         gameObject.SetActive(false);
     }
 
-    /// <summary>At the screen point, through the UI camera.</summary>
-    public void SetPostion(Vector3 screenPos)
+    /// <summary>Moves the tooltip to a screen point, seen through its UI camera (a world point when it has none).</summary>
+    public void SetPostion(Vector3 pos)
     {
         Camera uiCamera = NGUIUtil.FindUICamera(gameObject);
         if (uiCamera != null)
         {
-            transform.position = uiCamera.ScreenToWorldPoint(screenPos);
+            Vector3 world = uiCamera.ScreenToWorldPoint(pos);
+            world.z = transform.position.z;
+            transform.position = world;
         }
         else
         {
-            transform.position = screenPos;
+            transform.position = pos;
         }
     }
 
@@ -43,15 +44,25 @@ public class UIBaseTooltips : MonoBehaviour
         transform.localPosition = pos;
     }
 
-    /// <summary>At a point of the tooltip panel's space.</summary>
-    public void SetPanelPos(Vector3 pos)
-    {
-        ToolTipPanel panel = GetComponentInParent<ToolTipPanel>();
-        transform.position = panel != null ? panel.transform.TransformPoint(pos) : pos;
-    }
-
+    /// <summary>Width and height of the background, zero without one.</summary>
     public Vector2 BackGroundSize()
     {
-        return m_Background != null ? new Vector2(m_Background.width, m_Background.height) : Vector2.zero;
+        if (m_BackGround == null)
+        {
+            return Vector2.zero;
+        }
+        return new Vector2(m_BackGround.width, m_BackGround.height);
+    }
+
+    /// <summary>Places the tooltip at a point in the space of the panel it belongs to.</summary>
+    public void SetPanelPos(Vector3 pos)
+    {
+        BasePanel panel = GetComponentInParent<BasePanel>();
+        if (panel == null || panel.transform == transform.parent)
+        {
+            transform.localPosition = pos;
+            return;
+        }
+        transform.position = panel.transform.TransformPoint(pos);
     }
 }
