@@ -32,14 +32,6 @@ public static class NGUITools
         return mSource;
     }
 
-    // A new empty object under parent.
-    public static GameObject AddChild(GameObject parent)
-    {
-        GameObject go = new GameObject();
-        Attach(parent, go);
-        return go;
-    }
-
     // A copy of prefab under parent, with identity local position, rotation and scale.
     public static GameObject AddChild(GameObject parent, GameObject prefab)
     {
