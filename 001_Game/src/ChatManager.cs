@@ -602,6 +602,31 @@ public class ChatManager : SingletonMonoBehaviour<ChatManager>
         }
     }
 
+    /// <summary>
+    /// A voice clip recorded here (without GVoice): its bytes ride base64 as the text of a record
+    /// line, to the role; false when there is nothing to send.
+    /// </summary>
+    public bool SendChatMessageToServer(byte[] data, int recordTime, long roleId)
+    {
+        if (data == null || data.Length == 0)
+        {
+            return false;
+        }
+        SendChatMessageToServer_GVoice(string.Empty, Convert.ToBase64String(data), recordTime, ChatType.type_private, roleId);
+        return true;
+    }
+
+    /// <summary>The same, to the chat type's group.</summary>
+    public bool SendChatMessageToServer(byte[] data, int recordTime, ChatType type)
+    {
+        if (data == null || data.Length == 0)
+        {
+            return false;
+        }
+        SendChatMessageToServer_GVoice(string.Empty, Convert.ToBase64String(data), recordTime, type, 0);
+        return true;
+    }
+
     /// <summary>The voice records heard are dropped from the chat; their files go with GVoice's cache.</summary>
     public void ClearRecordCache()
     {

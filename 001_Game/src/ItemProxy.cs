@@ -102,6 +102,21 @@ public class ItemProxy : Singleton<ItemProxy>
         return coupons;
     }
 
+    /// <summary>
+    /// The item's unit; with total, a copy that holds the quantity of all the item's units (a
+    /// material counted across its stacks). inBag and usable ask for units in the bag and usable;
+    /// the bag here holds only such units, so they narrow nothing.
+    /// </summary>
+    public ItemUnit GetItemUnitByItemID(int itemId, bool total, bool inBag, bool usable)
+    {
+        ItemUnit unit = GetItemUnitByItemID(itemId);
+        if (unit == null || !total)
+            return unit;
+        ItemUnit sum = new ItemUnit { nItemInsID = unit.nItemInsID, nItemID = unit.nItemID, nItemType = unit.nItemType };
+        sum.nQuantity = (uint)GetItemCountByItemID(itemId);
+        return sum;
+    }
+
     public static string GetItemQuantityDesc(uint itemId, long quantity)
     {
         return "x" + quantity;

@@ -349,6 +349,11 @@ public class MessageBoxManager : Singleton<MessageBoxManager>
         this.ShowMessageBox(data);
     }
 
+    public void ShowConfirmBox(string content, Action<Result> callBack, string okLabel)
+    {
+        ShowConfirmBox(content, callBack, okLabel, null);
+    }
+
     public void ShowConfirmBox(string content, Action<Result> callBack, string okLabel, string cancleLabel)
     {
         var data = this.GetMessageBoxData(StringTableReader.instance.GetItem("prompt"), content, UIPath.MessageBox);

@@ -375,8 +375,12 @@ public class SDKManager : SingletonMonoBehaviour<SDKManager>
 		yield break;
 	}
 
-	public void getAnchorInfo(Action<string> callBack)
+	public void getAnchorInfo(Action<string> callBack, Action<string> onError)
 	{
+		if (onError != null)
+		{
+			onError("{}");
+		}
 	}
 
 	/// <summary>
