@@ -662,7 +662,7 @@ public class PlayerPublicInfo
     }
 
 
-    public List<uint> GetSuitAvatarList(AvatarSuitType type)
+    public List<uint> GetSuitAvatarList(SuitType type)
     {
         return new List<uint>();
     }

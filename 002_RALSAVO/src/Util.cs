@@ -139,6 +139,16 @@ public static class Util
         PlayerPrefs.Save();
     }
 
+    /// <summary>
+    /// The folder of a language's sheets under the data folder: ResXML/cn/ for simplified Chinese
+    /// (TableExporter.Language), else ResXML/ and the language's name in lower case.
+    /// </summary>
+    public static string GetLocalLizePath(LanguageEnum language)
+    {
+        string name = language == LanguageEnum.ZH_CN ? TableExporter.Language : language.ToString().ToLower();
+        return "ResXML/" + name + "/";
+    }
+
     public static string LuaPath(string name)
     {
         return Application.dataPath + "/Lua/" + name + ".lua";
