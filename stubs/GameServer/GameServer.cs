@@ -111,7 +111,7 @@ public static class GameServer
     /// <summary>
     /// MessageMap keeps requests by type name: ask it for the id of each message class of the game.
     /// </summary>
-    static void FindRequestTypes()
+    public static void FindRequestTypes()
     {
         foreach (Type type in typeof(MsgRegist).Assembly.GetTypes())
         {

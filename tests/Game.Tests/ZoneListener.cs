@@ -1,0 +1,143 @@
+using System;
+using System.Buffers.Binary;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using RALSAVO;
+using UnityEngine;
+
+/// <summary>
+/// The test world: GameManager started as the first scene does, and a listener at the port of the
+/// address of the zone sheet's zone 1001 that answers each request as the server stand-in does (unless Silent).
+/// </summary>
+public sealed class ZoneListener : IDisposable
+{
+    public const uint ZoneId = 1001;
+    private readonly TcpListener listener;
+    private readonly List<TcpClient> clients = new List<TcpClient>();
+    private readonly List<byte[]> frames = new List<byte[]>();
+    private readonly string persistent = Path.Combine(Path.GetTempPath(), "game-world-" + Guid.NewGuid().ToString("N"));
+
+    /// <summary>Requests are read and kept but never answered.</summary>
+    public volatile bool Silent;
+
+    public ZoneListener()
+    {
+        string data = null;
+        for (DirectoryInfo d = new DirectoryInfo(AppContext.BaseDirectory); data == null && d != null; d = d.Parent)
+        {
+            data = File.Exists(Path.Combine(d.FullName, "Game.csproj")) ? Path.Combine(d.FullName, "data") : null;
+        }
+        EngineLoop.Reset();
+        EngineLoop.Configure(data, persistent, Path.Combine(persistent, "StreamingAssets"));
+        new GameObject("GameManager").AddComponent<GameManager>();
+        GameServer.FindRequestTypes();
+        // A port of its own, so a server stand-in running at the sheet's port is left alone.
+        listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        Singleton<ZoneManager>.instance.GetZone(ZoneId).ipPortList[0].port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        new Thread(Accept) { IsBackground = true }.Start();
+        EngineLoop.Run(1f);
+    }
+
+    public int Connections
+    {
+        get { lock (clients) return clients.Count; }
+    }
+
+    /// <summary>Runs frames, giving the socket threads time, until done() or 15 s have passed.</summary>
+    public static bool Pump(Func<bool> done)
+    {
+        DateTime end = DateTime.UtcNow.AddSeconds(15);
+        while (!done())
+        {
+            if (DateTime.UtcNow > end)
+            {
+                return false;
+            }
+            EngineLoop.Frame();
+            Thread.Sleep(10);
+        }
+        return true;
+    }
+
+    /// <summary>The last frame with that id (a request or an answer), decoded; null if none came.</summary>
+    public T Frame<T>(ushort msgId) where T : class
+    {
+        lock (frames)
+        {
+            for (int i = frames.Count - 1; i >= 0; i--)
+            {
+                CSHead head = new CSHead();
+                int offset = 0;
+                head.Decode(frames[i], ref offset);
+                if (head.nMsgID == msgId)
+                {
+                    return ProtoBuf.Serializer.Deserialize<T>(new MemoryStream(frames[i], offset, frames[i].Length - offset));
+                }
+            }
+        }
+        return null;
+    }
+
+    /// <summary>Closes the server's side of every connection, as a server going down does.</summary>
+    public void Drop()
+    {
+        lock (clients)
+        {
+            foreach (TcpClient c in clients)
+            {
+                c.Close();
+            }
+        }
+    }
+
+    public void Dispose()
+    {
+        EngineLoop.Reset();
+        listener.Stop();
+        Drop();
+        try { Directory.Delete(persistent, true); } catch (IOException) { }
+    }
+
+    private void Accept()
+    {
+        try
+        {
+            while (true)
+            {
+                TcpClient c = listener.AcceptTcpClient();
+                lock (clients) clients.Add(c);
+                new Thread(() => Serve(c.GetStream())) { IsBackground = true }.Start();
+            }
+        }
+        catch (SocketException) { }
+        catch (ObjectDisposedException) { }
+    }
+
+    private void Serve(NetworkStream s)
+    {
+        try
+        {
+            byte[] len = new byte[4];
+            while (s.ReadByte() == 0)
+            {
+                s.ReadExactly(len, 0, 4);
+                byte[] frame = new byte[BinaryPrimitives.ReadInt32BigEndian(len)];
+                len.CopyTo(frame, 0);
+                s.ReadExactly(frame, 4, frame.Length - 4);
+                lock (frames) frames.Add(frame);
+                byte[] reply = Silent ? null : GameServer.Answer(frame);
+                if (reply != null)
+                {
+                    lock (frames) frames.Add(reply);
+                    s.Write(reply, 0, reply.Length);
+                }
+            }
+        }
+        catch (IOException) { }
+        catch (ObjectDisposedException) { }
+    }
+}
