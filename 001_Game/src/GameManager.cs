@@ -74,6 +74,12 @@ public class GameManager : SingletonBehaviour<GameManager>
 		CreateManagers();
 		Singleton<EventManager>.instance.gameStateChange = SetState;
 		RegisterProxies();
+		// The Lua state: the binders register the classes, then "game/base" runs.
+		if (LuaManagerPrefab != null)
+		{
+			DontDestroyOnLoad(Instantiate(LuaManagerPrefab));
+		}
+		LuaManager.instance.CreateLuaMgr();
 	}
 
 	/// <summary>

@@ -707,6 +707,12 @@ return R
             reflect(l, t, null, true);
         }
 
+        /// <summary>As reflect(l, t), under the given Lua name (a nested type the stand-in declares in a shared base class).</summary>
+        public static void reflect(IntPtr l, Type t, string name)
+        {
+            reflect(l, t, name, true);
+        }
+
         static void reflect(IntPtr l, Type t, string name, bool global)
         {
             name = name ?? luaName(t);

@@ -4,8 +4,8 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The Lua side as the game runs it: LuaManager makes the state, the binders register the classes,
-/// the entry script and the scripts it is asked for come through the game's loader from data/Lua.
+/// The Lua side as the game starts it: GameManager makes the LuaManager, whose state runs the
+/// binders and the entry script; scripts come through the game's loader from data/Lua.
 /// </summary>
 public class LuaTests : IDisposable
 {
@@ -15,17 +15,16 @@ public class LuaTests : IDisposable
     {
         EngineLoop.Reset();
         string repoData = null;
-        for (var d = new DirectoryInfo(AppContext.BaseDirectory); d != null; d = d.Parent)
+        for (var d = new DirectoryInfo(AppContext.BaseDirectory); repoData == null; d = d.Parent)
         {
-            if (File.Exists(Path.Combine(d.FullName, "Game.csproj")))
-            {
-                repoData = Path.Combine(d.FullName, "data");
-                break;
-            }
+            repoData = File.Exists(Path.Combine(d.FullName, "Game.csproj")) ? Path.Combine(d.FullName, "data") : null;
         }
-        Directory.CreateDirectory(Path.Combine(dir, "Lua", "game"));
-        Directory.CreateDirectory(Path.Combine(dir, "Lua", "test"));
-        File.Copy(Path.Combine(repoData, "Lua", "game", "base.lua"), Path.Combine(dir, "Lua", "game", "base.lua"));
+        foreach (string f in Directory.GetFiles(repoData, "*", SearchOption.AllDirectories))
+        {
+            string to = Path.Combine(dir, Path.GetRelativePath(repoData, f));
+            Directory.CreateDirectory(Path.GetDirectoryName(to));
+            File.Copy(f, to);
+        }
         EngineLoop.Configure(dir, Path.Combine(dir, "persistent"), Path.Combine(dir, "StreamingAssets"));
     }
 
@@ -36,27 +35,22 @@ public class LuaTests : IDisposable
     }
 
     [Fact]
-    public void ScriptCallsEngineAndNguiClassesThroughTheGameBinders()
+    public void ScriptCallsGameAndEngineClassesOnceTheGameStarts()
     {
-        File.WriteAllText(Path.Combine(dir, "Lua", "test", "names.lua"), "return { label = 'made in lua' }");
-        File.WriteAllText(Path.Combine(dir, "Lua", "test", "bind.lua"), @"
-local names = require('test/names')
-local go = UnityEngine.GameObject('FromLua')
-local label = go:AddComponent(UILabel)
-label.text = names.label
-local fade = go:AddComponent(AnimatedAlpha)
-fade.alpha = 0.25
-local ok, err = pcall(function() fade.alpha = 'opaque' end)
-return ok, err");
-        LuaManager lua = LuaManager.instance;
-        lua.CreateLuaMgr();
+        Directory.CreateDirectory(Path.Combine(dir, "Lua", "test"));
+        File.WriteAllText(Path.Combine(dir, "Lua", "test", "start.lua"), @"
+assert(GetMessageNameById, 'game/base has not run')
+UnityEngine.GameObject('FromLua')
+LuaIO.game:SetState(GameState.Palace)
+return pcall(function() LuaIO.game:SetState('palace') end)");
+        new GameObject("GameManager").AddComponent<GameManager>();
+        EngineLoop.Run(1f);
 
-        object[] ret = (object[])lua.DoFile("test/bind");
+        object[] ret = (object[])LuaManager.instance.DoFile("test/start");
 
-        GameObject go = GameObject.Find("FromLua");
-        Assert.Equal("made in lua", go.GetComponent<UILabel>().text);
-        Assert.Equal(0.25f, go.GetComponent<AnimatedAlpha>().alpha);
+        Assert.True(EngineLoop.RunUntil(() => GameManager.instance.state == GameState.Palace, 5f));
+        Assert.NotNull(GameObject.Find("FromLua"));
         Assert.Equal(false, ret[0]);
-        Assert.Contains("Lua_AnimatedAlpha.set_alpha", (string)ret[1]);
+        Assert.Contains("Lua_GameManager.SetState", (string)ret[1]);
     }
 }

@@ -6,6 +6,6 @@ public class Lua_UIGrid_Sorting : LuaObject
 {
     static public void reg(IntPtr l)
     {
-        reflect(l, typeof(UIGrid.Sorting));
+        reflect(l, typeof(UIGrid.Sorting), "UIGrid.Sorting");
     }
 }

@@ -6,6 +6,6 @@ public class Lua_UITable_Sorting : LuaObject
 {
     static public void reg(IntPtr l)
     {
-        reflect(l, typeof(UITable.Sorting));
+        reflect(l, typeof(UITable.Sorting), "UITable.Sorting");
     }
 }
