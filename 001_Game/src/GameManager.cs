@@ -98,6 +98,7 @@ public class GameManager : SingletonBehaviour<GameManager>
 			managers.AddComponent<NetworkManager>();
 			managers.AddComponent<NetMessageManager>();
 			managers.AddComponent<UIManager>();
+			managers.AddComponent<GVoiceManager>();
 		}
 		DontDestroyOnLoad(managers);
 	}

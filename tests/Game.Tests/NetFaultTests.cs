@@ -46,6 +46,7 @@ public class NetFaultTests : IDisposable
         float resumed = Time.time;
         ZoneListener.Pump(() => Time.time > resumed + 6f);
         Assert.True(NetMessageManager.Instance.Connected);
+        Assert.Null(UIManager.instance.GetExistPanel(UIPath.NetworkErrorPanel));
         Assert.Equal(GameState.Register, GameManager.instance.state);
     }
 
