@@ -65,8 +65,10 @@ public class VipPayProxy : Singleton<VipPayProxy>
         });
     }
 
+    /// <summary>A top-up made while the panel was open shows in the asset bars.</summary>
     private void OnPayPanelExit()
     {
+        RoleManager.instance.UpdateAssetToUI();
     }
 
     public static void ShowRechangePanel()
