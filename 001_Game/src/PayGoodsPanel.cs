@@ -11,5 +11,6 @@ public class PayGoodsPanel : BaseDialogPanel
     {
         base.Awake();
         UIEventListener.Get(m_Close).onClick = (GameObject go) => Close();
+        UIEventListener.Get(transform.Find("root/bottom/buy").gameObject).onClick = (GameObject go) => Singleton<StoreProxy>.instance.Req_BuyPayGoods();
     }
 }

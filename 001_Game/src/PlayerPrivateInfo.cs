@@ -238,8 +238,10 @@ public class PlayerPrivateInfo  {
         switch (assetType)
 		{
 			case RALSAVO.AssetType.GlobelCoin:
+			case RALSAVO.AssetType.GCoin:
 				return GCoin;
 			case RALSAVO.AssetType.Gold:
+			case RALSAVO.AssetType.Money:
 				return Money;
 			case RALSAVO.AssetType.GWealth:
 				return GWealth;

@@ -531,7 +531,7 @@ public partial class StoreProxy
     }
 
     /// <summary>Buys the checkout goods (the experience flow's confirm).</summary>
-    void Req_BuyPayGoods()
+    public void Req_BuyPayGoods()
     {
         UpdatePayGoodsList(false);
         foreach (uint itemId in m_PayGoodsList)

@@ -88,7 +88,8 @@ public class UIWrapContentEx : MonoBehaviour
     {
         m_Rows.Clear();
         for (int i = 0; i < transform.childCount; ++i)
-            m_Rows.Add(transform.GetChild(i));
+            if (scrollBar == null || transform.GetChild(i) != scrollBar.transform)
+                m_Rows.Add(transform.GetChild(i));
         m_Rows.Sort((a, b) => b.localPosition.y.CompareTo(a.localPosition.y));
     }
 
@@ -160,7 +161,7 @@ public class UIWrapContentEx : MonoBehaviour
 
     private void Refresh()
     {
-        if (m_Rows.Count != transform.childCount)
+        if (m_Rows.Count != transform.childCount - (scrollBar != null && scrollBar.transform.parent == transform ? 1 : 0))
             CollectRows();
         ClampFirst();
         for (int r = 0; r < m_Rows.Count; ++r)
