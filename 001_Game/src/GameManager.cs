@@ -183,6 +183,8 @@ public class GameManager : SingletonBehaviour<GameManager>
 				return new RegisterManager.RegisterChangeStateControl(oldState);
 			case GameState.WorldMap:
 				return new WorldMapManager.ChageStateControl(oldState);
+			case GameState.GamePlay:
+				return new GamePlayManager.ChageStateControl(oldState);
 			default:
 				return new BaseStateChangeControl(newState, oldState);
 		}

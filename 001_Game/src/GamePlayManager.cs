@@ -510,6 +510,19 @@ public class GamePlayManager : NetSingletonMonoBehaviour<GamePlayManager>, IGame
     {
     }
 
+    /// <summary>The room's game is starting: its song, scene, play type and mode are loaded and the game state entered.</summary>
+    private void GASStartLoadingNoti(GASStartLoadingNoti noti)
+    {
+        GameInfo info = new GameInfo();
+        info.playType = (PlayType)noti.gamePlay;
+        info.gameMode = (GamePlayMode)noti.gameMode;
+        info.nSongID = noti.nMusicID;
+        info.nSceneID = noti.nSceneID;
+        info.round = noti.arrRoundGoal;
+        info.startInfo = noti.stMatchStartInfo;
+        SingletonMonoBehaviour<WaitingRoomManager>.instance.StartGame(info, false);
+    }
+
     private void GASStartPlayNoti(GASStartPlayNoti noti)
     {
         // Clearing the stored end notice at each start keeps a previous game's room index from

@@ -83,6 +83,7 @@ public static class UIPath
 	public const string GuildTaskPanel = "UI/GuildTaskPanel";
 	public const string HUDShowTimePanel = "UI/HUDShowTimePanel";
 	public const string HallPanel = "UI/HallPanel";
+	public const string CreateRoomPanel = "UI/CreateRoomPanel";
 	public const string HappyActCardTips = "UI/HappyActCardTips";
 	public const string HappyActResetTips = "UI/HappyActResetTips";
 	public const string HornSkinPanel = "UI/HornSkinPanel";

@@ -43,6 +43,18 @@ public class WaitingRoomManager : SingletonMonoBehaviour<WaitingRoomManager>
         return roomId.ToString();
     }
 
+    protected override void Awake()
+    {
+        base.Awake();
+        Singleton<EventManager>.instance.showCreateRoomPanel = ShowCreateRoomPanel;
+    }
+
+    /// <summary>Opens the create-room panel for a dance room, or for a leisure room when bSNS.</summary>
+    private void ShowCreateRoomPanel(bool bSNS)
+    {
+        SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.CreateRoomPanel, go => go.GetComponent<CreateRoomPanel>().SetRoomType(bSNS));
+    }
+
     public void SetChanelDetailInfo(ChannelDetailInfo info)
     {
         channelDetailInfo = info;

@@ -23,6 +23,9 @@ public sealed class ZoneListener : IDisposable
     /// <summary>Requests are read and kept but never answered.</summary>
     public volatile bool Silent;
 
+    /// <summary>The test's own answers by request id, sent instead of the stand-in's generic one.</summary>
+    public readonly Dictionary<ushort, ProtoBuf.IExtensible> Answers = new Dictionary<ushort, ProtoBuf.IExtensible>();
+
     public ZoneListener()
     {
         string data = null;
@@ -94,6 +97,29 @@ public sealed class ZoneListener : IDisposable
         }
     }
 
+    /// <summary>Sends a message to the client on its last connection, as the server pushes a notification.</summary>
+    public void Push(ushort msgId, ProtoBuf.IExtensible body)
+    {
+        NetworkStream s;
+        lock (clients) s = clients[clients.Count - 1].GetStream();
+        byte[] frame = Pack(msgId, -1, body);
+        lock (frames) frames.Add(frame);
+        lock (s) s.Write(frame, 0, frame.Length);
+    }
+
+    private static byte[] Pack(ushort msgId, int sequence, ProtoBuf.IExtensible body)
+    {
+        MemoryStream ms = new MemoryStream();
+        ProtoBuf.Serializer.NonGeneric.Serialize(ms, body);
+        CSHead head = new CSHead { nMsgID = msgId, nSequence = sequence, arrOptional = new byte[0], nVersion = 1234 };
+        head.nPackageLen = 30 + (int)ms.Length;
+        byte[] frame = new byte[head.nPackageLen];
+        int index = 0;
+        head.Encode(ref frame, ref index);
+        ms.ToArray().CopyTo(frame, index);
+        return frame;
+    }
+
     public void Dispose()
     {
         EngineLoop.Reset();
@@ -129,11 +155,16 @@ public sealed class ZoneListener : IDisposable
                 len.CopyTo(frame, 0);
                 s.ReadExactly(frame, 4, frame.Length - 4);
                 lock (frames) frames.Add(frame);
-                byte[] reply = Silent ? null : GameServer.Answer(frame);
+                CSHead head = new CSHead();
+                int offset = 0;
+                head.Decode(frame, ref offset);
+                ProtoBuf.IExtensible own;
+                lock (Answers) Answers.TryGetValue(head.nMsgID, out own);
+                byte[] reply = Silent ? null : own != null ? Pack((ushort)(head.nMsgID | 0x8000), head.nSequence, own) : GameServer.Answer(frame);
                 if (reply != null)
                 {
                     lock (frames) frames.Add(reply);
-                    s.Write(reply, 0, reply.Length);
+                    lock (s) s.Write(reply, 0, reply.Length);
                 }
             }
         }
