@@ -24,6 +24,9 @@ public static class GameServer
     const int FixedHeadLength = 30;
 
     static Dictionary<ushort, Type> requestTypes = new Dictionary<ushort, Type>();
+    // response type name -> its id, for groups whose response id is not the request's | 0x8000
+    // (the pet server answers 0x0Dxx with 0x9Dxx).
+    static Dictionary<string, ushort> responseIds = new Dictionary<string, ushort>();
     // account -> the role it created (name, gender).
     static Dictionary<string, COSCreateRoleReq> roles = new Dictionary<string, COSCreateRoleReq>();
 
@@ -123,6 +126,14 @@ public static class GameServer
             if (id >= 0 && !requestTypes.ContainsKey((ushort)id))
             {
                 requestTypes.Add((ushort)id, type);
+            }
+        }
+        for (int id = 0x8000; id <= 0xFFFF; id++)
+        {
+            IExtensible resp = MessageMap.DecodeBuf((ushort)id, new byte[0]);
+            if (resp != null && !responseIds.ContainsKey(resp.GetType().Name))
+            {
+                responseIds.Add(resp.GetType().Name, (ushort)id);
             }
         }
     }
@@ -240,6 +251,11 @@ public static class GameServer
         Log(string.Format("seq {0} 0x{1:X4} {2} {3}", head.nSequence, head.nMsgID, reqType.Name, Describe(req)));
 
         ushort respId = (ushort)(head.nMsgID | 0x8000);
+        ushort pairedId;
+        if (MessageMap.DecodeBuf(respId, new byte[0]) == null && responseIds.TryGetValue(reqType.Name.Substring(0, reqType.Name.Length - 3) + "Resp", out pairedId))
+        {
+            respId = pairedId;
+        }
         // The game's own decoder of the paired id gives a fresh response object.
         IExtensible resp = MessageMap.DecodeBuf(respId, new byte[0]);
         if (resp == null)
