@@ -35,7 +35,7 @@ public class NetFaultTests : IDisposable
     [Fact]
     public void DroppedSocketIsReconnectedAndTheSessionResumed()
     {
-        RoleManager.instance.Login("dropper", string.Empty, (int)ZoneListener.ZoneId);
+        RoleManager.instance.Login(NewAccount(), string.Empty, (int)ZoneListener.ZoneId);
         Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.Register && !GameManager.instance.statePending));
         COSLoginResp login = server.Frame<COSLoginResp>((ushort)MSGID_CONTROLSERVER.MSGID_COSC_RESP_LOGIN);
 
@@ -53,12 +53,13 @@ public class NetFaultTests : IDisposable
     [Fact]
     public void NewAccountCreatesItsRoleAndEntersTheWorldMap()
     {
-        RoleManager.instance.Login("newcomer", string.Empty, (int)ZoneListener.ZoneId);
+        string account = NewAccount();
+        RoleManager.instance.Login(account, string.Empty, (int)ZoneListener.ZoneId);
         Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.Register && !GameManager.instance.statePending));
         EngineLoop.Run(0.5f);
         CreateRolePanel panel = UIManager.instance.GetPanelComp<CreateRolePanel>(UIPath.CreateRolePanel, false);
         Assert.NotNull(panel);
-        Assert.Equal("newcomer", panel.nameInput.value);
+        Assert.Equal(account, panel.nameInput.value);
 
         panel.nameInput.value = "Dancer";
         UICamera.SimulateClick(panel.okBtn.gameObject);
@@ -66,5 +67,11 @@ public class NetFaultTests : IDisposable
         Assert.Equal("Dancer", server.Frame<COSCreateRoleReq>((ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_CREATEROLE).szRoleName);
         Assert.Equal("Dancer", RoleManager.instance.myPlayerData.publicInfo.Nick);
         Assert.NotNull(UIManager.instance.GetExistPanel(UIPath.WorldMapPanel));
+    }
+
+    /// <summary>An account the server stand-in has not seen create a role.</summary>
+    private static string NewAccount()
+    {
+        return "new" + Guid.NewGuid().ToString("N").Substring(0, 8);
     }
 }

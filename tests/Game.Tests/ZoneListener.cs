@@ -9,8 +9,8 @@ using RALSAVO;
 using UnityEngine;
 
 /// <summary>
-/// The test world: GameManager started as the first scene does, and a listener at the port of the
-/// address of the zone sheet's zone 1001 that answers each request as the server stand-in does (unless Silent).
+/// The test world: GameManager started as the first scene does, and a listener that the zone
+/// sheet's zone 1001 is pointed at, answering each request as the server stand-in does (unless Silent).
 /// </summary>
 public sealed class ZoneListener : IDisposable
 {
