@@ -35,9 +35,11 @@ public class ActivityProxy : Singleton<ActivityProxy>
         return info;
     }
 
-    /// <summary>Asks for the role's activities and gives them to every page.</summary>
+    /// <summary>Asks for the role's activities, once a role is in, and gives them to every page.</summary>
     public IEnumerator Req_GetActInfo(int mode, bool isShow)
     {
+        // Pages register at start, before a role is logged in.
+        yield return new UnityEngine.WaitUntil(() => SingletonMonoBehaviour<RoleManager>.instance.RoleId != 0);
         ACSGetActInfoReq req = new ACSGetActInfoReq();
         req.roleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
         req.mode = mode;

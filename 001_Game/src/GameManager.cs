@@ -101,8 +101,41 @@ public class GameManager : SingletonBehaviour<GameManager>
 	/// </summary>
 	private void RegisterProxies()
 	{
+		// Proxies whose constructor registers (StoreProxy, SearchProxy ...) are made on first use;
+		// NoticProxy registers HintProxy and LockGuiProxy, SpritePetProxy its SpritePetManager.
 		Singleton<LoginProxy>.instance.RegisterEvent();
 		Singleton<ForceUpdateProxy>.instance.RegisterEvent();
+		Singleton<NoticProxy>.instance.RegisterEvent();
+		Singleton<SpritePetProxy>.instance.RegisterEvent();
+		Singleton<MissionProxy>.instance.RegisterEvent();
+		Singleton<QuestChainProxy>.instance.RegisterEvent();
+		Singleton<GuildTaskPanelProxy>.instance.RegisterEvent();
+		Singleton<LoverTaskPanelProxy>.instance.RegisterEvent();
+		Singleton<ChanelMngProxy>.instance.RegisterEvent();
+		Singleton<ItemDropProxy>.instance.RegisterEvent();
+		Singleton<CustomEffectProxy>.instance.RegisterEvent();
+		Singleton<RedpointProxy>.instance.RegisterEvent();
+		Singleton<DailyActiveProxy>.instance.RegisterEvent();
+		Singleton<RaffleProxy>.instance.RegisterEvent();
+		Singleton<ExChangeProxy>.instance.RegisterEvent();
+		Singleton<ActGiftProxy>.instance.RegisterEvent();
+		Singleton<ReChangeGiftProxy>.instance.RegisterEvent();
+		Singleton<RandGiftProxy>.instance.RegisterEvent();
+		Singleton<CdkGiftProxy>.instance.RegisterEvent();
+		Singleton<InvGiftProxy>.instance.RegisterEvent();
+		Singleton<CardGiftProxy>.instance.RegisterEvent();
+		Singleton<MarryActProxy>.instance.RegisterEvent();
+		Singleton<MoneyRankActProxy>.instance.RegisterEvent();
+		Singleton<GuildDonatActProxy>.instance.RegisterEvent();
+		Singleton<AutumnFestivityProxy>.instance.RegisterEvent();
+		Singleton<ActiveHappy7DayProxy>.instance.RegisterEvent();
+		Singleton<ActivityCumulativeLoginProxy>.instance.RegisterEvent();
+		Singleton<ActivityLimitTimeBuyProxy>.instance.RegisterEvent();
+		Singleton<ActivityVIPBuyPackageProxy>.instance.RegisterEvent();
+		Singleton<ActivityVIPWeekBuyProxy>.instance.RegisterEvent();
+		Singleton<SpritePetSmashEggProxy>.instance.RegisterEvent();
+		SingletonMonoBehaviour<PhysicalBuyProxy>.instance.RegisterEvent();
+		AnchorProxy.instance.RegisterEvent();
 	}
 
 	private void Start()
