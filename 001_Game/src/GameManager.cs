@@ -74,6 +74,12 @@ public class GameManager : SingletonBehaviour<GameManager>
 		CreateManagers();
 		Singleton<EventManager>.instance.gameStateChange = SetState;
 		RegisterProxies();
+		// The Lua state: the binders register the classes, then "game/base" runs.
+		if (LuaManagerPrefab != null)
+		{
+			DontDestroyOnLoad(Instantiate(LuaManagerPrefab));
+		}
+		LuaManager.instance.CreateLuaMgr();
 	}
 
 	/// <summary>
@@ -92,6 +98,7 @@ public class GameManager : SingletonBehaviour<GameManager>
 			managers.AddComponent<NetworkManager>();
 			managers.AddComponent<NetMessageManager>();
 			managers.AddComponent<UIManager>();
+			managers.AddComponent<GVoiceManager>();
 		}
 		DontDestroyOnLoad(managers);
 	}
