@@ -16,22 +16,11 @@ public class StoreTests : IDisposable
         server.Dispose();
     }
 
-    /// <summary>Logs a new account in, creates its role and waits for the world map.</summary>
-    internal static void EnterWorldMap(string account)
-    {
-        RoleManager.instance.Login(account, string.Empty, (int)ZoneListener.ZoneId);
-        Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.Register && !GameManager.instance.statePending));
-        EngineLoop.Run(0.5f);
-        CreateRolePanel create = UIManager.instance.GetPanelComp<CreateRolePanel>(UIPath.CreateRolePanel, false);
-        UICamera.SimulateClick(create.okBtn.gameObject);
-        Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.WorldMap && !GameManager.instance.statePending));
-        EngineLoop.Run(0.5f);
-    }
-
     /// <summary>Tries on hair 1001 (on sale in data/ at 50 game coin a week) in the store opened from the world map's menu.</summary>
     private PayGoodsPanel TryOnAndCheckOut(int gCoin)
     {
-        EnterWorldMap("shopper" + gCoin);
+        LobbyTests.EnterWorldMap("shopper" + gCoin);
+        EngineLoop.Run(0.5f);
         RoleManager.instance.myPlayerData.privateInfo.privateInfo.nGCoin = gCoin;
 
         MenuBtnView bar = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel).transform.Find("UI/Btns1/panel").GetComponent<MenuBtnView>();
