@@ -25,6 +25,8 @@ public class GuildProxy : Singleton<GuildProxy>
     public GuildProxy()
     {
         GuildPanel.Action_Tab += tab => m_CurTab = tab;
+        // The menu bar's guild button fires this event.
+        Singleton<EventManager>.instance.showGuild = PendingShowGuildPanel;
     }
 
     public void Clear()
