@@ -99,6 +99,7 @@ public class GameManager : SingletonBehaviour<GameManager>
 			managers.AddComponent<NetMessageManager>();
 			managers.AddComponent<UIManager>();
 			managers.AddComponent<GVoiceManager>();
+			managers.AddComponent<LanguageManager>();
 		}
 		DontDestroyOnLoad(managers);
 	}

@@ -18,7 +18,7 @@ public class UILabelStyles : MonoBehaviour
         public Color GradientBottom = Color.white;
     }
 
-    public LabelStyle[] styles;
+    public LabelStyle[] styles = new LabelStyle[]{ new LabelStyle(), new LabelStyle() };
 
     public Color[] colors = new Color[]{ Color.white, Color.white };
 

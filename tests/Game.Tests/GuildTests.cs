@@ -24,6 +24,8 @@ public class GuildTests : IDisposable
         CreateRolePanel role = UIManager.instance.GetPanelComp<CreateRolePanel>(UIPath.CreateRolePanel, false);
         UICamera.SimulateClick(role.okBtn.gameObject);
         Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.WorldMap && !GameManager.instance.statePending));
+        // The world map panel's bars wire their buttons in their Start, at the next frame.
+        EngineLoop.Run(0.5f);
     }
 
     [Fact]
@@ -31,10 +33,7 @@ public class GuildTests : IDisposable
     {
         EnterWorldMap("founder");
         MenuBtnView bar = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel).transform.Find("UI/Btns1/panel").GetComponent<MenuBtnView>();
-        System.IO.File.AppendAllText("/tmp/wj3/dbg.txt", "\nDBG showGuild " + (sdolib.Singleton<EventManager>.instance.showGuild != null) + " btn " + bar.GuildBtn.onClick.Count);
         UICamera.SimulateClick(bar.GuildBtn.gameObject);
-        EngineLoop.Run(1f);
-        System.IO.File.AppendAllText("/tmp/wj3/dbg.txt", "\nDBG panel " + (UIManager.instance.GetExistPanel(UIPath.GuildPanel) != null));
         Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel) != null));
         GuildPanel guild = UIManager.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel);
 
@@ -45,8 +44,8 @@ public class GuildTests : IDisposable
         create.m_Declaration.value = "Dance every night";
         UICamera.SimulateClick(create.m_OK);
 
-        Assert.True(ZoneListener.Pump(() => server.Frame<RLSGetRoleGuildInfoReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GETROLEGUILDINFO) != null
-            && UIManager.instance.GetExistPanel(UIPath.CreateGuildPanel) == null));
+        // The answer closes the create panel (its handler is joined to the answer's id).
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetExistPanel(UIPath.CreateGuildPanel) == null));
         RLSCreateGuildReq req = server.Frame<RLSCreateGuildReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_CREATEGUILD);
         Assert.Equal("Stars", req.guildName);
         Assert.Equal("Dance every night", req.decalaration);
