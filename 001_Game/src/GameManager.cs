@@ -100,6 +100,7 @@ public class GameManager : SingletonBehaviour<GameManager>
 			managers.AddComponent<UIManager>();
 			managers.AddComponent<GVoiceManager>();
 			managers.AddComponent<LanguageManager>();
+			managers.AddComponent<EntityManager>();
 		}
 		DontDestroyOnLoad(managers);
 	}
@@ -217,6 +218,8 @@ public class GameManager : SingletonBehaviour<GameManager>
 				return new RegisterManager.RegisterChangeStateControl(oldState);
 			case GameState.WorldMap:
 				return new WorldMapManager.ChageStateControl(oldState);
+			case GameState.GamePlay:
+				return new GamePlayManager.ChageStateControl(oldState);
 			default:
 				return new BaseStateChangeControl(newState, oldState);
 		}
