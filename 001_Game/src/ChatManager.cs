@@ -31,6 +31,13 @@ public class ChatManager : SingletonMonoBehaviour<ChatManager>
     private float m_NextAutoHornTime;
 
     private List<ChatVO> m_Chats = new List<ChatVO>();
+
+    protected override void Awake()
+    {
+        base.Awake();
+        // The chat buttons of the menus and the chat box open the full-screen chat through this event.
+        Singleton<EventManager>.instance.showChatPanel = () => SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.ChatPanel);
+    }
     private List<PrivateChatRoleVO> m_PrivateChatRoles = new List<PrivateChatRoleVO>();
     private List<MailVO> m_Mails = new List<MailVO>();
     private ChatFilter[] m_ChatFilters;

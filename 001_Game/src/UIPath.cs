@@ -44,7 +44,8 @@ public static class UIPath
 	public const string ChangeVoicePanel = "UI/ChangeVoicePanel";
 	public const string ChatFilterPanel = "UI/ChatFilterPanel";
 	public const string ChatHornPanel = "UI/ChatHornPanel";
-	public const string ChatPanel = "UI/ChatPanel";
+	// Every caller of the chat panel path looks for FullScreenChatPanel on it.
+	public const string ChatPanel = "UI/FullScreenChatPanel";
 	public const string CheckLuckyPacketPanel = "UI/CheckLuckyPacketPanel";
 	public const string CountDownPanel = "UI/CountDownPanel";
 	public const string CouponPanel = "UI/CouponPanel";

@@ -47,6 +47,25 @@ public sealed class ZoneListener : IDisposable
         get { lock (clients) return clients.Count; }
     }
 
+    /// <summary>Logs a new account in, names its role as the create-role panel does and waits for the world map.</summary>
+    public bool EnterWorldMap(string account)
+    {
+        RoleManager.instance.Login(account, string.Empty, (int)ZoneId);
+        CreateRolePanel panel = null;
+        Pump(() => (panel = UIManager.instance.GetPanelComp<CreateRolePanel>(UIPath.CreateRolePanel, false)) != null);
+        EngineLoop.Run(0.5f);
+        UICamera.SimulateClick(panel.okBtn.gameObject);
+        bool entered = Pump(() => GameManager.instance.state == GameState.WorldMap && !GameManager.instance.statePending);
+        EngineLoop.Run(0.5f);
+        return entered;
+    }
+
+    /// <summary>A button bar of the world map panel ("UI/ChatBox", "UI/LeftMenuComp/LeftMenuComp" ...).</summary>
+    public MenuBtnView MenuBar(string path)
+    {
+        return UIManager.instance.GetExistPanel(UIPath.WorldMapPanel).transform.Find(path).GetComponent<MenuBtnView>();
+    }
+
     /// <summary>Runs frames, giving the socket threads time, until done() or 15 s have passed.</summary>
     public static bool Pump(Func<bool> done)
     {
