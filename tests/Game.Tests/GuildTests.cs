@@ -15,25 +15,11 @@ public class GuildTests : IDisposable
         server.Dispose();
     }
 
-    /// <summary>A new account makes its role and enters the world map, as NetFaultTests shows.</summary>
-    internal static void EnterWorldMap(string account)
-    {
-        RoleManager.instance.Login(account, string.Empty, (int)ZoneListener.ZoneId);
-        Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.Register && !GameManager.instance.statePending));
-        EngineLoop.Run(0.5f);
-        CreateRolePanel role = UIManager.instance.GetPanelComp<CreateRolePanel>(UIPath.CreateRolePanel, false);
-        UICamera.SimulateClick(role.okBtn.gameObject);
-        Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.WorldMap && !GameManager.instance.statePending));
-        // The world map panel's bars wire their buttons in their Start, at the next frame.
-        EngineLoop.Run(0.5f);
-    }
-
     [Fact]
     public void CreateGuildFromTheCreatePanel()
     {
-        EnterWorldMap("founder");
-        MenuBtnView bar = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel).transform.Find("UI/Btns1/panel").GetComponent<MenuBtnView>();
-        UICamera.SimulateClick(bar.GuildBtn.gameObject);
+        Assert.True(server.EnterWorldMap("founder"));
+        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").GuildBtn.gameObject);
         Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel) != null));
         GuildPanel guild = UIManager.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel);
 
