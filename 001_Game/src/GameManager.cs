@@ -143,6 +143,7 @@ public class GameManager : SingletonBehaviour<GameManager>
 		Singleton<SpritePetSmashEggProxy>.instance.RegisterEvent();
 		SingletonMonoBehaviour<PhysicalBuyProxy>.instance.RegisterEvent();
 		AnchorProxy.instance.RegisterEvent();
+		SingletonBehaviour<GVoiceManager>.instance.RegisterEvent();
 	}
 
 	private void Start()
