@@ -99,6 +99,7 @@ public class GameManager : SingletonBehaviour<GameManager>
 			managers.AddComponent<NetMessageManager>();
 			managers.AddComponent<UIManager>();
 			managers.AddComponent<GVoiceManager>();
+			managers.AddComponent<LanguageManager>();
 			managers.AddComponent<EntityManager>();
 		}
 		DontDestroyOnLoad(managers);
@@ -144,6 +145,7 @@ public class GameManager : SingletonBehaviour<GameManager>
 		Singleton<SpritePetSmashEggProxy>.instance.RegisterEvent();
 		SingletonMonoBehaviour<PhysicalBuyProxy>.instance.RegisterEvent();
 		AnchorProxy.instance.RegisterEvent();
+		SingletonBehaviour<GVoiceManager>.instance.RegisterEvent();
 	}
 
 	private void Start()
