@@ -50,6 +50,7 @@ public static class Host
                         Wait(float.Parse(parts[1], System.Globalization.CultureInfo.InvariantCulture));
                         break;
                     case "quit":
+                        Application.Quit();
                         return 0;
                     default:
                         Console.WriteLine("unknown command: " + parts[0]);
@@ -61,6 +62,7 @@ public static class Host
                 Console.WriteLine(parts[0] + " failed: " + e.Message);
             }
         }
+        Application.Quit();
         return 0;
     }
 
