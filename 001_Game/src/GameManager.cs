@@ -99,6 +99,7 @@ public class GameManager : SingletonBehaviour<GameManager>
 			managers.AddComponent<NetMessageManager>();
 			managers.AddComponent<UIManager>();
 			managers.AddComponent<GVoiceManager>();
+			managers.AddComponent<EntityManager>();
 		}
 		DontDestroyOnLoad(managers);
 	}
@@ -216,6 +217,8 @@ public class GameManager : SingletonBehaviour<GameManager>
 				return new RegisterManager.RegisterChangeStateControl(oldState);
 			case GameState.WorldMap:
 				return new WorldMapManager.ChageStateControl(oldState);
+			case GameState.GamePlay:
+				return new GamePlayManager.ChageStateControl(oldState);
 			default:
 				return new BaseStateChangeControl(newState, oldState);
 		}

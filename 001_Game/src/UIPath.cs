@@ -44,7 +44,8 @@ public static class UIPath
 	public const string ChangeVoicePanel = "UI/ChangeVoicePanel";
 	public const string ChatFilterPanel = "UI/ChatFilterPanel";
 	public const string ChatHornPanel = "UI/ChatHornPanel";
-	public const string ChatPanel = "UI/ChatPanel";
+	// Every caller of the chat panel path looks for FullScreenChatPanel on it.
+	public const string ChatPanel = "UI/FullScreenChatPanel";
 	public const string CheckLuckyPacketPanel = "UI/CheckLuckyPacketPanel";
 	public const string CountDownPanel = "UI/CountDownPanel";
 	public const string CouponPanel = "UI/CouponPanel";
@@ -83,6 +84,7 @@ public static class UIPath
 	public const string GuildTaskPanel = "UI/GuildTaskPanel";
 	public const string HUDShowTimePanel = "UI/HUDShowTimePanel";
 	public const string HallPanel = "UI/HallPanel";
+	public const string CreateRoomPanel = "UI/CreateRoomPanel";
 	public const string HappyActCardTips = "UI/HappyActCardTips";
 	public const string HappyActResetTips = "UI/HappyActResetTips";
 	public const string HornSkinPanel = "UI/HornSkinPanel";
