@@ -36,6 +36,20 @@ public class LoginTests : IDisposable
         Assert.NotNull(UIManager.instance.GetExistPanel(UIPath.WorldMapPanel));
     }
 
+    [Fact]
+    public void EmptyAccountIsRefusedByTheLoginPanel()
+    {
+        UICamera.SimulateClick(GameObject.Find("UIRoot/LoginPanel/box/OnlineGame"));
+        GameObject start = null;
+        Assert.True(ZoneListener.Pump(() => (start = GameObject.Find("UIRoot/LoginPanel/Selectzone/start")) != null && start.activeInHierarchy));
+        UICamera.SimulateClick(start);
+        EngineLoop.Run(2f);
+
+        Assert.True(GameObject.Find("UIRoot/LoginPanel/box/UsernameInput").activeInHierarchy);
+        Assert.Equal(0, server.Connections);
+        Assert.Equal(GameState.Login, GameManager.instance.state);
+    }
+
     /// <summary>The server has seen this account create its role before (its create-role frame answered).</summary>
     private static void KnownRole(string account)
     {
