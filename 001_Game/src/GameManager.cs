@@ -99,6 +99,8 @@ public class GameManager : SingletonBehaviour<GameManager>
 			managers.AddComponent<NetMessageManager>();
 			managers.AddComponent<UIManager>();
 			managers.AddComponent<GVoiceManager>();
+			managers.AddComponent<CameraManager>();
+			managers.AddComponent<GamePlayManager>();
 		}
 		DontDestroyOnLoad(managers);
 	}

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using RALSAVO;
 using UnityEngine;
@@ -112,13 +113,33 @@ public class NormalModeControl : BaseModeControl
     {
     }
 
+    /// <summary>The match panel, and the play type's own panel, which its StartGame takes up.</summary>
     public override void ShowGame()
     {
         UIManager.instance.AddPanelAsync(UIName);
+        UIManager.instance.AddPanelAsync(GamePlayManager.instance.gamePlayContrl.UIName);
     }
 
+    /// <summary>The play type reads the game's song and rounds.</summary>
     public override void LoadAssets()
     {
+        GamePlayManager.instance.gamePlayContrl.LoadGame(GamePlayManager.instance.mGameInfo);
+    }
+
+    protected override void AddFlows()
+    {
+        AddFlow(CPlay());
+    }
+
+    /// <summary>The play type starts once its panel is up.</summary>
+    IEnumerator CPlay()
+    {
+        IGamePlay play = GamePlayManager.instance.gamePlayContrl;
+        while (UIManager.instance.GetExistPanel(play.UIName) == null)
+        {
+            yield return null;
+        }
+        play.StartGame();
     }
 
     public override void StopGame()
