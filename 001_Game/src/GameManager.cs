@@ -99,6 +99,7 @@ public class GameManager : SingletonBehaviour<GameManager>
 			managers.AddComponent<NetMessageManager>();
 			managers.AddComponent<UIManager>();
 			managers.AddComponent<GVoiceManager>();
+			managers.AddComponent<EntityManager>();
 			managers.AddComponent<CameraManager>();
 			managers.AddComponent<GamePlayManager>();
 		}
@@ -145,6 +146,7 @@ public class GameManager : SingletonBehaviour<GameManager>
 		Singleton<SpritePetSmashEggProxy>.instance.RegisterEvent();
 		SingletonMonoBehaviour<PhysicalBuyProxy>.instance.RegisterEvent();
 		AnchorProxy.instance.RegisterEvent();
+		SingletonBehaviour<GVoiceManager>.instance.RegisterEvent();
 	}
 
 	private void Start()
