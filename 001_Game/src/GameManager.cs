@@ -101,6 +101,8 @@ public class GameManager : SingletonBehaviour<GameManager>
 			managers.AddComponent<GVoiceManager>();
 			managers.AddComponent<LanguageManager>();
 			managers.AddComponent<EntityManager>();
+			managers.AddComponent<CameraManager>();
+			managers.AddComponent<GamePlayManager>();
 		}
 		DontDestroyOnLoad(managers);
 	}
