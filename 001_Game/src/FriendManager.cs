@@ -210,6 +210,8 @@ public class FriendManager : NetSingletonMonoBehaviour<FriendManager>
     protected override void Awake()
     {
         base.Awake();
+        // The menus' friend buttons open the friends screen through this event.
+        Singleton<EventManager>.instance.showFriend = () => SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.FriendPanel);
 
         SystemNPC npc = new SystemNPC();
         npc.npcType = SystemNPC.NPCType.SystemMessage;
