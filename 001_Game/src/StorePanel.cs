@@ -27,13 +27,6 @@ public class StorePanel : ItemListPanel
 
     /// <summary>One toggle per group under it, named "type" + the group's number.</summary>
     public Transform m_TopTypes;
-    public UIWrapContentEx m_FilterList;
-    public GameObject m_FilterPrefab;
-    public WrapContentImpl<ItemFilterItem> m_Filters = new WrapContentImpl<ItemFilterItem>();
-    public UIWrapContentEx m_GoodsList;
-    public GameObject m_GoodsPrefab;
-    public WrapContentImpl<GoodsItem> m_Goods = new WrapContentImpl<GoodsItem>();
-
     public GameObject m_GenderBtn;
     public UISprite m_GenderSprite;
     public GameObject m_PayGoodsBtn;
@@ -41,9 +34,6 @@ public class StorePanel : ItemListPanel
     public GameObject m_CartBtn;
     public UILabel m_CartCount;
     public GameObject m_BackBtn;
-
-    private int m_GoodsCount = 8;
-    private int m_FilterCount = 6;
 
     protected override void Awake()
     {
@@ -101,33 +91,9 @@ public class StorePanel : ItemListPanel
         return m_TopTypes.Find("type" + (int)group).GetComponent<UIToggle>();
     }
 
-    public override void ResetStoreFilterItem(int count, bool rePos)
-    {
-        m_FilterList.ResetContent(count, rePos);
-    }
-
-    public override void ResetGoods(int count, bool rePos)
-    {
-        m_GoodsList.ResetContent(count, rePos);
-    }
-
-    public override void SetGoods(GoodsItemVO vo)
-    {
-        m_Goods.SetItem(vo.index, vo);
-    }
-
     public override void SetSelectGoods(int index, bool selected, bool canBuy, uint itemId)
     {
-        GoodsItem item = m_Goods.GetItem(index);
-        if (item != null)
-            item.Select(selected, canBuy && PhysicalBuyProxy.stamina != itemId);
-    }
-
-    public override void SetTryOnGoods(int index, bool tryOn)
-    {
-        GoodsItem item = m_Goods.GetItem(index);
-        if (item != null)
-            item.TryOn(tryOn);
+        base.SetSelectGoods(index, selected, canBuy && PhysicalBuyProxy.stamina != itemId, itemId);
     }
 
     /// <summary>Shows the tab of the group as chosen (its toggle raises Action_GroupChanged).</summary>
