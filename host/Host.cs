@@ -3,6 +3,7 @@
 //   click <path>         an NGUI click on that active object (path from the root, e.g. UIRoot/LoginPanel/box/OnlineGame)
 //   type <path> <text>   sets the UIInput value of that object
 //   ui                   prints the active objects with label texts, input values and toggle states
+//   key <KeyCode>        presses that key (Input reports it down for one frame, then up) and runs those frames
 //   wait <s>             runs frames for s seconds of game time
 //   quit
 using System;
@@ -45,6 +46,10 @@ public static class Host
                                 Print(t, 0);
                             }
                         }
+                        break;
+                    case "key":
+                        Input.Press((KeyCode)Enum.Parse(typeof(KeyCode), parts[1]));
+                        Wait(2 * EngineLoop.FrameTime);
                         break;
                     case "wait":
                         Wait(float.Parse(parts[1], System.Globalization.CultureInfo.InvariantCulture));

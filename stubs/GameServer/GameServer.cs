@@ -4,6 +4,9 @@
 // answers with the paired response (id | 0x8000, same sequence, nErrorCode 0). Login and role
 // creation answer with a role made from the account and the request's values. No game rules; the
 // only thing kept is which accounts have created a role while the program runs.
+// A request whose type has a handler (a static method of this class, in any of its partial files,
+// taking a Session, the request and its paired response) gets its response filled by it; a handler
+// may push notices to its own client (sent after the answer) or to the other connected clients.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -17,7 +20,7 @@ using System.Xml;
 using ProtoBuf;
 using RALSAVO;
 
-public static class GameServer
+public static partial class GameServer
 {
     // Every frame from the client starts with this byte (not counted in the length).
     const byte StartByte = 0;
@@ -29,6 +32,134 @@ public static class GameServer
     static Dictionary<string, ushort> responseIds = new Dictionary<string, ushort>();
     // account -> the role it created (name, gender).
     static Dictionary<string, COSCreateRoleReq> roles = new Dictionary<string, COSCreateRoleReq>();
+    // request type -> its handler (Session, request, response).
+    static Dictionary<Type, MethodInfo> handlers = new Dictionary<Type, MethodInfo>();
+    static List<Session> sessions = new List<Session>();
+
+    /// <summary>The data folder (sheets under ResXML/cn); set by Main, or by a test.</summary>
+    public static string DataPath;
+
+    /// <summary>
+    /// One client's connection: the role it logged in with and how to write to it.
+    /// </summary>
+    public sealed class Session
+    {
+        readonly Action<byte[]> write;
+        List<byte[]> held;
+        public long RoleId;
+        public string Account;
+
+        /// <summary>A connection whose frames go out through write; it counts as connected until Leave.</summary>
+        public Session(Action<byte[]> write)
+        {
+            this.write = write;
+            lock (sessions)
+            {
+                sessions.Add(this);
+            }
+        }
+
+        /// <summary>Sends a notice (sequence -1) to this client; while its request is being answered, after the answer.</summary>
+        public void Push(ushort msgId, IExtensible body)
+        {
+            Log(string.Format("  push to {0} 0x{1:X4} {2} {3}", RoleId, msgId, body.GetType().Name, Describe(body)));
+            Write(Pack(msgId, -1, RoleId, 0, body));
+        }
+
+        void Write(byte[] frame)
+        {
+            lock (this)
+            {
+                if (held != null)
+                {
+                    held.Add(frame);
+                    return;
+                }
+                write(frame);
+            }
+        }
+
+        /// <summary>Holds notices while the reply is made, then writes the reply and the held notices.</summary>
+        internal void Hold()
+        {
+            lock (this)
+            {
+                held = new List<byte[]>();
+            }
+        }
+
+        internal void Release(byte[] reply)
+        {
+            lock (this)
+            {
+                List<byte[]> frames = held;
+                held = null;
+                if (reply != null)
+                {
+                    write(reply);
+                }
+                foreach (byte[] frame in frames)
+                {
+                    write(frame);
+                }
+            }
+        }
+
+        /// <summary>The client has gone.</summary>
+        public void Leave()
+        {
+            lock (sessions)
+            {
+                sessions.Remove(this);
+            }
+        }
+    }
+
+    /// <summary>The connected clients other than this one (logged in or not).</summary>
+    public static List<Session> Others(Session session)
+    {
+        lock (sessions)
+        {
+            return sessions.FindAll(s => s != session);
+        }
+    }
+
+    /// <summary>The connected client logged in with that role, or null.</summary>
+    public static Session Online(long roleId)
+    {
+        lock (sessions)
+        {
+            return sessions.FindLast(s => s.RoleId == roleId && roleId != 0);
+        }
+    }
+
+    /// <summary>The rows (attributes by name) of a sheet data/ResXML/cn/name.xml; empty if it is absent.</summary>
+    public static List<Dictionary<string, string>> Sheet(string name)
+    {
+        List<Dictionary<string, string>> rows = new List<Dictionary<string, string>>();
+        string file = Path.Combine(DataPath ?? string.Empty, "ResXML", "cn", name + ".xml");
+        if (!File.Exists(file))
+        {
+            return rows;
+        }
+        XmlDocument doc = new XmlDocument();
+        doc.Load(file);
+        foreach (XmlNode node in doc.DocumentElement.ChildNodes)
+        {
+            XmlElement row = node as XmlElement;
+            if (row == null)
+            {
+                continue;
+            }
+            Dictionary<string, string> values = new Dictionary<string, string>();
+            foreach (XmlAttribute a in row.Attributes)
+            {
+                values[a.Name] = a.Value;
+            }
+            rows.Add(values);
+        }
+        return rows;
+    }
 
     public static int Main(string[] args)
     {
@@ -44,6 +175,7 @@ public static class GameServer
             Console.Error.WriteLine("GameServer: the zone sheet under " + dataPath + " names no 127.0.0.1 zone.");
             return 1;
         }
+        DataPath = dataPath;
         MsgRegist.init();
         FindRequestTypes();
         List<Thread> threads = new List<Thread>();
@@ -128,6 +260,14 @@ public static class GameServer
                 requestTypes.Add((ushort)id, type);
             }
         }
+        foreach (MethodInfo m in typeof(GameServer).GetMethods(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+        {
+            ParameterInfo[] p = m.GetParameters();
+            if (p.Length == 3 && p[0].ParameterType == typeof(Session) && typeof(IReq).IsAssignableFrom(p[1].ParameterType) && typeof(IExtensible).IsAssignableFrom(p[2].ParameterType))
+            {
+                handlers[p[1].ParameterType] = m;
+            }
+        }
         for (int id = 0x8000; id <= 0xFFFF; id++)
         {
             IExtensible resp = MessageMap.DecodeBuf((ushort)id, new byte[0]);
@@ -152,25 +292,23 @@ public static class GameServer
 
     static void Serve(TcpClient client)
     {
+        NetworkStream stream = client.GetStream();
+        Session session = new Session(frame => stream.Write(frame, 0, frame.Length));
         try
         {
             using (client)
             {
-                NetworkStream stream = client.GetStream();
                 byte[] frame;
                 while ((frame = ReadFrame(stream)) != null)
                 {
-                    byte[] reply = Answer(frame);
-                    if (reply != null)
-                    {
-                        stream.Write(reply, 0, reply.Length);
-                    }
+                    Answer(session, frame);
                 }
             }
         }
         catch (IOException)
         {
         }
+        session.Leave();
         Log("client disconnected");
     }
 
@@ -226,9 +364,24 @@ public static class GameServer
     }
 
     /// <summary>
-    /// Decodes one request frame, logs it and builds the reply frame.
+    /// Decodes one request frame, logs it and writes the reply frame (if any) and then the notices
+    /// that its handler pushed to the session.
     /// </summary>
-    public static byte[] Answer(byte[] frame)
+    public static void Answer(Session session, byte[] frame)
+    {
+        session.Hold();
+        byte[] reply = null;
+        try
+        {
+            reply = Reply(session, frame);
+        }
+        finally
+        {
+            session.Release(reply);
+        }
+    }
+
+    static byte[] Reply(Session session, byte[] frame)
     {
         CSHead head = new CSHead();
         int offset = 0;
@@ -237,6 +390,14 @@ public static class GameServer
         Array.Copy(frame, offset, body, 0, body.Length);
 
         string account = head.nOptionalLen > 4 ? Encoding.UTF8.GetString(head.arrOptional, 4, head.nOptionalLen - 4) : string.Empty;
+        if (head.roleID != 0)
+        {
+            session.RoleId = head.roleID;
+        }
+        if (account.Length > 0)
+        {
+            session.Account = account;
+        }
         Type reqType;
         if (!requestTypes.TryGetValue(head.nMsgID, out reqType))
         {
@@ -268,38 +429,47 @@ public static class GameServer
         {
             errorCode.SetValue(resp, 0);
         }
-        long roleId = head.roleID;
-        if (req is COSLoginReq)
+        MethodInfo handler;
+        if (handlers.TryGetValue(reqType, out handler))
         {
-            roleId = Login((COSLoginReq)req, (COSLoginResp)resp);
+            try
+            {
+                handler.Invoke(null, new object[] { session, req, resp });
+            }
+            catch (TargetInvocationException e)
+            {
+                Log("  handler " + handler.Name + " failed: " + e.InnerException);
+            }
         }
-        else if (req is COSCreateRoleReq)
-        {
-            roleId = CreateRole((COSCreateRoleReq)req, (COSCreateRoleResp)resp);
-        }
+        byte[] reply = Pack(respId, head.nSequence, session.RoleId, head.nVersion, resp);
+        Log(string.Format("  -> 0x{0:X4} {1} {2}", respId, resp.GetType().Name, Describe(resp)));
+        return reply;
+    }
 
+    /// <summary>A frame from the server: the head (no optional part) and the message.</summary>
+    public static byte[] Pack(ushort msgId, int sequence, long roleId, short version, IExtensible body)
+    {
         byte[] respBody;
         using (MemoryStream ms = new MemoryStream())
         {
-            Serializer.NonGeneric.Serialize(ms, resp);
+            Serializer.NonGeneric.Serialize(ms, body);
             respBody = ms.ToArray();
         }
         CSHead respHead = new CSHead();
         respHead.nPackageLen = FixedHeadLength + respBody.Length;
         respHead.arrOptional = new byte[0];
-        respHead.nMsgID = respId;
-        respHead.nVersion = head.nVersion;
+        respHead.nMsgID = msgId;
+        respHead.nVersion = version;
         respHead.roleID = roleId;
-        respHead.nSequence = head.nSequence;
+        respHead.nSequence = sequence;
         byte[] reply = new byte[respHead.nPackageLen];
         int index = 0;
         respHead.Encode(ref reply, ref index);
         Array.Copy(respBody, 0, reply, index, respBody.Length);
-        Log(string.Format("  -> 0x{0:X4} {1} {2}", respId, resp.GetType().Name, Describe(resp)));
         return reply;
     }
 
-    static long Login(COSLoginReq req, COSLoginResp resp)
+    static void Login(Session session, COSLoginReq req, COSLoginResp resp)
     {
         COSCreateRoleReq role;
         lock (roles)
@@ -310,10 +480,12 @@ public static class GameServer
         resp.bHasRole = role != null;
         resp.nServerTime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
         resp.arrData.Add((int)roleId);
+        session.Account = req.szAccountID;
         if (role == null)
         {
             resp.szRandomName = req.szAccountID;
-            return 0;
+            session.RoleId = 0;
+            return;
         }
         resp.stRolePublicInfo = PublicInfo(roleId, req.szAccountID, req.nZoneID, RoleName(role), role.gender);
         resp.stRolePrivateInfo = PrivateInfo(roleId);
@@ -323,10 +495,10 @@ public static class GameServer
         resp.stRoleItemBuffer = new RoleItemBuffer();
         resp.stRoleChannelInfo = new RoleChannelInfo { nRoleID = roleId };
         resp.stChannelDetailInfo = new ChannelDetailInfo();
-        return roleId;
+        session.RoleId = roleId;
     }
 
-    static long CreateRole(COSCreateRoleReq req, COSCreateRoleResp resp)
+    static void CreateRole(Session session, COSCreateRoleReq req, COSCreateRoleResp resp)
     {
         lock (roles)
         {
@@ -341,7 +513,7 @@ public static class GameServer
         resp.stRoleItemBuffer = new RoleItemBuffer();
         resp.stRoleChannelInfo = new RoleChannelInfo { nRoleID = roleId };
         resp.stChannelDetailInfo = new ChannelDetailInfo();
-        return roleId;
+        session.RoleId = roleId;
     }
 
     static string RoleName(COSCreateRoleReq role)
@@ -375,7 +547,7 @@ public static class GameServer
     /// <summary>
     /// The message's protobuf fields that are set, as name=value.
     /// </summary>
-    static string Describe(object message)
+    public static string Describe(object message)
     {
         StringBuilder sb = new StringBuilder("{");
         foreach (PropertyInfo p in message.GetType().GetProperties())
@@ -425,7 +597,7 @@ public static class GameServer
         return value.ToString();
     }
 
-    static void Log(string text)
+    public static void Log(string text)
     {
         Console.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff") + " " + text);
     }

@@ -1,6 +1,7 @@
 // Stands in for the Unity engine API (UnityEngine.Input, Touch, TouchPhase, KeyCode, LocationService,
-// LocationServiceStatus, LocationInfo): there is no device here, so no key, button or touch is down
-// and the location service is stopped.
+// LocationServiceStatus, LocationInfo): there is no device here. A key is down only when the player
+// (host/) presses it with Input.Press: down for the next frame, up the frame after; no button or touch
+// is down and the location service is stopped.
 using System;
 
 namespace UnityEngine
@@ -48,11 +49,27 @@ namespace UnityEngine
         public static int touchCount => 0;
         public static LocationService location => s_Location;
 
+        static KeyCode s_Pressed;
+        static int s_DownFrame = -1;
+
         public static Touch GetTouch(int index) => throw new ArgumentException("Index out of bounds.");
-        public static bool GetKeyDown(KeyCode key) => false;
+        public static bool GetKeyDown(KeyCode key) => key != KeyCode.None && key == Current(0);
         public static bool GetKeyDown(string name) => false;
-        public static bool GetKeyUp(KeyCode key) => false;
+        public static bool GetKeyUp(KeyCode key) => key != KeyCode.None && key == Current(1);
         public static bool GetKeyUp(string name) => false;
+
+        /// <summary>The player presses a key: it is down during the next frame and up in the one after.</summary>
+        public static void Press(KeyCode key)
+        {
+            s_Pressed = key;
+            s_DownFrame = Time.frameCount + 1;
+        }
+
+        // The key that is down (after 0 frames) or up (after 1) in this frame.
+        static KeyCode Current(int after)
+        {
+            return s_DownFrame >= 0 && Time.frameCount == s_DownFrame + after ? s_Pressed : KeyCode.None;
+        }
         public static bool GetMouseButton(int button) => false;
         public static bool GetMouseButtonDown(int button) => false;
         public static bool GetMouseButtonUp(int button) => false;

@@ -61,6 +61,10 @@ public class LoginTests : IDisposable
         int offset = 0;
         head.Encode(ref frame, ref offset);
         body.ToArray().CopyTo(frame, offset);
-        Assert.NotNull(GameServer.Answer(frame));
+        byte[] reply = null;
+        GameServer.Session session = new GameServer.Session(f => reply = f);
+        GameServer.Answer(session, frame);
+        session.Leave();
+        Assert.NotNull(reply);
     }
 }

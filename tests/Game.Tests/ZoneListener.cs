@@ -36,6 +36,7 @@ public sealed class ZoneListener : IDisposable
         EngineLoop.Reset();
         EngineLoop.Configure(data, persistent, Path.Combine(persistent, "StreamingAssets"));
         new GameObject("GameManager").AddComponent<GameManager>();
+        GameServer.DataPath = data;
         GameServer.FindRequestTypes();
         // A port of its own, so a server stand-in running at the sheet's port is left alone.
         listener = new TcpListener(IPAddress.Loopback, 0);
@@ -164,6 +165,11 @@ public sealed class ZoneListener : IDisposable
 
     private void Serve(NetworkStream s)
     {
+        GameServer.Session session = new GameServer.Session(reply =>
+        {
+            lock (frames) frames.Add(reply);
+            lock (s) s.Write(reply, 0, reply.Length);
+        });
         try
         {
             byte[] len = new byte[4];
@@ -179,15 +185,22 @@ public sealed class ZoneListener : IDisposable
                 head.Decode(frame, ref offset);
                 ProtoBuf.IExtensible own;
                 lock (Answers) Answers.TryGetValue(head.nMsgID, out own);
-                byte[] reply = Silent ? null : own != null ? Pack((ushort)(head.nMsgID | 0x8000), head.nSequence, own) : GameServer.Answer(frame);
-                if (reply != null)
+                if (Silent)
                 {
-                    lock (frames) frames.Add(reply);
-                    lock (s) s.Write(reply, 0, reply.Length);
+                    continue;
                 }
+                if (own == null)
+                {
+                    GameServer.Answer(session, frame);
+                    continue;
+                }
+                byte[] reply = Pack((ushort)(head.nMsgID | 0x8000), head.nSequence, own);
+                lock (frames) frames.Add(reply);
+                lock (s) s.Write(reply, 0, reply.Length);
             }
         }
         catch (IOException) { }
         catch (ObjectDisposedException) { }
+        session.Leave();
     }
 }
