@@ -30,12 +30,17 @@ public class DailyActivePanel : BaseDialogPanel
     public static System.Action<GameObject> showDailyPanelCompleteHandler;
 
     private LinkTaksPanel linktask;
+    private System.Action<object> recvPrizeHandler;
     void Start()
     {
         if (RoleManager.instance.guidePoint < RALSAVO.GuideStage.DailyActiveStage)
         {
             RoleManager.instance.SetGuidePoint(RALSAVO.GuideStage.DailyActiveStage);
         }
+        Singleton<DailyActiveProxy>.instance.upDateActInfoHander += upDateData;
+        recvPrizeHandler = resp => recvPrizeBack((RALSAVO.ACSRecvPrizeResp)resp);
+        NetworkManager.instance.Register((ushort)RALSAVO.MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_RECVPRIZE, recvPrizeHandler);
+        CoroutineProvider.instance.StartCoroutine(Singleton<ActivityProxy>.instance.Req_GetActInfo(0, true));
         gridObj = gameObject.transform.Find("rootdaily/list/grid").gameObject;
         grid = gridObj.GetComponent<CustomGrid>();
 
@@ -342,6 +347,7 @@ public class DailyActivePanel : BaseDialogPanel
         var id = int.Parse(btn.name.Split('_')[1]);
         if (id < curActiveValueInfo.actSubInfoList.Count)
         {
+            Singleton<LuckyDrawMngProxy>.instance.ACSRecvPrizeReceive(curActiveValueInfo.actType, curActiveValueInfo.actSubInfoList[id].actSubType, null);
         }
     }
 
@@ -621,6 +627,8 @@ public class DailyActivePanel : BaseDialogPanel
     }
     void OnDestroy()
     {
+        Singleton<DailyActiveProxy>.instance.upDateActInfoHander -= upDateData;
+        NetworkManager.instance.RemoveRegister((ushort)RALSAVO.MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_RECVPRIZE, recvPrizeHandler);
         // Clears the sort request so a later opening does not pin an entry.
         Singleton<DailyActiveProxy>.instance.openSort = false;
         for (var i = 0; i < TREASURENUM; i++)

@@ -34,6 +34,19 @@ public class DailyActiveProxy : Singleton<DailyActiveProxy>
     public void RegisterEvent()
     {
         NetworkManager.instance.Register(Convert.ToUInt16(RALSAVO.MSGID_ACTIVITYSERVER.SSID_ACS_USUALACTNOTI), UsualActNoti_);
+        // The daily tasks and the activity-point chests are role activities: their states come to
+        // the pages, a claim's answer shows the prize and asks for the states again.
+        Singleton<ActivityProxy>.instance.RegisterPage(new PageInfo { eType = ActivityType.ACTIVITY_DAILY, path = UIPath.DailyActivePanel, activeCallBack = upDateActive });
+        Singleton<ActivityProxy>.instance.RegisterPage(new PageInfo { eType = ActivityType.ACTIVITY_SCORE_REWARD, path = UIPath.DailyActivePanel, activeCallBack = upDateActiveValue });
+        NetworkManager.instance.Register(Convert.ToUInt16(RALSAVO.MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_RECVPRIZE), resp =>
+        {
+            ACSRecvPrizeResp recv = (ACSRecvPrizeResp)resp;
+            if (recv.nErrorCode == 0 && (recv.actType == ActivityType.ACTIVITY_DAILY || recv.actType == ActivityType.ACTIVITY_SCORE_REWARD))
+            {
+                recvprizeHandler(recv);
+                CoroutineProvider.instance.StartCoroutine(Singleton<ActivityProxy>.instance.Req_GetActInfo(0, true));
+            }
+        });
         WeakAction.Add(PreLoadManager.instance.PackageLoadCompleteAction, UpdateResources);
         WeakAction.Add(RoleManager.instance.OnRoleLevelChange, NoticLevelChange);
         MissionProxy.instance.Action_TaskChange -= missionChange;

@@ -25,4 +25,30 @@ public class TaskTests : IDisposable
         Assert.True(ZoneListener.Pump(() => server.Frame<PDBGuideStageReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_GUIDESTAGE) != null));
         Assert.True(RoleManager.instance.guidePoint >= GuideStage.DailyActiveStage);
     }
+
+    [Fact]
+    public void DailyTaskAndActivityChestAreClaimed()
+    {
+        Assert.True(server.EnterWorldMap("daily"));
+        UICamera.SimulateClick(server.MenuBar("UI/LeftMenuComp/LeftMenuComp").TaskBtn.gameObject);
+        DailyActivePanel panel = null;
+        Assert.True(ZoneListener.Pump(() => (panel = UIManager.instance.GetPanelComp<DailyActivePanel>(UIPath.DailyActivePanel)) != null));
+        // Opening the task list is a daily task of the sheet: once the server has the action, it is done and listed first.
+        Transform grid = panel.transform.Find("rootdaily/list/grid");
+        Func<DailyActiveItem> first = () => grid.childCount > 1 ? grid.GetChild(1).GetComponent<DailyActiveItem>() : null;
+        Assert.True(ZoneListener.Pump(() => first() != null && first().data.subinfo.actStatus == ActStatus.STATUS_ACCOMPLISHED));
+        UICamera.SimulateClick(panel.transform.Find("type/tab_1").gameObject);
+        Assert.True(grid.gameObject.activeInHierarchy);
+        Assert.Equal("Task list", first().transform.Find("name").GetComponent<UILabel>().text);
+        UICamera.SimulateClick(first().transform.Find("getBtn").gameObject);
+        ushort recv = (ushort)MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_RECVPRIZE;
+        Assert.True(ZoneListener.Pump(() => server.Frame<ACSRecvPrizeResp>(recv) != null));
+        Assert.Equal(2001, server.Frame<ACSRecvPrizeResp>(recv).prizeList[0].nItemID);
+        // The claim is one activity point: the first chest opens.
+        GameObject chest = panel.transform.Find("rootdaily/treasures/treasure_0").gameObject;
+        Assert.True(ZoneListener.Pump(() => panel.transform.Find("rootdaily/CurrentScore").GetComponent<UILabel>().text == "1" && chest.GetComponent<TweenRotation>().enabled));
+        UICamera.SimulateClick(chest);
+        Assert.True(ZoneListener.Pump(() => chest.transform.Find("gou").gameObject.activeSelf));
+        Assert.Equal(ActivityType.ACTIVITY_SCORE_REWARD, server.Frame<ACSRecvPrizeResp>(recv).actType);
+    }
 }

@@ -638,10 +638,14 @@ namespace RALSAVO
 		ActivityType_VIPBuy = 31,
 		[global::ProtoBuf.ProtoEnum(Name=@"CARD", Value=32)]
 		CARD = 32,
-		[global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_DAILY", Value=33)]
-		ACTIVITY_DAILY = 33,
-		[global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_SCORE_REWARD", Value=34)]
-		ACTIVITY_SCORE_REWARD = 34,
+		/// <summary>
+		/// The daily-active panel's names for the daily tasks and the activity-point chests:
+		/// DailyActiveProxy hands it the EXCHANGE and VOTE activities under these names.
+		/// </summary>
+		[global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_DAILY", Value=28)]
+		ACTIVITY_DAILY = 28,
+		[global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_SCORE_REWARD", Value=29)]
+		ACTIVITY_SCORE_REWARD = 29,
 		[global::ProtoBuf.ProtoEnum(Name=@"EActivityKind_ReChangeGift", Value=35)]
 		EActivityKind_ReChangeGift = 35,
 	}
