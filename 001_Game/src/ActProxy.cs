@@ -38,12 +38,40 @@ public class ActProxy : ActPageHost<ActProxy>
             m_Frames[new ActivityAllInfokey((ActBigtype)frame.BigType, frame.Type)] = frame;
         foreach (ActivityInfo info in net.resp.arrActivityInfo)
             SetActivityInfo(info);
+        bool first = !actInfoSate;
         actInfoSate = true;
+        if (first)
+            RegisterPages();
         foreach (ActivityAllInfokey key in m_AllInfo.Keys)
         {
             if (activeUpdate != null)
                 activeUpdate(key);
+            UpdatePages(key);
         }
+    }
+
+    /// <summary>
+    /// The activity proxies register their pages and menu entries from the role's activities, so
+    /// they do it once the activities have first arrived.
+    /// </summary>
+    private void RegisterPages()
+    {
+        Singleton<ExChangeProxy>.instance.RegisterEvent();
+        Singleton<ActGiftProxy>.instance.RegisterEvent();
+        Singleton<CdkGiftProxy>.instance.RegisterEvent();
+        Singleton<InvGiftProxy>.instance.RegisterEvent();
+        Singleton<CardGiftProxy>.instance.RegisterEvent();
+        Singleton<MoneyRankActProxy>.instance.RegisterEvent();
+        Singleton<GuildDonatActProxy>.instance.RegisterEvent();
+        Singleton<ActiveHappy7DayProxy>.instance.RegisterEvent();
+    }
+
+    /// <summary>The page of an activity whose state changed, in whichever window hosts it, refreshes.</summary>
+    private void UpdatePages(ActivityAllInfokey key)
+    {
+        UpdatePage(key);
+        Singleton<ActOpenProxy>.instance.UpdatePage(key);
+        Singleton<ActRechangeProxy>.instance.UpdatePage(key);
     }
 
     /// <summary>Puts the role's state of one row in place (a row new to the list is added).</summary>

@@ -113,7 +113,8 @@ public class GameManager : SingletonBehaviour<GameManager>
 	private void RegisterProxies()
 	{
 		// Proxies whose constructor registers (StoreProxy, SearchProxy ...) are made on first use;
-		// NoticProxy registers HintProxy and LockGuiProxy, SpritePetProxy its SpritePetManager.
+		// NoticProxy registers HintProxy and LockGuiProxy, SpritePetProxy its SpritePetManager; the
+		// activity pages register once the role's activities have arrived (ActProxy).
 		Singleton<LoginProxy>.instance.RegisterEvent();
 		Singleton<ForceUpdateProxy>.instance.RegisterEvent();
 		Singleton<NoticProxy>.instance.RegisterEvent();
@@ -128,18 +129,10 @@ public class GameManager : SingletonBehaviour<GameManager>
 		Singleton<RedpointProxy>.instance.RegisterEvent();
 		Singleton<DailyActiveProxy>.instance.RegisterEvent();
 		Singleton<RaffleProxy>.instance.RegisterEvent();
-		Singleton<ExChangeProxy>.instance.RegisterEvent();
-		Singleton<ActGiftProxy>.instance.RegisterEvent();
 		Singleton<ReChangeGiftProxy>.instance.RegisterEvent();
 		Singleton<RandGiftProxy>.instance.RegisterEvent();
-		Singleton<CdkGiftProxy>.instance.RegisterEvent();
-		Singleton<InvGiftProxy>.instance.RegisterEvent();
-		Singleton<CardGiftProxy>.instance.RegisterEvent();
 		Singleton<MarryActProxy>.instance.RegisterEvent();
-		Singleton<MoneyRankActProxy>.instance.RegisterEvent();
-		Singleton<GuildDonatActProxy>.instance.RegisterEvent();
 		Singleton<AutumnFestivityProxy>.instance.RegisterEvent();
-		Singleton<ActiveHappy7DayProxy>.instance.RegisterEvent();
 		Singleton<ActivityCumulativeLoginProxy>.instance.RegisterEvent();
 		Singleton<ActivityLimitTimeBuyProxy>.instance.RegisterEvent();
 		Singleton<ActivityVIPBuyPackageProxy>.instance.RegisterEvent();

@@ -144,7 +144,13 @@ public static partial class GameServer
         }
         XmlDocument doc = new XmlDocument();
         doc.Load(file);
-        foreach (XmlNode node in doc.DocumentElement.ChildNodes)
+        // The rows stand in the document element, or in its one child without attributes (root/cfg).
+        XmlElement holder = doc.DocumentElement;
+        if (holder.ChildNodes.Count > 0 && holder.SelectNodes("*").Count == 1 && ((XmlElement)holder.SelectSingleNode("*")).Attributes.Count == 0)
+        {
+            holder = (XmlElement)holder.SelectSingleNode("*");
+        }
+        foreach (XmlNode node in holder.ChildNodes)
         {
             XmlElement row = node as XmlElement;
             if (row == null)

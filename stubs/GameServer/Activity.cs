@@ -1,0 +1,130 @@
+// Stand-in server behaviour of the activities: the role's activity list made from the activity
+// sheet (data/ResXML/cn/ActConfig.xml), the prizes claimed, the draws (picked with a Random seeded
+// from the request and logged) and the sign-in. What is kept lives in this run only.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using RALSAVO;
+
+public static partial class GameServer
+{
+    // role -> the days (yyyy-MM-dd) on which it asked for its activities.
+    static Dictionary<long, HashSet<string>> activityDays = new Dictionary<long, HashSet<string>>();
+    // role -> the activity rows (ID) whose prize it has claimed.
+    static Dictionary<long, HashSet<int>> claimedPrizes = new Dictionary<long, HashSet<int>>();
+
+    /// <summary>Seconds since 1970 of a sheet date; 0 when it is empty.</summary>
+    static int SheetTime(Dictionary<string, string> row, string name)
+    {
+        string value;
+        DateTime time;
+        if (!row.TryGetValue(name, out value) || !DateTime.TryParse(value, CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal | DateTimeStyles.AdjustToUniversal, out time))
+        {
+            return 0;
+        }
+        return (int)(time - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds;
+    }
+
+    static int SheetInt(Dictionary<string, string> row, string name)
+    {
+        string value;
+        int n;
+        return row.TryGetValue(name, out value) && int.TryParse(value, out n) ? n : 0;
+    }
+
+    /// <summary>The items of a sheet prize string "id-quantity|id-quantity".</summary>
+    static List<RALSAVO.ItemBase> SheetItems(string value)
+    {
+        List<RALSAVO.ItemBase> items = new List<RALSAVO.ItemBase>();
+        foreach (string part in (value ?? string.Empty).Split('|'))
+        {
+            string[] pair = part.Split('-');
+            int id;
+            uint quantity;
+            if (pair.Length == 2 && int.TryParse(pair[0], out id) && uint.TryParse(pair[1], out quantity))
+            {
+                items.Add(new RALSAVO.ItemBase { nItemID = id, nQuantity = quantity });
+            }
+        }
+        return items;
+    }
+
+    /// <summary>
+    /// The role's state of an activity row: its progress is the number of days it has come for its
+    /// activities; a row reached and not claimed can be fetched.
+    /// </summary>
+    static ActivityInfo ActivityRow(long roleId, Dictionary<string, string> row)
+    {
+        int days;
+        bool claimed;
+        lock (activityDays)
+        {
+            HashSet<string> seen;
+            days = activityDays.TryGetValue(roleId, out seen) ? seen.Count : 0;
+            HashSet<int> ids;
+            claimed = claimedPrizes.TryGetValue(roleId, out ids) && ids.Contains(SheetInt(row, "ID"));
+        }
+        ActivityInfo info = new ActivityInfo
+        {
+            ID = SheetInt(row, "ID"),
+            BigType = SheetInt(row, "BigType"),
+            Type = SheetInt(row, "Type"),
+            SubType = SheetInt(row, "SubType"),
+            StdValue_1 = SheetInt(row, "StdValue_1"),
+            Progress_1 = Math.Min(days, SheetInt(row, "StdValue_1")),
+        };
+        info.State = claimed ? ActivityState.ACTS_RECEIVED : info.Progress_1 >= info.StdValue_1 ? ActivityState.STATE_CAN_FETCH : ActivityState.STATE_IN_PROGRESS;
+        return info;
+    }
+
+    static void GetActivityInfo(Session session, ACSGetActivityInfoReq req, ACSGetActivityInfoResp resp)
+    {
+        lock (activityDays)
+        {
+            HashSet<string> seen;
+            if (!activityDays.TryGetValue(session.RoleId, out seen))
+            {
+                seen = activityDays[session.RoleId] = new HashSet<string>();
+            }
+            seen.Add(DateTime.UtcNow.ToString("yyyy-MM-dd"));
+        }
+        foreach (Dictionary<string, string> row in Sheet("ActConfig"))
+        {
+            ActivityInfo info = ActivityRow(session.RoleId, row);
+            if (!resp.arrFrameInfo.Exists(f => f.BigType == info.BigType && f.Type == info.Type))
+            {
+                resp.arrFrameInfo.Add(new ActivityFrameInfo
+                {
+                    BigType = info.BigType,
+                    Type = info.Type,
+                    Open = SheetInt(row, "Open"),
+                    StartTime = SheetTime(row, "StartTime"),
+                    EndTime = SheetTime(row, "EndTime"),
+                    PrizeTime = SheetTime(row, "PrizeTime"),
+                });
+            }
+            resp.arrActivityInfo.Add(info);
+        }
+    }
+
+    /// <summary>Claims the prize of an activity row the role has reached: the sheet's prize list.</summary>
+    static void GetPrize(Session session, ACSGetPrizeReq req, ACSGetPrizeResp resp)
+    {
+        Dictionary<string, string> row = Sheet("ActConfig").Find(r => SheetInt(r, "ID") == req.nID);
+        if (row == null || ActivityRow(session.RoleId, row).State != ActivityState.STATE_CAN_FETCH)
+        {
+            resp.nErrorCode = 1;
+            return;
+        }
+        lock (activityDays)
+        {
+            HashSet<int> ids;
+            if (!claimedPrizes.TryGetValue(session.RoleId, out ids))
+            {
+                ids = claimedPrizes[session.RoleId] = new HashSet<int>();
+            }
+            ids.Add(req.nID);
+        }
+        resp.arrPrizeList.AddRange(SheetItems(row["PrizeList"]));
+    }
+}

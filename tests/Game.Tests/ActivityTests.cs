@@ -1,0 +1,37 @@
+using System;
+using RALSAVO;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// The activity jobs from the world map through the game's own menu, ActProxy and activity pages,
+/// answered by the server stand-in from the activity sheet (data/ResXML/cn/ActConfig.xml).
+/// </summary>
+public class ActivityTests : IDisposable
+{
+    private readonly ZoneListener server = new ZoneListener();
+
+    public void Dispose()
+    {
+        server.Dispose();
+    }
+
+    [Fact]
+    public void ActivityButtonOpensTheGiftPageAndAClaimShowsTheReward()
+    {
+        Assert.True(server.EnterWorldMap("gifted"));
+        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").ActivityBtn.gameObject);
+        ActGiftPanel page = null;
+        Assert.True(ZoneListener.Pump(() => (page = UIManager.instance.GetPanelComp<ActGiftPanel>(UIPath.ActGiftPanelActive, false)) != null && page.m_Grid.transform.childCount == 2));
+        Assert.Equal("Login gift", page.m_MainTitle.text);
+        Transform first = page.m_Grid.transform.GetChild(0);
+        Assert.Equal("Log in on 1 day", first.Find("desc").GetComponent<UILabel>().text);
+        Assert.Equal("1/1", first.Find("pro").GetComponent<UILabel>().text);
+        Assert.False(page.m_Grid.transform.GetChild(1).Find("receive").GetComponent<UIButton>().isEnabled);
+
+        UICamera.SimulateClick(first.Find("receive").gameObject);
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.IsPanelActive(UIPath.RewardGiftView)));
+        Assert.Equal(201, server.Frame<ACSGetPrizeReq>((ushort)MSGID_ACTIVITYSERVER.MSGID_CACS_REQ_GETPRIZE).nID);
+        Assert.Contains(server.Frame<ACSGetPrizeResp>((ushort)MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_GETPRIZE).arrPrizeList, p => p.nItemID == 2001);
+    }
+}
