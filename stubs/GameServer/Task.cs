@@ -1,5 +1,5 @@
-// Server stand-in, quests and tasks (the daily-active panel): the activities of the ActConfig
-// sheet, the role activities of the activityConfig sheet (the daily tasks and the activity-point
+// Server stand-in, quests and tasks (the daily-active panel): the role activities of the
+// activityConfig sheet (the daily tasks and the activity-point
 // chests), the player actions that the client reports and the claims of their prizes. A daily task
 // is done once the role has reported the action its condition names (subType); a chest can be
 // opened once the role has claimed as many daily tasks as its subType; each claim is kept.
@@ -37,25 +37,6 @@ public static partial class GameServer
             all[roleId] = set;
         }
         return set;
-    }
-
-    static void ActivityInfo(Session session, ACSGetActivityInfoReq req, ACSGetActivityInfoResp resp)
-    {
-        XmlDocument doc = SheetDocument("ActConfig");
-        if (doc == null)
-        {
-            return;
-        }
-        foreach (XmlElement row in doc.SelectNodes("root/cfg/*"))
-        {
-            int bigType = int.Parse(row.GetAttribute("BigType"));
-            int type = int.Parse(row.GetAttribute("Type"));
-            if (!resp.arrFrameInfo.Exists(f => f.BigType == bigType && f.Type == type))
-            {
-                resp.arrFrameInfo.Add(new ActivityFrameInfo { BigType = bigType, Type = type, Open = int.Parse(row.GetAttribute("Open")) });
-            }
-            resp.arrActivityInfo.Add(new ActivityInfo { ID = int.Parse(row.GetAttribute("ID")), BigType = bigType, Type = type, SubType = int.Parse(row.GetAttribute("SubType")) });
-        }
     }
 
     static void PlayerAction(Session session, TSKPlayerActionReq req, TSKPlayerActionResp resp)
