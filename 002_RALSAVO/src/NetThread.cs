@@ -134,7 +134,16 @@ public class NetThread
 
         Socket client = (Socket)asyncConnect.AsyncState;
 
-        client.EndConnect(asyncConnect);
+        // A refused or failed connect ends here, as the connect's own failures do; the caller's
+        // retry and time-out run on from Connected staying false.
+        try
+        {
+            client.EndConnect(asyncConnect);
+        }
+        catch (SocketException e)
+        {
+            NetDebugger.Log(e.Message + "[ErrorCode : " + e.ErrorCode + "]");
+        }
 
     }
 

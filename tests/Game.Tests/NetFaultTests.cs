@@ -33,6 +33,31 @@ public class NetFaultTests : IDisposable
     }
 
     [Fact]
+    public void RefusedConnectIsRetriedUntilAServerAnswers()
+    {
+        var closed = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        closed.Start();
+        int port = ((System.Net.IPEndPoint)closed.LocalEndpoint).Port;
+        closed.Stop();
+        Singleton<ZoneManager>.instance.GetZone(ZoneListener.ZoneId).ipPortList[0].port = port;
+        NetMessageManager.Instance.StartCoroutine(NetMessageManager.Instance.Connect(ZoneListener.ZoneId));
+        // The first try is refused; the next ones come after the connect time-out.
+        EngineLoop.Run(NetMessageManager.ConnetTimeOut + 1f);
+        Assert.False(NetMessageManager.Instance.Connected);
+
+        closed = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, port);
+        closed.Start();
+        try
+        {
+            Assert.True(ZoneListener.Pump(() => NetMessageManager.Instance.Connected));
+        }
+        finally
+        {
+            closed.Stop();
+        }
+    }
+
+    [Fact]
     public void DroppedSocketIsReconnectedAndTheSessionResumed()
     {
         RoleManager.instance.Login(NewAccount(), string.Empty, (int)ZoneListener.ZoneId);
