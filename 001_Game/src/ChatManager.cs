@@ -2,6 +2,7 @@ using UnityEngine;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using LitJson;
 using RALSAVO;
 
 /// <summary>
@@ -550,6 +551,121 @@ public class ChatManager : SingletonMonoBehaviour<ChatManager>
     {
         var net = new WaitForResp<CHSGetMsgReq, CHSGetMsgResp>(new CHSGetMsgReq { roleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId }, false);
         yield return StartCoroutine(net);
+        AddHistory(net);
+    }
+
+    private IEnumerator LoadHistory(CHSGetMsgReq req)
+    {
+        var net = new WaitForResp<CHSGetMsgReq, CHSGetMsgResp>(req);
+        yield return StartCoroutine(net);
+        AddHistory(net);
+    }
+
+    /// <summary>The kept lines join the chats as history, but for those already here.</summary>
+    private void AddHistory(WaitForResp<CHSGetMsgReq, CHSGetMsgResp> net)
+    {
+        if (net.error != null || net.resp == null)
+        {
+            return;
+        }
+        foreach (ChatMsgInfo info in net.resp.chatMsgInfoList)
+        {
+            if (!m_Chats.Exists(c => c.RoleId == info.roleID && c.timestamp == info.timestamp && c.message == info.content))
+            {
+                ChatVO chat = NewChat(info);
+                chat.isHistroy = true;
+                AddChat(chat);
+            }
+        }
+    }
+
+    /// <summary>The chat server's pushes: channel and private lines, and horns.</summary>
+    public void RegisterEvent()
+    {
+        NetworkManager network = SingletonBehaviour<NetworkManager>.instance;
+        network.Register(Convert.ToUInt16(MSGID_CHATSERVER.MSGID_CHSC_NOTI_CHAT), Noti_Chat);
+        network.Register(Convert.ToUInt16(MSGID_CHATSERVER.MSGID_CHSC_NOTI_BROADCASTCHAT), Noti_BroadCastChat);
+    }
+
+    private void Noti_Chat(object noti)
+    {
+        ChatMsgInfo info = ((CHSChatNoti)noti).chatMsgInfo;
+        if (info != null)
+        {
+            AddChat(NewChat(info));
+        }
+    }
+
+    private void Noti_BroadCastChat(object noti)
+    {
+        ChatMsgInfo info = ((CHSBroadCastChatNoti)noti).chatMsgInfo;
+        if (info != null)
+        {
+            AddChat(NewChat(info));
+        }
+    }
+
+    /// <summary>
+    /// A line as the chat views read it: a voice record (chatSytle 1) from its JSON, the channel
+    /// it was sent to as the channel it shows in.
+    /// </summary>
+    private ChatVO NewChat(ChatMsgInfo info)
+    {
+        ChatVO chat = new ChatVO();
+        if (info.chatSytle == 1)
+        {
+            chat = new RecordChatVO();
+            chat.FormatJson(JsonMapper.ToObject(info.content));
+        }
+        else
+        {
+            chat.message = info.content;
+            chat.style = info.chatSytle;
+        }
+        chat.RoleId = info.roleID;
+        chat.RoleName = info.roleName;
+        chat.DestId = info.destRoleID;
+        chat.DestRoleName = info.destRoleName;
+        chat.readed = !(chat is RecordChatVO) || chat.isSelf;
+        chat.hornCardItemId = (uint)info.speakerCardID;
+        if (info.timestampSpecified)
+        {
+            chat.timestamp = info.timestamp;
+        }
+        if (info.chatType == ChatType.TV)
+        {
+            chat.type = ChatType.TV;
+        }
+        chat.chatType = ShownChatType(info.chatType);
+        return chat;
+    }
+
+    private static ChatType ShownChatType(ChatType sent)
+    {
+        switch (sent)
+        {
+            case ChatType.type_private:
+                return ChatType.CHT_PRIVATE;
+            case ChatType.type_guild:
+            case ChatType.GUILD:
+                return ChatType.CHT_GUILD;
+            case ChatType.type_city:
+                return ChatType.CHT_CITY;
+            case ChatType.type_little_speaker:
+            case ChatType.SMALL_HORN:
+            case ChatType.LEFT_SMALL_HORN:
+                return ChatType.CHT_SMALL_NOTICE;
+            case ChatType.type_big_speaker:
+            case ChatType.trump:
+            case ChatType.BIG_HORN:
+            case ChatType.LEFT_BIG_HORN:
+                return ChatType.CHT_AUTO_NOTICE;
+            case ChatType.type_u_speaker:
+            case ChatType.CENTER_HORN:
+            case ChatType.ZONE_HORN:
+                return ChatType.CHT_U_NOTICE;
+        }
+        return ChatType.CHT_CURRENT;
     }
 
     /// <summary>Asks once a session for the private chat history with the role.</summary>
@@ -562,7 +678,7 @@ public class ChatManager : SingletonMonoBehaviour<ChatManager>
         var req = new CHSGetMsgReq();
         req.chatType = ChatType.type_private;
         req.roleID = roleId;
-        new WaitForResp<CHSGetMsgReq, CHSGetMsgResp>(req);
+        StartCoroutine(LoadHistory(req));
     }
 
     /// <summary>A line on the anchor's TV, broadcast to the zone.</summary>

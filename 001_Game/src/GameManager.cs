@@ -146,6 +146,7 @@ public class GameManager : SingletonBehaviour<GameManager>
 		Singleton<ActivityVIPWeekBuyProxy>.instance.RegisterEvent();
 		Singleton<SpritePetSmashEggProxy>.instance.RegisterEvent();
 		SingletonMonoBehaviour<PhysicalBuyProxy>.instance.RegisterEvent();
+		SingletonMonoBehaviour<ChatManager>.instance.RegisterEvent();
 		AnchorProxy.instance.RegisterEvent();
 		SingletonBehaviour<GVoiceManager>.instance.RegisterEvent();
 	}

@@ -1,7 +1,8 @@
 // Stands in for the Unity engine API (UnityEngine.Resources, ResourceRequest, TextAsset): text assets
 // load real files from <dataPath>/Resources; missing art (prefabs, textures, clips ...) loads as a
 // blank placeholder object of that name. A prefab whose children the code looks up by name can be
-// described in <path>.prefab: one child name a line, indented two spaces a level.
+// described in <path>.prefab: one child name a line, indented two spaces a level, followed by the
+// names of the components the prefab gives that child (as a prefab holds its scripts).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -68,11 +69,13 @@ namespace UnityEngine
             var parents = new List<Transform> { root.transform };
             foreach (string line in File.ReadAllLines(file))
             {
-                string childName = line.Trim();
-                if (childName.Length == 0 || childName.StartsWith("#")) continue;
+                string[] names = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                if (names.Length == 0 || names[0].StartsWith("#")) continue;
                 int depth = Math.Min((line.Length - line.TrimStart().Length) / 2 + 1, parents.Count);
                 parents.RemoveRange(depth, parents.Count - depth);
-                parents.Add(Placeholders.MakeChild(parents[depth - 1], childName));
+                parents.Add(Placeholders.MakeChild(parents[depth - 1], names[0]));
+                foreach (string component in names.Skip(1))
+                    parents[depth].gameObject.AddComponent(AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(component)).First(t => t != null));
             }
             return root;
         }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using RALSAVO;
 using UnityEngine;
 using Xunit;
@@ -15,15 +17,94 @@ public class ChatTests : IDisposable
         server.Dispose();
     }
 
-    [Fact]
-    public void HornMessageFromTheChatPanelReachesTheServer()
+    /// <summary>Logs the account in and opens the chat panel from the world map's chat button.</summary>
+    private FullScreenChatPanel OpenChatPanel(string account)
     {
-        Assert.True(server.EnterWorldMap("talker"));
+        Assert.True(server.EnterWorldMap(account));
         UICamera.SimulateClick(server.MenuBar("UI/ChatBox").ChatBtn.gameObject);
         EngineLoop.Run(1f);
         FullScreenChatPanel panel = null;
         Assert.True(ZoneListener.Pump(() => (panel = UIManager.instance.GetPanelComp<FullScreenChatPanel>(UIPath.ChatPanel, false)) != null));
         EngineLoop.Run(1f);
+        return panel;
+    }
+
+    /// <summary>Another player on a connection of his own to the server stand-in: his role is made, and what the server pushes him is kept.</summary>
+    private static GameServer.Session OtherPlayer(string account, List<byte[]> heard)
+    {
+        GameServer.Session other = new GameServer.Session(frame => { lock (heard) heard.Add(frame); });
+        Send(other, (ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_CREATEROLE, new COSCreateRoleReq { szAccountID = account, szRoleName = account, nZoneID = (int)ZoneListener.ZoneId });
+        return other;
+    }
+
+    private static void Send(GameServer.Session session, ushort msgId, ProtoBuf.IExtensible req)
+    {
+        GameServer.Answer(session, GameServer.Pack(msgId, 1, session.RoleId, 0, req));
+    }
+
+    /// <summary>The last notice with that id that the connection got, decoded; null if none came.</summary>
+    private static T Heard<T>(List<byte[]> heard, ushort msgId) where T : class
+    {
+        lock (heard)
+        {
+            for (int i = heard.Count - 1; i >= 0; i--)
+            {
+                byte[] frame = heard[i];
+                CSHead head = new CSHead();
+                int offset = 0;
+                head.Decode(frame, ref offset);
+                if (head.nMsgID == msgId)
+                {
+                    return ProtoBuf.Serializer.Deserialize<T>(new MemoryStream(frame, offset, frame.Length - offset));
+                }
+            }
+        }
+        return null;
+    }
+
+    private static bool Shown(FullScreenChatPanel panel, string text)
+    {
+        return Array.Exists(panel.richText.GetComponentsInChildren<UILabel>(), l => l.text.Contains(text));
+    }
+
+    [Fact]
+    public void WorldChatLinesGoBetweenThePlayersThroughTheServer()
+    {
+        FullScreenChatPanel panel = OpenChatPanel("worldtalker");
+        List<byte[]> heard = new List<byte[]>();
+        GameServer.Session bob = OtherPlayer("bob", heard);
+        try
+        {
+            Send(bob, (ushort)MSGID_CHATSERVER.MSGID_CCHS_REQ_BROADCASTCHAT, new CHSBroadCastChatReq { broadType = ChatType.type_little_speaker, content = "hi from bob", isUseCard = 1 });
+            Assert.True(ZoneListener.Pump(() => Shown(panel, "hi from bob")));
+            Assert.True(Shown(panel, "bob"));
+
+            panel.chatInput.textInput.value = "hello bob";
+            UICamera.SimulateClick(panel.chatInput.sendMessageBtn.gameObject);
+            ushort noti = (ushort)MSGID_CHATSERVER.MSGID_CHSC_NOTI_BROADCASTCHAT;
+            Assert.True(ZoneListener.Pump(() => Heard<CHSBroadCastChatNoti>(heard, noti).chatMsgInfo.content == "hello bob" && Shown(panel, "hello bob")));
+            Assert.Equal(RoleManager.instance.RoleId, Heard<CHSBroadCastChatNoti>(heard, noti).chatMsgInfo.roleID);
+        }
+        finally
+        {
+            bob.Leave();
+        }
+    }
+
+    [Fact]
+    public void BlankLineIsNotSent()
+    {
+        FullScreenChatPanel panel = OpenChatPanel("blanktalker");
+        panel.chatInput.textInput.value = "   ";
+        UICamera.SimulateClick(panel.chatInput.sendMessageBtn.gameObject);
+        EngineLoop.Run(1f);
+        Assert.Null(server.Frame<CHSBroadCastChatReq>((ushort)MSGID_CHATSERVER.MSGID_CCHS_REQ_BROADCASTCHAT));
+    }
+
+    [Fact]
+    public void HornMessageFromTheChatPanelReachesTheServer()
+    {
+        FullScreenChatPanel panel = OpenChatPanel("talker");
 
         panel.chatInput.textInput.value = "hello world";
         UICamera.SimulateClick(panel.chatInput.sendMessageBtn.gameObject);
