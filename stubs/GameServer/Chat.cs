@@ -45,7 +45,7 @@ public static partial class GameServer
             }
             if (partner != session)
             {
-                partner.Push((ushort)MSGID_CHATSERVER.MSGID_CHSC_NOTI_CHAT, noti);
+                ChatPush(partner, (ushort)MSGID_CHATSERVER.MSGID_CHSC_NOTI_CHAT, noti);
             }
         }
     }
@@ -101,8 +101,21 @@ public static partial class GameServer
         {
             if (other.RoleId != 0)
             {
-                other.Push(msgId, noti);
+                ChatPush(other, msgId, noti);
             }
+        }
+    }
+
+    /// <summary>A line to another client; one whose connection has just gone is passed over.</summary>
+    static void ChatPush(Session other, ushort msgId, ProtoBuf.IExtensible noti)
+    {
+        try
+        {
+            other.Push(msgId, noti);
+        }
+        catch (Exception e) when (e is System.IO.IOException || e is ObjectDisposedException)
+        {
+            Log("  role " + other.RoleId + " has gone: " + e.Message);
         }
     }
 

@@ -62,6 +62,20 @@ public class ChatTests : IDisposable
         return null;
     }
 
+    /// <summary>
+    /// Clicks send until the typed line has gone (the input is cleared): the panel refuses a line
+    /// within half a second of the last one, and its clock was left by an earlier test's engine.
+    /// </summary>
+    private static void SendTyped(FullScreenChatPanel panel)
+    {
+        Assert.True(ZoneListener.Pump(() =>
+        {
+            UICamera.SimulateClick(panel.chatInput.sendMessageBtn.gameObject);
+            EngineLoop.Run(0.2f);
+            return panel.chatInput.textInput.value == string.Empty;
+        }));
+    }
+
     private static bool Shown(FullScreenChatPanel panel, string text)
     {
         return Array.Exists(panel.richText.GetComponentsInChildren<UILabel>(), l => l.text.Contains(text));
@@ -80,7 +94,7 @@ public class ChatTests : IDisposable
             Assert.True(Shown(panel, "bob"));
 
             panel.chatInput.textInput.value = "hello bob";
-            UICamera.SimulateClick(panel.chatInput.sendMessageBtn.gameObject);
+            SendTyped(panel);
             ushort noti = (ushort)MSGID_CHATSERVER.MSGID_CHSC_NOTI_BROADCASTCHAT;
             Assert.True(ZoneListener.Pump(() => Heard<CHSBroadCastChatNoti>(heard, noti).chatMsgInfo.content == "hello bob" && Shown(panel, "hello bob")));
             Assert.Equal(RoleManager.instance.RoleId, Heard<CHSBroadCastChatNoti>(heard, noti).chatMsgInfo.roleID);
