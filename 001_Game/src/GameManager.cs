@@ -103,6 +103,7 @@ public class GameManager : SingletonBehaviour<GameManager>
 			managers.AddComponent<EntityManager>();
 			managers.AddComponent<CameraManager>();
 			managers.AddComponent<GamePlayManager>();
+			managers.AddComponent<PoolAdmin>();
 		}
 		DontDestroyOnLoad(managers);
 	}

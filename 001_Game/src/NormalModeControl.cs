@@ -97,7 +97,7 @@ public class NormalModeControl : BaseModeControl
         return null;
     }
 
-    /// <summary>One score per role of the match.</summary>
+    /// <summary>One score and one dancer on the stage per role of the match (the game state's Quit removes them).</summary>
     protected override void InitStage()
     {
         scores.Clear();
@@ -106,6 +106,7 @@ public class NormalModeControl : BaseModeControl
             GamePlayModeScore score = CreateScore();
             score.roleKey = info.roleKey;
             scores[info.roleKey] = score;
+            SingletonMonoBehaviour<StageManager>.instance.CreatePlayer(info, true);
         }
     }
 
@@ -131,7 +132,10 @@ public class NormalModeControl : BaseModeControl
         AddFlow(CPlay());
     }
 
-    /// <summary>The play type starts once its panel is up.</summary>
+    /// <summary>
+    /// The play type starts once its panel is up, with the song, which takes the music over from the
+    /// music box (the game state's Quit gives it back).
+    /// </summary>
     IEnumerator CPlay()
     {
         IGamePlay play = GamePlayManager.instance.gamePlayContrl;
@@ -139,6 +143,8 @@ public class NormalModeControl : BaseModeControl
         {
             yield return null;
         }
+        SingletonMonoBehaviour<MusicBoxManager>.instance.TakeOverControl(true);
+        SingletonMonoBehaviour<AudioManager>.instance.PlayBG(GamePlayManager.instance.currentSong.fileName);
         play.StartGame();
     }
 

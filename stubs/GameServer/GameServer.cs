@@ -4,8 +4,8 @@
 // answers with the paired response (id | 0x8000, same sequence, nErrorCode 0). Login and role
 // creation answer with a role made from the account and the request's values. No game rules; the
 // only thing kept is which accounts have created a role while the program runs.
-// A request whose type has a handler (a static method of this class, in any of its partial files,
-// taking a Session, the request and its paired response) gets its response filled by it; a handler
+// A request whose type has handlers (static methods of this class, in any of its partial files,
+// taking a Session, the request and its paired response) gets its response filled by them; a handler
 // may push notices to its own client (sent after the answer) or to the other connected clients.
 using System;
 using System.Collections;
@@ -32,8 +32,8 @@ public static partial class GameServer
     static Dictionary<string, ushort> responseIds = new Dictionary<string, ushort>();
     // account -> the role it created (name, gender).
     static Dictionary<string, COSCreateRoleReq> roles = new Dictionary<string, COSCreateRoleReq>();
-    // request type -> its handler (Session, request, response).
-    static Dictionary<Type, MethodInfo> handlers = new Dictionary<Type, MethodInfo>();
+    // request type -> its handlers (Session, request, response), in the order they are found.
+    static Dictionary<Type, List<MethodInfo>> handlers = new Dictionary<Type, List<MethodInfo>>();
     static List<Session> sessions = new List<Session>();
 
     /// <summary>The data folder (sheets under ResXML/cn); set by Main, or by a test.</summary>
@@ -144,10 +144,11 @@ public static partial class GameServer
         }
         XmlDocument doc = new XmlDocument();
         doc.Load(file);
-        foreach (XmlNode node in doc.DocumentElement.ChildNodes)
+        // The rows are the elements that hold no elements (a sheet may group them, as the music sheet does).
+        foreach (XmlNode node in doc.DocumentElement.SelectNodes("//*[not(*)]"))
         {
             XmlElement row = node as XmlElement;
-            if (row == null)
+            if (row == null || row == doc.DocumentElement)
             {
                 continue;
             }
@@ -265,7 +266,14 @@ public static partial class GameServer
             ParameterInfo[] p = m.GetParameters();
             if (p.Length == 3 && p[0].ParameterType == typeof(Session) && typeof(IReq).IsAssignableFrom(p[1].ParameterType) && typeof(IExtensible).IsAssignableFrom(p[2].ParameterType))
             {
-                handlers[p[1].ParameterType] = m;
+                if (!handlers.ContainsKey(p[1].ParameterType))
+                {
+                    handlers[p[1].ParameterType] = new List<MethodInfo>();
+                }
+                if (!handlers[p[1].ParameterType].Contains(m))
+                {
+                    handlers[p[1].ParameterType].Add(m);
+                }
             }
         }
         for (int id = 0x8000; id <= 0xFFFF; id++)
@@ -429,8 +437,9 @@ public static partial class GameServer
         {
             errorCode.SetValue(resp, 0);
         }
-        MethodInfo handler;
-        if (handlers.TryGetValue(reqType, out handler))
+        List<MethodInfo> found;
+        handlers.TryGetValue(reqType, out found);
+        foreach (MethodInfo handler in found ?? new List<MethodInfo>())
         {
             try
             {

@@ -1,7 +1,10 @@
 // Stands in for the Unity engine API (AudioSource, AudioClip, Microphone, AudioDataLoadState): clips hold
 // their samples, sources hold their settings and run a play clock on game time; nothing is heard.
-// There is no microphone.
+// The songs' clips are not here: a blank clip of a song that the music sheet names
+// (<dataPath>/ResXML/cn/Musics/music.xml) lasts the sheet's duration. There is no microphone.
 using System;
+using System.IO;
+using System.Xml.Linq;
 
 namespace UnityEngine
 {
@@ -34,6 +37,23 @@ namespace UnityEngine
         }
         public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream, PCMReaderCallback pcmreadercallback, PCMSetPositionCallback pcmsetpositioncallback)
             => Create(name, lengthSamples, channels, frequency, stream, pcmreadercallback);
+
+        // The blank clip of a song of the music sheet, as long as the sheet says; null for other names.
+        internal static AudioClip SongPlaceholder(string name)
+        {
+            string sheet = Path.Combine(Application.dataPath, "ResXML", "cn", "Musics", "music.xml");
+            if (!File.Exists(sheet)) return null;
+            foreach (XElement row in XDocument.Load(sheet).Descendants())
+            {
+                if ((string)row.Attribute("filename") == name && int.TryParse((string)row.Attribute("duration"), out int seconds))
+                {
+                    var c = new AudioClip { samples = seconds * 44100 };
+                    c.name = name;
+                    return c;
+                }
+            }
+            return null;
+        }
 
         public bool GetData(float[] data, int offsetSamples)
         {

@@ -49,6 +49,7 @@ namespace UnityEngine
         internal static Object Placeholder(Type type, string path)
         {
             string name = Path.GetFileName(path.TrimEnd('/'));
+            if ((type == typeof(Object) || type == typeof(AudioClip)) && AudioClip.SongPlaceholder(name) is AudioClip song) return song;
             if (type == typeof(GameObject) || type == typeof(Object)) return GameObject.CreatePlaceholder(name, true);
             if (typeof(Component).IsAssignableFrom(type))
             {

@@ -5,8 +5,9 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The dance match's job from a room entered through the hall: the server's start of the room's game
-/// takes the client into the match with the mode's managers running, and the round's result goes back.
+/// The dance match's job from a room entered through the hall: the owner's start brings the server
+/// stand-in's match notices, the mode's core runs on the song's clock, judges the player's keys and
+/// commits each round itself.
 /// </summary>
 public class DanceMatchTests : IDisposable
 {
@@ -17,33 +18,63 @@ public class DanceMatchTests : IDisposable
         server.Dispose();
     }
 
-    [Fact]
-    public void RoomGameStartedByTheServerIsPlayedAndItsRoundCommitted()
+    /// <summary>
+    /// Enters a room whose settings are the play type and song, and starts its game as the waiting
+    /// room's settings and start buttons send them; waits for the play type's panel.
+    /// </summary>
+    private static GameObject StartMatch(ZoneListener server, PlayType playType, int songId, string panel)
     {
         LobbyTests.EnterWorldMap("dancer");
         LobbyTests.CreateRoom(server, "Floor");
-
-        var round = new RoundGoal();
-        round.arrKeyList.Add(new KeyGoal { nKeyInfo = (int)KeyInfo.eFlip_1, beatType = BeatType.EKeyType });
-        var start = new GASStartLoadingNoti { gamePlay = GamePlay.enmGamePlay_LW, gameMode = GameMode.enmGameMode_Normal, nMusicID = 71001, nSceneID = 1 };
-        start.arrRoundGoal.Add(round);
-        server.Push((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_STARTLOADING, start);
+        WaitingRoomManager.instance.ChangeGameInfo(songId, 0, playType, SongDifficulty.Easy, GamePlayMode.Normal);
+        GameManager.instance.StartCoroutine(new WaitForResp<GASStartReq, GASStartResp>(new GASStartReq { nRoleID = RoleManager.instance.RoleId }));
         Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.GamePlay && !GameManager.instance.statePending));
-        Assert.IsType<NormalModeControl>(GamePlayManager.instance.modeControl);
-        Assert.Same(LwBelroraManager.instance, GamePlayManager.instance.gamePlayContrl);
-        Assert.True(ZoneListener.Pump(() => server.Frame<GASLoadPercentReq>((ushort)MSGID_GAMESERVER.MSGID_CGAS_REQ_LOADPERCENT) != null));
-        Assert.Equal(100u, server.Frame<GASLoadPercentReq>((ushort)MSGID_GAMESERVER.MSGID_CGAS_REQ_LOADPERCENT).nPercent);
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetExistPanel(panel) != null && AudioManager.instance.IsBGPlaying()));
+        return UIManager.instance.GetExistPanel(panel);
+    }
 
-        server.Push((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_STARTPLAY, new GASStartPlayNoti());
-        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetExistPanel(UIPath.LwBelroraPanel) != null));
-        // The round's end as the LW core reports it to its manager (the core's music clock doesn't run here).
-        var key = new KeyResult { key = KeyInfo.eFlip_1, result = KeyInfo.KeyInfoPerfect, combo = 3 };
-        LwBelroraManager.instance.SendKeysResultToServer(new RoundResult { index = 1, results = new[] { key } });
-        Assert.True(ZoneListener.Pump(() => server.Frame<GASCommitOperationReq>((ushort)MSGID_GAMESERVER.MSGID_CGAS_REQ_COMMITOPERATION) != null));
-        GASCommitOperationReq commit = server.Frame<GASCommitOperationReq>((ushort)MSGID_GAMESERVER.MSGID_CGAS_REQ_COMMITOPERATION);
+    /// <summary>Runs frames until the song's clock reaches ms, less a frame.</summary>
+    private static void WaitForMusic(float ms)
+    {
+        Assert.True(ZoneListener.Pump(() => MusicTime.time * 1000 >= ms - EngineLoop.FrameTime * 1000));
+    }
+
+    /// <summary>Waits for the core's commit of that round.</summary>
+    private static GASCommitOperationReq Commit(ZoneListener server, uint round)
+    {
+        GASCommitOperationReq commit = null;
+        Assert.True(ZoneListener.Pump(() => (commit = server.Frame<GASCommitOperationReq>((ushort)MSGID_GAMESERVER.MSGID_CGAS_REQ_COMMITOPERATION)) != null && commit.nRoundIndex == round));
+        return commit;
+    }
+
+    [Fact]
+    public void LwRoundsArePlayedOnTheSongsClockAndCommittedByTheCore()
+    {
+        GameObject panel = StartMatch(server, PlayType.LW, 71001, UIPath.LwBelroraPanel);
+        Assert.IsType<NormalModeControl>(GamePlayManager.instance.modeControl);
+        Assert.Equal(100u, server.Frame<GASLoadPercentReq>((ushort)MSGID_GAMESERVER.MSGID_CGAS_REQ_LOADPERCENT).nPercent);
+        Assert.Equal(14f, AudioManager.instance.m_Bg.clip.length);
+
+        // 120 bpm: a half round lasts 2 s, its perfect moment 1.85 s in; the first pair is the opening.
+        // Round 1: both halves tapped and beaten on time; round 2's halves are let go.
+        for (int half = 1; half <= 2; half++)
+        {
+            WaitForMusic(2000 * half + 100);
+            foreach (LwKey key in panel.GetComponent<LwBelroraPanel>().m_KeyContainer.GetComponentsInChildren<LwKey>())
+            {
+                UICamera.SimulateClick(key.gameObject);
+            }
+            WaitForMusic(2000 * half + 1850);
+            Input.Press(KeyCode.Space);
+        }
+        GASCommitOperationReq commit = Commit(server, 1);
         Assert.Equal(RoleManager.instance.RoleId, commit.nRoleID);
-        Assert.Equal(1u, commit.nRoundIndex);
-        Assert.Equal((int)key.combineKey, commit.arrKeyCommit[0].nKeyInfo);
-        Assert.Equal(3, commit.arrKeyCommit[0].arrOption[0]);
+        Assert.All(commit.arrKeyCommit, k => Assert.NotEqual((int)KeyInfo.enmKeyInfo_Miss, k.nKeyInfo & (int)KeyInfo.enmKeyInfo_AccuracyMask));
+        Assert.Equal(2, commit.arrKeyCommit.FindAll(k => (k.nKeyInfo & (int)KeyInfo.enmKeyInfo_ValueMask) == (int)KeyInfo.eFlip_4).Count);
+        Assert.True(ZoneListener.Pump(() => ((NormalModeControl)GamePlayManager.instance.modeControl).myScore == commit.arrKeyCommit.Count));
+
+        commit = Commit(server, 2);
+        Assert.All(commit.arrKeyCommit, k => Assert.Equal((int)KeyInfo.enmKeyInfo_Miss, k.nKeyInfo & (int)KeyInfo.enmKeyInfo_AccuracyMask));
+        Assert.True(ZoneListener.Pump(() => server.Frame<GASMatchEndNoti>((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_MATCHEND) != null));
     }
 }

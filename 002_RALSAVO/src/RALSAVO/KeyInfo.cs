@@ -202,20 +202,20 @@ namespace RALSAVO
         HitPerfect = 267452417,
         [global::ProtoBuf.ProtoEnum(Name = @"kMiss", Value = 267452418)]
         kMiss = 267452418,
-        [global::ProtoBuf.ProtoEnum(Name = @"eMissPerfect", Value = 267452419)]
-        eMissPerfect = 267452419,
+        [global::ProtoBuf.ProtoEnum(Name = @"eMissPerfect", Value = 4194304)]
+        eMissPerfect = enmKeyInfo_Miss,
         [global::ProtoBuf.ProtoEnum(Name = @"kPerfect", Value = 267452420)]
         kPerfect = 267452420,
-        [global::ProtoBuf.ProtoEnum(Name = @"eHit_1", Value = 267452421)]
-        eHit_1 = 267452421,
+        [global::ProtoBuf.ProtoEnum(Name = @"eHit_1", Value = 2097152)]
+        eHit_1 = enmKeyInfo_Great,
         [global::ProtoBuf.ProtoEnum(Name = @"NONE", Value = 267452422)]
         NONE = 267452422,
-        [global::ProtoBuf.ProtoEnum(Name = @"eFlip_4", Value = 267452423)]
-        eFlip_4 = 267452423,
-        [global::ProtoBuf.ProtoEnum(Name = @"eHit_2", Value = 267452424)]
-        eHit_2 = 267452424,
-        [global::ProtoBuf.ProtoEnum(Name = @"eHit_0", Value = 267452425)]
-        eHit_0 = 267452425,
+        [global::ProtoBuf.ProtoEnum(Name = @"eFlip_4", Value = 4)]
+        eFlip_4 = enmKeyInfo_FeverTime,
+        [global::ProtoBuf.ProtoEnum(Name = @"eHit_2", Value = 1048576)]
+        eHit_2 = enmKeyInfo_Perfect,
+        [global::ProtoBuf.ProtoEnum(Name = @"eHit_0", Value = 3145728)]
+        eHit_0 = enmKeyInfo_Good,
         [global::ProtoBuf.ProtoEnum(Name = @"Edge", Value = 267452426)]
         Edge = 267452426,
         [global::ProtoBuf.ProtoEnum(Name = @"kGreat", Value = 267452427)]
@@ -226,14 +226,14 @@ namespace RALSAVO
         HitGreat = 267452429,
         [global::ProtoBuf.ProtoEnum(Name = @"HitGood", Value = 267452430)]
         HitGood = 267452430,
-        [global::ProtoBuf.ProtoEnum(Name = @"eFlip_1", Value = 267452431)]
-        eFlip_1 = 267452431,
-        [global::ProtoBuf.ProtoEnum(Name = @"eFlip_2", Value = 267452432)]
-        eFlip_2 = 267452432,
-        [global::ProtoBuf.ProtoEnum(Name = @"eFlip_3", Value = 267452433)]
-        eFlip_3 = 267452433,
-        [global::ProtoBuf.ProtoEnum(Name = @"eFlip_7", Value = 267452434)]
-        eFlip_7 = 267452434,
+        [global::ProtoBuf.ProtoEnum(Name = @"eFlip_1", Value = 1)]
+        eFlip_1 = enmKeyInfo_LWSingle,
+        [global::ProtoBuf.ProtoEnum(Name = @"eFlip_2", Value = 2)]
+        eFlip_2 = enmKeyInfo_LWDouble,
+        [global::ProtoBuf.ProtoEnum(Name = @"eFlip_3", Value = 3)]
+        eFlip_3 = enmKeyInfo_LWSlide,
+        [global::ProtoBuf.ProtoEnum(Name = @"eFlip_7", Value = 7)]
+        eFlip_7 = enmKeyInfo_DJKey7,
         [global::ProtoBuf.ProtoEnum(Name = @"MISS", Value = 267452435)]
         MISS = 267452435,
         [global::ProtoBuf.ProtoEnum(Name = @"emKeyInfo_Up", Value = 267452436)]
@@ -278,18 +278,18 @@ namespace RALSAVO
         KeyInfoGreat = 267452455,
         [global::ProtoBuf.ProtoEnum(Name = @"KeyInfoPerfect", Value = 267452456)]
         KeyInfoPerfect = 267452456,
-        [global::ProtoBuf.ProtoEnum(Name = @"eFlip_5", Value = 267452457)]
-        eFlip_5 = 267452457,
-        [global::ProtoBuf.ProtoEnum(Name = @"eFlip_6", Value = 267452458)]
-        eFlip_6 = 267452458,
-        [global::ProtoBuf.ProtoEnum(Name = @"KEY_MASK_MISS", Value = 267452459)]
-        KEY_MASK_MISS = 267452459,
-        [global::ProtoBuf.ProtoEnum(Name = @"KEY_MASK_BAD", Value = 267452460)]
-        KEY_MASK_BAD = 267452460,
-        [global::ProtoBuf.ProtoEnum(Name = @"KEY_MASK_GOOD", Value = 267452461)]
-        KEY_MASK_GOOD = 267452461,
-        [global::ProtoBuf.ProtoEnum(Name = @"KEY_MASK_BEST", Value = 267452462)]
-        KEY_MASK_BEST = 267452462,
+        [global::ProtoBuf.ProtoEnum(Name = @"eFlip_5", Value = 5)]
+        eFlip_5 = enmKeyInfo_DJKey5,
+        [global::ProtoBuf.ProtoEnum(Name = @"eFlip_6", Value = 6)]
+        eFlip_6 = enmKeyInfo_DJKey6,
+        [global::ProtoBuf.ProtoEnum(Name = @"KEY_MASK_MISS", Value = 4194304)]
+        KEY_MASK_MISS = enmKeyInfo_Miss,
+        [global::ProtoBuf.ProtoEnum(Name = @"KEY_MASK_BAD", Value = 3145728)]
+        KEY_MASK_BAD = enmKeyInfo_Good,
+        [global::ProtoBuf.ProtoEnum(Name = @"KEY_MASK_GOOD", Value = 2097152)]
+        KEY_MASK_GOOD = enmKeyInfo_Great,
+        [global::ProtoBuf.ProtoEnum(Name = @"KEY_MASK_BEST", Value = 1048576)]
+        KEY_MASK_BEST = enmKeyInfo_Perfect,
         [global::ProtoBuf.ProtoEnum(Name = @"GREAT", Value = 267452463)]
         GREAT = 267452463,
         [global::ProtoBuf.ProtoEnum(Name = @"GOOD", Value = 267452464)]

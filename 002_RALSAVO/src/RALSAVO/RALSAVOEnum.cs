@@ -297,14 +297,14 @@ namespace RALSAVO {
     ETiming = 3,
          [global::ProtoBuf.ProtoEnum(Name=@"EKeyType", Value=4)]
     EKeyType = 4,
-         [global::ProtoBuf.ProtoEnum(Name=@"NormalRound", Value=5)]
-    NormalRound = 5,
+         [global::ProtoBuf.ProtoEnum(Name=@"NormalRound", Value=4)]
+    NormalRound = EKeyType,
          [global::ProtoBuf.ProtoEnum(Name=@"emBeatType_TimeKey", Value=6)]
     emBeatType_TimeKey = 6,
-         [global::ProtoBuf.ProtoEnum(Name=@"Zhaoshi", Value=7)]
-    Zhaoshi = 7,
-         [global::ProtoBuf.ProtoEnum(Name=@"Endshow", Value=8)]
-    Endshow = 8,
+         [global::ProtoBuf.ProtoEnum(Name=@"Zhaoshi", Value=3)]
+    Zhaoshi = ETiming,
+         [global::ProtoBuf.ProtoEnum(Name=@"Endshow", Value=9)]
+    Endshow = EEndSign,
          [global::ProtoBuf.ProtoEnum(Name=@"EEndSign", Value=9)]
     EEndSign = 9,
    }

@@ -1,0 +1,230 @@
+// The server stand-in's part of a room's match (see GameServer.cs): it keeps the play type, mode,
+// song and scene that a role's room requests named (create room, room settings), and on the owner's
+// start sends the match's notices: start-loading (the song from the music sheet and the round goals
+// of the play type, picked with a Random seeded from the request and logged), start-play once the
+// client has loaded, a round end for each committed round, and the match end and game end after the
+// last round. The scores are the committed keys' grades counted, nothing more.
+using System;
+using System.Collections.Generic;
+using RALSAVO;
+
+public static partial class GameServer
+{
+    /// <summary>What the server keeps of a role's room and its match.</summary>
+    sealed class MatchRoom
+    {
+        public GamePlay gamePlay;
+        public GameMode gameMode = GameMode.enmGameMode_Normal;
+        public int musicId;
+        public int sceneId;
+        public MusicLevel musicLevel;
+        public int rounds;
+        public int score;
+        public BalanceResult balance;
+    }
+
+    // role -> its room's settings and match.
+    static readonly Dictionary<long, MatchRoom> matchRooms = new Dictionary<long, MatchRoom>();
+
+    const int KeyRatingMask = 0xF00000;
+
+    static MatchRoom MatchRoomOf(long roleId)
+    {
+        lock (matchRooms)
+        {
+            MatchRoom room;
+            if (!matchRooms.TryGetValue(roleId, out room))
+            {
+                room = new MatchRoom();
+                matchRooms[roleId] = room;
+            }
+            return room;
+        }
+    }
+
+    static void KeepCreatedRoom(Session session, COSCreateRoomReq req, COSCreateRoomResp resp)
+    {
+        MatchRoom room = MatchRoomOf(session.RoleId);
+        room.gamePlay = req.gamePlay;
+        if (req.gameMode != GameMode.enmGameMode_Invalid)
+        {
+            room.gameMode = req.gameMode;
+        }
+    }
+
+    static void KeepRoomParam(Session session, GASSetRoomParamReq req, GASSetRoomParamResp resp)
+    {
+        MatchRoom room = MatchRoomOf(session.RoleId);
+        for (int i = 0; i < req.arrParamType.Count && i < req.arrParams.Count; i++)
+        {
+            int value = req.arrParams[i];
+            switch (req.arrParamType[i])
+            {
+                case ParamType.enmParamType_Scene: room.sceneId = value; break;
+                case ParamType.enmParamType_Music: room.musicId = value; break;
+                case ParamType.enmParamType_MusicLevel: room.musicLevel = (MusicLevel)value; break;
+                case ParamType.enmParamType_GamePlay: room.gamePlay = (GamePlay)value; break;
+                case ParamType.enmParamType_GameMode: room.gameMode = (GameMode)value; break;
+            }
+        }
+    }
+
+    /// <summary>The owner starts the room's game: the start-loading notice of its play type.</summary>
+    static void StartMatch(Session session, GASStartReq req, GASStartResp resp)
+    {
+        MatchRoom room = MatchRoomOf(session.RoleId);
+        Random random = new Random((int)(req.nRoleID ^ (req.nRoleID >> 32)) ^ Environment.TickCount);
+        Dictionary<string, string> song = PickSong(room, random);
+        if (song == null)
+        {
+            Log("  no song of play type " + room.gamePlay + " in the music sheet");
+            resp.nErrorCode = 1;
+            return;
+        }
+        GASStartLoadingNoti noti = new GASStartLoadingNoti();
+        noti.gamePlay = room.gamePlay;
+        noti.gameMode = room.gameMode;
+        noti.nMusicID = int.Parse(song["id"]);
+        noti.musicLevel = room.musicLevel;
+        noti.nSceneID = room.sceneId != 0 ? room.sceneId : PickGameScene(random);
+        room.rounds = int.Parse(song.ContainsKey("round") ? song["round"] : "1");
+        noti.arrRoundGoal.AddRange(RoundGoals(room.gamePlay, room.rounds, random));
+        noti.stMatchStartInfo = new MatchStartInfo();
+        noti.stMatchStartInfo.arrRoleMatchStatus.Add(new RoleMatchStatus { nRoleID = session.RoleId, bAlive = true });
+        room.score = 0;
+        room.balance = new BalanceResult { nRoleID = session.RoleId, nRoundCount = room.rounds };
+        Log("  match: song " + noti.nMusicID + ", scene " + noti.nSceneID + ", " + room.gamePlay + ", " + room.gameMode + ", " + room.rounds + " rounds");
+        session.Push((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_STARTLOADING, noti);
+    }
+
+    /// <summary>The room's song, or one of the music sheet's songs of the room's play type.</summary>
+    static Dictionary<string, string> PickSong(MatchRoom room, Random random)
+    {
+        List<Dictionary<string, string>> songs = Sheet("Musics/music").FindAll(row =>
+        {
+            int id;
+            return int.TryParse(row["id"], out id) && id / 10000 == (int)room.gamePlay && (room.musicId == 0 || id == room.musicId || id % 1000 == room.musicId % 1000);
+        });
+        if (songs.Count == 0)
+        {
+            return null;
+        }
+        Dictionary<string, string> song = songs[random.Next(songs.Count)];
+        Log("  picked song " + song["id"] + " of " + songs.Count);
+        return song;
+    }
+
+    /// <summary>A scene of the scenes sheet that is neither the world map nor a waiting room.</summary>
+    static int PickGameScene(Random random)
+    {
+        List<Dictionary<string, string>> scenes = Sheet("scenes").FindAll(row => !row.ContainsKey("type") || row["type"] == "0");
+        if (scenes.Count == 0)
+        {
+            return 0;
+        }
+        return int.Parse(scenes[random.Next(scenes.Count)]["id"]);
+    }
+
+    /// <summary>
+    /// The round goals as the play type's core reads them. LW: an opening timing round, then each
+    /// round two halves of one to three taps (single or double, key value in the low four bits),
+    /// each half closed by the round sign eFlip_4, then the end sign.
+    /// </summary>
+    static List<RoundGoal> RoundGoals(GamePlay gamePlay, int rounds, Random random)
+    {
+        List<RoundGoal> goals = new List<RoundGoal>();
+        if (gamePlay != GamePlay.enmGamePlay_LW)
+        {
+            return goals;
+        }
+        goals.Add(Goal(BeatType.ETiming, KeyInfo.enmKeyInfo_None));
+        for (int i = 0; i < rounds; i++)
+        {
+            RoundGoal goal = new RoundGoal();
+            List<string> picked = new List<string>();
+            for (int half = 0; half < 2; half++)
+            {
+                int taps = random.Next(1, 4);
+                for (int k = 0; k < taps; k++)
+                {
+                    KeyInfo tap = random.Next(2) == 0 ? KeyInfo.eFlip_1 : KeyInfo.eFlip_2;
+                    goal.arrKeyList.Add(new KeyGoal { nKeyInfo = (int)tap, beatType = BeatType.EKeyType });
+                    picked.Add(tap == KeyInfo.eFlip_1 ? "single" : "double");
+                }
+                goal.arrKeyList.Add(new KeyGoal { nKeyInfo = (int)KeyInfo.eFlip_4, beatType = BeatType.EKeyType });
+                picked.Add("|");
+            }
+            Log("  round " + (i + 1) + " keys: " + string.Join(" ", picked));
+            goals.Add(goal);
+        }
+        goals.Add(Goal(BeatType.EEndSign, KeyInfo.enmKeyInfo_None));
+        return goals;
+    }
+
+    static RoundGoal Goal(BeatType type, KeyInfo key)
+    {
+        RoundGoal goal = new RoundGoal();
+        goal.arrKeyList.Add(new KeyGoal { nKeyInfo = (int)key, beatType = type });
+        return goal;
+    }
+
+    /// <summary>Once the client has loaded the match, it starts to play.</summary>
+    static void MatchLoaded(Session session, GASLoadPercentReq req, GASLoadPercentResp resp)
+    {
+        if (req.nPercent < 100)
+        {
+            return;
+        }
+        session.Push((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_STARTPLAY, new GASStartPlayNoti { nTimeTick = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() });
+    }
+
+    /// <summary>A round's keys: the round's grades counted; after the last round, the match's end.</summary>
+    static void CommitRound(Session session, GASCommitOperationReq req, GASCommitOperationResp resp)
+    {
+        MatchRoom room = MatchRoomOf(session.RoleId);
+        if (room.balance == null)
+        {
+            return;
+        }
+        RALSAVO.RoundResult result = new RALSAVO.RoundResult { nRoleID = session.RoleId, nRoundIndex = (int)req.nRoundIndex };
+        foreach (KeyCommit key in req.arrKeyCommit)
+        {
+            switch ((KeyInfo)(key.nKeyInfo & KeyRatingMask))
+            {
+                case KeyInfo.enmKeyInfo_Perfect: result.nKeyPerfect++; break;
+                case KeyInfo.enmKeyInfo_Great: result.nKeyGreat++; break;
+                case KeyInfo.enmKeyInfo_Good: result.nKeyGood++; break;
+                default: result.nKeyMiss++; break;
+            }
+        }
+        result.nScore = result.nKeyPerfect + result.nKeyGreat + result.nKeyGood;
+        room.score += result.nScore;
+        result.nTotalScore = room.score;
+        BalanceResult balance = room.balance;
+        balance.nKeyPerfect += result.nKeyPerfect;
+        balance.nKeyGreat += result.nKeyGreat;
+        balance.nKeyGood += result.nKeyGood;
+        balance.nKeyMiss += result.nKeyMiss;
+        balance.nKeyCount += req.arrKeyCommit.Count;
+        balance.nScore = room.score;
+        Log("  round " + req.nRoundIndex + " of " + session.RoleId + ": score " + result.nScore + ", total " + room.score);
+
+        bool last = req.nRoundIndex >= room.rounds;
+        RoleMatchStatus status = new RoleMatchStatus { nRoleID = session.RoleId, bAlive = true, nScore = result.nScore, nTotalScore = room.score };
+        RoundEndInfo info = new RoundEndInfo { bAllRoundOver = last };
+        info.arrRoundResult.Add(result);
+        info.arrRoleMatchStatus.Add(status);
+        session.Push((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_ROUNDEND, new GASRoundEndNoti { stRoundEndInfo = info });
+        if (!last)
+        {
+            return;
+        }
+        balance.nRank = 1;
+        MatchEndInfo end = new MatchEndInfo();
+        end.arrBalanceResult.Add(balance);
+        end.arrRoleMatchStatus.Add(status);
+        session.Push((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_MATCHEND, new GASMatchEndNoti { stMatchEndInfo = end });
+        session.Push((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_GAMEEND, new GASGameEndNoti { nRoleID = session.RoleId, reason = GameEndReason.enmGameEndReason_Normal });
+        room.balance = null;
+    }
+}
