@@ -144,11 +144,16 @@ public static partial class GameServer
         }
         XmlDocument doc = new XmlDocument();
         doc.Load(file);
-        // The rows are the elements that hold no elements (a sheet may group them, as the music sheet does).
-        foreach (XmlNode node in doc.DocumentElement.SelectNodes("//*[not(*)]"))
+        // The rows stand in the document element, or in its one child without attributes (root/cfg).
+        XmlElement holder = doc.DocumentElement;
+        if (holder.ChildNodes.Count > 0 && holder.SelectNodes("*").Count == 1 && ((XmlElement)holder.SelectSingleNode("*")).Attributes.Count == 0)
+        {
+            holder = (XmlElement)holder.SelectSingleNode("*");
+        }
+        foreach (XmlNode node in holder.ChildNodes)
         {
             XmlElement row = node as XmlElement;
-            if (row == null || row == doc.DocumentElement)
+            if (row == null)
             {
                 continue;
             }
