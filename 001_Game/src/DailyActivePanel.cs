@@ -627,6 +627,7 @@ public class DailyActivePanel : BaseDialogPanel
     }
     void OnDestroy()
     {
+        MissionProxy.instance.Action_TaskChange -= taskChangeHandler;
         Singleton<DailyActiveProxy>.instance.upDateActInfoHander -= upDateData;
         NetworkManager.instance.RemoveRegister((ushort)RALSAVO.MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_RECVPRIZE, recvPrizeHandler);
         // Clears the sort request so a later opening does not pin an entry.
@@ -644,7 +645,6 @@ public class DailyActivePanel : BaseDialogPanel
         }
         UIEventListener.Get(closebtn).onClick -= closeHandler;
 
-        MissionProxy.instance.Action_TaskChange -= taskChangeHandler;
         curActiveInfo = null;
         gridObj = null;
         grid = null;

@@ -21,6 +21,19 @@ public class MissionProxy : Singleton<MissionProxy>
     public void RegisterEvent()
     {
         NetworkManager.instance.Register((ushort)MSGID_TASKSERVER.MSGID_TSKC_NOTI_COMPLETETASK, Noti_CompleteTask);
+        NetworkManager.instance.Register((ushort)MSGID_TASKSERVER.MSGID_TSKC_RESP_GETPRIZE, Resp_GetPrize);
+    }
+
+    /// <summary>The answer to a task's prize claim (TSKGetPrizeReq, sent by the task rows): the prize shows and the task's new state is kept.</summary>
+    private void Resp_GetPrize(object resp_)
+    {
+        TSKGetPrizeResp resp = (TSKGetPrizeResp)resp_;
+        if (resp.nErrorCode != 0)
+        {
+            return;
+        }
+        SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Singleton<LuckyDrawMngProxy>.instance.ShowRewardView(global::ItemBase.ParseItemList(resp.arrPrizeList)));
+        UpdateTasks(resp.arrTaskList);
     }
 
     public void Clear()

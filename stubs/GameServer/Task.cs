@@ -3,6 +3,8 @@
 // chests), the player actions that the client reports and the claims of their prizes. A daily task
 // is done once the role has reported the action its condition names (subType); a chest can be
 // opened once the role has claimed as many daily tasks as its subType; each claim is kept.
+// The main tasks of the taskInfos sheet the same way: a task is complete once the role has
+// reported the action its condition (co ty) names, and told so by a notice; its prize (pr) once.
 using System.Collections.Generic;
 using System.IO;
 using System.Xml;
@@ -41,10 +43,75 @@ public static partial class GameServer
 
     static void PlayerAction(Session session, TSKPlayerActionReq req, TSKPlayerActionResp resp)
     {
+        bool known;
         lock (actions)
         {
-            Kept(actions, session.RoleId).Add((int)req.actionType);
+            known = !Kept(actions, session.RoleId).Add((int)req.actionType);
         }
+        TSKCompleteTaskNoti noti = new TSKCompleteTaskNoti();
+        noti.arrTaskList.AddRange(MainTasks(session).FindAll(t => !known && t.nTaskScore == (int)req.actionType));
+        if (noti.arrTaskList.Count > 0)
+        {
+            session.Push((ushort)MSGID_TASKSERVER.MSGID_TSKC_NOTI_COMPLETETASK, noti);
+        }
+    }
+
+    /// <summary>
+    /// The role's completed main tasks: those of the taskInfos sheet whose condition action it has
+    /// reported; state 1 while the prize waits, 2 once taken. nTaskScore carries the condition.
+    /// </summary>
+    static List<TaskInfo> MainTasks(Session session)
+    {
+        List<TaskInfo> tasks = new List<TaskInfo>();
+        XmlDocument doc = SheetDocument("taskInfos");
+        if (doc == null)
+        {
+            return tasks;
+        }
+        lock (actions)
+        {
+            foreach (XmlElement row in doc.SelectNodes("config/*"))
+            {
+                XmlElement cond = (XmlElement)row.SelectSingleNode("co");
+                int action = cond == null ? 0 : int.Parse(cond.GetAttribute("ty"));
+                if (!Kept(actions, session.RoleId).Contains(action))
+                {
+                    continue;
+                }
+                int id = int.Parse(row.GetAttribute("id"));
+                bool taken = Kept(claims, session.RoleId).Contains("task/" + id);
+                tasks.Add(new TaskInfo { taskID = id, taskGate = int.Parse(row.GetAttribute("taskGate")), taskType = (TaskType)int.Parse(row.GetAttribute("ty")), state = taken ? 2 : 1, BigCond1Value = 1, BigCond1Cnt = 1, nTaskScore = action });
+            }
+        }
+        return tasks;
+    }
+
+    static void CompleteTasks(Session session, TSKGetCompleteTaskReq req, TSKGetCompleteTaskResp resp)
+    {
+        resp.arrTaskList.AddRange(MainTasks(session));
+    }
+
+    /// <summary>A completed main task's prize: refused (-1) unless it waits; the answer carries the prize and the task taken.</summary>
+    static void TaskPrize(Session session, TSKGetPrizeReq req, TSKGetPrizeResp resp)
+    {
+        resp.nTaskID = req.nTaskID;
+        TaskInfo task = MainTasks(session).Find(t => t.taskID == req.nTaskID);
+        if (task == null || task.state != 1)
+        {
+            resp.nErrorCode = -1;
+            return;
+        }
+        lock (actions)
+        {
+            Kept(claims, session.RoleId).Add("task/" + req.nTaskID);
+        }
+        foreach (XmlElement prize in SheetDocument("taskInfos").SelectNodes("config/*[@id='" + req.nTaskID + "']/pr"))
+        {
+            resp.arrPrizeList.Add(new RALSAVO.ItemBase { nItemID = int.Parse(prize.GetAttribute("id")), nQuantity = uint.Parse(prize.GetAttribute("de")) });
+        }
+        task.state = 2;
+        resp.arrTaskList.Add(task);
+        Log(string.Format("  role {0} takes the prize of task {1}", session.RoleId, req.nTaskID));
     }
 
     static void RoleActivities(Session session, ACSGetActInfoReq req, ACSGetActInfoResp resp)

@@ -51,4 +51,21 @@ public class TaskTests : IDisposable
         Assert.True(ZoneListener.Pump(() => chest.transform.Find("gou").gameObject.activeSelf));
         Assert.Equal(ActivityType.ACTIVITY_SCORE_REWARD, server.Frame<ACSRecvPrizeResp>(recv).actType);
     }
+
+    [Fact]
+    public void MainTaskCompletedByItsActionIsClaimed()
+    {
+        Assert.True(server.EnterWorldMap("mainer"));
+        UICamera.SimulateClick(server.MenuBar("UI/LeftMenuComp/LeftMenuComp").TaskBtn.gameObject);
+        DailyActivePanel panel = null;
+        Assert.True(ZoneListener.Pump(() => (panel = UIManager.instance.GetPanelComp<DailyActivePanel>(UIPath.DailyActivePanel)) != null));
+        // Opening the task list is the condition of the sheet's first main task: the server tells it complete and the main tab lists it.
+        Transform grid = panel.transform.Find("mainTask/list/grid");
+        Assert.True(ZoneListener.Pump(() => grid.childCount > 1 && grid.GetChild(1).gameObject.activeSelf));
+        DailyActiveItem row = grid.GetChild(1).GetComponent<DailyActiveItem>();
+        Assert.Equal("Your tasks", row.transform.Find("name").GetComponent<UILabel>().text);
+        UICamera.SimulateClick(row.transform.Find("getBtn").gameObject);
+        Assert.True(ZoneListener.Pump(() => MissionProxy.instance.GetMainTaskState(20100001) == (int)TaskState.TASK_STATE_DONE));
+        Assert.Equal(2001, server.Frame<TSKGetPrizeResp>((ushort)MSGID_TASKSERVER.MSGID_TSKC_RESP_GETPRIZE).arrPrizeList[0].nItemID);
+    }
 }
