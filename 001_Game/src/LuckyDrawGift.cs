@@ -9,7 +9,7 @@ public class LuckyDrawGift : BaseDialogPanel
 {
     public UILabel m_Title;
     public GameObject m_Gift;
-    public UITweener m_OpenTween;
+    public TweenScale m_OpenTween;
 
     private SpecialActType m_Type;
 

@@ -79,8 +79,8 @@ public class LuckyDrawGiftProxy : SingletonMonoBehaviour<LuckyDrawGiftProxy>
 
         // Both branches remove the Raffle menu; they differ only in the flag passed to
         // SetRaffShow.
-        if ((ActProxy.instance.m_SpecialInfo[SpecialActType.CoinRaffle_1] == null) ||
-            (ActProxy.instance.m_SpecialInfo[SpecialActType.CoinRaffle_1].ifOpen == StateType.Invalid))
+        if ((ActProxy.instance.m_SpecialInfo[SpecialActType.enmSpecialActType_CoinRaffle_1] == null) ||
+            (ActProxy.instance.m_SpecialInfo[SpecialActType.enmSpecialActType_CoinRaffle_1].ifOpen == StateType.Invalid))
         {
             WorldMapManager.instance.RemoveMenu(WorldMapManager.MenuType.Raffle);
             ActProxy.instance.SetRaffShow(false);
@@ -142,13 +142,13 @@ public class LuckyDrawGiftProxy : SingletonMonoBehaviour<LuckyDrawGiftProxy>
             // list[3] is the AdvancedRaffle_1 nextCDTime. The gold price applies only while that
             // time is still ahead of server time, and is 0 after it. list is filled only when
             // RefreshPage found all six types; if list is empty, this index throws.
-            if (type == SpecialActType.AdvancedRaffle_1)
+            if (type == SpecialActType.enmSpecialActType_AdvancedRaffle_1)
                 price.Add(AssetType.Gold, list[3] - TimeManager.instance.GetServerSeconds() > 0 ? AdvancedRaffle_1 : 0);
-            else if (type == SpecialActType.AdvancedRaffle_10)
+            else if (type == SpecialActType.enmSpecialActType_AdvancedRaffle_10)
                 price.Add(AssetType.Gold, AdvancedRaffle_10);
-            else if (type == SpecialActType.GoodRaffle_1)
+            else if (type == SpecialActType.enmSpecialActType_GoodRaffle_1)
                 price.Add(AssetType.Psychic, GoodRaffle_1);
-            else if (type == SpecialActType.GoodRaffle_10)
+            else if (type == SpecialActType.enmSpecialActType_GoodRaffle_10)
                 price.Add(AssetType.Psychic, GoodRaffle_10);
             else
                 price.Add(AssetType.Gold, 0);
@@ -190,12 +190,12 @@ public class LuckyDrawGiftProxy : SingletonMonoBehaviour<LuckyDrawGiftProxy>
 
     private void RandRaffleCallBack(RALSAVO.SpecialActType type)
     {
-        if (type == SpecialActType.CoinRaffle_1
-        || type == SpecialActType.CoinRaffle_10
-        || type == SpecialActType.AdvancedRaffle_1
-        || type == SpecialActType.AdvancedRaffle_10
-        || type == SpecialActType.GoodRaffle_1
-        || type == SpecialActType.GoodRaffle_10
+        if (type == SpecialActType.enmSpecialActType_CoinRaffle_1
+        || type == SpecialActType.enmSpecialActType_CoinRaffle_10
+        || type == SpecialActType.enmSpecialActType_AdvancedRaffle_1
+        || type == SpecialActType.enmSpecialActType_AdvancedRaffle_10
+        || type == SpecialActType.enmSpecialActType_GoodRaffle_1
+        || type == SpecialActType.enmSpecialActType_GoodRaffle_10
         )
         {
             // The reward view runs only if the gift panel has been opened. Good raffles pass 2.8f
@@ -207,71 +207,71 @@ public class LuckyDrawGiftProxy : SingletonMonoBehaviour<LuckyDrawGiftProxy>
                 SpecialActInfo info;
 
                 List<ItemBase> items;
-                if (type == SpecialActType.CoinRaffle_1)
+                if (type == SpecialActType.enmSpecialActType_CoinRaffle_1)
                 {
-                    info = ActProxy.instance.GetSpecialActInfo(SpecialActType.CoinRaffle_1);
+                    info = ActProxy.instance.GetSpecialActInfo(SpecialActType.enmSpecialActType_CoinRaffle_1);
                     items = ItemBase.ParseItemList(info.itemsToGet);
                     CoroutineProvider.instance.StartCoroutine(LuckyDrawMngProxy.instance.ShowRewardRaffView(items
                         , 1.3f
                         , SetOnClick
                         ,RewardGiftHigh(items)
-                        ,SpecialActType.CoinRaffle_1
+                        ,SpecialActType.enmSpecialActType_CoinRaffle_1
                         ));
 
                 }
-                else if (type == SpecialActType.CoinRaffle_10)
+                else if (type == SpecialActType.enmSpecialActType_CoinRaffle_10)
                 {
-                    info = ActProxy.instance.GetSpecialActInfo(SpecialActType.CoinRaffle_10);
+                    info = ActProxy.instance.GetSpecialActInfo(SpecialActType.enmSpecialActType_CoinRaffle_10);
                     items = ItemBase.ParseItemList(info.itemsToGet);
                     CoroutineProvider.instance.StartCoroutine(LuckyDrawMngProxy.instance.ShowRewardRaffView(items
                         , 1.3f
                         , SetOnClick
                         , RewardGiftHigh(items)
-                        , SpecialActType.CoinRaffle_10
+                        , SpecialActType.enmSpecialActType_CoinRaffle_10
                         ));
                 }
-                else if (type == SpecialActType.AdvancedRaffle_1)
+                else if (type == SpecialActType.enmSpecialActType_AdvancedRaffle_1)
                 {
-                    info = ActProxy.instance.GetSpecialActInfo(SpecialActType.AdvancedRaffle_1);
+                    info = ActProxy.instance.GetSpecialActInfo(SpecialActType.enmSpecialActType_AdvancedRaffle_1);
                     items = ItemBase.ParseItemList(info.itemsToGet);
                     CoroutineProvider.instance.StartCoroutine(LuckyDrawMngProxy.instance.ShowRewardRaffView(items
                         , 1.3f
                         , SetOnClick
                         , RewardGiftHigh(items)
-                        , SpecialActType.AdvancedRaffle_1
+                        , SpecialActType.enmSpecialActType_AdvancedRaffle_1
                         ));
                 }
-                else if (type == SpecialActType.AdvancedRaffle_10)
+                else if (type == SpecialActType.enmSpecialActType_AdvancedRaffle_10)
                 {
-                    info = ActProxy.instance.GetSpecialActInfo(SpecialActType.AdvancedRaffle_10);
+                    info = ActProxy.instance.GetSpecialActInfo(SpecialActType.enmSpecialActType_AdvancedRaffle_10);
                     items = ItemBase.ParseItemList(info.itemsToGet);
                     CoroutineProvider.instance.StartCoroutine(LuckyDrawMngProxy.instance.ShowRewardRaffView(items
                         , 1.3f
                         , SetOnClick
                         , RewardGiftHigh(items)
-                        , SpecialActType.AdvancedRaffle_10
+                        , SpecialActType.enmSpecialActType_AdvancedRaffle_10
                         ));
                 }
-                else if (type == SpecialActType.GoodRaffle_1)
+                else if (type == SpecialActType.enmSpecialActType_GoodRaffle_1)
                 {
-                    info = ActProxy.instance.GetSpecialActInfo(SpecialActType.GoodRaffle_1);
+                    info = ActProxy.instance.GetSpecialActInfo(SpecialActType.enmSpecialActType_GoodRaffle_1);
                     items = ItemBase.ParseItemList(info.itemsToGet);
                     CoroutineProvider.instance.StartCoroutine(LuckyDrawMngProxy.instance.ShowRewardRaffView(items
                         , 2.8f
                         , SetOnClick
                         , RewardGiftHigh(items)
-                        , SpecialActType.GoodRaffle_1
+                        , SpecialActType.enmSpecialActType_GoodRaffle_1
                         ));
                 }
-                else if (type == SpecialActType.GoodRaffle_10)
+                else if (type == SpecialActType.enmSpecialActType_GoodRaffle_10)
                 {
-                    info = ActProxy.instance.GetSpecialActInfo(SpecialActType.GoodRaffle_10);
+                    info = ActProxy.instance.GetSpecialActInfo(SpecialActType.enmSpecialActType_GoodRaffle_10);
                     items = ItemBase.ParseItemList(info.itemsToGet);
                     CoroutineProvider.instance.StartCoroutine(LuckyDrawMngProxy.instance.ShowRewardRaffView(items, 
                         2.8f, 
                         SetOnClick
                         , RewardGiftHigh(items)
-                        , SpecialActType.GoodRaffle_10
+                        , SpecialActType.enmSpecialActType_GoodRaffle_10
                         ));
                 }
 
@@ -607,12 +607,12 @@ public class LuckyDrawGiftProxy : SingletonMonoBehaviour<LuckyDrawGiftProxy>
         list.Clear();
         // list is cleared first. If any of the six types is missing, the method returns with list
         // empty, and the cost and bar fields keep their previous values.
-        if (!ActProxy.instance.m_SpecialInfo.ContainsKey(SpecialActType.CoinRaffle_1)
-            || !ActProxy.instance.m_SpecialInfo.ContainsKey(SpecialActType.AdvancedRaffle_1)
-            || !ActProxy.instance.m_SpecialInfo.ContainsKey(SpecialActType.AdvancedRaffle_10)
-            || !ActProxy.instance.m_SpecialInfo.ContainsKey(SpecialActType.CoinRaffle_10)
-            || !ActProxy.instance.m_SpecialInfo.ContainsKey(SpecialActType.GoodRaffle_1)
-            || !ActProxy.instance.m_SpecialInfo.ContainsKey(SpecialActType.GoodRaffle_10)
+        if (!ActProxy.instance.m_SpecialInfo.ContainsKey(SpecialActType.enmSpecialActType_CoinRaffle_1)
+            || !ActProxy.instance.m_SpecialInfo.ContainsKey(SpecialActType.enmSpecialActType_AdvancedRaffle_1)
+            || !ActProxy.instance.m_SpecialInfo.ContainsKey(SpecialActType.enmSpecialActType_AdvancedRaffle_10)
+            || !ActProxy.instance.m_SpecialInfo.ContainsKey(SpecialActType.enmSpecialActType_CoinRaffle_10)
+            || !ActProxy.instance.m_SpecialInfo.ContainsKey(SpecialActType.enmSpecialActType_GoodRaffle_1)
+            || !ActProxy.instance.m_SpecialInfo.ContainsKey(SpecialActType.enmSpecialActType_GoodRaffle_10)
             )
             return;
 
@@ -621,12 +621,12 @@ public class LuckyDrawGiftProxy : SingletonMonoBehaviour<LuckyDrawGiftProxy>
             list.Add(0);
         }
 
-        enmSpecialActType_CoinRaffle_1 = ActProxy.instance.m_SpecialInfo[SpecialActType.CoinRaffle_1];
-        enmSpecialActType_CoinRaffle_10 = ActProxy.instance.m_SpecialInfo[SpecialActType.CoinRaffle_10];
-        enmSpecialActType_AdvancedRaffle_1 = ActProxy.instance.m_SpecialInfo[SpecialActType.AdvancedRaffle_1];
-        enmSpecialActType_AdvancedRaffle_10 = ActProxy.instance.m_SpecialInfo[SpecialActType.AdvancedRaffle_10];
-        enmSpecialActType_GoodRaffle_1 = ActProxy.instance.m_SpecialInfo[SpecialActType.GoodRaffle_1];
-        enmSpecialActType_GoodRaffle_10 = ActProxy.instance.m_SpecialInfo[SpecialActType.GoodRaffle_10];
+        enmSpecialActType_CoinRaffle_1 = ActProxy.instance.m_SpecialInfo[SpecialActType.enmSpecialActType_CoinRaffle_1];
+        enmSpecialActType_CoinRaffle_10 = ActProxy.instance.m_SpecialInfo[SpecialActType.enmSpecialActType_CoinRaffle_10];
+        enmSpecialActType_AdvancedRaffle_1 = ActProxy.instance.m_SpecialInfo[SpecialActType.enmSpecialActType_AdvancedRaffle_1];
+        enmSpecialActType_AdvancedRaffle_10 = ActProxy.instance.m_SpecialInfo[SpecialActType.enmSpecialActType_AdvancedRaffle_10];
+        enmSpecialActType_GoodRaffle_1 = ActProxy.instance.m_SpecialInfo[SpecialActType.enmSpecialActType_GoodRaffle_1];
+        enmSpecialActType_GoodRaffle_10 = ActProxy.instance.m_SpecialInfo[SpecialActType.enmSpecialActType_GoodRaffle_10];
 
         // list layout: 0 coin free times, 1 coin cooldown, 2 advanced free times, 3 advanced
         // cooldown, 4 coin times to big prize, 5 coin-10 free times. Callers read these by index.
@@ -676,16 +676,16 @@ public class LuckyDrawGiftProxy : SingletonMonoBehaviour<LuckyDrawGiftProxy>
 
     public bool GetRaffIsOpen()
     {
-        if (!ActProxy.instance.m_SpecialInfo.ContainsKey(SpecialActType.CoinRaffle_1)
-            || !ActProxy.instance.m_SpecialInfo.ContainsKey(SpecialActType.AdvancedRaffle_1)
-            || !ActProxy.instance.m_SpecialInfo.ContainsKey(SpecialActType.AdvancedRaffle_10)
+        if (!ActProxy.instance.m_SpecialInfo.ContainsKey(SpecialActType.enmSpecialActType_CoinRaffle_1)
+            || !ActProxy.instance.m_SpecialInfo.ContainsKey(SpecialActType.enmSpecialActType_AdvancedRaffle_1)
+            || !ActProxy.instance.m_SpecialInfo.ContainsKey(SpecialActType.enmSpecialActType_AdvancedRaffle_10)
             )
             return false;
 
         // Returns false only when all four types are Invalid; any one open type makes the raffle
         // count as open.
-        if (ActProxy.instance.m_SpecialInfo[SpecialActType.CoinRaffle_1].ifOpen == StateType.Invalid && ActProxy.instance.m_SpecialInfo[SpecialActType.CoinRaffle_10].ifOpen == StateType.Invalid &&
-            ActProxy.instance.m_SpecialInfo[SpecialActType.AdvancedRaffle_1].ifOpen == StateType.Invalid && ActProxy.instance.m_SpecialInfo[SpecialActType.AdvancedRaffle_10].ifOpen == StateType.Invalid)
+        if (ActProxy.instance.m_SpecialInfo[SpecialActType.enmSpecialActType_CoinRaffle_1].ifOpen == StateType.Invalid && ActProxy.instance.m_SpecialInfo[SpecialActType.enmSpecialActType_CoinRaffle_10].ifOpen == StateType.Invalid &&
+            ActProxy.instance.m_SpecialInfo[SpecialActType.enmSpecialActType_AdvancedRaffle_1].ifOpen == StateType.Invalid && ActProxy.instance.m_SpecialInfo[SpecialActType.enmSpecialActType_AdvancedRaffle_10].ifOpen == StateType.Invalid)
             return false;
 
         return true;
@@ -696,7 +696,7 @@ public class LuckyDrawGiftProxy : SingletonMonoBehaviour<LuckyDrawGiftProxy>
         string text = StringTableReader.instance.GetItem("LuckIntegral");
         // Any type other than AdvancedRaffle_1 uses the GoodRaffle_1 limit. Both fields are set by
         // RefreshPage.
-        if (type == SpecialActType.AdvancedRaffle_1)
+        if (type == SpecialActType.enmSpecialActType_AdvancedRaffle_1)
         {
             text = string.Format(text, enmSpecialActType_AdvancedRaffle_1.luckyScoreLimit);
         }
@@ -836,23 +836,23 @@ public class LuckyDrawGiftProxy : SingletonMonoBehaviour<LuckyDrawGiftProxy>
         rInfo.isRaff = true;
         switch (type)
         {
-            case RALSAVO.SpecialActType.CoinRaffle_1:
+            case RALSAVO.SpecialActType.enmSpecialActType_CoinRaffle_1:
                 rInfo.icon = GetRaffIconPath(184);
                 rInfo.num = CoinRaffle_1;
                 break;
-            case RALSAVO.SpecialActType.CoinRaffle_10:
+            case RALSAVO.SpecialActType.enmSpecialActType_CoinRaffle_10:
                 rInfo.icon = GetRaffIconPath(184);
                 rInfo.num = CoinRaffle_10;
                 break;
-            case RALSAVO.SpecialActType.GoodRaffle_1:
+            case RALSAVO.SpecialActType.enmSpecialActType_GoodRaffle_1:
                 rInfo.icon = GetRaffIconPath(188);
                 rInfo.num = GoodRaffle_1;
                 break;
-            case RALSAVO.SpecialActType.GoodRaffle_10:
+            case RALSAVO.SpecialActType.enmSpecialActType_GoodRaffle_10:
                 rInfo.icon = GetRaffIconPath(188);
                 rInfo.num = GoodRaffle_10;
                 break;
-            case RALSAVO.SpecialActType.AdvancedRaffle_1:
+            case RALSAVO.SpecialActType.enmSpecialActType_AdvancedRaffle_1:
                 // If the player holds item 204, that item's icon is shown with a cost of 1 in
                 // place of the advanced price.
                 if (ItemProxy.instance.GetItemCountByItemID(204, 0u) > 0)
@@ -866,7 +866,7 @@ public class LuckyDrawGiftProxy : SingletonMonoBehaviour<LuckyDrawGiftProxy>
                     rInfo.num = AdvancedRaffle_1;
                 }
                 break;
-            case RALSAVO.SpecialActType.AdvancedRaffle_10:
+            case RALSAVO.SpecialActType.enmSpecialActType_AdvancedRaffle_10:
                 rInfo.icon = GetRaffIconPath(189);
                 rInfo.num = AdvancedRaffle_10;
                 break;

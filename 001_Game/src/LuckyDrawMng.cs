@@ -43,12 +43,12 @@ public class LuckyDrawMng : BaseDialogPanel
     protected override void Awake()
     {
         base.Awake();
-        SetBuy(btn_coin_1, SpecialActType.CoinRaffle_1);
-        SetBuy(btn_coin_10, SpecialActType.CoinRaffle_10);
-        SetBuy(btn_advanced_1, SpecialActType.AdvancedRaffle_1);
-        SetBuy(btn_advanced_10, SpecialActType.AdvancedRaffle_10);
-        SetBuy(btn_good_1, SpecialActType.GoodRaffle_1);
-        SetBuy(btn_good_10, SpecialActType.GoodRaffle_10);
+        SetBuy(btn_coin_1, SpecialActType.enmSpecialActType_CoinRaffle_1);
+        SetBuy(btn_coin_10, SpecialActType.enmSpecialActType_CoinRaffle_10);
+        SetBuy(btn_advanced_1, SpecialActType.enmSpecialActType_AdvancedRaffle_1);
+        SetBuy(btn_advanced_10, SpecialActType.enmSpecialActType_AdvancedRaffle_10);
+        SetBuy(btn_good_1, SpecialActType.enmSpecialActType_GoodRaffle_1);
+        SetBuy(btn_good_10, SpecialActType.enmSpecialActType_GoodRaffle_10);
     }
 
     private void SetBuy(GameObject btn, SpecialActType type)

@@ -182,10 +182,9 @@ public class RewardView : BaseDialogPanel
             go.SetActive(true);
             // Rare cloth or beauty rows skip the normal sound since their special reveal plays
             // instead.
-            if (m_ExGift != null)
+            // m_ExGift (the grand prizes among the received) may be shorter than the received list.
+            if (m_ExGift != null && i < m_ExGift.Count)
             {
-                // m_ExGift is indexed by grid row, so it must be at least as long as the received
-                // list.
                 if (!IsRewardEx(m_ExGift[i]))
                     this.StartCoroutine(PlaySound("effect/getitem", 0.1f));
             }
@@ -195,7 +194,7 @@ public class RewardView : BaseDialogPanel
             }
 
 
-            if (m_ExGift != null)
+            if (m_ExGift != null && i < m_ExGift.Count)
             {
                 // Waiting on ExShow keeps the next row hidden until any special reveal panel is
                 // closed.

@@ -128,3 +128,77 @@ public static partial class GameServer
         resp.arrPrizeList.AddRange(SheetItems(row["PrizeList"]));
     }
 }
+
+public static partial class GameServer
+{
+    // The lucky draw's pools (a single draw and a ten-draw each) and the lucky-draw entry itself.
+    static readonly SpecialActType[] raffles =
+    {
+        SpecialActType.enmSpecialActType_CoinRaffle_1, SpecialActType.enmSpecialActType_CoinRaffle_10,
+        SpecialActType.enmSpecialActType_AdvancedRaffle_1, SpecialActType.enmSpecialActType_AdvancedRaffle_10,
+        SpecialActType.enmSpecialActType_GoodRaffle_1, SpecialActType.enmSpecialActType_GoodRaffle_10,
+    };
+    // role -> its state of each special activity.
+    static Dictionary<long, Dictionary<SpecialActType, SpecialActInfo>> specialActs = new Dictionary<long, Dictionary<SpecialActType, SpecialActInfo>>();
+
+    /// <summary>
+    /// The role's special activities, made on first use: each pool open, one free single coin and
+    /// advanced draw, a draw taking one card a prize (ten for a ten-draw); the lucky draw open.
+    /// </summary>
+    static Dictionary<SpecialActType, SpecialActInfo> SpecialActs(long roleId)
+    {
+        Dictionary<SpecialActType, SpecialActInfo> acts;
+        if (!specialActs.TryGetValue(roleId, out acts))
+        {
+            acts = specialActs[roleId] = new Dictionary<SpecialActType, SpecialActInfo>();
+            foreach (SpecialActType type in raffles)
+            {
+                bool ten = type.ToString().EndsWith("_10");
+                bool free = type == SpecialActType.enmSpecialActType_CoinRaffle_1 || type == SpecialActType.enmSpecialActType_AdvancedRaffle_1;
+                acts[type] = new SpecialActInfo { actType = type, ifOpen = 1, freeTimes = free ? 1 : 0, itemsToUse = ten ? 10 : 1, luckyScoreLimit = 100, timesToBigPrize = 10 };
+            }
+            acts[SpecialActType.activity_lucky] = new SpecialActInfo { actType = SpecialActType.activity_lucky, ifOpen = 1 };
+        }
+        return acts;
+    }
+
+    static void GetSpecialActInfo(Session session, ACSGetSpecialActInfoReq req, ACSGetSpecialActInfoResp resp)
+    {
+        lock (specialActs)
+        {
+            resp.arrSpecialActInfo.AddRange(SpecialActs(session.RoleId).Values);
+        }
+    }
+
+    /// <summary>
+    /// A draw in a pool: one prize (ten for a ten-draw) from the prize sheet (randomGain), picked
+    /// with a Random seeded from the role, the pool and its draws so far; a free draw is used first.
+    /// </summary>
+    static void SpecialAction(Session session, ACSSpecialActionReq req, ACSSpecialActionResp resp)
+    {
+        List<Dictionary<string, string>> prizes = Sheet("randomGain");
+        SpecialActInfo info;
+        lock (specialActs)
+        {
+            if (!SpecialActs(session.RoleId).TryGetValue(req.nActType, out info) || info.ifOpen == 0 || prizes.Count == 0)
+            {
+                resp.nErrorCode = 1;
+                return;
+            }
+            Random random = new Random((int)session.RoleId ^ ((int)req.nActType << 16) ^ info.TotalGet);
+            info.itemsToGet.Clear();
+            int count = req.nActType.ToString().EndsWith("_10") ? 10 : 1;
+            for (int i = 0; i < count; i++)
+            {
+                Dictionary<string, string> row = prizes[random.Next(prizes.Count)];
+                info.itemsToGet.Add(new RALSAVO.ItemBase { nItemID = SheetInt(row, "ItemID"), nQuantity = 1 });
+            }
+            info.TotalGet += count;
+            info.freeTimes = Math.Max(0, info.freeTimes - 1);
+            info.luckyScore = Math.Min(info.luckyScoreLimit, info.luckyScore + count);
+            Log(string.Format("  draw {0} for {1} (seeded): items {2}", req.nActType, session.RoleId, string.Join(",", info.itemsToGet.ConvertAll(p => p.nItemID.ToString()))));
+            resp.stSpecialActInfo = info;
+            resp.itemList.AddRange(info.itemsToGet);
+        }
+    }
+}

@@ -34,4 +34,37 @@ public class ActivityTests : IDisposable
         Assert.Equal(201, server.Frame<ACSGetPrizeReq>((ushort)MSGID_ACTIVITYSERVER.MSGID_CACS_REQ_GETPRIZE).nID);
         Assert.Contains(server.Frame<ACSGetPrizeResp>((ushort)MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_GETPRIZE).arrPrizeList, p => p.nItemID == 2001);
     }
+
+    /// <summary>Opens the lucky draw from the world map's Raffle button.</summary>
+    private LuckyDrawMng OpenLuckyDraw(string account)
+    {
+        Assert.True(server.EnterWorldMap(account));
+        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").RaffleBtn.gameObject);
+        LuckyActivityPanel window = null;
+        Assert.True(ZoneListener.Pump(() => (window = UIManager.instance.GetPanelComp<LuckyActivityPanel>(UIPath.LuckyActivityPanel, false)) != null));
+        EngineLoop.Run(0.2f);
+        return window.GetLuckyDrawMng();
+    }
+
+    [Fact]
+    public void ACoinDrawShowsThePrizeTheServerPicked()
+    {
+        LuckyDrawMng draw = OpenLuckyDraw("lucky");
+        Assert.Equal("1", draw.free_coin.text);
+        UICamera.SimulateClick(draw.btn_coin_1);
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.IsPanelActive(UIPath.RewardView_prefabName)));
+        Assert.Equal(SpecialActType.enmSpecialActType_CoinRaffle_1, server.Frame<ACSSpecialActionReq>((ushort)MSGID_ACTIVITYSERVER.MSGID_CACS_REQ_SPECIALACTION).nActType);
+        int prize = server.Frame<ACSSpecialActionResp>((ushort)MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_SPECIALACTION).stSpecialActInfo.itemsToGet[0].nItemID;
+        RewardView view = UIManager.instance.GetPanelComp<RewardView>(UIPath.RewardView_prefabName, false);
+        Assert.Equal(ItemReader.instance.GetItem((uint)prize).Name, view.transform.Find("panel/Scroll View/Grid/0/name").GetComponent<UILabel>().text);
+    }
+
+    [Fact]
+    public void AGoodDrawWithoutPsychicSendsNoRequest()
+    {
+        LuckyDrawMng draw = OpenLuckyDraw("unlucky");
+        UICamera.SimulateClick(draw.btn_good_1);
+        EngineLoop.Run(1f);
+        Assert.Null(server.Frame<ACSSpecialActionReq>((ushort)MSGID_ACTIVITYSERVER.MSGID_CACS_REQ_SPECIALACTION));
+    }
 }

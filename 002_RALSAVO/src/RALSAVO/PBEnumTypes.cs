@@ -64,22 +64,10 @@ namespace RALSAVO
 		enmSpecialActType_GoodRaffle_1 = 10,
 		[global::ProtoBuf.ProtoEnum(Name=@"enmSpecialActType_GoodRaffle_10", Value=11)]
 		enmSpecialActType_GoodRaffle_10 = 11,
-		[global::ProtoBuf.ProtoEnum(Name=@"CoinRaffle_1", Value=12)]
-		CoinRaffle_1 = 12,
-		[global::ProtoBuf.ProtoEnum(Name=@"AdvancedRaffle_1", Value=13)]
-		AdvancedRaffle_1 = 13,
-		[global::ProtoBuf.ProtoEnum(Name=@"AdvancedRaffle_10", Value=14)]
-		AdvancedRaffle_10 = 14,
 		[global::ProtoBuf.ProtoEnum(Name=@"SpecialActType_LoginDayGift", Value=15)]
 		SpecialActType_LoginDayGift = 15,
 		[global::ProtoBuf.ProtoEnum(Name=@"SPECIAL_ACT_TYPE_CUSTOM_2", Value=16)]
 		SPECIAL_ACT_TYPE_CUSTOM_2 = 16,
-		[global::ProtoBuf.ProtoEnum(Name=@"GoodRaffle_1", Value=17)]
-		GoodRaffle_1 = 17,
-		[global::ProtoBuf.ProtoEnum(Name=@"GoodRaffle_10", Value=18)]
-		GoodRaffle_10 = 18,
-		[global::ProtoBuf.ProtoEnum(Name=@"CoinRaffle_10", Value=19)]
-		CoinRaffle_10 = 19,
 		[global::ProtoBuf.ProtoEnum(Name=@"FREE_RAFFLE", Value=20)]
 		FREE_RAFFLE = 20,
 		[global::ProtoBuf.ProtoEnum(Name=@"activity_lucky", Value=21)]
