@@ -103,6 +103,7 @@ public class GameManager : SingletonBehaviour<GameManager>
 			managers.AddComponent<EntityManager>();
 			managers.AddComponent<CameraManager>();
 			managers.AddComponent<GamePlayManager>();
+			managers.AddComponent<PoolAdmin>();
 		}
 		DontDestroyOnLoad(managers);
 	}
@@ -139,6 +140,7 @@ public class GameManager : SingletonBehaviour<GameManager>
 		Singleton<ActivityVIPWeekBuyProxy>.instance.RegisterEvent();
 		Singleton<SpritePetSmashEggProxy>.instance.RegisterEvent();
 		SingletonMonoBehaviour<PhysicalBuyProxy>.instance.RegisterEvent();
+		SingletonMonoBehaviour<ChatManager>.instance.RegisterEvent();
 		AnchorProxy.instance.RegisterEvent();
 		SingletonBehaviour<GVoiceManager>.instance.RegisterEvent();
 	}
