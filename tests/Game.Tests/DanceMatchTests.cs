@@ -60,7 +60,9 @@ public class DanceMatchTests : IDisposable
         for (int half = 1; half <= 2; half++)
         {
             WaitForMusic(2000 * half + 100);
-            foreach (LwKey key in panel.GetComponent<LwBelroraPanel>().m_KeyContainer.GetComponentsInChildren<LwKey>())
+            // The keys are tapped in their order: each tap makes the next one available.
+            LwKey key;
+            while ((key = Array.Find(panel.GetComponent<LwBelroraPanel>().m_KeyContainer.GetComponentsInChildren<LwKey>(), k => k.available)) != null)
             {
                 UICamera.SimulateClick(key.gameObject);
             }
