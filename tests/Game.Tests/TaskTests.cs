@@ -18,21 +18,26 @@ public class TaskTests : IDisposable
     [Fact]
     public void TaskButtonOpensTheDailyTaskPage()
     {
-        Assert.True(server.EnterWorldMap("worker"));
-        UICamera.SimulateClick(server.MenuBar("UI/LeftMenuComp/LeftMenuComp").TaskBtn.gameObject);
-        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanelComp<DailyActivePanel>(UIPath.DailyActivePanel) != null));
+        OpenTaskPanel("worker");
         // A new role's first look at its daily tasks moves its guide on, and the server is told.
         Assert.True(ZoneListener.Pump(() => server.Frame<PDBGuideStageReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_GUIDESTAGE) != null));
         Assert.True(RoleManager.instance.guidePoint >= GuideStage.DailyActiveStage);
     }
 
-    [Fact]
-    public void DailyTaskAndActivityChestAreClaimed()
+    /// <summary>A new role on the world map clicks the task button; the daily-active panel it opens.</summary>
+    private DailyActivePanel OpenTaskPanel(string account)
     {
-        Assert.True(server.EnterWorldMap("daily"));
+        Assert.True(server.EnterWorldMap(account));
         UICamera.SimulateClick(server.MenuBar("UI/LeftMenuComp/LeftMenuComp").TaskBtn.gameObject);
         DailyActivePanel panel = null;
         Assert.True(ZoneListener.Pump(() => (panel = UIManager.instance.GetPanelComp<DailyActivePanel>(UIPath.DailyActivePanel)) != null));
+        return panel;
+    }
+
+    [Fact]
+    public void DailyTaskAndActivityChestAreClaimed()
+    {
+        DailyActivePanel panel = OpenTaskPanel("daily");
         // Opening the task list is a daily task of the sheet: once the server has the action, it is done and listed first.
         Transform grid = panel.transform.Find("rootdaily/list/grid");
         Func<DailyActiveItem> first = () => grid.childCount > 1 ? grid.GetChild(1).GetComponent<DailyActiveItem>() : null;
@@ -55,10 +60,7 @@ public class TaskTests : IDisposable
     [Fact]
     public void MainTaskCompletedByItsActionIsClaimed()
     {
-        Assert.True(server.EnterWorldMap("mainer"));
-        UICamera.SimulateClick(server.MenuBar("UI/LeftMenuComp/LeftMenuComp").TaskBtn.gameObject);
-        DailyActivePanel panel = null;
-        Assert.True(ZoneListener.Pump(() => (panel = UIManager.instance.GetPanelComp<DailyActivePanel>(UIPath.DailyActivePanel)) != null));
+        DailyActivePanel panel = OpenTaskPanel("mainer");
         // Opening the task list is the condition of the sheet's first main task: the server tells it complete and the main tab lists it.
         Transform grid = panel.transform.Find("mainTask/list/grid");
         Assert.True(ZoneListener.Pump(() => grid.childCount > 1 && grid.GetChild(1).gameObject.activeSelf));
