@@ -2,8 +2,9 @@
 // GameManager object as the first scene holds it, runs the player loop, and takes typed lines:
 //   click <path>         an NGUI click on that active object (path from the root, e.g. UIRoot/LoginPanel/box/OnlineGame)
 //   type <path> <text>   sets the UIInput value of that object
-//   ui                   prints the active objects with label texts, input values and toggle states
+//   ui                   prints the active objects with label texts, sprite names, input values and toggle states
 //   key <KeyCode>        presses that key (Input reports it down for one frame, then up) and runs those frames
+//   touch <x> <y>        one finger touches the screen at that pixel (Input reports one touch for one frame)
 //   wait <s>             runs frames for s seconds of game time
 //   quit
 using System;
@@ -49,6 +50,10 @@ public static class Host
                         break;
                     case "key":
                         Input.Press((KeyCode)Enum.Parse(typeof(KeyCode), parts[1]));
+                        Wait(2 * EngineLoop.FrameTime);
+                        break;
+                    case "touch":
+                        Input.Tap(new Vector2(float.Parse(parts[1], System.Globalization.CultureInfo.InvariantCulture), float.Parse(parts[2], System.Globalization.CultureInfo.InvariantCulture)));
                         Wait(2 * EngineLoop.FrameTime);
                         break;
                     case "wait":
@@ -131,6 +136,11 @@ public static class Host
         if (label != null)
         {
             sb.Append(" label=\"").Append(label.text).Append('"');
+        }
+        UISprite sprite = Existing<UISprite>(t);
+        if (sprite != null && !string.IsNullOrEmpty(sprite.spriteName))
+        {
+            sb.Append(" sprite=\"").Append(sprite.spriteName).Append('"');
         }
         UIInput input = Existing<UIInput>(t);
         if (input != null)

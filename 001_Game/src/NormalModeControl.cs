@@ -131,7 +131,8 @@ public class NormalModeControl : BaseModeControl
         AddFlow(CPlay());
     }
 
-    /// <summary>The play type starts once its panel is up.</summary>
+    /// <summary>The play type starts once its panel is up, with the song of the game: the match takes the music over
+    /// from the music box (the game state's Quit gives it back).</summary>
     IEnumerator CPlay()
     {
         IGamePlay play = GamePlayManager.instance.gamePlayContrl;
@@ -139,6 +140,8 @@ public class NormalModeControl : BaseModeControl
         {
             yield return null;
         }
+        MusicBoxManager.instance.TakeOverControl(true);
+        AudioManager.instance.PlayBG(GamePlayManager.instance.currentSong.fileName);
         play.StartGame();
     }
 

@@ -70,7 +70,17 @@ namespace UnityEngine
         public WrapMode wrapMode { get; set; }
         public AnimationCullingType cullingType { get; set; }
 
-        public AnimationState this[string name] => m_States.FirstOrDefault(s => s.name == name);
+        // Set on the animation of missing art: it has a blank clip for each state asked of it.
+        internal bool m_Blank;
+
+        public AnimationState this[string name]
+        {
+            get
+            {
+                if (m_Blank && name != null && !m_States.Any(s => s.name == name)) AddClip(new AnimationClip { name = name }, name);
+                return m_States.FirstOrDefault(s => s.name == name);
+            }
+        }
         public IEnumerator GetEnumerator() => m_States.ToArray().GetEnumerator();
         public bool isPlaying => m_States.Any(s => s.Running);
         public bool IsPlaying(string name) { var s = this[name]; return s != null && s.Running; }

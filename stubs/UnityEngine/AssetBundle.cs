@@ -1,6 +1,8 @@
 // Stands in for the Unity engine API (AssetBundle, AssetBundleManifest, AssetBundleRequest, Hash128):
 // the art bundles are not here, so a bundle loads as a blank placeholder named after its file, and the
-// assets asked of it are blank placeholders of those names.
+// assets asked of it are blank placeholders of those names. A bundle file that is there describes its
+// assets, one a line: "<name> <type>", and for an AudioClip its length, "<name> AudioClip <seconds>"
+// (a silent clip of that length).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -33,11 +35,25 @@ namespace UnityEngine
 
         public bool isStreamedSceneAssetBundle => false;
 
+        readonly Dictionary<string, string[]> m_Described = new Dictionary<string, string[]>();
+
         internal static AssetBundle Placeholder(string path) => new AssetBundle { name = Path.GetFileName((path ?? "").Replace('\\', '/')) };
 
-        public static AssetBundle LoadFromFile(string path) => Placeholder(path);
-        public static AssetBundle LoadFromFile(string path, uint crc) => Placeholder(path);
-        public static AssetBundle LoadFromFile(string path, uint crc, ulong offset) => Placeholder(path);
+        public static AssetBundle LoadFromFile(string path)
+        {
+            AssetBundle bundle = Placeholder(path);
+            if (path != null && File.Exists(path))
+            {
+                foreach (string line in File.ReadAllLines(path))
+                {
+                    string[] words = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+                    if (words.Length >= 2) bundle.m_Described[words[0].ToLowerInvariant()] = words;
+                }
+            }
+            return bundle;
+        }
+        public static AssetBundle LoadFromFile(string path, uint crc) => LoadFromFile(path);
+        public static AssetBundle LoadFromFile(string path, uint crc, ulong offset) => LoadFromFile(path);
 
         public bool Contains(string name) => !m_Unloaded;
         public Object LoadAsset(string name) => LoadAsset(name, typeof(Object));
@@ -47,9 +63,21 @@ namespace UnityEngine
             if (m_Unloaded || name == null) return null;
             string key = type.FullName + ":" + name;
             if (!m_Assets.TryGetValue(key, out var o) || o == null)
-                m_Assets[key] = o = Resources.Placeholder(type, Path.GetFileNameWithoutExtension(name));
+                m_Assets[key] = o = Described(Path.GetFileNameWithoutExtension(name), type) ?? Resources.Placeholder(type, Path.GetFileNameWithoutExtension(name));
             return o;
         }
+        // The described asset of that name, if its type is the one asked for (or under it).
+        Object Described(string name, Type type)
+        {
+            if (!m_Described.TryGetValue(name.ToLowerInvariant(), out var words)) return null;
+            Type described = typeof(Object).Assembly.GetType("UnityEngine." + words[1]);
+            if (described == null || !type.IsAssignableFrom(described)) return null;
+            if (described != typeof(AudioClip)) return Resources.Placeholder(described, name);
+            const int frequency = 1000;
+            float seconds = words.Length > 2 ? float.Parse(words[2], System.Globalization.CultureInfo.InvariantCulture) : 0f;
+            return AudioClip.Create(name, (int)(seconds * frequency), 1, frequency, false);
+        }
+
         public AssetBundleRequest LoadAssetAsync(string name, Type type) => new AssetBundleRequest { m_Asset = LoadAsset(name, type) };
         public string[] GetAllAssetNames() => new[] { Path.GetFileNameWithoutExtension(name).ToLowerInvariant() };
         public void Unload(bool unloadAllLoadedObjects)

@@ -1,7 +1,8 @@
 // Stands in for the Unity engine API (UnityEngine.Input, Touch, TouchPhase, KeyCode, LocationService,
 // LocationServiceStatus, LocationInfo): there is no device here. A key is down only when the player
-// (host/) presses it with Input.Press: down for the next frame, up the frame after; no button or touch
-// is down and the location service is stopped.
+// (host/) presses it with Input.Press: down for the next frame, up the frame after; a finger is on the
+// screen only when the player touches it with Input.Tap: one touch that begins in the next frame and
+// is gone the frame after; no mouse button is down and the location service is stopped.
 using System;
 
 namespace UnityEngine
@@ -46,13 +47,23 @@ namespace UnityEngine
 
         public static Vector3 mousePosition { get; set; }
         public static Vector3 acceleration => Vector3.zero;
-        public static int touchCount => 0;
+        public static int touchCount => Time.frameCount == s_TouchFrame ? 1 : 0;
         public static LocationService location => s_Location;
 
         static KeyCode s_Pressed;
         static int s_DownFrame = -1;
 
-        public static Touch GetTouch(int index) => throw new ArgumentException("Index out of bounds.");
+        static Touch s_Touch;
+        static int s_TouchFrame = -1;
+
+        public static Touch GetTouch(int index) => index == 0 && touchCount == 1 ? s_Touch : throw new ArgumentException("Index out of bounds.");
+
+        /// <summary>The player touches the screen at that pixel: one touch begins there during the next frame.</summary>
+        public static void Tap(Vector2 position)
+        {
+            s_Touch = new Touch { position = position, phase = TouchPhase.Began };
+            s_TouchFrame = Time.frameCount + 1;
+        }
         public static bool GetKeyDown(KeyCode key) => key != KeyCode.None && key == Current(0);
         public static bool GetKeyDown(string name) => false;
         public static bool GetKeyUp(KeyCode key) => key != KeyCode.None && key == Current(1);

@@ -328,6 +328,13 @@ namespace UnityEngine
 
         internal static void FillReferences(Component c)
         {
+            // The legacy animation of missing art has a blank clip of its own, named after its object,
+            // and one for each state asked of it.
+            if (c is Animation anim && anim.clip == null)
+            {
+                anim.m_Blank = true;
+                anim.clip = anim[c.gameObject.name].clip;
+            }
             if (c.GetType().Assembly == typeof(Object).Assembly) return;
             var filling = s_Filling ??= new List<Type>();
             filling.Add(c.GetType());

@@ -34,7 +34,7 @@ public sealed class ZoneListener : IDisposable
             data = File.Exists(Path.Combine(d.FullName, "Game.csproj")) ? Path.Combine(d.FullName, "data") : null;
         }
         EngineLoop.Reset();
-        EngineLoop.Configure(data, persistent, Path.Combine(persistent, "StreamingAssets"));
+        EngineLoop.Configure(data, persistent, Path.Combine(data, "StreamingAssets"));
         new GameObject("GameManager").AddComponent<GameManager>();
         GameServer.DataPath = data;
         GameServer.FindRequestTypes();
