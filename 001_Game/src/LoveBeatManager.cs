@@ -55,6 +55,11 @@ public class LoveBeatManager : BasePlayTypeManager<LoveBeatManager>
 
     public event Action<CheckType, LoveBeat.PlayRound.RoundKeyInfo> RoundResult;
 
+    //本轮已判定的按键，最后一键判定后提交
+    private List<KeyResult> mRoundKeys = new List<KeyResult>();
+
+    private uint mRoundIndex = 0;
+
 
 
 #endregion
@@ -70,6 +75,8 @@ public class LoveBeatManager : BasePlayTypeManager<LoveBeatManager>
         isPlaying = true;
         showTimeFlag = false;
         mBonusRound = -1;
+        mRoundIndex = 0;
+        mRoundKeys.Clear();
     }
 
     public override void StopGame()
@@ -169,6 +176,8 @@ public class LoveBeatManager : BasePlayTypeManager<LoveBeatManager>
         if (RoundResult != null)
             RoundResult(type, check.currentKeyInfo);
 
+        CommitKey(type, check.currentKeyInfo);
+
         PlayerResultAction(type, score);
         if (scoreChange)
         {
@@ -179,6 +188,49 @@ public class LoveBeatManager : BasePlayTypeManager<LoveBeatManager>
         if (type == CheckType.Miss)
         {
             SetCombo(0);
+        }
+    }
+
+    /// <summary>
+    /// Keeps the judged key (its stars as the protocol's keys: red Left, blue Right, both LeftRight,
+    /// yellow Space; its grade; the combo it makes); the round's last key sends the round's keys.
+    /// </summary>
+    void CommitKey(CheckType type, LoveBeat.PlayRound.RoundKeyInfo keyInfo)
+    {
+        LoveBeat.PlayRound round = check.mRound;
+        if (round == null || keyInfo == null)
+            return;
+
+        RALSAVO.KeyInfo key = RALSAVO.KeyInfo.enmKeyInfo_None;
+        foreach (LoveBeat.PlayRound.KeyType star in keyInfo.KeyTypes)
+        {
+            if (star == LoveBeat.PlayRound.KeyType.Red)
+                key |= RALSAVO.KeyInfo.enmKeyInfo_Left;
+            else if (star == LoveBeat.PlayRound.KeyType.Blue)
+                key |= RALSAVO.KeyInfo.enmKeyInfo_Right;
+            else if (star == LoveBeat.PlayRound.KeyType.Yellow)
+                key = RALSAVO.KeyInfo.enmKeyInfo_Space;
+        }
+
+        KeyResult result = new KeyResult();
+        result.key = key;
+        result.combo = type == CheckType.Miss ? 0 : mCombo + 1;
+        switch (type)
+        {
+            case CheckType.Perfect: result.result = RALSAVO.KeyInfo.enmKeyInfo_Perfect; break;
+            case CheckType.Great: result.result = RALSAVO.KeyInfo.enmKeyInfo_Great; break;
+            case CheckType.Good: result.result = RALSAVO.KeyInfo.enmKeyInfo_Good; break;
+            default: result.result = RALSAVO.KeyInfo.enmKeyInfo_Miss; break;
+        }
+        mRoundKeys.Add(result);
+
+        if (keyInfo == Array.FindLast(round.Keys, k => k != null))
+        {
+            global::RoundResult roundResult = new global::RoundResult();
+            roundResult.index = ++mRoundIndex;
+            roundResult.results = mRoundKeys.ToArray();
+            mRoundKeys.Clear();
+            RoundEndAction(roundResult);
         }
     }
 

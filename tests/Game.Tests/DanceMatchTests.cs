@@ -22,7 +22,7 @@ public class DanceMatchTests : IDisposable
     /// Enters a room whose settings are the play type and song, and starts its game as the waiting
     /// room's settings and start buttons send them; waits for the play type's panel.
     /// </summary>
-    private static GameObject StartMatch(ZoneListener server, PlayType playType, int songId, string panel)
+    internal static GameObject StartMatch(ZoneListener server, PlayType playType, int songId, string panel)
     {
         LobbyTests.EnterWorldMap("dancer");
         LobbyTests.CreateRoom(server, "Floor");
@@ -40,7 +40,7 @@ public class DanceMatchTests : IDisposable
     }
 
     /// <summary>Waits for the core's commit of that round.</summary>
-    private static GASCommitOperationReq Commit(ZoneListener server, uint round)
+    internal static GASCommitOperationReq Commit(ZoneListener server, uint round)
     {
         GASCommitOperationReq commit = null;
         Assert.True(ZoneListener.Pump(() => (commit = server.Frame<GASCommitOperationReq>((ushort)MSGID_GAMESERVER.MSGID_CGAS_REQ_COMMITOPERATION)) != null && commit.nRoundIndex == round));

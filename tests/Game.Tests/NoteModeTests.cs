@@ -5,8 +5,8 @@ using Xunit;
 
 /// <summary>
 /// The note modes' matches from a room entered through the hall: the server's start of the room's
-/// game with the mode's play type, the mode's rounds on the music clock, the player's keys judged
-/// by the mode's own checks.
+/// game with the mode's play type, the mode's rounds on the song's clock, the player's keys judged
+/// by the mode's own checks and each round committed by the mode.
 /// </summary>
 public class NoteModeTests : IDisposable
 {
@@ -15,20 +15,6 @@ public class NoteModeTests : IDisposable
     public void Dispose()
     {
         server.Dispose();
-    }
-
-    /// <summary>Starts the room's game with that play type and song as the server does, and waits for the play type's panel.</summary>
-    private GameObject StartMatch(string account, GamePlay play, int song)
-    {
-        LobbyTests.EnterWorldMap(account);
-        LobbyTests.CreateRoom(server, "Notes");
-        var start = new GASStartLoadingNoti { gamePlay = play, gameMode = GameMode.enmGameMode_Normal, nMusicID = song, nSceneID = 1 };
-        server.Push((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_STARTLOADING, start);
-        Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.GamePlay && !GameManager.instance.statePending));
-        server.Push((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_STARTPLAY, new GASStartPlayNoti());
-        string ui = GamePlayManager.instance.gamePlayContrl.UIName;
-        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetExistPanel(ui) != null));
-        return UIManager.instance.GetExistPanel(ui);
     }
 
     /// <summary>Runs frames until the music clock reaches ms, then presses the key that the player sees then.</summary>
@@ -47,10 +33,9 @@ public class NoteModeTests : IDisposable
     }
 
     [Fact]
-    public void LoveBeatRoundIsJudgedFromTheKeys()
+    public void LoveBeatRoundIsJudgedFromTheKeysAndCommittedByTheMode()
     {
-        LoveBeatPanel panel = StartMatch("beat", GamePlay.enmGamePlay_DMZ, 12001).GetComponent<LoveBeatPanel>();
-        Assert.Same(LoveBeatManager.instance, GamePlayManager.instance.gamePlayContrl);
+        LoveBeatPanel panel = DanceMatchTests.StartMatch(server, PlayType.LoveBeat, 12001, LoveBeatManager.instance.UIName).GetComponent<LoveBeatPanel>();
         int combo = 0, score = 0;
         GamePlayManager.instance.ComboChange += c => combo = c;
         GamePlayManager.instance.ScoreChange += s => score = s;
@@ -68,5 +53,12 @@ public class NoteModeTests : IDisposable
         PressAt(5500, () => LoveBeatKey(panel, 3) == KeyCode.LeftArrow ? KeyCode.RightArrow : KeyCode.LeftArrow);
         Assert.Equal(0, combo);
         Assert.Equal(3000, score);
+
+        // The round's last key sends the round's keys; it is the song's only round, so the match ends.
+        GASCommitOperationReq commit = DanceMatchTests.Commit(server, 1);
+        Assert.Equal(new[] { 1, 2, 3, 0 }, commit.arrKeyCommit.ConvertAll(k => k.arrOption[0]));
+        Assert.Equal((int)(KeyInfo.enmKeyInfo_Space | KeyInfo.enmKeyInfo_Perfect), commit.arrKeyCommit[2].nKeyInfo);
+        Assert.Equal((int)KeyInfo.enmKeyInfo_Miss, commit.arrKeyCommit[3].nKeyInfo & (int)KeyInfo.enmKeyInfo_AccuracyMask);
+        Assert.True(ZoneListener.Pump(() => server.Frame<GASMatchEndNoti>((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_MATCHEND) != null));
     }
 }
