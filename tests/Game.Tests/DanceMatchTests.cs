@@ -22,9 +22,9 @@ public class DanceMatchTests : IDisposable
     /// Enters a room whose settings are the play type and song, and starts its game as the waiting
     /// room's settings and start buttons send them; waits for the play type's panel.
     /// </summary>
-    internal static GameObject StartMatch(ZoneListener server, PlayType playType, int songId, string panel)
+    internal static GameObject StartMatch(ZoneListener server, PlayType playType, int songId, string panel, string account = "dancer")
     {
-        LobbyTests.EnterWorldMap("dancer");
+        LobbyTests.EnterWorldMap(account);
         LobbyTests.CreateRoom(server, "Floor");
         WaitingRoomManager.instance.ChangeGameInfo(songId, 0, playType, SongDifficulty.Easy, GamePlayMode.Normal);
         GameManager.instance.StartCoroutine(new WaitForResp<GASStartReq, GASStartResp>(new GASStartReq { nRoleID = RoleManager.instance.RoleId }));

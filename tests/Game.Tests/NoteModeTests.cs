@@ -35,7 +35,7 @@ public class NoteModeTests : IDisposable
     [Fact]
     public void LoveBeatRoundIsJudgedFromTheKeysAndCommittedByTheMode()
     {
-        LoveBeatPanel panel = DanceMatchTests.StartMatch(server, PlayType.LoveBeat, 12001, LoveBeatManager.instance.UIName).GetComponent<LoveBeatPanel>();
+        LoveBeatPanel panel = DanceMatchTests.StartMatch(server, PlayType.LoveBeat, 12001, LoveBeatManager.instance.UIName, "beater").GetComponent<LoveBeatPanel>();
         int combo = 0, score = 0;
         GamePlayManager.instance.ComboChange += c => combo = c;
         GamePlayManager.instance.ScoreChange += s => score = s;
