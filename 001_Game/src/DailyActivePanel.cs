@@ -56,8 +56,8 @@ public class DailyActivePanel : BaseDialogPanel
             UIEventListener.Get(transform.Find("type/tab_" + i).gameObject).onClick += clickTabHandler;
         }
 
-        // Tab 2 gets a separate handler that only stores the index, so clicking it neither clears
-        // the task grid nor switches content.
+        // Tab 2 gets a separate handler: it shows the chain task page and leaves the task grid as
+        // it is.
         UIEventListener.Get(transform.Find("type/tab_2").gameObject).onClick += clickTabHandler_TODOTODO;
 
         closebtn = transform.Find("closebtn").gameObject;
@@ -356,6 +356,9 @@ public class DailyActivePanel : BaseDialogPanel
         int id = int.Parse(btn.name.Split('_')[1]);
         if (id == tabIndex) return;
         tabIndex = id;
+        dailyObject.SetActive(false);
+        mainObject.SetActive(false);
+        linkObject.SetActive(true);
     }
     private void clickTabHandler(GameObject btn)
     {

@@ -57,13 +57,15 @@ public class QuestChainProxy : Singleton<QuestChainProxy>
             return;
         }
 
-        // The panel is only created when it is not already active. The refresh below runs in the
-        // same call, without waiting for the async load callback.
+        // The panel is only created when it is not already active; a new one is refreshed once it
+        // has started.
         if (!SingletonBehaviour<UIManager>.instance.IsPanelActive(UIPath.AnswerPanel))
         {
             SingletonBehaviour<UIManager>.instance.AddPanelStartAsync(UIPath.AnswerPanel, (go) =>
             {
+                RefreshAnswerPanel();
             });
+            return;
         }
 
         RefreshAnswerPanel();

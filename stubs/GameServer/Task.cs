@@ -5,6 +5,9 @@
 // opened once the role has claimed as many daily tasks as its subType; each claim is kept.
 // The main tasks of the taskInfos sheet the same way: a task is complete once the role has
 // reported the action its condition (co ty) names, and told so by a notice; its prize (pr) once.
+// The chain task: the first row of the chainTask sheet, done after Optional_1 right answers to the
+// questions of the question sheet (the right option's index in Optional_1), picked at random.
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Xml;
@@ -209,5 +212,84 @@ public static partial class GameServer
         }
         resp.prizeList.AddRange(entry.prizeList);
         Log(string.Format("  role {0} claims {1} {2}", session.RoleId, req.actType, req.actSubType));
+    }
+
+    // role -> its chain task; role -> the question it was asked.
+    static Dictionary<long, ChainTaskInfo> chainTasks = new Dictionary<long, ChainTaskInfo>();
+    static Dictionary<long, QuestionInfo> questions = new Dictionary<long, QuestionInfo>();
+
+    static ChainTaskInfo ChainTask(Session session)
+    {
+        ChainTaskInfo task;
+        if (!chainTasks.TryGetValue(session.RoleId, out task))
+        {
+            XmlDocument doc = SheetDocument("chainTask");
+            XmlElement row = doc == null ? null : (XmlElement)doc.SelectSingleNode("root/chainTask/*");
+            if (row == null)
+            {
+                return null;
+            }
+            task = new ChainTaskInfo { nRoleID = session.RoleId, nLoop = 1, nTaskID = int.Parse(row.GetAttribute("ID")), nType = int.Parse(row.GetAttribute("Type")), nStdValue = int.Parse(row.GetAttribute("Optional_1")), State = ChainTaskState.ECTS_DOING };
+            chainTasks[session.RoleId] = task;
+        }
+        return task;
+    }
+
+    static void GetChainTask(Session session, TSKGetChainTaskReq req, TSKGetChainTaskResp resp)
+    {
+        lock (chainTasks)
+        {
+            resp.stTask = ChainTask(session);
+        }
+    }
+
+    /// <summary>A question of the sheet, picked with a Random seeded from the role and its right answers so far.</summary>
+    static void GetQuestion(Session session, TSKGetQuestionReq req, TSKGetQuestionResp resp)
+    {
+        XmlDocument doc = SheetDocument("question");
+        XmlNodeList rows = doc == null ? null : doc.SelectNodes("questions/*");
+        lock (chainTasks)
+        {
+            ChainTaskInfo task = ChainTask(session);
+            if (rows == null || rows.Count == 0 || task == null)
+            {
+                resp.nErrorCode = -1;
+                return;
+            }
+            int pick = new Random((int)session.RoleId + task.nCurValue * 7919).Next(rows.Count);
+            XmlElement row = (XmlElement)rows[pick];
+            QuestionInfo question = new QuestionInfo { nUniqueID = int.Parse(row.GetAttribute("ID")), nType = int.Parse(row.GetAttribute("Type")), szAsk = row.GetAttribute("Content"), nCorrect = int.Parse(row.GetAttribute("Optional_1")), nExpiredTime = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 600 };
+            question.arrAnswer.AddRange(row.GetAttribute("OptionalAnswer").Split('|'));
+            questions[session.RoleId] = question;
+            resp.stQuestion = question;
+            Log(string.Format("  role {0} is asked question {1} (pick {2} of {3})", session.RoleId, question.nUniqueID, pick, rows.Count));
+        }
+    }
+
+    /// <summary>Right when the option is the sheet's; enough right answers finish the chain task, told by a notice.</summary>
+    static void AnswerQuestion(Session session, TSKAnswerQuestionReq req, TSKAnswerQuestionResp resp)
+    {
+        lock (chainTasks)
+        {
+            QuestionInfo question;
+            ChainTaskInfo task = ChainTask(session);
+            if (!questions.TryGetValue(session.RoleId, out question) || question.nUniqueID != req.nUniqueID || task == null)
+            {
+                resp.result = QuestionResult.EQR_EXPEXTED;
+                return;
+            }
+            questions.Remove(session.RoleId);
+            resp.result = req.nAnswer == question.nCorrect ? QuestionResult.EQR_RIGHT : QuestionResult.EQR_ERROR;
+            if (resp.result != QuestionResult.EQR_RIGHT)
+            {
+                return;
+            }
+            task.nCurValue++;
+            if (task.nCurValue >= task.nStdValue)
+            {
+                task.State = ChainTaskState.ECTS_DONE;
+            }
+            session.Push((ushort)MSGID_TASKSERVER.MSGID_TASKSERVER_BROAD_CHAIN_TASK_CHANGE_NOTI, new TSKUpdateChainTaskNoti { stTask = task });
+        }
     }
 }

@@ -70,4 +70,34 @@ public class TaskTests : IDisposable
         Assert.True(ZoneListener.Pump(() => MissionProxy.instance.GetMainTaskState(20100001) == (int)TaskState.TASK_STATE_DONE));
         Assert.Equal(2001, server.Frame<TSKGetPrizeResp>((ushort)MSGID_TASKSERVER.MSGID_TSKC_RESP_GETPRIZE).arrPrizeList[0].nItemID);
     }
+
+    [Fact]
+    public void ChainQuizAnsweredWrongThenRight()
+    {
+        DailyActivePanel panel = OpenTaskPanel("quizzer");
+        // The chain task (the chainTask sheet's quiz round) is on the third tab.
+        Assert.True(ZoneListener.Pump(() => panel.transform.Find("LinkTask/m_TaskDesc").GetComponent<UILabel>().text == "Answer 2 questions right"));
+        UICamera.SimulateClick(panel.transform.Find("type/tab_2").gameObject);
+        GameObject go = panel.transform.Find("LinkTask/m_GotoBtn").gameObject;
+        Assert.True(go.activeInHierarchy);
+        ushort asked = (ushort)MSGID_TASKSERVER.MSGID_TSKC_RESP_GETQUESTION, answered = (ushort)MSGID_TASKSERVER.MSGID_TSKC_RESP_ANSWERQUESTION;
+        AnswerPanel answer = null;
+        Func<int, GameObject> result = i => answer.transform.Find("content/options/table/" + (i + 1) + "/result").gameObject;
+        int last = -1;
+        foreach (bool right in new[] { false, true })
+        {
+            // A new question clears the last answer's mark.
+            UICamera.SimulateClick(go);
+            Assert.True(ZoneListener.Pump(() => (answer = UIManager.instance.GetPanelComp<AnswerPanel>(UIPath.AnswerPanel)) != null && answer.m_Title.text != string.Empty && (last < 0 || !result(last).activeSelf)));
+            QuestionInfo question = server.Frame<TSKGetQuestionResp>(asked).stQuestion;
+            Assert.Equal(question.szAsk, answer.m_Title.text);
+            last = right ? question.nCorrect : (question.nCorrect + 1) % question.arrAnswer.Count;
+            UICamera.SimulateClick(answer.transform.Find("content/options/table/" + (last + 1)).gameObject);
+            Assert.True(ZoneListener.Pump(() => result(last).activeSelf));
+            Assert.Equal(right ? QuestionResult.EQR_RIGHT : QuestionResult.EQR_ERROR, server.Frame<TSKAnswerQuestionResp>(answered).result);
+        }
+        // One right answer of the two the round needs: the server tells the new count.
+        Assert.True(ZoneListener.Pump(() => server.Frame<TSKUpdateChainTaskNoti>((ushort)MSGID_TASKSERVER.MSGID_TSKC_NOTI_UPDATECHAINTASK) != null));
+        Assert.Equal(1, server.Frame<TSKUpdateChainTaskNoti>((ushort)MSGID_TASKSERVER.MSGID_TSKC_NOTI_UPDATECHAINTASK).stTask.nCurValue);
+    }
 }
