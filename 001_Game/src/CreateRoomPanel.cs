@@ -34,6 +34,7 @@ public class CreateRoomPanel : BaseDialogPanel, ICreateRoomProxy
         UIEventListener.Get(bgMask.gameObject).onClick = delegate(GameObject go) { Close(); };
         UIEventListener.Get(leftBtn.gameObject).onClick += LeftClickHandler;
         UIEventListener.Get(rightBtn.gameObject).onClick += RightClickHandler;
+        UIEventListener.Get(transform.Find("root/Buttom/YesBtn").gameObject).onClick += go => CreateRoomBtnHandler();
     }
 
     private void SetRoomStyle(bool bYellow)

@@ -223,6 +223,8 @@ public class GameManager : SingletonBehaviour<GameManager>
 				return new WorldMapManager.ChageStateControl(oldState);
 			case GameState.GamePlay:
 				return new GamePlayManager.ChageStateControl(oldState);
+			case GameState.WaitingRoom:
+				return new WaitingRoomManager.ChageStateControl(oldState);
 			default:
 				return new BaseStateChangeControl(newState, oldState);
 		}

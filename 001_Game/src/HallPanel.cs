@@ -157,6 +157,8 @@ public class HallPanel : BaseDialogPanel, IHallProxy, IAvatarShowProxy
         QuickStart = GameUtils.FindGameObjectInChildrenByName(gameObject, "QuickStart");
         UIEventListener.Get(FindRoom).onClick += FindRoomHandler;
         UIEventListener.Get(QuickStart).onClick += QuickStartHandler;
+        UIEventListener.Get(transform.Find("HallBox/BtnBox/anchors/CreateRoomBtn").gameObject).onClick += go => createRoomBtnHandler();
+        UIEventListener.Get(transform.Find("HallBox/BtnBox/anchors/BackBtn").gameObject).onClick += go => BackHandler();
         RoomPage = this.GetComponentInChildrenByName<UILabel>("RoomPage");
 
         UIEventListener.Get(ChannelBtn.gameObject).onClick += ChanelClickHandler;

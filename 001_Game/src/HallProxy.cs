@@ -4,8 +4,8 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Lists lobby rooms that are in the preparing state and joins rooms by number, quick match or
-/// password.
+/// Lists the channel's rooms, but those of an association that is still being prepared, and joins
+/// rooms by number, quick match or password.
 /// </summary>
 public class HallProxy : BaseProxy<IHallProxy>
 {
@@ -40,7 +40,7 @@ public class HallProxy : BaseProxy<IHallProxy>
         RoomListInfo[] allRoomInfos = WaitingRoomManager.instance.GetAllRoomInfos();
         foreach (RoomListInfo room in allRoomInfos)
         {
-            if (room.roomType == RoomType.AssRoom_Prepare)
+            if (room.roomType != RoomType.AssRoom_Prepare)
             {
                 roomInfoList.Add(room);
             }

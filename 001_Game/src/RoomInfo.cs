@@ -88,7 +88,7 @@ public class RoomInfo
         RoleRoomGeneralInfo general = index >= 0 && index < detail.arrPlayerRoomDetailInfo.Count ? detail.arrPlayerRoomDetailInfo[index].stRoleRoomGeneralInfo : null;
         RoleRoomDetail d = new RoleRoomDetail();
         d.player = new PlayerPublicInfo();
-        d.player.publicInfo = publicInfo;
+        PlayerData.ParsePublicInfo(publicInfo, ref d.player);
         d.generalInfo = general ?? new RoleRoomGeneralInfo { nRoleID = publicInfo.nRoleID };
         if (index >= 0 && index < detail.arrRoleGuildInfo.Count)
         {
@@ -98,6 +98,20 @@ public class RoomInfo
         {
             d.loverInfo = detail.arrRoleLoverInfo[index];
         }
+        return d;
+    }
+
+    /// <summary>A player who came into the room (in place of an older entry of the same role).</summary>
+    public RoleRoomDetail AddPlayer(RolePublicInfo publicInfo, RoleRoomGeneralInfo general)
+    {
+        nRoomPlayers.RemoveAll(d => d.generalInfo != null && d.generalInfo.nRoleID == publicInfo.nRoleID);
+        RoomDetailInfo detail = new RoomDetailInfo();
+        if (general != null)
+        {
+            detail.arrPlayerRoomDetailInfo.Add(new RoleRoomDetailInfo { stRoleRoomGeneralInfo = general });
+        }
+        RoleRoomDetail d = MakeDetail(detail, publicInfo, 0);
+        nRoomPlayers.Add(d);
         return d;
     }
 

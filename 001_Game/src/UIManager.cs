@@ -50,6 +50,27 @@ public class UIManager : SingletonBehaviour<UIManager>
 		}
 	}
 
+	private void Start()
+	{
+		SingletonBehaviour<GameManager>.instance.PreGameStateChangeAction.Add(OnPreGameStateChange);
+	}
+
+	/// <summary>
+	/// Leaving a state closes its panels: all but the Forever ones.
+	/// </summary>
+	private void OnPreGameStateChange(GameState oldState, GameState newState)
+	{
+		foreach (string name in new List<string>(mPanels.Keys))
+		{
+			GameObject go = GetExistPanel(name);
+			BasePanel[] panel = go != null ? go.GetComponents<BasePanel>() : new BasePanel[0];
+			if (panel.Length == 0 || panel[0].panelType == PanelType.Normal || panel[0].panelType == PanelType.Static)
+			{
+				DestroyPanel(name);
+			}
+		}
+	}
+
 	public void AddPanelAsync(string name)
 	{
 		AddPanelAsync(name, (Action<GameObject>)null);

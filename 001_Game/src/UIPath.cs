@@ -97,6 +97,7 @@ public static class UIPath
 	public const string LabelReadPanel = "UI/LabelReadPanel";
 	public const string LeisureAreaPanel = "UI/LeisureAreaPanel";
 	public const string LeisureMapPanel = "UI/LeisureMapPanel";
+	public const string LeisureWaitingRoomPanel = "UI/LeisureWaitingRoomPanel";
 	public const string LevelUp_prefabName = "UI/LevelUp";
 	public const string LoginPanel = "UI/LoginPanel";
 	public const string LoverConfessionConfirmPanel = "UI/LoverConfessionConfirmPanel";

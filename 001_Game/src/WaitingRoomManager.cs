@@ -5,10 +5,12 @@ using System.Linq;
 using RALSAVO;
 
 /// <summary>
-/// The channel the role is in and the channel's rooms, as the login and create-role responses and
-/// the room notices give them. ChannelChangeAciton tells the panels that show the channel.
+/// The channel the role is in and the channel's rooms, as the login, create-role and enter-channel
+/// responses and the room notices give them, and the room the role is in with its players, as the
+/// join answer and the room's notices give them. ChannelChangeAciton tells the panels that show the
+/// channel; the waiting room state (ChageStateControl) shows the room.
 /// </summary>
-public class WaitingRoomManager : SingletonMonoBehaviour<WaitingRoomManager>
+public class WaitingRoomManager : NetSingletonMonoBehaviour<WaitingRoomManager>
 {
     /// <summary>Whether the wedding notice may still be shown in this session.</summary>
     public static bool ShowWeddingHint = true;
@@ -142,6 +144,174 @@ public class WaitingRoomManager : SingletonMonoBehaviour<WaitingRoomManager>
         if (net.error == null)
         {
             currentRealm = realm;
+            SetRoleChanelInfo(net.resp.stRoleChannelInfo);
+            SetChanelDetailInfo(net.resp.stChannelDetailInfo);
+        }
+    }
+
+    /// <summary>A room of the channel was created: it is added to the room list.</summary>
+    private void COSCreateRoomNoti(COSCreateRoomNoti noti)
+    {
+        UpdateRoomList(noti.stRoomGeneralInfo, false);
+    }
+
+    private void COSDeleteRoomNoti(COSDeleteRoomNoti noti)
+    {
+        UpdateRoomList(noti.stRoomGeneralInfo ?? new RoomGeneralInfo { nRoomIndex = noti.nRoomIndex }, true);
+    }
+
+    private void COSRoomGeneralUpdateNoti(COSRoomGeneralUpdateNoti noti)
+    {
+        foreach (RoomGeneralInfo room in noti.arrRoomGeneralInfo)
+        {
+            UpdateRoomList(room, false);
+        }
+    }
+
+    /// <summary>Puts the room's entry of the channel's list in place of the old one, or takes it out.</summary>
+    private void UpdateRoomList(RoomGeneralInfo room, bool remove)
+    {
+        if (channelDetailInfo == null)
+        {
+            channelDetailInfo = new ChannelDetailInfo();
+        }
+        List<RoomListInfo> list = channelDetailInfo.arrRoomList;
+        list.RemoveAll(r => r.nRoomIndex == room.nRoomIndex);
+        if (!remove)
+        {
+            list.Add(new RoomListInfo { nRoomIndex = room.nRoomIndex, nRoomID = room.nRoomID, szRoomName = room.szRoomName, roomType = room.roomType, bLocked = !string.IsNullOrEmpty(room.szPassword), gameMode = room.gameMode, gamePlay = room.gamePlay, roomState = room.roomState, nCurPlayerCount = room.nCurPlayerCount, nFemaleCount = room.nFemaleCount, nHostID = room.nHostID, szRoleName = room.szHostName });
+            list.Sort((a, b) => a.nRoomIndex.CompareTo(b.nRoomIndex));
+        }
+        WeakAction.Execute(UpDateRoomList);
+    }
+
+    /// <summary>Another player came into the room: shown in the room, with the avatar in the scene.</summary>
+    private void COSJoinRoomNoti(COSJoinRoomNoti noti)
+    {
+        if (roomInfo == null || noti.stRolePublicInfo == null)
+        {
+            return;
+        }
+        RoleRoomDetailInfo info = noti.stRoleRoomDetailInfo;
+        RoleRoomDetail detail = roomInfo.AddPlayer(noti.stRolePublicInfo, info != null ? info.stRoleRoomGeneralInfo : null);
+        if (SingletonBehaviour<GameManager>.instance.state == GameState.WaitingRoom && !SingletonBehaviour<GameManager>.instance.statePending)
+        {
+            SingletonMonoBehaviour<StageManager>.instance.CreatePlayer(detail.player);
+        }
+        WeakAction.Execute(UpdateRoomRoleInfoAction, detail);
+    }
+
+    /// <summary>
+    /// A player left the room: taken out of it (the new host marked); when it is the role itself (put
+    /// out), back to the world map.
+    /// </summary>
+    private void COSExitRoomNoti(COSExitRoomNoti noti)
+    {
+        if (roomInfo == null)
+        {
+            return;
+        }
+        if (noti.nRoleID == SingletonMonoBehaviour<RoleManager>.instance.RoleId)
+        {
+            roomInfo = null;
+            Singleton<EventManager>.instance.DispatchEvent<GameState>(Singleton<EventManager>.instance.gameStateChange, GameState.WorldMap);
+            return;
+        }
+        RoleRoomDetail detail = roomInfo.GetRoleRoomDetailByRoleId(noti.nRoleID);
+        if (detail == null)
+        {
+            return;
+        }
+        roomInfo.nRoomPlayers.Remove(detail);
+        if (detail.isHost && roomInfo.nRoomPlayers.Count > 0)
+        {
+            roomInfo.nRoomPlayers[0].generalInfo.bIsHost = true;
+        }
+        SingletonMonoBehaviour<StageManager>.instance.RemovePlayer(noti.nRoleID);
+        WeakAction.Execute(UpdateRoomRoleInfoAction, detail);
+    }
+
+    /// <summary>A player is ready, or no longer ready.</summary>
+    private void GASReadyNoti(GASReadyNoti noti)
+    {
+        SetPlayerRoomState(noti.nRoleID, noti.playerRoomState);
+    }
+
+    private void GASCancelReadyNoti(GASCancelReadyNoti noti)
+    {
+        SetPlayerRoomState(noti.nRoleID, noti.playerRoomState);
+    }
+
+    private void SetPlayerRoomState(long roleId, PlayerRoomState state)
+    {
+        RoleRoomDetail detail = roomInfo != null ? roomInfo.GetRoleRoomDetailByRoleId(roleId) : null;
+        if (detail != null)
+        {
+            detail.generalInfo.playerRoomState = state;
+            WeakAction.Execute(UpdateRoomRoleInfoAction, detail);
+        }
+    }
+
+    /// <summary>Tells the room the player is ready to dance, or no longer.</summary>
+    public void SetReady(bool ready)
+    {
+        long me = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
+        if (ready)
+        {
+            StartCoroutine(new WaitForResp<GASReadyReq, GASReadyResp>(new GASReadyReq { nRoleID = me }));
+        }
+        else
+        {
+            StartCoroutine(new WaitForResp<GASCancelReadyReq, GASCancelReadyResp>(new GASCancelReadyReq { nRoleID = me }));
+        }
+    }
+
+    /// <summary>The host starts the room's game; the server answers with the game's start notices.</summary>
+    public void StartRoomGame()
+    {
+        StartCoroutine(new WaitForResp<GASStartReq, GASStartResp>(new GASStartReq { nRoleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId }));
+    }
+
+    /// <summary>
+    /// The waiting room state: the room's scene is loaded, an avatar made for each player, and the
+    /// room's panel shown (the leisure panel for a leisure room).
+    /// </summary>
+    public class ChageStateControl : BaseStateChangeControl
+    {
+        public ChageStateControl(GameState lastState)
+            : base(GameState.WaitingRoom, lastState)
+        {
+        }
+
+        private RoomInfo Room
+        {
+            get { return SingletonMonoBehaviour<WaitingRoomManager>.instance.roomInfo; }
+        }
+
+        protected override void PreLoadAssets()
+        {
+            base.PreLoadAssets();
+            int scene = Room.waitingRoomSceneId != 0 ? Room.waitingRoomSceneId : RalsavoSceneManager.Default_WaittingRoom_Scene;
+            SingletonMonoBehaviour<RalsavoSceneManager>.instance.BGLoadGameScene(scene);
+        }
+
+        protected override void ShowGameObjects()
+        {
+            SingletonMonoBehaviour<RalsavoSceneManager>.instance.AddGameScene();
+            foreach (RoleRoomDetail detail in Room.nRoomPlayers)
+            {
+                SingletonMonoBehaviour<StageManager>.instance.CreatePlayer(detail.player);
+            }
+            bool leisure = Room.roomType == RoomType.OpenConvert || Room.roomType == RoomType.LeisureMode;
+            SingletonBehaviour<UIManager>.instance.AddPanelAsync(leisure ? UIPath.LeisureWaitingRoomPanel : UIPath.WaitingRoomPanel);
+            base.ShowGameObjects();
+        }
+
+        public override void Quit()
+        {
+            SingletonMonoBehaviour<StageManager>.instance.RemoveAllPlayers();
+            SingletonMonoBehaviour<RalsavoSceneManager>.instance.RemoveGameScene();
+            base.Quit();
         }
     }
 

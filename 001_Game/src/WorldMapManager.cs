@@ -116,6 +116,7 @@ public class WorldMapManager : SingletonMonoBehaviour<WorldMapManager>
 
 		protected override void ShowGameObjects()
 		{
+			SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.WorldMapView);
 			SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.WorldMapPanel);
 			base.ShowGameObjects();
 		}
@@ -123,6 +124,7 @@ public class WorldMapManager : SingletonMonoBehaviour<WorldMapManager>
 		public override void Quit()
 		{
 			SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.WorldMapPanel);
+			SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.WorldMapView);
 			base.Quit();
 		}
 	}

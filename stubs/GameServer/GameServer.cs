@@ -144,7 +144,8 @@ public static partial class GameServer
         }
         XmlDocument doc = new XmlDocument();
         doc.Load(file);
-        foreach (XmlNode node in doc.DocumentElement.ChildNodes)
+        // Rows are the root's elements, or those of its RECORDS element (root/RECORDS sheets).
+        foreach (XmlNode node in (doc.DocumentElement.SelectSingleNode("RECORDS") ?? doc.DocumentElement).ChildNodes)
         {
             XmlElement row = node as XmlElement;
             if (row == null)

@@ -1,18 +1,22 @@
 using System;
+using System.Collections.Generic;
 using RALSAVO;
 using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The lobby's job from the world map through the game's own hall and create-room panels:
-/// a room created there is asked of the server and the client enters it.
+/// The lobby's jobs from the world map as a player clicks them: the hall building opens the hall
+/// with the channel's rooms from the server stand-in; a room is created there, joined from the list
+/// or by quick match, and left. The room's other player is a second client of the stand-in.
 /// </summary>
 public class LobbyTests : IDisposable
 {
     private readonly ZoneListener server = new ZoneListener();
+    private readonly List<OtherClient> others = new List<OtherClient>();
 
     public void Dispose()
     {
+        others.ForEach(o => o.Session.Leave());
         server.Dispose();
     }
 
@@ -26,26 +30,52 @@ public class LobbyTests : IDisposable
         Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.WorldMap && !GameManager.instance.statePending));
     }
 
-    /// <summary>Creates a room named name from the hall, answered with a room of that name, and waits for the waiting room.</summary>
+    /// <summary>Clicks the world map's hall building and waits for the hall's room list.</summary>
+    internal static HallPanel OpenHall()
+    {
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetExistPanel(UIPath.WorldMapView) != null));
+        Click(UIManager.instance.GetExistPanel(UIPath.WorldMapView), "Container/hall");
+        HallPanel hall = null;
+        Assert.True(ZoneListener.Pump(() => (hall = UIManager.instance.GetPanelComp<HallPanel>(UIPath.HallPanel, false)) != null));
+        EngineLoop.Run(0.5f);
+        return hall;
+    }
+
+    /// <summary>Creates a room named name from the hall's create button and waits for the waiting room.</summary>
     internal static void CreateRoom(ZoneListener server, string name)
     {
-        var general = new RoomGeneralInfo { nRoomID = 7, nRoomIndex = 7, szRoomName = name, roomType = RoomType.Game };
-        server.Answers[(ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_CREATEROOM] = new COSCreateRoomResp { stRoomDetailInfo = new RoomDetailInfo { stRoomGeneralInfo = general } };
-        UIManager.instance.AddPanelAsync(UIPath.HallPanel);
-        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanelComp<HallPanel>(UIPath.HallPanel, false) != null));
-        UIManager.instance.GetPanelComp<HallPanel>(UIPath.HallPanel, false).createRoomBtnHandler();
-        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanelComp<CreateRoomPanel>(UIPath.CreateRoomPanel, false) != null));
+        Click(OpenHall().gameObject, "HallBox/BtnBox/anchors/CreateRoomBtn");
+        CreateRoomPanel panel = null;
+        Assert.True(ZoneListener.Pump(() => (panel = UIManager.instance.GetPanelComp<CreateRoomPanel>(UIPath.CreateRoomPanel, false)) != null));
         EngineLoop.Run(0.2f);
-        CreateRoomPanel panel = UIManager.instance.GetPanelComp<CreateRoomPanel>(UIPath.CreateRoomPanel, false);
         panel.RoomNameInput.value = name;
-        panel.CreateRoomBtnHandler();
+        Click(panel.gameObject, "root/Buttom/YesBtn");
         Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.WaitingRoom && !GameManager.instance.statePending));
+    }
+
+    private static void Click(GameObject panel, string path)
+    {
+        UICamera.SimulateClick(panel.transform.Find(path).gameObject);
+    }
+
+    /// <summary>A second client of the server stand-in with a role, in the free realm's channel.</summary>
+    private OtherClient Other(string account)
+    {
+        OtherClient other = new OtherClient();
+        others.Add(other);
+        other.Send(new COSLoginReq { szAccountID = account });
+        other.Send(new COSCreateRoleReq { szAccountID = account, szRoleName = account, gender = Gender.enmGender_Male });
+        other.Send(new COSEnterChannelReq { realm = RealmType.RT_Free });
+        return other;
     }
 
     [Fact]
     public void RoomCreatedInTheHallIsEntered()
     {
+        OtherClient other = Other("neighbour");
         EnterWorldMap("host");
+        Assert.Null(UIManager.instance.GetExistPanel(UIPath.LoginPanel));
+        Assert.Null(UIManager.instance.GetExistPanel(UIPath.CreateRolePanel));
         CreateRoom(server, "Disco");
 
         COSCreateRoomReq req = server.Frame<COSCreateRoomReq>((ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_CREATEROOM);
@@ -54,6 +84,73 @@ public class LobbyTests : IDisposable
         Assert.Equal(RoleManager.instance.RoleId, req.nRoleID);
         Assert.Equal(SingletonMonoBehaviour<RalsavoSceneManager>.instance.WaittingRoomSceneList[0], req.nBackgroundID);
         Assert.Equal("Disco", WaitingRoomManager.instance.roomInfo.nRoomName);
+        Assert.True(WaitingRoomManager.instance.roomInfo.isHost);
         Assert.Null(UIManager.instance.GetExistPanel(UIPath.CreateRoomPanel));
+        Assert.Null(UIManager.instance.GetExistPanel(UIPath.HallPanel));
+        Assert.Equal("Disco", other.Heard<COSCreateRoomNoti>(MSGID_CONTROLSERVER.MSGID_COSC_NOTI_CREATEROOM).stRoomGeneralInfo.szRoomName);
+    }
+
+    [Fact]
+    public void HallListsTheChannelsRoomsAndARowClickedIsJoined()
+    {
+        OtherClient other = Other("owner");
+        other.Send(new COSCreateRoomReq { szRoomName = "Tango", roomtype = RoomType.Game });
+        EnterWorldMap("guest");
+        HallPanel hall = OpenHall();
+        GameObject row = hall.transform.Find("HallBox/RoomList/RoomGrid/room_0").gameObject;
+        UILabel roomName = row.transform.Find("Object/RoomName").GetComponent<UILabel>();
+        Assert.True(ZoneListener.Pump(() => roomName.text == "Tango"));
+
+        UICamera.SimulateClick(row);
+        Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.WaitingRoom && !GameManager.instance.statePending));
+        Assert.Equal("Tango", WaitingRoomManager.instance.roomInfo.nRoomName);
+        Assert.Equal(new[] { "owner", "guest" }, WaitingRoomManager.instance.roomInfo.nRoomPlayers.ConvertAll(d => d.player.Nick));
+        Assert.Equal("guest", other.Heard<COSJoinRoomNoti>(MSGID_CONTROLSERVER.MSGID_COSC_NOTI_JOINROOM).stRolePublicInfo.szRoleName);
+        EngineLoop.Run(0.5f);
+        GameObject panel = UIManager.instance.GetExistPanel(UIPath.WaitingRoomPanel);
+        Assert.Equal("owner", panel.transform.Find("playerWrap/player_0/NameLabel").GetComponent<UILabel>().text);
+        Assert.Equal("guest", panel.transform.Find("playerWrap/player_1/NameLabel").GetComponent<UILabel>().text);
+        Assert.NotNull(StageManager.instance.GetPlayer(other.Session.RoleId));
+    }
+
+    [Fact]
+    public void QuickMatchJoinsARoomAndTheBackButtonLeavesIt()
+    {
+        OtherClient other = Other("waiter");
+        other.Send(new COSCreateRoomReq { szRoomName = "Salsa", roomtype = RoomType.Game });
+        EnterWorldMap("quick");
+        Click(OpenHall().gameObject, "HallBox/BtnBox/anchors/QuickStart");
+        Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.WaitingRoom && !GameManager.instance.statePending));
+        Assert.Equal("Salsa", WaitingRoomManager.instance.roomInfo.nRoomName);
+        Assert.Equal(-1, server.Frame<COSJoinRoomReq>((ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_JOINROOM).nRoomIndex);
+
+        EngineLoop.Run(0.5f);
+        Click(UIManager.instance.GetExistPanel(UIPath.WaitingRoomPanel), "BackBtn");
+        Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.WorldMap && !GameManager.instance.statePending));
+        Assert.Null(WaitingRoomManager.instance.roomInfo);
+        Assert.Equal(RoleManager.instance.RoleId, other.Heard<COSExitRoomNoti>(MSGID_CONTROLSERVER.MSGID_COSC_NOTI_EXITROOM).nRoleID);
+    }
+
+    /// <summary>A client of the server stand-in driven by the test: its requests and what it was sent.</summary>
+    private sealed class OtherClient
+    {
+        private readonly List<byte[]> frames = new List<byte[]>();
+        public readonly GameServer.Session Session;
+
+        public OtherClient()
+        {
+            Session = new GameServer.Session(frame => { lock (frames) frames.Add(frame); });
+        }
+
+        public void Send(ProtoBuf.IExtensible req)
+        {
+            GameServer.Answer(Session, ZoneListener.Pack((ushort)MessageMap.GetMsgIDByReq(req), 0, req));
+        }
+
+        /// <summary>The last notice of that id the client was sent.</summary>
+        public T Heard<T>(object msgId) where T : class
+        {
+            return ZoneListener.Frame<T>(frames, Convert.ToUInt16(msgId));
+        }
     }
 }

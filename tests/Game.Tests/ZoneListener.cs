@@ -89,6 +89,12 @@ public sealed class ZoneListener : IDisposable
     /// <summary>The last frame with that id (a request or an answer), decoded; null if none came.</summary>
     public T Frame<T>(ushort msgId) where T : class
     {
+        return Frame<T>(frames, msgId);
+    }
+
+    /// <summary>The last of the frames with that id, decoded; null if none.</summary>
+    internal static T Frame<T>(List<byte[]> frames, ushort msgId) where T : class
+    {
         lock (frames)
         {
             for (int i = frames.Count - 1; i >= 0; i--)
@@ -127,7 +133,7 @@ public sealed class ZoneListener : IDisposable
         lock (s) s.Write(frame, 0, frame.Length);
     }
 
-    private static byte[] Pack(ushort msgId, int sequence, ProtoBuf.IExtensible body)
+    internal static byte[] Pack(ushort msgId, int sequence, ProtoBuf.IExtensible body)
     {
         MemoryStream ms = new MemoryStream();
         ProtoBuf.Serializer.NonGeneric.Serialize(ms, body);
