@@ -1,0 +1,64 @@
+using System;
+using RALSAVO;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// The note modes' matches from a room entered through the hall: the server's start of the room's
+/// game with the mode's play type, the mode's rounds on the song's clock, the player's keys judged
+/// by the mode's own checks and each round committed by the mode.
+/// </summary>
+public class NoteModeTests : IDisposable
+{
+    private readonly ZoneListener server = new ZoneListener();
+
+    public void Dispose()
+    {
+        server.Dispose();
+    }
+
+    /// <summary>Runs frames until the music clock reaches ms, then presses the key that the player sees then.</summary>
+    private static void PressAt(float ms, Func<KeyCode> key)
+    {
+        Assert.True(EngineLoop.RunUntil(() => MusicTime.time * 1000 >= ms - 20, 30f));
+        Input.Press(key());
+        EngineLoop.Run(2 * EngineLoop.FrameTime);
+    }
+
+    /// <summary>The key for the colour of the first star that the LoveBeat panel shows on its i-th item.</summary>
+    private static KeyCode LoveBeatKey(LoveBeatPanel panel, int i)
+    {
+        LoveBeat.PlayRound.KeyType star = panel.GetComponent<LoveBeatTrack>().trackUI.allKeyItem[i].GetComponent<LoveBeatItemMesh>().mKeys[0];
+        return star == LoveBeat.PlayRound.KeyType.Red ? KeyCode.LeftArrow : star == LoveBeat.PlayRound.KeyType.Blue ? KeyCode.RightArrow : KeyCode.Space;
+    }
+
+    [Fact]
+    public void LoveBeatRoundIsJudgedFromTheKeysAndCommittedByTheMode()
+    {
+        LoveBeatPanel panel = DanceMatchTests.StartMatch(server, PlayType.LoveBeat, 12001, LoveBeatManager.instance.UIName, "beater").GetComponent<LoveBeatPanel>();
+        int combo = 0, score = 0;
+        GamePlayManager.instance.ComboChange += c => combo = c;
+        GamePlayManager.instance.ScoreChange += s => score = s;
+
+        // The chart DJ12001: at 120 bpm its second bar holds two single (red or blue) keys, a space
+        // key and a single key, on beats 8 to 11 (4 s to 5.5 s); the panel shows their stars.
+        PressAt(4000, () => LoveBeatKey(panel, 0));
+        PressAt(4500, () => LoveBeatKey(panel, 1));
+        PressAt(5000, () => LoveBeatKey(panel, 2));
+        Assert.Equal(3, combo);
+        Assert.Equal(3000, score);
+        Assert.Equal("3", panel.ComboLabel.GetComponentInChildren<UILabel>().text);
+        Assert.Equal(KeyCode.Space, LoveBeatKey(panel, 2));
+        // The wrong colour on the last key is a miss: the combo is gone, the score stays.
+        PressAt(5500, () => LoveBeatKey(panel, 3) == KeyCode.LeftArrow ? KeyCode.RightArrow : KeyCode.LeftArrow);
+        Assert.Equal(0, combo);
+        Assert.Equal(3000, score);
+
+        // The round's last key sends the round's keys; it is the song's only round, so the match ends.
+        GASCommitOperationReq commit = DanceMatchTests.Commit(server, 1);
+        Assert.Equal(new[] { 1, 2, 3, 0 }, commit.arrKeyCommit.ConvertAll(k => k.arrOption[0]));
+        Assert.Equal((int)(KeyInfo.enmKeyInfo_Space | KeyInfo.enmKeyInfo_Perfect), commit.arrKeyCommit[2].nKeyInfo);
+        Assert.Equal((int)KeyInfo.enmKeyInfo_Miss, commit.arrKeyCommit[3].nKeyInfo & (int)KeyInfo.enmKeyInfo_AccuracyMask);
+        Assert.True(ZoneListener.Pump(() => server.Frame<GASMatchEndNoti>((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_MATCHEND) != null));
+    }
+}
