@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Threading;
 using RALSAVO;
 using UnityEngine;
 using Xunit;
@@ -63,17 +64,19 @@ public class ChatTests : IDisposable
     }
 
     /// <summary>
-    /// Clicks send until the typed line has gone (the input is cleared): the panel refuses a line
-    /// within half a second of the last one, and its clock was left by an earlier test's engine.
+    /// Types the line and clicks send until the server has it: the panel refuses (and clears) a
+    /// line within half a second of the last one, and its clock was left by an earlier test's engine.
     /// </summary>
-    private static void SendTyped(FullScreenChatPanel panel)
+    private static void SendTyped(FullScreenChatPanel panel, string line, Func<bool> sent)
     {
-        Assert.True(ZoneListener.Pump(() =>
+        for (int i = 0; i < 60 && !sent(); i++)
         {
+            panel.chatInput.textInput.value = line;
             UICamera.SimulateClick(panel.chatInput.sendMessageBtn.gameObject);
-            EngineLoop.Run(0.2f);
-            return panel.chatInput.textInput.value == string.Empty;
-        }));
+            EngineLoop.Run(0.6f);
+            Thread.Sleep(50);
+        }
+        Assert.True(sent());
     }
 
     private static bool Shown(FullScreenChatPanel panel, string text)
@@ -93,15 +96,44 @@ public class ChatTests : IDisposable
             Assert.True(ZoneListener.Pump(() => Shown(panel, "hi from bob")));
             Assert.True(Shown(panel, "bob"));
 
-            panel.chatInput.textInput.value = "hello bob";
-            SendTyped(panel);
+            SendTyped(panel, "hello bob", () => server.Frame<CHSBroadCastChatReq>((ushort)MSGID_CHATSERVER.MSGID_CCHS_REQ_BROADCASTCHAT)?.content == "hello bob");
             ushort noti = (ushort)MSGID_CHATSERVER.MSGID_CHSC_NOTI_BROADCASTCHAT;
-            Assert.True(ZoneListener.Pump(() => Heard<CHSBroadCastChatNoti>(heard, noti).chatMsgInfo.content == "hello bob" && Shown(panel, "hello bob")));
+            Assert.True(ZoneListener.Pump(() => Heard<CHSBroadCastChatNoti>(heard, noti).chatMsgInfo.content == "hello bob"));
+            Assert.True(ZoneListener.Pump(() => Shown(panel, "hello bob")));
             Assert.Equal(RoleManager.instance.RoleId, Heard<CHSBroadCastChatNoti>(heard, noti).chatMsgInfo.roleID);
+            Assert.Equal(ChatType.type_little_speaker, Heard<CHSBroadCastChatNoti>(heard, noti).chatMsgInfo.chatType);
         }
         finally
         {
             bob.Leave();
+        }
+    }
+
+    [Fact]
+    public void WhisperShowsInThePrivateTabAndTheReplyGoesToItsSender()
+    {
+        FullScreenChatPanel panel = OpenChatPanel("whisperee");
+        List<byte[]> heard = new List<byte[]>();
+        GameServer.Session carol = OtherPlayer("carol", heard);
+        try
+        {
+            CHSCenterMultiCastChatReq whisper = new CHSCenterMultiCastChatReq { multiType = ChatType.type_private, content = "psst" };
+            whisper.destRoleIDList.Add(RoleManager.instance.RoleId);
+            Send(carol, (ushort)MSGID_CHATSERVER.MSGID_CCHS_REQ_CENTERMULTICASTCHAT, whisper);
+            Assert.True(ZoneListener.Pump(() => Shown(panel, "psst")));
+
+            UICamera.SimulateClick(panel.toggleGroup.transform.Find("PrivateBtn").gameObject);
+            EngineLoop.Run(0.5f);
+            Assert.True(Shown(panel, "psst"));
+            SendTyped(panel, "psst back", () => server.Frame<CHSCenterMultiCastChatReq>((ushort)MSGID_CHATSERVER.MSGID_CCHS_REQ_CENTERMULTICASTCHAT)?.content == "psst back");
+            ushort noti = (ushort)MSGID_CHATSERVER.MSGID_CHSC_NOTI_CHAT;
+            Assert.True(ZoneListener.Pump(() => Heard<CHSChatNoti>(heard, noti).chatMsgInfo.content == "psst back"));
+            Assert.Equal(carol.RoleId, Heard<CHSChatNoti>(heard, noti).chatMsgInfo.destRoleID);
+            Assert.True(ZoneListener.Pump(() => Shown(panel, "psst back")));
+        }
+        finally
+        {
+            carol.Leave();
         }
     }
 
@@ -113,19 +145,5 @@ public class ChatTests : IDisposable
         UICamera.SimulateClick(panel.chatInput.sendMessageBtn.gameObject);
         EngineLoop.Run(1f);
         Assert.Null(server.Frame<CHSBroadCastChatReq>((ushort)MSGID_CHATSERVER.MSGID_CCHS_REQ_BROADCASTCHAT));
-    }
-
-    [Fact]
-    public void HornMessageFromTheChatPanelReachesTheServer()
-    {
-        FullScreenChatPanel panel = OpenChatPanel("talker");
-
-        panel.chatInput.textInput.value = "hello world";
-        UICamera.SimulateClick(panel.chatInput.sendMessageBtn.gameObject);
-        Assert.True(ZoneListener.Pump(() => server.Frame<CHSBroadCastChatReq>((ushort)MSGID_CHATSERVER.MSGID_CCHS_REQ_BROADCASTCHAT) != null));
-        CHSBroadCastChatReq req = server.Frame<CHSBroadCastChatReq>((ushort)MSGID_CHATSERVER.MSGID_CCHS_REQ_BROADCASTCHAT);
-        Assert.Equal("hello world", req.content);
-        Assert.Equal(ChatType.type_little_speaker, req.broadType);
-        Assert.Equal(string.Empty, panel.chatInput.textInput.value);
     }
 }
