@@ -22,9 +22,9 @@ public class DanceMatchTests : IDisposable
     /// Enters a room whose settings are the play type and song, and starts its game as the waiting
     /// room's settings and start buttons send them; waits for the play type's panel.
     /// </summary>
-    private static GameObject StartMatch(ZoneListener server, PlayType playType, int songId, string panel)
+    internal static GameObject StartMatch(ZoneListener server, PlayType playType, int songId, string panel, string account = "dancer")
     {
-        LobbyTests.EnterWorldMap("dancer");
+        LobbyTests.EnterWorldMap(account);
         LobbyTests.CreateRoom(server, "Floor");
         WaitingRoomManager.instance.ChangeGameInfo(songId, 0, playType, SongDifficulty.Easy, GamePlayMode.Normal);
         GameManager.instance.StartCoroutine(new WaitForResp<GASStartReq, GASStartResp>(new GASStartReq { nRoleID = RoleManager.instance.RoleId }));
@@ -40,7 +40,7 @@ public class DanceMatchTests : IDisposable
     }
 
     /// <summary>Waits for the core's commit of that round.</summary>
-    private static GASCommitOperationReq Commit(ZoneListener server, uint round)
+    internal static GASCommitOperationReq Commit(ZoneListener server, uint round)
     {
         GASCommitOperationReq commit = null;
         Assert.True(ZoneListener.Pump(() => (commit = server.Frame<GASCommitOperationReq>((ushort)MSGID_GAMESERVER.MSGID_CGAS_REQ_COMMITOPERATION)) != null && commit.nRoundIndex == round));
