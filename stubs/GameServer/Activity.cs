@@ -202,3 +202,51 @@ public static partial class GameServer
         }
     }
 }
+
+public static partial class GameServer
+{
+    // role -> the days of this month it has signed in on.
+    static Dictionary<long, HashSet<int>> signedDays = new Dictionary<long, HashSet<int>>();
+
+    /// <summary>
+    /// The role's sign-in month: a slot a day, each with the items of the item sheet as its prize,
+    /// marked once signed; today is the day of the month.
+    /// </summary>
+    static void GetSignInfo(Session session, ACSGetSignInfoReq req, ACSGetSignInfoResp resp)
+    {
+        DateTime now = DateTime.UtcNow;
+        List<Dictionary<string, string>> items = Sheet("item");
+        lock (signedDays)
+        {
+            HashSet<int> signed;
+            signedDays.TryGetValue(session.RoleId, out signed);
+            for (int day = 1; day <= DateTime.DaysInMonth(now.Year, now.Month); day++)
+            {
+                SignData data = new SignData { state = signed != null && signed.Contains(day) ? 1 : 0, multiple = 1 };
+                foreach (Dictionary<string, string> item in items)
+                {
+                    data.prizeList.Add(new RALSAVO.ItemBase { nItemID = SheetInt(item, "ItemID"), nQuantity = 1 });
+                }
+                resp.arrSignData.Add(data);
+            }
+        }
+        resp.today = now.Day;
+    }
+
+    /// <summary>Signs in for today; another day, or today again, is refused.</summary>
+    static void Sign(Session session, ACSSignReq req, ACSSignResp resp)
+    {
+        lock (signedDays)
+        {
+            HashSet<int> signed;
+            if (!signedDays.TryGetValue(session.RoleId, out signed))
+            {
+                signed = signedDays[session.RoleId] = new HashSet<int>();
+            }
+            if (req.nDay != DateTime.UtcNow.Day || !signed.Add((int)req.nDay))
+            {
+                resp.nErrorCode = 1;
+            }
+        }
+    }
+}

@@ -67,4 +67,20 @@ public class ActivityTests : IDisposable
         EngineLoop.Run(1f);
         Assert.Null(server.Frame<ACSSpecialActionReq>((ushort)MSGID_ACTIVITYSERVER.MSGID_CACS_REQ_SPECIALACTION));
     }
+
+    [Fact]
+    public void TodaysSignInSlotSignsAndShowsItsPrize()
+    {
+        Assert.True(server.EnterWorldMap("signer"));
+        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").SignBtn.gameObject);
+        int today = DateTime.UtcNow.Day - 1;
+        SignInPanel panel = null;
+        Assert.True(ZoneListener.Pump(() => (panel = UIManager.instance.GetPanelComp<SignInPanel>(UIPath.SignInPanel, false)) != null && panel.GetSignItem(today) != null));
+        SignInPanel.SignItem slot = panel.GetSignItem(today);
+        Assert.False(slot.mask.gameObject.activeSelf);
+
+        UICamera.SimulateClick(slot.icon.gameObject);
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.IsPanelActive(UIPath.RewardGiftView) && panel.GetSignItem(today).mask.gameObject.activeSelf));
+        Assert.Equal((uint)today + 1, server.Frame<ACSSignReq>((ushort)MSGID_ACTIVITYSERVER.MSGID_CACS_REQ_SIGN).nDay);
+    }
 }
