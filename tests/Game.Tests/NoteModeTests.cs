@@ -59,6 +59,17 @@ public class NoteModeTests : IDisposable
         Assert.Equal(new[] { 1, 2, 3, 0 }, commit.arrKeyCommit.ConvertAll(k => k.arrOption[0]));
         Assert.Equal((int)(KeyInfo.enmKeyInfo_Space | KeyInfo.enmKeyInfo_Perfect), commit.arrKeyCommit[2].nKeyInfo);
         Assert.Equal((int)KeyInfo.enmKeyInfo_Miss, commit.arrKeyCommit[3].nKeyInfo & (int)KeyInfo.enmKeyInfo_AccuracyMask);
+        Assert.True(ZoneListener.Pump(() => ((NormalModeControl)GamePlayManager.instance.modeControl).myScore == 3));
         Assert.True(ZoneListener.Pump(() => server.Frame<GASMatchEndNoti>((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_MATCHEND) != null));
+    }
+
+    [Fact]
+    public void LoveBeatKeysLetGoAreMissedByTheCheckAndTheRoundStillCommitted()
+    {
+        DanceMatchTests.StartMatch(server, PlayType.LoveBeat, 12001, LoveBeatManager.instance.UIName, "idler");
+        GASCommitOperationReq commit = DanceMatchTests.Commit(server, 1);
+        Assert.Equal(4, commit.arrKeyCommit.Count);
+        Assert.All(commit.arrKeyCommit, k => Assert.Equal((int)KeyInfo.enmKeyInfo_Miss, k.nKeyInfo & (int)KeyInfo.enmKeyInfo_AccuracyMask));
+        Assert.Equal(0, LoveBeatManager.instance.Combo);
     }
 }
