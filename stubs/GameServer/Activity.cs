@@ -51,7 +51,8 @@ public static partial class GameServer
 
     /// <summary>
     /// The role's state of an activity row: its progress is the number of days it has come for its
-    /// activities; a row reached and not claimed can be fetched.
+    /// activities (option_1 the same counted from 0, its login day); a row reached and not claimed
+    /// can be fetched.
     /// </summary>
     static ActivityInfo ActivityRow(long roleId, Dictionary<string, string> row)
     {
@@ -72,6 +73,7 @@ public static partial class GameServer
             SubType = SheetInt(row, "SubType"),
             StdValue_1 = SheetInt(row, "StdValue_1"),
             Progress_1 = Math.Min(days, SheetInt(row, "StdValue_1")),
+            option_1 = Math.Max(0, days - 1),
         };
         info.State = claimed ? ActivityState.ACTS_RECEIVED : info.Progress_1 >= info.StdValue_1 ? ActivityState.STATE_CAN_FETCH : ActivityState.STATE_IN_PROGRESS;
         return info;

@@ -83,4 +83,19 @@ public class ActivityTests : IDisposable
         Assert.True(ZoneListener.Pump(() => UIManager.instance.IsPanelActive(UIPath.RewardGiftView) && panel.GetSignItem(today).mask.gameObject.activeSelf));
         Assert.Equal((uint)today + 1, server.Frame<ACSSignReq>((ushort)MSGID_ACTIVITYSERVER.MSGID_CACS_REQ_SIGN).nDay);
     }
+
+    [Fact]
+    public void CarnivalOpensOnTheLoginDayAndItsGiftIsClaimed()
+    {
+        Assert.True(server.EnterWorldMap("carnival"));
+        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").CarnivalBtn.gameObject);
+        ActiveHappy7DayPanel page = null;
+        Assert.True(ZoneListener.Pump(() => (page = UIManager.instance.GetPanelComp<ActiveHappy7DayPanel>(UIPath.ActiveHappy7DayPanel, false)) != null && page.m_Grid.transform.childCount == 1));
+        Transform day1 = page.m_Grid.transform.GetChild(0);
+        Assert.Equal("Log in on day 1", day1.Find("desc").GetComponent<UILabel>().text);
+
+        UICamera.SimulateClick(day1.Find("receive").gameObject);
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.IsPanelActive(UIPath.RewardGiftView)));
+        Assert.Equal(101, server.Frame<ACSGetPrizeReq>((ushort)MSGID_ACTIVITYSERVER.MSGID_CACS_REQ_GETPRIZE).nID);
+    }
 }
