@@ -131,6 +131,28 @@ public class LobbyTests : IDisposable
         Assert.Equal(RoleManager.instance.RoleId, other.Heard<COSExitRoomNoti>(MSGID_CONTROLSERVER.MSGID_COSC_NOTI_EXITROOM).nRoleID);
     }
 
+    [Fact]
+    public void HostSeesAPlayerJoinAndGetReadyAndKicksHim()
+    {
+        EnterWorldMap("boss");
+        CreateRoom(server, "Waltz");
+        OtherClient other = Other("dancer2");
+        other.Send(new COSJoinRoomReq { nRoomIndex = WaitingRoomManager.instance.roomInfo.nRoomIndex, joinMeans = JoinMeans.Normal });
+        Assert.True(ZoneListener.Pump(() => WaitingRoomManager.instance.roomInfo.nRoomPlayers.Count == 2));
+        Transform row = UIManager.instance.GetExistPanel(UIPath.WaitingRoomPanel).transform.Find("playerWrap/player_1");
+        Assert.True(ZoneListener.Pump(() => row.Find("NameLabel").GetComponent<UILabel>().text == "dancer2"));
+        Assert.NotNull(StageManager.instance.GetPlayer(other.Session.RoleId));
+
+        other.Send(new GASReadyReq());
+        string ready = Singleton<StringTableReader>.instance.GetItem("ready");
+        Assert.True(ZoneListener.Pump(() => row.Find("StateLabel").GetComponent<UILabel>().text == ready));
+
+        UICamera.SimulateClick(row.Find("KickPlayerBtn").gameObject);
+        Assert.True(ZoneListener.Pump(() => WaitingRoomManager.instance.roomInfo.nRoomPlayers.Count == 1));
+        Assert.Equal(other.Session.RoleId, other.Heard<GASKickPlayerNoti>(MSGID_GAMESERVER.MSGID_GASC_NOTI_KICKPLAYER).nVictimID);
+        Assert.Null(StageManager.instance.GetPlayer(other.Session.RoleId));
+    }
+
     /// <summary>A client of the server stand-in driven by the test: its requests and what it was sent.</summary>
     private sealed class OtherClient
     {
