@@ -52,6 +52,25 @@ public static partial class GameServer
         }
     }
 
+    /// <summary>The channels of each realm asked for, from the channel sheet, with the clients in each.</summary>
+    static void GetRealmInfo(Session session, COSGetRealmInfoReq req, COSGetRealmInfoResp resp)
+    {
+        resp.nRoleID = session.RoleId;
+        foreach (RealmType realm in req.arrRealmType)
+        {
+            RealmInfo info = new RealmInfo();
+            foreach (Dictionary<string, string> row in Sheet("channel").FindAll(r => r.GetValueOrDefault("RealmType") == ((int)realm).ToString()))
+            {
+                int channel = int.Parse(row["ChannelID"]);
+                lock (rooms)
+                {
+                    info.arrChannelStatus.Add(new ChannelStatus { realmType = realm, nChannelID = channel, nCurPlayerCount = (uint)InChannel(channel, null).Count, nMaxPlayerCount = uint.Parse(row["MaxPlayerCount"]) });
+                }
+            }
+            resp.arrRealmInfo.Add(info);
+        }
+    }
+
     static void CreateRoom(Session session, COSCreateRoomReq req, COSCreateRoomResp resp)
     {
         Room room;

@@ -153,6 +153,23 @@ public class LobbyTests : IDisposable
         Assert.Null(StageManager.instance.GetPlayer(other.Session.RoleId));
     }
 
+    [Fact]
+    public void ChannelPickedInTheChannelPanelIsEntered()
+    {
+        EnterWorldMap("traveller");
+        HallPanel hall = OpenHall();
+        UICamera.SimulateClick(hall.ChannelBtn.gameObject);
+        ChangeChannelPanel panel = null;
+        Assert.True(ZoneListener.Pump(() => (panel = UIManager.instance.GetPanelComp<ChangeChannelPanel>(UIPath.ChangeChannelPanel, false)) != null));
+        Transform row = panel.transform.Find("channelWrap/channel_1");
+        Assert.True(ZoneListener.Pump(() => row.Find("NameLabel").GetComponent<UILabel>().text == "Pack channel 2"));
+
+        UICamera.SimulateClick(row.gameObject);
+        Assert.True(ZoneListener.Pump(() => WaitingRoomManager.instance.ChannelId == 202 && hall.ChannelNameLabel.text == "Pack channel 2"));
+        Assert.Equal(202, server.Frame<COSEnterChannelReq>((ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_ENTERCHANNEL).nChannelID);
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetExistPanel(UIPath.ChangeChannelPanel) == null));
+    }
+
     /// <summary>A client of the server stand-in driven by the test: its requests and what it was sent.</summary>
     private sealed class OtherClient
     {
