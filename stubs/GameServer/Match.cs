@@ -3,7 +3,8 @@
 // start sends the match's notices: start-loading (the song from the music sheet and the round goals
 // of the play type, picked with a Random seeded from the request and logged), start-play once the
 // client has loaded, a round end for each committed round, and the match end and game end after the
-// last round. The scores are the committed keys' grades counted, nothing more.
+// last round; a player who quits the match gets the game end of a self-kick. The scores are the
+// committed keys' grades counted, nothing more.
 using System;
 using System.Collections.Generic;
 using RALSAVO;
@@ -19,6 +20,7 @@ public static partial class GameServer
         public int sceneId;
         public MusicLevel musicLevel;
         public int rounds;
+        public int playedRounds;
         public int score;
         public BalanceResult balance;
     }
@@ -92,6 +94,7 @@ public static partial class GameServer
         noti.stMatchStartInfo = new MatchStartInfo();
         noti.stMatchStartInfo.arrRoleMatchStatus.Add(new RoleMatchStatus { nRoleID = session.RoleId, bAlive = true });
         room.score = 0;
+        room.playedRounds = 0;
         room.balance = new BalanceResult { nRoleID = session.RoleId, nRoundCount = room.rounds };
         Log("  match: song " + noti.nMusicID + ", scene " + noti.nSceneID + ", " + room.gamePlay + ", " + room.gameMode + ", " + room.rounds + " rounds");
         session.Push((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_STARTLOADING, noti);
@@ -133,6 +136,10 @@ public static partial class GameServer
     static List<RoundGoal> RoundGoals(GamePlay gamePlay, int rounds, Random random)
     {
         List<RoundGoal> goals = new List<RoundGoal>();
+        if (gamePlay == GamePlay.enmGamePlay_AU)
+        {
+            return ArrowRounds(rounds, random);
+        }
         if (gamePlay != GamePlay.enmGamePlay_LW)
         {
             return goals;
@@ -158,6 +165,32 @@ public static partial class GameServer
             goals.Add(goal);
         }
         goals.Add(Goal(BeatType.EEndSign, KeyInfo.enmKeyInfo_None));
+        return goals;
+    }
+
+    /// <summary>
+    /// New AU: each round two to four arrows (up, down or left, in the low four bits, not yet judged)
+    /// and the closing beat (space).
+    /// </summary>
+    static List<RoundGoal> ArrowRounds(int rounds, Random random)
+    {
+        KeyInfo[] arrows = { KeyInfo.enmKeyInfo_Up, KeyInfo.enmKeyInfo_Down, KeyInfo.enmKeyInfo_Left };
+        string[] names = { "up", "down", "left" };
+        List<RoundGoal> goals = new List<RoundGoal>();
+        for (int i = 0; i < rounds; i++)
+        {
+            RoundGoal goal = new RoundGoal();
+            List<string> picked = new List<string>();
+            for (int k = random.Next(2, 5); k > 0; k--)
+            {
+                int arrow = random.Next(arrows.Length);
+                goal.arrKeyList.Add(new KeyGoal { nKeyInfo = (int)arrows[arrow], beatType = BeatType.EKeyType });
+                picked.Add(names[arrow]);
+            }
+            goal.arrKeyList.Add(new KeyGoal { nKeyInfo = (int)KeyInfo.enmKeyInfo_Space, beatType = BeatType.EKeyType });
+            Log("  round " + (i + 1) + " keys: " + string.Join(" ", picked) + " | beat");
+            goals.Add(goal);
+        }
         return goals;
     }
 
@@ -209,7 +242,12 @@ public static partial class GameServer
         balance.nScore = room.score;
         Log("  round " + req.nRoundIndex + " of " + session.RoleId + ": score " + result.nScore + ", total " + room.score);
 
-        bool last = req.nRoundIndex >= room.rounds;
+        // A round with keys is one of the song's rounds (an opening or show-time round has none).
+        if (req.arrKeyCommit.Count > 0)
+        {
+            room.playedRounds++;
+        }
+        bool last = room.playedRounds >= room.rounds;
         RoleMatchStatus status = new RoleMatchStatus { nRoleID = session.RoleId, bAlive = true, nScore = result.nScore, nTotalScore = room.score };
         RoundEndInfo info = new RoundEndInfo { bAllRoundOver = last };
         info.arrRoundResult.Add(result);
@@ -226,5 +264,12 @@ public static partial class GameServer
         session.Push((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_MATCHEND, new GASMatchEndNoti { stMatchEndInfo = end });
         session.Push((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_GAMEEND, new GASGameEndNoti { nRoleID = session.RoleId, reason = GameEndReason.enmGameEndReason_Normal });
         room.balance = null;
+    }
+
+    /// <summary>The player quits the match: its game ends for it alone.</summary>
+    static void ExitMatch(Session session, GASExitGameReq req, GASExitGameResp resp)
+    {
+        MatchRoomOf(session.RoleId).balance = null;
+        session.Push((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_GAMEEND, new GASGameEndNoti { nRoleID = session.RoleId, reason = GameEndReason.GameEndReason_SelfKickByClient });
     }
 }

@@ -24,7 +24,7 @@ public class DanceMatchTests : IDisposable
     /// </summary>
     private static GameObject StartMatch(ZoneListener server, PlayType playType, int songId, string panel)
     {
-        LobbyTests.EnterWorldMap("dancer");
+        LobbyTests.EnterWorldMap("dancer" + (int)playType);
         LobbyTests.CreateRoom(server, "Floor");
         WaitingRoomManager.instance.ChangeGameInfo(songId, 0, playType, SongDifficulty.Easy, GamePlayMode.Normal);
         GameManager.instance.StartCoroutine(new WaitForResp<GASStartReq, GASStartResp>(new GASStartReq { nRoleID = RoleManager.instance.RoleId }));
@@ -77,6 +77,28 @@ public class DanceMatchTests : IDisposable
 
         commit = Commit(server, 2);
         Assert.All(commit.arrKeyCommit, k => Assert.Equal((int)KeyInfo.enmKeyInfo_Miss, k.nKeyInfo & (int)KeyInfo.enmKeyInfo_AccuracyMask));
+        Assert.True(ZoneListener.Pump(() => server.Frame<GASMatchEndNoti>((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_MATCHEND) != null));
+    }
+
+    [Fact]
+    public void NewAuRoundsArePlayedOnTheSongsClockAndCommittedByTheCore()
+    {
+        GameObject panel = StartMatch(server, PlayType.AuNew, 61001, AuNewBelroraPanel.ms_PanelName);
+
+        // 120 bpm: a round lasts 4 s (its arrows are taken in the first 2 s), its beat is due 1.5 s
+        // in; the song's rounds start after the opening one, at 4 s. Round 1 is beaten on time,
+        // round 2 not at all.
+        WaitForMusic(4000 + 1500);
+        UICamera.SimulateClick(panel.GetComponent<AuNewBelroraPanel>().beat);
+        GASCommitOperationReq commit = Commit(server, 0);
+        KeyCommit beat = commit.arrKeyCommit[commit.arrKeyCommit.Count - 1];
+        Assert.Equal((int)KeyInfo.Edge, beat.nKeyInfo & (int)KeyInfo.enmKeyInfo_ValueMask);
+        Assert.NotEqual(0, beat.nKeyInfo & (int)KeyInfo.enmKeyInfo_AccuracyMask);
+        Assert.NotEqual((int)KeyInfo.enmKeyInfo_Miss, beat.nKeyInfo & (int)KeyInfo.enmKeyInfo_AccuracyMask);
+
+        commit = Commit(server, 1);
+        // Not beaten: the round's beat goes back without a judgement.
+        Assert.Equal(0, commit.arrKeyCommit[commit.arrKeyCommit.Count - 1].nKeyInfo & (int)KeyInfo.enmKeyInfo_AccuracyMask);
         Assert.True(ZoneListener.Pump(() => server.Frame<GASMatchEndNoti>((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_MATCHEND) != null));
     }
 }

@@ -216,8 +216,8 @@ namespace RALSAVO
         eHit_2 = enmKeyInfo_Perfect,
         [global::ProtoBuf.ProtoEnum(Name = @"eHit_0", Value = 3145728)]
         eHit_0 = enmKeyInfo_Good,
-        [global::ProtoBuf.ProtoEnum(Name = @"Edge", Value = 267452426)]
-        Edge = 267452426,
+        [global::ProtoBuf.ProtoEnum(Name = @"Edge", Value = 4)]
+        Edge = enmKeyInfo_Space,
         [global::ProtoBuf.ProtoEnum(Name = @"kGreat", Value = 267452427)]
         kGreat = 267452427,
         [global::ProtoBuf.ProtoEnum(Name = @"kGood", Value = 267452428)]
@@ -236,40 +236,40 @@ namespace RALSAVO
         eFlip_7 = enmKeyInfo_DJKey7,
         [global::ProtoBuf.ProtoEnum(Name = @"MISS", Value = 267452435)]
         MISS = 267452435,
-        [global::ProtoBuf.ProtoEnum(Name = @"emKeyInfo_Up", Value = 267452436)]
-        emKeyInfo_Up = 267452436,
-        [global::ProtoBuf.ProtoEnum(Name = @"emKeyInfo_Down", Value = 267452437)]
-        emKeyInfo_Down = 267452437,
-        [global::ProtoBuf.ProtoEnum(Name = @"emKeyInfo_Left", Value = 267452438)]
-        emKeyInfo_Left = 267452438,
-        [global::ProtoBuf.ProtoEnum(Name = @"emKeyInfo_Right", Value = 267452439)]
-        emKeyInfo_Right = 267452439,
-        [global::ProtoBuf.ProtoEnum(Name = @"emKeyInfo_Finger", Value = 267452440)]
-        emKeyInfo_Finger = 267452440,
-        [global::ProtoBuf.ProtoEnum(Name = @"emKeyInfo_CorrectPerfect", Value = 267452441)]
-        emKeyInfo_CorrectPerfect = 267452441,
-        [global::ProtoBuf.ProtoEnum(Name = @"emKeyInfo_CorrectGreat", Value = 267452442)]
-        emKeyInfo_CorrectGreat = 267452442,
-        [global::ProtoBuf.ProtoEnum(Name = @"emKeyInfo_CorrectGood", Value = 267452443)]
-        emKeyInfo_CorrectGood = 267452443,
-        [global::ProtoBuf.ProtoEnum(Name = @"emKeyInfo_TimeKey", Value = 267452444)]
-        emKeyInfo_TimeKey = 267452444,
-        [global::ProtoBuf.ProtoEnum(Name = @"AllDown", Value = 267452445)]
-        AllDown = 267452445,
-        [global::ProtoBuf.ProtoEnum(Name = @"AllUp", Value = 267452446)]
-        AllUp = 267452446,
-        [global::ProtoBuf.ProtoEnum(Name = @"AllLeft", Value = 267452447)]
-        AllLeft = 267452447,
-        [global::ProtoBuf.ProtoEnum(Name = @"JustStep", Value = 267452448)]
-        JustStep = 267452448,
-        [global::ProtoBuf.ProtoEnum(Name = @"JudgeGood", Value = 267452449)]
-        JudgeGood = 267452449,
-        [global::ProtoBuf.ProtoEnum(Name = @"JudgeGreat", Value = 267452450)]
-        JudgeGreat = 267452450,
-        [global::ProtoBuf.ProtoEnum(Name = @"JudgeMiss", Value = 267452451)]
-        JudgeMiss = 267452451,
-        [global::ProtoBuf.ProtoEnum(Name = @"JudgePerfect", Value = 267452452)]
-        JudgePerfect = 267452452,
+        [global::ProtoBuf.ProtoEnum(Name = @"emKeyInfo_Up", Value = 5)]
+        emKeyInfo_Up = enmKeyInfo_Up,
+        [global::ProtoBuf.ProtoEnum(Name = @"emKeyInfo_Down", Value = 6)]
+        emKeyInfo_Down = enmKeyInfo_Down,
+        [global::ProtoBuf.ProtoEnum(Name = @"emKeyInfo_Left", Value = 1)]
+        emKeyInfo_Left = enmKeyInfo_Left,
+        [global::ProtoBuf.ProtoEnum(Name = @"emKeyInfo_Right", Value = 2)]
+        emKeyInfo_Right = enmKeyInfo_Right,
+        [global::ProtoBuf.ProtoEnum(Name = @"emKeyInfo_Finger", Value = 4)]
+        emKeyInfo_Finger = enmKeyInfo_Space,
+        [global::ProtoBuf.ProtoEnum(Name = @"emKeyInfo_CorrectPerfect", Value = 1048576)]
+        emKeyInfo_CorrectPerfect = enmKeyInfo_Perfect,
+        [global::ProtoBuf.ProtoEnum(Name = @"emKeyInfo_CorrectGreat", Value = 2097152)]
+        emKeyInfo_CorrectGreat = enmKeyInfo_Great,
+        [global::ProtoBuf.ProtoEnum(Name = @"emKeyInfo_CorrectGood", Value = 3145728)]
+        emKeyInfo_CorrectGood = enmKeyInfo_Good,
+        [global::ProtoBuf.ProtoEnum(Name = @"emKeyInfo_TimeKey", Value = 0)]
+        emKeyInfo_TimeKey = enmKeyInfo_None,
+        [global::ProtoBuf.ProtoEnum(Name = @"AllDown", Value = 6)]
+        AllDown = enmKeyInfo_Down,
+        [global::ProtoBuf.ProtoEnum(Name = @"AllUp", Value = 5)]
+        AllUp = enmKeyInfo_Up,
+        [global::ProtoBuf.ProtoEnum(Name = @"AllLeft", Value = 1)]
+        AllLeft = enmKeyInfo_Left,
+        [global::ProtoBuf.ProtoEnum(Name = @"JustStep", Value = 0)]
+        JustStep = enmKeyInfo_None,
+        [global::ProtoBuf.ProtoEnum(Name = @"JudgeGood", Value = 3145728)]
+        JudgeGood = enmKeyInfo_Good,
+        [global::ProtoBuf.ProtoEnum(Name = @"JudgeGreat", Value = 2097152)]
+        JudgeGreat = enmKeyInfo_Great,
+        [global::ProtoBuf.ProtoEnum(Name = @"JudgeMiss", Value = 4194304)]
+        JudgeMiss = enmKeyInfo_Miss,
+        [global::ProtoBuf.ProtoEnum(Name = @"JudgePerfect", Value = 1048576)]
+        JudgePerfect = enmKeyInfo_Perfect,
         [global::ProtoBuf.ProtoEnum(Name = @"KeyInfoMiss", Value = 267452453)]
         KeyInfoMiss = 267452453,
         [global::ProtoBuf.ProtoEnum(Name = @"KeyInfoGood", Value = 267452454)]
