@@ -22,9 +22,9 @@ public class DanceMatchTests : IDisposable
     /// Enters a room whose settings are the play type and song, and starts its game as the waiting
     /// room's settings and start buttons send them; waits for the play type's panel.
     /// </summary>
-    private static GameObject StartMatch(ZoneListener server, PlayType playType, int songId, string panel)
+    internal static GameObject StartMatch(ZoneListener server, PlayType playType, int songId, string panel, string account = "dancer")
     {
-        LobbyTests.EnterWorldMap("dancer" + (int)playType);
+        LobbyTests.EnterWorldMap(account);
         LobbyTests.CreateRoom(server, "Floor");
         WaitingRoomManager.instance.ChangeGameInfo(songId, 0, playType, SongDifficulty.Easy, GamePlayMode.Normal);
         GameManager.instance.StartCoroutine(new WaitForResp<GASStartReq, GASStartResp>(new GASStartReq { nRoleID = RoleManager.instance.RoleId }));
@@ -40,7 +40,7 @@ public class DanceMatchTests : IDisposable
     }
 
     /// <summary>Waits for the core's commit of that round.</summary>
-    private static GASCommitOperationReq Commit(ZoneListener server, uint round)
+    internal static GASCommitOperationReq Commit(ZoneListener server, uint round)
     {
         GASCommitOperationReq commit = null;
         Assert.True(ZoneListener.Pump(() => (commit = server.Frame<GASCommitOperationReq>((ushort)MSGID_GAMESERVER.MSGID_CGAS_REQ_COMMITOPERATION)) != null && commit.nRoundIndex == round));
@@ -50,7 +50,7 @@ public class DanceMatchTests : IDisposable
     [Fact]
     public void LwRoundsArePlayedOnTheSongsClockAndCommittedByTheCore()
     {
-        GameObject panel = StartMatch(server, PlayType.LW, 71001, UIPath.LwBelroraPanel);
+        GameObject panel = StartMatch(server, PlayType.LW, 71001, UIPath.LwBelroraPanel, "lwdancer");
         Assert.IsType<NormalModeControl>(GamePlayManager.instance.modeControl);
         Assert.Equal(100u, server.Frame<GASLoadPercentReq>((ushort)MSGID_GAMESERVER.MSGID_CGAS_REQ_LOADPERCENT).nPercent);
         Assert.Equal(14f, AudioManager.instance.m_Bg.clip.length);
@@ -83,7 +83,7 @@ public class DanceMatchTests : IDisposable
     [Fact]
     public void NewAuRoundsArePlayedOnTheSongsClockAndCommittedByTheCore()
     {
-        GameObject panel = StartMatch(server, PlayType.AuNew, 61001, AuNewBelroraPanel.ms_PanelName);
+        GameObject panel = StartMatch(server, PlayType.AuNew, 61001, AuNewBelroraPanel.ms_PanelName, "audancer");
 
         // 120 bpm: a round lasts 4 s (its arrows are taken in the first 2 s), its beat is due 1.5 s
         // in; the song's rounds start after the opening one, at 4 s. Round 1 is beaten on time,
