@@ -294,20 +294,6 @@ namespace RALSAVO
 		enmActSubType_RaffleCard_12 = 516,
 		[global::ProtoBuf.ProtoEnum(Name=@"enmActSubType_RaffleCard_16", Value=517)]
 		enmActSubType_RaffleCard_16 = 517,
-		[global::ProtoBuf.ProtoEnum(Name=@"ActSubType_InviteBind", Value=518)]
-		ActSubType_InviteBind = 518,
-		[global::ProtoBuf.ProtoEnum(Name=@"ActSubType_InviteInstall", Value=519)]
-		ActSubType_InviteInstall = 519,
-		[global::ProtoBuf.ProtoEnum(Name=@"ActSubType_InviteReturn", Value=520)]
-		ActSubType_InviteReturn = 520,
-		[global::ProtoBuf.ProtoEnum(Name=@"ActSubType_ReturnLogin", Value=521)]
-		ActSubType_ReturnLogin = 521,
-		[global::ProtoBuf.ProtoEnum(Name=@"ActSubType_ReturnPay", Value=522)]
-		ActSubType_ReturnPay = 522,
-		[global::ProtoBuf.ProtoEnum(Name=@"ActSubType_ReturnDance", Value=523)]
-		ActSubType_ReturnDance = 523,
-		[global::ProtoBuf.ProtoEnum(Name=@"ActSubType_InvitePay", Value=524)]
-		ActSubType_InvitePay = 524,
 	}
 	
 	/// <summary>

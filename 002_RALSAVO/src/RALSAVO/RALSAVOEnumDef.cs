@@ -276,10 +276,6 @@ namespace RALSAVO
     enmRaffleOperate_RefreshPrize,
     [global::ProtoBuf.ProtoEnum(Name = "enmRaffleOperate_Ban", Value = 3)]
     enmRaffleOperate_Ban,
-    [global::ProtoBuf.ProtoEnum(Name = "RAFFLE_UPDATE", Value = 4)]
-    RAFFLE_UPDATE,
-    [global::ProtoBuf.ProtoEnum(Name = "RAFFLE_START", Value = 5)]
-    RAFFLE_START,
   }
 
   [global::ProtoBuf.ProtoContract(Name = "RafflePrizeState")]
