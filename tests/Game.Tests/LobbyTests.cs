@@ -131,6 +131,45 @@ public class LobbyTests : IDisposable
         Assert.Equal(RoleManager.instance.RoleId, other.Heard<COSExitRoomNoti>(MSGID_CONTROLSERVER.MSGID_COSC_NOTI_EXITROOM).nRoleID);
     }
 
+    [Fact]
+    public void HostSeesAPlayerJoinAndGetReadyAndKicksHim()
+    {
+        EnterWorldMap("boss");
+        CreateRoom(server, "Waltz");
+        OtherClient other = Other("dancer2");
+        other.Send(new COSJoinRoomReq { nRoomIndex = WaitingRoomManager.instance.roomInfo.nRoomIndex, joinMeans = JoinMeans.Normal });
+        Assert.True(ZoneListener.Pump(() => WaitingRoomManager.instance.roomInfo.nRoomPlayers.Count == 2));
+        Transform row = UIManager.instance.GetExistPanel(UIPath.WaitingRoomPanel).transform.Find("playerWrap/player_1");
+        Assert.True(ZoneListener.Pump(() => row.Find("NameLabel").GetComponent<UILabel>().text == "dancer2"));
+        Assert.NotNull(StageManager.instance.GetPlayer(other.Session.RoleId));
+
+        other.Send(new GASReadyReq());
+        string ready = Singleton<StringTableReader>.instance.GetItem("ready");
+        Assert.True(ZoneListener.Pump(() => row.Find("StateLabel").GetComponent<UILabel>().text == ready));
+
+        UICamera.SimulateClick(row.Find("KickPlayerBtn").gameObject);
+        Assert.True(ZoneListener.Pump(() => WaitingRoomManager.instance.roomInfo.nRoomPlayers.Count == 1));
+        Assert.Equal(other.Session.RoleId, other.Heard<GASKickPlayerNoti>(MSGID_GAMESERVER.MSGID_GASC_NOTI_KICKPLAYER).nVictimID);
+        Assert.Null(StageManager.instance.GetPlayer(other.Session.RoleId));
+    }
+
+    [Fact]
+    public void ChannelPickedInTheChannelPanelIsEntered()
+    {
+        EnterWorldMap("traveller");
+        HallPanel hall = OpenHall();
+        UICamera.SimulateClick(hall.ChannelBtn.gameObject);
+        ChangeChannelPanel panel = null;
+        Assert.True(ZoneListener.Pump(() => (panel = UIManager.instance.GetPanelComp<ChangeChannelPanel>(UIPath.ChangeChannelPanel, false)) != null));
+        Transform row = panel.transform.Find("channelWrap/channel_1");
+        Assert.True(ZoneListener.Pump(() => row.Find("NameLabel").GetComponent<UILabel>().text == "Pack channel 2"));
+
+        UICamera.SimulateClick(row.gameObject);
+        Assert.True(ZoneListener.Pump(() => WaitingRoomManager.instance.ChannelId == 202 && hall.ChannelNameLabel.text == "Pack channel 2"));
+        Assert.Equal(202, server.Frame<COSEnterChannelReq>((ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_ENTERCHANNEL).nChannelID);
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetExistPanel(UIPath.ChangeChannelPanel) == null));
+    }
+
     /// <summary>A client of the server stand-in driven by the test: its requests and what it was sent.</summary>
     private sealed class OtherClient
     {
