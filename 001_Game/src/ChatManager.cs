@@ -661,6 +661,7 @@ public class ChatManager : SingletonMonoBehaviour<ChatManager>
             case ChatType.LEFT_BIG_HORN:
                 return ChatType.CHT_AUTO_NOTICE;
             case ChatType.type_u_speaker:
+            case ChatType.bugle:
             case ChatType.CENTER_HORN:
             case ChatType.ZONE_HORN:
                 return ChatType.CHT_U_NOTICE;
