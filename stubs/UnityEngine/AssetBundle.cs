@@ -1,6 +1,7 @@
 // Stands in for the Unity engine API (AssetBundle, AssetBundleManifest, AssetBundleRequest, Hash128):
 // the art bundles are not here, so a bundle loads as a blank placeholder named after its file, and the
-// assets asked of it are blank placeholders of those names.
+// assets asked of it are blank placeholders of those names (an asset of a bundle under a sound folder
+// is a blank audio clip, as the game's sound folders hold clips).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -30,10 +31,11 @@ namespace UnityEngine
     {
         readonly Dictionary<string, Object> m_Assets = new Dictionary<string, Object>();
         bool m_Unloaded;
+        bool m_Sounds;
 
         public bool isStreamedSceneAssetBundle => false;
 
-        internal static AssetBundle Placeholder(string path) => new AssetBundle { name = Path.GetFileName((path ?? "").Replace('\\', '/')) };
+        internal static AssetBundle Placeholder(string path) => new AssetBundle { name = Path.GetFileName((path ?? "").Replace('\\', '/')), m_Sounds = (path ?? "").Replace('\\', '/').ToLowerInvariant().Contains("/sound/") };
 
         public static AssetBundle LoadFromFile(string path) => Placeholder(path);
         public static AssetBundle LoadFromFile(string path, uint crc) => Placeholder(path);
@@ -47,7 +49,7 @@ namespace UnityEngine
             if (m_Unloaded || name == null) return null;
             string key = type.FullName + ":" + name;
             if (!m_Assets.TryGetValue(key, out var o) || o == null)
-                m_Assets[key] = o = Resources.Placeholder(type, Path.GetFileNameWithoutExtension(name));
+                m_Assets[key] = o = m_Sounds && type == typeof(Object) ? AudioClip.SongPlaceholder(Path.GetFileNameWithoutExtension(name)) ?? new AudioClip { name = Path.GetFileNameWithoutExtension(name) } : Resources.Placeholder(type, Path.GetFileNameWithoutExtension(name));
             return o;
         }
         public AssetBundleRequest LoadAssetAsync(string name, Type type) => new AssetBundleRequest { m_Asset = LoadAsset(name, type) };
