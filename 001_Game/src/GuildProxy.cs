@@ -21,12 +21,131 @@ public class GuildProxy : Singleton<GuildProxy>
     public event Action m_ResetGuild;
 
     private List<PostInfo> m_PostInfoList = new List<PostInfo>();
+    // The members of the player's guild and the roles that applied to it, as the panel's lists show them.
+    private List<GuildMemberInfo> m_Members = new List<GuildMemberInfo>();
+    private List<RoleGeneralInfo> m_Applies = new List<RoleGeneralInfo>();
+    private List<uint> m_ApplyTimes = new List<uint>();
 
     public GuildProxy()
     {
-        GuildPanel.Action_Tab += tab => m_CurTab = tab;
-        // The menu bar's guild button fires this event.
+        GuildPanel.Action_Tab += ShowTab;
+        GuildMemberPage.Action_MemberTab += tab =>
+        {
+            if (tab == MemberPage.apply)
+            {
+                SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetGuildApplyList());
+            }
+        };
+        GuildMemberList.Action_ShowMemberItem += ShowMemberItem;
+        GuildMemberList.Action_Leave += () => SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_ExitGuild());
+        GuildApplyList.Action_ShowApplyItem += ShowApplyItem;
+        GuildApplyList.Action_Refresh += () => SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetGuildApplyList());
+        GuildApplyList.Action_PassApply += index => SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_PassApply(index));
+        // The menu bar's guild button fires showGuild; the guild list's my-guild button showMyGuild.
         Singleton<EventManager>.instance.showGuild = PendingShowGuildPanel;
+        Singleton<EventManager>.instance.showMyGuild = PendingShowGuildPanel;
+    }
+
+    /// <summary>
+    /// The member tab shows the player's own guild and loads its members.
+    /// </summary>
+    private void ShowTab(GuildTab tab)
+    {
+        m_CurTab = tab;
+        GuildPanel panel = SingletonBehaviour<UIManager>.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel);
+        if (tab != GuildTab.Member || myGuildInfo == null || panel == null)
+        {
+            return;
+        }
+        panel.SetGuildInfo(true, myGuildInfo);
+        SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetMemberList());
+    }
+
+    private IEnumerator Req_GetMemberList()
+    {
+        var net = new WaitForResp<RLSGetGuildMemberInfoListReq, RLSGetGuildMemberInfoListResp>(new RLSGetGuildMemberInfoListReq() { guildID = myGuildInfo.guildID });
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+        GuildPanel panel = SingletonBehaviour<UIManager>.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel);
+        if (net.error == null && panel != null)
+        {
+            m_Members = net.resp.memberInfoList;
+            panel.memberList.ResetMembers(m_Members.Count);
+        }
+    }
+
+    private void ShowMemberItem(int index, int lastIndex)
+    {
+        GuildPanel panel = SingletonBehaviour<UIManager>.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel);
+        if (panel == null || index < 0 || index >= m_Members.Count)
+        {
+            return;
+        }
+        GuildMemberInfo member = m_Members[index];
+        PostInfo post = m_PostInfoList.Find(p => p.postIndex == member.postIndex);
+        string joined = DateTimeUtils.TimeFormat((int)member.joinTime, Singleton<StringTableReader>.instance.GetItem("yyyy-MM-dd"));
+        panel.memberList.SetMemberItem(index, new RolePublicInfo() { nRoleID = member.roleID }, string.Empty, post == null ? string.Empty : post.postName,
+            member.weekWealth.ToString(), member.currWealth.ToString(), member.totalActive.ToString(), joined, string.Empty, Color.white);
+    }
+
+    private IEnumerator Req_ExitGuild()
+    {
+        var net = new WaitForResp<RLSExitGuildReq, RLSExitGuildResp>(new RLSExitGuildReq() { roleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId });
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+        if (net.error == null)
+        {
+            yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetRoleGuildInfo(0, true));
+        }
+    }
+
+    /// <summary>
+    /// The roles that applied to the player's guild, for its apply page.
+    /// </summary>
+    private IEnumerator Req_GetGuildApplyList()
+    {
+        if (myGuildInfo == null)
+        {
+            yield break;
+        }
+        var net = new WaitForResp<RLSGetApplyListReq, RLSGetApplyListResp>(new RLSGetApplyListReq() { guildID = myGuildInfo.guildID, roleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId });
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+        GuildPanel panel = SingletonBehaviour<UIManager>.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel);
+        if (net.error == null && panel != null)
+        {
+            m_Applies = net.resp.roleGenInfo;
+            m_ApplyTimes = net.resp.applyTime;
+            panel.applyList.SetApplysSize(m_Applies.Count);
+        }
+    }
+
+    private void ShowApplyItem(int index, int lastIndex)
+    {
+        GuildPanel panel = SingletonBehaviour<UIManager>.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel);
+        if (panel == null || index < 0 || index >= m_Applies.Count)
+        {
+            return;
+        }
+        RolePublicInfo role = m_Applies[index].stRolePublicInfo;
+        string applied = index < m_ApplyTimes.Count ? DateTimeUtils.TimeFormat((int)m_ApplyTimes[index], Singleton<StringTableReader>.instance.GetItem("yyyy-MM-dd")) : string.Empty;
+        panel.applyList.SetApplyItem(index, role, role.nLevel.ToString(), applied, role.szRoleName, string.Empty);
+    }
+
+    /// <summary>
+    /// Takes an applicant into the player's guild (-1: every applicant), then reloads the
+    /// applications and the members.
+    /// </summary>
+    private IEnumerator Req_PassApply(int index)
+    {
+        List<RoleGeneralInfo> passed = index < 0 ? new List<RoleGeneralInfo>(m_Applies) : m_Applies.GetRange(index, 1);
+        foreach (RoleGeneralInfo apply in passed)
+        {
+            yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_InvJoinGuild(apply.stRolePublicInfo.nRoleID, JoinType.Directly, 0));
+        }
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetRoleGuildInfo(0, false));
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetGuildApplyList());
+        if (myGuildInfo != null)
+        {
+            yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetMemberList());
+        }
     }
 
     public void Clear()

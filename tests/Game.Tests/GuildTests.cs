@@ -16,7 +16,7 @@ public class GuildTests : IDisposable
     }
 
     [Fact]
-    public void CreateGuildFromTheCreatePanel()
+    public void CreateLeaveAndQuickJoinFromTheGuildPanel()
     {
         Assert.True(server.EnterWorldMap("founder"));
         UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").GuildBtn.gameObject);
@@ -35,5 +35,22 @@ public class GuildTests : IDisposable
         RLSCreateGuildReq req = server.Frame<RLSCreateGuildReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_CREATEGUILD);
         Assert.Equal("Stars", req.guildName);
         Assert.Equal("Dance every night", req.decalaration);
+        // The guild panel turns to my guild: its member page with the guild the stand-in made.
+        Assert.True(ZoneListener.Pump(() => guild.m_NameX.text == "Stars"));
+        Assert.Equal("1/30", guild.m_Member.text);
+        Assert.Equal("Dance every night", guild.m_Decl.text);
+        Assert.Equal(RoleManager.instance.RoleName, guild.m_Monster.text);
+
+        UICamera.SimulateClick(guild.memberList.m_Leave);
+        Assert.True(ZoneListener.Pump(() => GuildProxy.instance.myGuildInfo == null && guild.joinGuildPanel.gameObject.activeInHierarchy));
+        Assert.Equal(RoleManager.instance.RoleId, server.Frame<RLSExitGuildReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_EXITGUILD).roleID);
+
+        // Quick join: the stand-in takes the player into the first guild with room.
+        float listed = Time.time;
+        ZoneListener.Pump(() => Time.time > listed + 1f);
+        UICamera.SimulateClick(guild.joinGuildPanel.m_AutoJoin);
+
+        Assert.True(ZoneListener.Pump(() => GuildProxy.instance.myGuildInfo != null && guild.m_NameX.text == GuildProxy.instance.myGuildInfo.guildName));
+        Assert.Equal(JoinType.Join_Auto, server.Frame<RLSJoinGuildReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_JOINGUILD).joinType);
     }
 }

@@ -1,0 +1,241 @@
+// Stand-in for the game server's guilds (see GameServer.cs): the guilds created in this run, their
+// members and the applications to them, kept while the program runs. A guild holds as many members
+// as the guild-level sheet (data/ResXML/cn/guildLevel.xml) gives its level.
+using System;
+using System.Collections.Generic;
+using RALSAVO;
+
+public static partial class GameServer
+{
+    static readonly Dictionary<uint, GuildInfo> guilds = new Dictionary<uint, GuildInfo>();
+    static readonly Dictionary<long, GuildMemberInfo> guildMembers = new Dictionary<long, GuildMemberInfo>();
+    // guild id -> applicant role -> when it applied
+    static readonly Dictionary<uint, Dictionary<long, uint>> guildApplies = new Dictionary<uint, Dictionary<long, uint>>();
+
+    static uint Now()
+    {
+        return (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+    }
+
+    /// <summary>The public info of a role that was created in this run, or a bare one with its id.</summary>
+    static RolePublicInfo KnownRole(long roleId)
+    {
+        lock (roles)
+        {
+            foreach (COSCreateRoleReq role in roles.Values)
+            {
+                if (RoleId(role.szAccountID) == roleId)
+                {
+                    return PublicInfo(roleId, role.szAccountID, role.nZoneID, RoleName(role), role.gender);
+                }
+            }
+        }
+        return new RolePublicInfo { nRoleID = roleId, nLevel = 1 };
+    }
+
+    static uint GuildCapacity(uint level)
+    {
+        foreach (Dictionary<string, string> row in Sheet("guildLevel"))
+        {
+            if (row["Level"] == level.ToString())
+            {
+                return uint.Parse(row["MemberContain"]);
+            }
+        }
+        return 0;
+    }
+
+    static void AddMember(GuildInfo guild, long roleId, GuildPostType post)
+    {
+        guildMembers[roleId] = new GuildMemberInfo { roleID = roleId, guildID = guild.guildID, joinTime = Now(), postIndex = post, szGuildName = guild.guildName };
+        guild.memberNum++;
+        Log(string.Format("  guild {0} '{1}' takes role {2} as {3} ({4}/{5})", guild.guildID, guild.guildName, roleId, post, guild.memberNum, guild.memContain));
+    }
+
+    static void CreateGuild(Session session, RLSCreateGuildReq req, RLSCreateGuildResp resp)
+    {
+        lock (guilds)
+        {
+            RolePublicInfo master = KnownRole(session.RoleId);
+            GuildInfo guild = new GuildInfo
+            {
+                guildID = (uint)(guilds.Count + 1), guildName = req.guildName, declaration = req.decalaration,
+                creatorID = session.RoleId, creatorName = master.szRoleName, masterID = session.RoleId, masterName = master.szRoleName,
+                createTime = Now(), guildLevel = 1, memContain = GuildCapacity(1), nZoneID = master.nZoneID, rank = guilds.Count + 1
+            };
+            guilds.Add(guild.guildID, guild);
+            AddMember(guild, session.RoleId, GuildPostType.GUILD_POST_LEADER);
+        }
+    }
+
+    static void RoleGuild(Session session, RLSGetRoleGuildInfoReq req, RLSGetRoleGuildInfoResp resp)
+    {
+        lock (guilds)
+        {
+            GuildMemberInfo member;
+            if (guildMembers.TryGetValue(req.roleid, out member))
+            {
+                resp.guildInfo = guilds[member.guildID];
+                resp.memberInfo = member;
+            }
+        }
+    }
+
+    static void GuildCount(Session session, RLSGetGuildCountReq req, RLSGetGuildCountResp resp)
+    {
+        lock (guilds)
+        {
+            resp.guildCount = (uint)guilds.Count;
+        }
+    }
+
+    static void GuildList(Session session, RLSGetGuildInfoListReq req, RLSGetGuildInfoListResp resp)
+    {
+        resp.fromIndex = req.fromIndex;
+        resp.byType = req.byType;
+        lock (guilds)
+        {
+            foreach (GuildInfo guild in guilds.Values)
+            {
+                if (guild.rank > req.fromIndex && guild.rank <= req.toIndex + 1)
+                {
+                    resp.guildInfoList.Add(guild);
+                }
+            }
+        }
+    }
+
+    static void FindGuild(Session session, RLSFindGuildReq req, RLSFindGuildResp resp)
+    {
+        lock (guilds)
+        {
+            foreach (GuildInfo guild in guilds.Values)
+            {
+                if (req.findType == FindType.enmFindType_ByName ? guild.guildName == req.guildName : guild.guildID == req.guildID)
+                {
+                    resp.guildInfo = guild;
+                    resp.rank = (uint)guild.rank;
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// Join_Auto (quick join) takes the player into the first guild with room; Join_ByAssign is an
+    /// application to that guild, kept for its leader; APPLY_CANCEL withdraws one; Directly takes
+    /// the role into the guild (the sender's own when the id is 0), as a leader passing an application.
+    /// </summary>
+    static void JoinGuild(Session session, RLSJoinGuildReq req, RLSJoinGuildResp resp)
+    {
+        resp.joinType = req.joinType;
+        lock (guilds)
+        {
+            if (req.joinType == JoinType.Join_Auto)
+            {
+                GuildInfo open = null;
+                foreach (GuildInfo guild in guilds.Values)
+                {
+                    if (open == null && guild.memberNum < guild.memContain)
+                    {
+                        open = guild;
+                    }
+                }
+                if (open == null || guildMembers.ContainsKey(req.roleID))
+                {
+                    resp.nErrorCode = 1;
+                    return;
+                }
+                AddMember(open, req.roleID, GuildPostType.enmGuildPostType_None);
+            }
+            else if (req.joinType == JoinType.Directly)
+            {
+                GuildMemberInfo sender;
+                uint guildId = req.guildID != 0 || !guildMembers.TryGetValue(session.RoleId, out sender) ? req.guildID : sender.guildID;
+                Dictionary<long, uint> applies;
+                if (!guilds.ContainsKey(guildId) || guildMembers.ContainsKey(req.roleID))
+                {
+                    resp.nErrorCode = 1;
+                    return;
+                }
+                AddMember(guilds[guildId], req.roleID, GuildPostType.enmGuildPostType_None);
+                if (guildApplies.TryGetValue(guildId, out applies))
+                {
+                    applies.Remove(req.roleID);
+                }
+            }
+            else if (req.joinType == JoinType.APPLY_CANCEL)
+            {
+                Dictionary<long, uint> applies;
+                if (guildApplies.TryGetValue(req.guildID, out applies))
+                {
+                    applies.Remove(req.roleID);
+                }
+            }
+            else if (guilds.ContainsKey(req.guildID))
+            {
+                Dictionary<long, uint> applies;
+                if (!guildApplies.TryGetValue(req.guildID, out applies))
+                {
+                    guildApplies[req.guildID] = applies = new Dictionary<long, uint>();
+                }
+                applies[req.roleID] = Now();
+            }
+        }
+    }
+
+    /// <summary>
+    /// With a guild id, the roles that applied to it (for its leader); else the guilds that the
+    /// role applied to.
+    /// </summary>
+    static void ApplyList(Session session, RLSGetApplyListReq req, RLSGetApplyListResp resp)
+    {
+        lock (guilds)
+        {
+            resp.guildID = req.guildID;
+            foreach (KeyValuePair<uint, Dictionary<long, uint>> applies in guildApplies)
+            {
+                foreach (KeyValuePair<long, uint> apply in applies.Value)
+                {
+                    if (req.guildID != 0 && applies.Key == req.guildID)
+                    {
+                        resp.roleGenInfo.Add(new RoleGeneralInfo { stRolePublicInfo = KnownRole(apply.Key), onlineState = Online(apply.Key) != null ? OnlineState.enmOnlineState_Normal : OnlineState.enmOnlineState_Offline });
+                        resp.applyTime.Add(apply.Value);
+                    }
+                    else if (req.guildID == 0 && apply.Key == req.roleID)
+                    {
+                        resp.guildInfos.Add(guilds[applies.Key]);
+                        resp.applyTime.Add(apply.Value);
+                    }
+                }
+            }
+        }
+    }
+
+    static void GuildMemberList(Session session, RLSGetGuildMemberInfoListReq req, RLSGetGuildMemberInfoListResp resp)
+    {
+        lock (guilds)
+        {
+            foreach (GuildMemberInfo member in guildMembers.Values)
+            {
+                if (member.guildID == req.guildID)
+                {
+                    resp.memberInfoList.Add(member);
+                }
+            }
+        }
+    }
+
+    static void ExitGuild(Session session, RLSExitGuildReq req, RLSExitGuildResp resp)
+    {
+        resp.roleID = req.roleID;
+        lock (guilds)
+        {
+            GuildMemberInfo member;
+            if (guildMembers.TryGetValue(req.roleID, out member))
+            {
+                guildMembers.Remove(req.roleID);
+                guilds[member.guildID].memberNum--;
+            }
+        }
+    }
+}
