@@ -33,7 +33,8 @@ public class FriendManager : NetSingletonMonoBehaviour<FriendManager>
 
     public static int ConfessionIntimacyLevel = 2;
     public static int WeddingLoveLevel = 2;
-    public bool ShowAddFreindApply;
+    // Whether a friend request pops up its answer box (set on the manager's prefab, which is not here).
+    public bool ShowAddFreindApply = true;
 
     bool GetWeddingBarrageIsShowInPrefs;
     bool MWeddingBarrageIsShow = true;

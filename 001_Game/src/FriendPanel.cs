@@ -77,6 +77,7 @@ public class FriendPanel : BaseDialogPanel, IFriendProxy
         if (!m_Friends.TryGetValue(friend, out go))
         {
             go = NGUITools.AddChild(m_FriendGrid.gameObject, m_FriendItem);
+            go.name = friend.RoleId.ToString();
             go.SetActive(true);
             m_Friends[friend] = go;
             UIEventListener.Get(go).onClick += (b) =>
@@ -84,6 +85,8 @@ public class FriendPanel : BaseDialogPanel, IFriendProxy
                 proxy.SetCurrentFriend(friend);
                 ShowChatFriend();
             };
+            // The head opens the player's card (its actions: remove, black list ...).
+            UIEventListener.Get(go.transform.Find("head").gameObject).onClick += (b) => proxy.ShowRoleInfo(friend.RoleId);
             m_FriendGrid.Reposition();
         }
         UpdateFriend(friend);

@@ -31,7 +31,7 @@ public class HintProxy : Singleton<HintProxy>
 
     /// <summary>
     /// Queues a notice; a notice marked IsOnce is dropped if one of its type already waits. With
-    /// show false it only waits (TriggerShow or ShowNext shows it).
+    /// show false it is not shown at once, but waits until no notice shows in the world map.
     /// </summary>
     public void Register(BaseHint hint, bool show = true)
     {
@@ -44,6 +44,27 @@ public class HintProxy : Singleton<HintProxy>
         {
             ShowNext(true);
         }
+        else if (!waiting)
+        {
+            SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(ShowWhenFree());
+        }
+    }
+
+    private bool waiting;
+
+    /// <summary>Waiting notices show, one after another, whenever the role is free to see them.</summary>
+    private IEnumerator ShowWhenFree()
+    {
+        waiting = true;
+        while (hints.Count > 0)
+        {
+            yield return null;
+            if (CanShowNotice)
+            {
+                ShowNext(true);
+            }
+        }
+        waiting = false;
     }
 
     public bool IsHave(NoticType type)

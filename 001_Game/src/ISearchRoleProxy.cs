@@ -3,4 +3,6 @@
 /// </summary>
 public interface ISearchRoleProxy
 {
+    /// <summary>Lists the players found (none when roles is null).</summary>
+    void ShowRoles(PlayerPublicInfo[] roles);
 }

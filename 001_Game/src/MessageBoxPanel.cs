@@ -3,7 +3,7 @@ using UnityEngine;
 
 /// <summary>
 /// Generic confirm box. The result reaches MessageBoxManager only in CloseRightNow, so handlers set
-/// closeResult after calling Close.
+/// closeResult before calling Close.
 /// </summary>
 public class MessageBoxPanel : BaseDialogPanel
 {
@@ -172,6 +172,10 @@ public class MessageBoxPanel : BaseDialogPanel
         base.Awake();
         GameObject okGo = GameUtils.FindGameObjectInChildrenByName("OKBtn", gameObject);
         m_OkOrignalPos = okGo.transform.localPosition;
+        // The buttons call their handlers, as the prefab wires them.
+        UIEventListener.Get(okGo).onClick = (GameObject go) => OKBtnHandler();
+        UIEventListener.Get(GameUtils.FindGameObjectInChildrenByName("CancleBtn", gameObject)).onClick = (GameObject go) => CancleHandler();
+        UIEventListener.Get(GameUtils.FindGameObjectInChildrenByName("CloseBtn", gameObject)).onClick = (GameObject go) => CloseHandler();
     }
 
     void Update()
@@ -179,13 +183,12 @@ public class MessageBoxPanel : BaseDialogPanel
     }
 
     /// <summary>
-    /// closeResult is set after Close, which is fine only as long as Close does not reach
-    /// CloseRightNow straight away.
+    /// closeResult is set before Close, which may reach CloseRightNow straight away (no close clip).
     /// </summary>
     public void OKBtnHandler()
     {
-        Close();
         closeResult = MessageBoxManager.Result.OK;
+        Close();
     }
 
     override public void CloseRightNow()
@@ -195,8 +198,8 @@ public class MessageBoxPanel : BaseDialogPanel
     }
     public void CancleHandler()
     {
-        Close();
         closeResult = MessageBoxManager.Result.Cancle;
+        Close();
     }
 
     /// <summary>

@@ -1003,6 +1003,19 @@ public class RoleManager : NetSingletonMonoBehaviour<RoleManager>
     {
         long roleId = 0;
         long.TryParse(key, out roleId);
+        if (roleId == 0 && !string.IsNullOrEmpty(key))
+        {
+            // A key that is not an id is a role name: the server gives its id.
+            PDBGetRoleIDByNameReq req = new PDBGetRoleIDByNameReq();
+            req.szRoleName = key;
+            req.nZoneID = mZoneId;
+            var net = new WaitForResp<PDBGetRoleIDByNameReq, PDBGetRoleIDByNameResp>(req);
+            yield return StartCoroutine(net);
+            if (net.error == null && net.resp.nErrorCode == 0)
+            {
+                roleId = net.resp.nRoleID;
+            }
+        }
         if (roleId != 0)
         {
             RefData<PlayerPublicInfo> getRole = new RefData<PlayerPublicInfo>();

@@ -10,6 +10,18 @@ public class SearchRoleProxy : BaseProxy<ISearchRoleProxy>
 
     public void SearchRole(string key)
     {
+        StartCoroutine(SearchRoleByKeyNet(key));
+    }
+
+    /// <summary>
+    /// The key is a role id or a role name; the players found (none for an empty key) go to the
+    /// view.
+    /// </summary>
+    IEnumerator SearchRoleByKeyNet(string key)
+    {
+        RefData<PlayerPublicInfo[]> found = new RefData<PlayerPublicInfo[]>();
+        yield return StartCoroutine(RoleManager.instance.SearchRolePublicInfoByKey(key, found));
+        view.ShowRoles(found.data);
     }
 
 

@@ -5,7 +5,8 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Friends from the world map: the friends screen the left menu opens, filled from the server's list.
+/// Friends from the world map: the friends screen the left menu opens, filled from the server's list;
+/// a player searched by name and asked, a request answered, a friend removed and black-listed.
 /// </summary>
 public class FriendTests : IDisposable
 {
@@ -32,5 +33,132 @@ public class FriendTests : IDisposable
         Assert.True(FriendManager.instance.HasRelation(4242));
         // The system NPC KIKI and the friend.
         Assert.Equal(2, panel.m_FriendGrid.GetChildList().Count);
+    }
+    private FriendPanel OpenFriendPanel(string account)
+    {
+        Assert.True(server.EnterWorldMap(account));
+        UICamera.SimulateClick(server.MenuBar("UI/LeftMenuComp/LeftMenuComp").FriendBtn.gameObject);
+        FriendPanel panel = null;
+        Assert.True(ZoneListener.Pump(() => (panel = UIManager.instance.GetPanelComp<FriendPanel>(UIPath.FriendPanel, false)) != null));
+        EngineLoop.Run(0.5f);
+        return panel;
+    }
+
+    /// <summary>Searches the key on the add-friend screen and opens the card of the player found.</summary>
+    private static SimpleRoleInfoPanel SearchAndOpenCard(FriendPanel panel, string key)
+    {
+        UICamera.SimulateClick(panel.m_AddFriendBtn);
+        SearchFriendPanel search = null;
+        Assert.True(ZoneListener.Pump(() => (search = UIManager.instance.GetPanelComp<SearchFriendPanel>(UIPath.SearchFriendPanel, false)) != null));
+        EngineLoop.Run(0.5f);
+        search.m_Input.value = key;
+        UICamera.SimulateClick(search.m_SearchBtn);
+        Transform found = null;
+        Assert.True(ZoneListener.Pump(() => (found = Child(search.m_RoleGrid.transform, key)) != null));
+        UICamera.SimulateClick(found.gameObject);
+        SimpleRoleInfoPanel card = null;
+        Assert.True(ZoneListener.Pump(() => (card = UIManager.instance.GetPanelComp<SimpleRoleInfoPanel>(UIPath.SimpleRoleInfoPanel, false)) != null && card.nickLabel.text == key));
+        return card;
+    }
+
+    /// <summary>The listed child of that name (Find would make one on a blank placeholder).</summary>
+    private static Transform Child(Transform parent, string name)
+    {
+        foreach (Transform child in parent)
+        {
+            if (child.name == name)
+            {
+                return child;
+            }
+        }
+        return null;
+    }
+
+    /// <summary>Clicks the card's action row with that text.</summary>
+    private static void ClickAction(SimpleRoleInfoPanel card, string text)
+    {
+        foreach (Transform row in card.table.transform)
+        {
+            if (row.gameObject.activeSelf && row.Find("Label").GetComponent<UILabel>().text == text)
+            {
+                UICamera.SimulateClick(row.gameObject);
+                return;
+            }
+        }
+        Assert.Fail("no action " + text);
+    }
+
+    private static void ConfirmBox()
+    {
+        MessageBoxPanel box = null;
+        Assert.True(ZoneListener.Pump(() => (box = UIManager.instance.GetPanelComp<MessageBoxPanel>(UIPath.MessageBox, false)) != null && box.gameObject.activeSelf));
+        UICamera.SimulateClick(box.transform.Find("OKBtn").gameObject);
+    }
+
+    [Fact]
+    public void PlayerSearchedByNameBecomesAFriendWhenTheyAccept()
+    {
+        var heard = new List<byte[]>();
+        GameServer.Session bobby = ZoneListener.OtherPlayer("bobby", heard);
+        try
+        {
+            FriendPanel panel = OpenFriendPanel("searcher");
+            UICamera.SimulateClick(panel.m_AddFriendBtn);
+            SearchFriendPanel search = null;
+            Assert.True(ZoneListener.Pump(() => (search = UIManager.instance.GetPanelComp<SearchFriendPanel>(UIPath.SearchFriendPanel, false)) != null));
+            // An empty key asks nothing and finds no one.
+            UICamera.SimulateClick(search.m_SearchBtn);
+            EngineLoop.Run(0.5f);
+            Assert.Null(server.Frame<PDBGetRoleIDByNameReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_GETROLEIDBYNAME));
+            Assert.Equal(0, search.m_RoleGrid.transform.childCount);
+
+            ClickAction(SearchAndOpenCard(panel, "bobby"), "Add friend");
+            RLSAddFriendNoti asked = null;
+            Assert.True(ZoneListener.Pump(() => (asked = ZoneListener.Heard<RLSAddFriendNoti>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_ADDFRIEND)) != null));
+            Assert.Equal(RoleManager.instance.RoleId, asked.adderID);
+
+            ZoneListener.Send(bobby, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_ANSWERADDFRIEND, new RLSAnswerAddFriendReq { adderID = asked.adderID, answerAddFriend = AnswerResultType.AnswerAccept });
+            Transform listed = null;
+            Assert.True(ZoneListener.Pump(() => (listed = Child(panel.m_FriendGrid.transform, bobby.RoleId.ToString())) != null && listed.Find("name").GetComponent<UILabel>().text == "bobby"));
+            Assert.True(FriendManager.instance.isFriend(bobby.RoleId));
+        }
+        finally
+        {
+            bobby.Leave();
+        }
+    }
+
+    [Fact]
+    public void RequestAcceptedInItsBoxThenTheFriendIsRemovedAndBlackListed()
+    {
+        var heard = new List<byte[]>();
+        GameServer.Session carol = ZoneListener.OtherPlayer("carol", heard);
+        try
+        {
+            FriendPanel panel = OpenFriendPanel("answerer");
+            ZoneListener.Send(carol, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_ADDFRIEND, new RLSAddFriendReq { addDestType = AddDestType.SingleAdd, addeeID = RoleManager.instance.RoleId });
+            ConfirmBox();
+            Assert.True(ZoneListener.Pump(() => FriendManager.instance.isFriend(carol.RoleId)));
+            Assert.Equal(AnswerResultType.Agreed, ZoneListener.Heard<RLSAddFriendFinishNoti>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_ADDFRIENDFINISH).answerAddFriend);
+
+            // The friend's head opens the card, whose action removes them after a confirm.
+            Transform listed = null;
+            Assert.True(ZoneListener.Pump(() => (listed = Child(panel.m_FriendGrid.transform, carol.RoleId.ToString())) != null));
+            UICamera.SimulateClick(listed.Find("head").gameObject);
+            SimpleRoleInfoPanel card = null;
+            Assert.True(ZoneListener.Pump(() => (card = UIManager.instance.GetPanelComp<SimpleRoleInfoPanel>(UIPath.SimpleRoleInfoPanel, false)) != null && card.nickLabel.text == "carol"));
+            ClickAction(card, "Remove friend");
+            ConfirmBox();
+            Assert.True(ZoneListener.Pump(() => !FriendManager.instance.HasRelation(carol.RoleId)));
+            Assert.NotNull(ZoneListener.Heard<RLSDeleteFriendNoti>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_DELETEFRIEND));
+
+            ClickAction(SearchAndOpenCard(panel, "carol"), "Black list");
+            ConfirmBox();
+            Assert.True(ZoneListener.Pump(() => FriendManager.instance.isBlankList(carol.RoleId)));
+        }
+        finally
+        {
+            carol.Leave();
+        }
     }
 }

@@ -89,16 +89,35 @@ public sealed class ZoneListener : IDisposable
     /// <summary>The last frame with that id (a request or an answer), decoded; null if none came.</summary>
     public T Frame<T>(ushort msgId) where T : class
     {
-        lock (frames)
+        return Heard<T>(frames, msgId);
+    }
+
+    /// <summary>Another player on a connection of his own to the server stand-in: his role is made, and what the server pushes him is kept.</summary>
+    public static GameServer.Session OtherPlayer(string account, List<byte[]> heard)
+    {
+        GameServer.Session other = new GameServer.Session(frame => { lock (heard) heard.Add(frame); });
+        Send(other, (ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_CREATEROLE, new COSCreateRoleReq { szAccountID = account, szRoleName = account, nZoneID = (int)ZoneId });
+        return other;
+    }
+
+    public static void Send(GameServer.Session session, ushort msgId, ProtoBuf.IExtensible req)
+    {
+        GameServer.Answer(session, GameServer.Pack(msgId, 1, session.RoleId, 0, req));
+    }
+
+    /// <summary>The last notice with that id that the connection got, decoded; null if none came.</summary>
+    public static T Heard<T>(List<byte[]> heard, ushort msgId) where T : class
+    {
+        lock (heard)
         {
-            for (int i = frames.Count - 1; i >= 0; i--)
+            for (int i = heard.Count - 1; i >= 0; i--)
             {
                 CSHead head = new CSHead();
                 int offset = 0;
-                head.Decode(frames[i], ref offset);
+                head.Decode(heard[i], ref offset);
                 if (head.nMsgID == msgId)
                 {
-                    return ProtoBuf.Serializer.Deserialize<T>(new MemoryStream(frames[i], offset, frames[i].Length - offset));
+                    return ProtoBuf.Serializer.Deserialize<T>(new MemoryStream(heard[i], offset, heard[i].Length - offset));
                 }
             }
         }

@@ -35,8 +35,11 @@ namespace RALSAVO
 		enmFriendType_MateAndBottle = 12,
 		[ProtoEnum(Name = @"Friend", Value = 13)]
 		Friend = 13,
-		[ProtoEnum(Name = @"BottleFriend", Value = 14)]
-		BottleFriend = 14,
+		/// <summary>
+		/// A bit of its own: FriendManager tests a friend's type for it with a bitwise AND.
+		/// </summary>
+		[ProtoEnum(Name = @"BottleFriend", Value = 32)]
+		BottleFriend = 32,
 		[ProtoEnum(Name = @"None", Value = 15)]
 		None = 15,
 		[ProtoEnum(Name = @"FRIEND_ALL", Value = 16)]
