@@ -18,11 +18,56 @@ public class TaskTests : IDisposable
     [Fact]
     public void TaskButtonOpensTheDailyTaskPage()
     {
-        Assert.True(server.EnterWorldMap("worker"));
-        UICamera.SimulateClick(server.MenuBar("UI/LeftMenuComp/LeftMenuComp").TaskBtn.gameObject);
-        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanelComp<DailyActivePanel>(UIPath.DailyActivePanel) != null));
+        OpenTaskPanel("worker");
         // A new role's first look at its daily tasks moves its guide on, and the server is told.
         Assert.True(ZoneListener.Pump(() => server.Frame<PDBGuideStageReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_GUIDESTAGE) != null));
         Assert.True(RoleManager.instance.guidePoint >= GuideStage.DailyActiveStage);
+    }
+
+    /// <summary>A new role on the world map clicks the task button; the daily-active panel it opens.</summary>
+    private DailyActivePanel OpenTaskPanel(string account)
+    {
+        Assert.True(server.EnterWorldMap(account));
+        UICamera.SimulateClick(server.MenuBar("UI/LeftMenuComp/LeftMenuComp").TaskBtn.gameObject);
+        DailyActivePanel panel = null;
+        Assert.True(ZoneListener.Pump(() => (panel = UIManager.instance.GetPanelComp<DailyActivePanel>(UIPath.DailyActivePanel)) != null));
+        return panel;
+    }
+
+    [Fact]
+    public void DailyTaskAndActivityChestAreClaimed()
+    {
+        DailyActivePanel panel = OpenTaskPanel("daily");
+        // Opening the task list is a daily task of the sheet: once the server has the action, it is done and listed first.
+        Transform grid = panel.transform.Find("rootdaily/list/grid");
+        Func<DailyActiveItem> first = () => grid.childCount > 1 ? grid.GetChild(1).GetComponent<DailyActiveItem>() : null;
+        Assert.True(ZoneListener.Pump(() => first() != null && first().data.subinfo.actStatus == ActStatus.STATUS_ACCOMPLISHED));
+        UICamera.SimulateClick(panel.transform.Find("type/tab_1").gameObject);
+        Assert.True(grid.gameObject.activeInHierarchy);
+        Assert.Equal("Task list", first().transform.Find("name").GetComponent<UILabel>().text);
+        UICamera.SimulateClick(first().transform.Find("getBtn").gameObject);
+        ushort recv = (ushort)MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_RECVPRIZE;
+        Assert.True(ZoneListener.Pump(() => server.Frame<ACSRecvPrizeResp>(recv) != null));
+        Assert.Equal(2001, server.Frame<ACSRecvPrizeResp>(recv).prizeList[0].nItemID);
+        // The claim is one activity point: the first chest opens.
+        GameObject chest = panel.transform.Find("rootdaily/treasures/treasure_0").gameObject;
+        Assert.True(ZoneListener.Pump(() => panel.transform.Find("rootdaily/CurrentScore").GetComponent<UILabel>().text == "1" && chest.GetComponent<TweenRotation>().enabled));
+        UICamera.SimulateClick(chest);
+        Assert.True(ZoneListener.Pump(() => chest.transform.Find("gou").gameObject.activeSelf));
+        Assert.Equal(ActivityType.ACTIVITY_SCORE_REWARD, server.Frame<ACSRecvPrizeResp>(recv).actType);
+    }
+
+    [Fact]
+    public void MainTaskCompletedByItsActionIsClaimed()
+    {
+        DailyActivePanel panel = OpenTaskPanel("mainer");
+        // Opening the task list is the condition of the sheet's first main task: the server tells it complete and the main tab lists it.
+        Transform grid = panel.transform.Find("mainTask/list/grid");
+        Assert.True(ZoneListener.Pump(() => grid.childCount > 1 && grid.GetChild(1).gameObject.activeSelf));
+        DailyActiveItem row = grid.GetChild(1).GetComponent<DailyActiveItem>();
+        Assert.Equal("Your tasks", row.transform.Find("name").GetComponent<UILabel>().text);
+        UICamera.SimulateClick(row.transform.Find("getBtn").gameObject);
+        Assert.True(ZoneListener.Pump(() => MissionProxy.instance.GetMainTaskState(20100001) == (int)TaskState.TASK_STATE_DONE));
+        Assert.Equal(2001, server.Frame<TSKGetPrizeResp>((ushort)MSGID_TASKSERVER.MSGID_TSKC_RESP_GETPRIZE).arrPrizeList[0].nItemID);
     }
 }
