@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Threading;
 using RALSAVO;
 using UnityEngine;
@@ -30,39 +29,6 @@ public class ChatTests : IDisposable
         return panel;
     }
 
-    /// <summary>Another player on a connection of his own to the server stand-in: his role is made, and what the server pushes him is kept.</summary>
-    private static GameServer.Session OtherPlayer(string account, List<byte[]> heard)
-    {
-        GameServer.Session other = new GameServer.Session(frame => { lock (heard) heard.Add(frame); });
-        Send(other, (ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_CREATEROLE, new COSCreateRoleReq { szAccountID = account, szRoleName = account, nZoneID = (int)ZoneListener.ZoneId });
-        return other;
-    }
-
-    private static void Send(GameServer.Session session, ushort msgId, ProtoBuf.IExtensible req)
-    {
-        GameServer.Answer(session, GameServer.Pack(msgId, 1, session.RoleId, 0, req));
-    }
-
-    /// <summary>The last notice with that id that the connection got, decoded; null if none came.</summary>
-    private static T Heard<T>(List<byte[]> heard, ushort msgId) where T : class
-    {
-        lock (heard)
-        {
-            for (int i = heard.Count - 1; i >= 0; i--)
-            {
-                byte[] frame = heard[i];
-                CSHead head = new CSHead();
-                int offset = 0;
-                head.Decode(frame, ref offset);
-                if (head.nMsgID == msgId)
-                {
-                    return ProtoBuf.Serializer.Deserialize<T>(new MemoryStream(frame, offset, frame.Length - offset));
-                }
-            }
-        }
-        return null;
-    }
-
     /// <summary>
     /// Types the line and clicks send until the server has it: the panel refuses (and clears) a
     /// line within half a second of the last one, and its clock was left by an earlier test's engine.
@@ -89,19 +55,19 @@ public class ChatTests : IDisposable
     {
         FullScreenChatPanel panel = OpenChatPanel("worldtalker");
         List<byte[]> heard = new List<byte[]>();
-        GameServer.Session bob = OtherPlayer("bob", heard);
+        GameServer.Session bob = ZoneListener.OtherPlayer("bob", heard);
         try
         {
-            Send(bob, (ushort)MSGID_CHATSERVER.MSGID_CCHS_REQ_BROADCASTCHAT, new CHSBroadCastChatReq { broadType = ChatType.type_little_speaker, content = "hi from bob", isUseCard = 1 });
+            ZoneListener.Send(bob, (ushort)MSGID_CHATSERVER.MSGID_CCHS_REQ_BROADCASTCHAT, new CHSBroadCastChatReq { broadType = ChatType.type_little_speaker, content = "hi from bob", isUseCard = 1 });
             Assert.True(ZoneListener.Pump(() => Shown(panel, "hi from bob")));
             Assert.True(Shown(panel, "bob"));
 
             SendTyped(panel, "hello bob", () => server.Frame<CHSBroadCastChatReq>((ushort)MSGID_CHATSERVER.MSGID_CCHS_REQ_BROADCASTCHAT)?.content == "hello bob");
             ushort noti = (ushort)MSGID_CHATSERVER.MSGID_CHSC_NOTI_BROADCASTCHAT;
-            Assert.True(ZoneListener.Pump(() => Heard<CHSBroadCastChatNoti>(heard, noti).chatMsgInfo.content == "hello bob"));
+            Assert.True(ZoneListener.Pump(() => ZoneListener.Heard<CHSBroadCastChatNoti>(heard, noti).chatMsgInfo.content == "hello bob"));
             Assert.True(ZoneListener.Pump(() => Shown(panel, "hello bob")));
-            Assert.Equal(RoleManager.instance.RoleId, Heard<CHSBroadCastChatNoti>(heard, noti).chatMsgInfo.roleID);
-            Assert.Equal(ChatType.type_little_speaker, Heard<CHSBroadCastChatNoti>(heard, noti).chatMsgInfo.chatType);
+            Assert.Equal(RoleManager.instance.RoleId, ZoneListener.Heard<CHSBroadCastChatNoti>(heard, noti).chatMsgInfo.roleID);
+            Assert.Equal(ChatType.type_little_speaker, ZoneListener.Heard<CHSBroadCastChatNoti>(heard, noti).chatMsgInfo.chatType);
         }
         finally
         {
@@ -114,12 +80,12 @@ public class ChatTests : IDisposable
     {
         FullScreenChatPanel panel = OpenChatPanel("whisperee");
         List<byte[]> heard = new List<byte[]>();
-        GameServer.Session carol = OtherPlayer("carol", heard);
+        GameServer.Session carol = ZoneListener.OtherPlayer("carol", heard);
         try
         {
             CHSCenterMultiCastChatReq whisper = new CHSCenterMultiCastChatReq { multiType = ChatType.type_private, content = "psst" };
             whisper.destRoleIDList.Add(RoleManager.instance.RoleId);
-            Send(carol, (ushort)MSGID_CHATSERVER.MSGID_CCHS_REQ_CENTERMULTICASTCHAT, whisper);
+            ZoneListener.Send(carol, (ushort)MSGID_CHATSERVER.MSGID_CCHS_REQ_CENTERMULTICASTCHAT, whisper);
             Assert.True(ZoneListener.Pump(() => Shown(panel, "psst")));
 
             UICamera.SimulateClick(panel.toggleGroup.transform.Find("PrivateBtn").gameObject);
@@ -127,8 +93,8 @@ public class ChatTests : IDisposable
             Assert.True(Shown(panel, "psst"));
             SendTyped(panel, "psst back", () => server.Frame<CHSCenterMultiCastChatReq>((ushort)MSGID_CHATSERVER.MSGID_CCHS_REQ_CENTERMULTICASTCHAT)?.content == "psst back");
             ushort noti = (ushort)MSGID_CHATSERVER.MSGID_CHSC_NOTI_CHAT;
-            Assert.True(ZoneListener.Pump(() => Heard<CHSChatNoti>(heard, noti).chatMsgInfo.content == "psst back"));
-            Assert.Equal(carol.RoleId, Heard<CHSChatNoti>(heard, noti).chatMsgInfo.destRoleID);
+            Assert.True(ZoneListener.Pump(() => ZoneListener.Heard<CHSChatNoti>(heard, noti).chatMsgInfo.content == "psst back"));
+            Assert.Equal(carol.RoleId, ZoneListener.Heard<CHSChatNoti>(heard, noti).chatMsgInfo.destRoleID);
             Assert.True(ZoneListener.Pump(() => Shown(panel, "psst back")));
         }
         finally

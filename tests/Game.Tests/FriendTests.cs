@@ -132,33 +132,33 @@ public class FriendTests : IDisposable
     public void RequestAcceptedInItsBoxThenTheFriendIsRemovedAndBlackListed()
     {
         var heard = new List<byte[]>();
-        GameServer.Session carol = ZoneListener.OtherPlayer("carol", heard);
+        GameServer.Session carla = ZoneListener.OtherPlayer("carla", heard);
         try
         {
             FriendPanel panel = OpenFriendPanel("answerer");
-            ZoneListener.Send(carol, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_ADDFRIEND, new RLSAddFriendReq { addDestType = AddDestType.SingleAdd, addeeID = RoleManager.instance.RoleId });
+            ZoneListener.Send(carla, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_ADDFRIEND, new RLSAddFriendReq { addDestType = AddDestType.SingleAdd, addeeID = RoleManager.instance.RoleId });
             ConfirmBox();
-            Assert.True(ZoneListener.Pump(() => FriendManager.instance.isFriend(carol.RoleId)));
+            Assert.True(ZoneListener.Pump(() => FriendManager.instance.isFriend(carla.RoleId)));
             Assert.Equal(AnswerResultType.Agreed, ZoneListener.Heard<RLSAddFriendFinishNoti>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_ADDFRIENDFINISH).answerAddFriend);
 
             // The friend's head opens the card, whose action removes them after a confirm.
             Transform listed = null;
-            Assert.True(ZoneListener.Pump(() => (listed = Child(panel.m_FriendGrid.transform, carol.RoleId.ToString())) != null));
+            Assert.True(ZoneListener.Pump(() => (listed = Child(panel.m_FriendGrid.transform, carla.RoleId.ToString())) != null));
             UICamera.SimulateClick(listed.Find("head").gameObject);
             SimpleRoleInfoPanel card = null;
-            Assert.True(ZoneListener.Pump(() => (card = UIManager.instance.GetPanelComp<SimpleRoleInfoPanel>(UIPath.SimpleRoleInfoPanel, false)) != null && card.nickLabel.text == "carol"));
+            Assert.True(ZoneListener.Pump(() => (card = UIManager.instance.GetPanelComp<SimpleRoleInfoPanel>(UIPath.SimpleRoleInfoPanel, false)) != null && card.nickLabel.text == "carla"));
             ClickAction(card, "Remove friend");
             ConfirmBox();
-            Assert.True(ZoneListener.Pump(() => !FriendManager.instance.HasRelation(carol.RoleId)));
+            Assert.True(ZoneListener.Pump(() => !FriendManager.instance.HasRelation(carla.RoleId)));
             Assert.NotNull(ZoneListener.Heard<RLSDeleteFriendNoti>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_DELETEFRIEND));
 
-            ClickAction(SearchAndOpenCard(panel, "carol"), "Black list");
+            ClickAction(SearchAndOpenCard(panel, "carla"), "Black list");
             ConfirmBox();
-            Assert.True(ZoneListener.Pump(() => FriendManager.instance.isBlankList(carol.RoleId)));
+            Assert.True(ZoneListener.Pump(() => FriendManager.instance.isBlankList(carla.RoleId)));
         }
         finally
         {
-            carol.Leave();
+            carla.Leave();
         }
     }
 }
