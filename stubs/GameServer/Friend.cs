@@ -67,6 +67,17 @@ public static partial class GameServer
         }
     }
 
+    /// <summary>The notice goes to this client and to the other role's, if it is online.</summary>
+    static void TellBoth(Session session, long otherId, ushort msgId, ProtoBuf.IExtensible noti)
+    {
+        session.Push(msgId, noti);
+        Session other = Online(otherId);
+        if (other != null)
+        {
+            other.Push(msgId, noti);
+        }
+    }
+
     static void GetRoleIDByName(Session session, PDBGetRoleIDByNameReq req, PDBGetRoleIDByNameResp resp)
     {
         resp.szRoleName = req.szRoleName;
@@ -217,12 +228,7 @@ public static partial class GameServer
             addeeID = session.RoleId,
             addeeName = NameOf(session.RoleId) ?? string.Empty,
         };
-        session.Push((ushort)MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_ADDFRIENDFINISH, noti);
-        Session adder = Online(req.adderID);
-        if (adder != null)
-        {
-            adder.Push((ushort)MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_ADDFRIENDFINISH, noti);
-        }
+        TellBoth(session, req.adderID, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_ADDFRIENDFINISH, noti);
     }
 
     /// <summary>The relation goes on both sides; both clients are told.</summary>
@@ -240,12 +246,7 @@ public static partial class GameServer
             deleteeName = NameOf(req.deleteeID) ?? string.Empty,
             type = req.type,
         };
-        session.Push((ushort)MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_DELETEFRIEND, noti);
-        Session deletee = Online(req.deleteeID);
-        if (deletee != null)
-        {
-            deletee.Push((ushort)MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_DELETEFRIEND, noti);
-        }
+        TellBoth(session, req.deleteeID, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_DELETEFRIEND, noti);
     }
 
     static void AddBlackList(Session session, RLSAddBlackListReq req, RLSAddBlackListResp resp)
