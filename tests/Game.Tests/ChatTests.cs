@@ -64,10 +64,10 @@ public class ChatTests : IDisposable
 
             SendTyped(panel, "hello bob", () => server.Frame<CHSBroadCastChatReq>((ushort)MSGID_CHATSERVER.MSGID_CCHS_REQ_BROADCASTCHAT)?.content == "hello bob");
             ushort noti = (ushort)MSGID_CHATSERVER.MSGID_CHSC_NOTI_BROADCASTCHAT;
-            Assert.True(ZoneListener.Pump(() => ZoneListener.Heard<CHSBroadCastChatNoti>(heard, noti).chatMsgInfo.content == "hello bob"));
+            Assert.True(ZoneListener.Pump(() => ZoneListener.Frame<CHSBroadCastChatNoti>(heard, noti).chatMsgInfo.content == "hello bob"));
             Assert.True(ZoneListener.Pump(() => Shown(panel, "hello bob")));
-            Assert.Equal(RoleManager.instance.RoleId, ZoneListener.Heard<CHSBroadCastChatNoti>(heard, noti).chatMsgInfo.roleID);
-            Assert.Equal(ChatType.type_little_speaker, ZoneListener.Heard<CHSBroadCastChatNoti>(heard, noti).chatMsgInfo.chatType);
+            Assert.Equal(RoleManager.instance.RoleId, ZoneListener.Frame<CHSBroadCastChatNoti>(heard, noti).chatMsgInfo.roleID);
+            Assert.Equal(ChatType.type_little_speaker, ZoneListener.Frame<CHSBroadCastChatNoti>(heard, noti).chatMsgInfo.chatType);
         }
         finally
         {
@@ -93,8 +93,8 @@ public class ChatTests : IDisposable
             Assert.True(Shown(panel, "psst"));
             SendTyped(panel, "psst back", () => server.Frame<CHSCenterMultiCastChatReq>((ushort)MSGID_CHATSERVER.MSGID_CCHS_REQ_CENTERMULTICASTCHAT)?.content == "psst back");
             ushort noti = (ushort)MSGID_CHATSERVER.MSGID_CHSC_NOTI_CHAT;
-            Assert.True(ZoneListener.Pump(() => ZoneListener.Heard<CHSChatNoti>(heard, noti).chatMsgInfo.content == "psst back"));
-            Assert.Equal(carol.RoleId, ZoneListener.Heard<CHSChatNoti>(heard, noti).chatMsgInfo.destRoleID);
+            Assert.True(ZoneListener.Pump(() => ZoneListener.Frame<CHSChatNoti>(heard, noti).chatMsgInfo.content == "psst back"));
+            Assert.Equal(carol.RoleId, ZoneListener.Frame<CHSChatNoti>(heard, noti).chatMsgInfo.destRoleID);
             Assert.True(ZoneListener.Pump(() => Shown(panel, "psst back")));
         }
         finally

@@ -114,7 +114,7 @@ public class FriendTests : IDisposable
 
             ClickAction(SearchAndOpenCard(panel, "bobby"), "Add friend");
             RLSAddFriendNoti asked = null;
-            Assert.True(ZoneListener.Pump(() => (asked = ZoneListener.Heard<RLSAddFriendNoti>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_ADDFRIEND)) != null));
+            Assert.True(ZoneListener.Pump(() => (asked = ZoneListener.Frame<RLSAddFriendNoti>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_ADDFRIEND)) != null));
             Assert.Equal(RoleManager.instance.RoleId, asked.adderID);
 
             ZoneListener.Send(bobby, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_ANSWERADDFRIEND, new RLSAnswerAddFriendReq { adderID = asked.adderID, answerAddFriend = AnswerResultType.AnswerAccept });
@@ -139,7 +139,7 @@ public class FriendTests : IDisposable
             ZoneListener.Send(carla, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_ADDFRIEND, new RLSAddFriendReq { addDestType = AddDestType.SingleAdd, addeeID = RoleManager.instance.RoleId });
             ConfirmBox();
             Assert.True(ZoneListener.Pump(() => FriendManager.instance.isFriend(carla.RoleId)));
-            Assert.Equal(AnswerResultType.Agreed, ZoneListener.Heard<RLSAddFriendFinishNoti>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_ADDFRIENDFINISH).answerAddFriend);
+            Assert.Equal(AnswerResultType.Agreed, ZoneListener.Frame<RLSAddFriendFinishNoti>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_ADDFRIENDFINISH).answerAddFriend);
 
             // The friend's head opens the card, whose action removes them after a confirm.
             Transform listed = null;
@@ -150,7 +150,7 @@ public class FriendTests : IDisposable
             ClickAction(card, "Remove friend");
             ConfirmBox();
             Assert.True(ZoneListener.Pump(() => !FriendManager.instance.HasRelation(carla.RoleId)));
-            Assert.NotNull(ZoneListener.Heard<RLSDeleteFriendNoti>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_DELETEFRIEND));
+            Assert.NotNull(ZoneListener.Frame<RLSDeleteFriendNoti>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_DELETEFRIEND));
 
             ClickAction(SearchAndOpenCard(panel, "carla"), "Black list");
             ConfirmBox();

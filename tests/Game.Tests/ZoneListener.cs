@@ -89,7 +89,7 @@ public sealed class ZoneListener : IDisposable
     /// <summary>The last frame with that id (a request or an answer), decoded; null if none came.</summary>
     public T Frame<T>(ushort msgId) where T : class
     {
-        return Heard<T>(frames, msgId);
+        return Frame<T>(frames, msgId);
     }
 
     /// <summary>Another player on a connection of his own to the server stand-in: his role is made, and what the server pushes him is kept.</summary>
@@ -105,19 +105,19 @@ public sealed class ZoneListener : IDisposable
         GameServer.Answer(session, GameServer.Pack(msgId, 1, session.RoleId, 0, req));
     }
 
-    /// <summary>The last notice with that id that the connection got, decoded; null if none came.</summary>
-    public static T Heard<T>(List<byte[]> heard, ushort msgId) where T : class
+    /// <summary>The last of the frames with that id, decoded; null if none.</summary>
+    internal static T Frame<T>(List<byte[]> frames, ushort msgId) where T : class
     {
-        lock (heard)
+        lock (frames)
         {
-            for (int i = heard.Count - 1; i >= 0; i--)
+            for (int i = frames.Count - 1; i >= 0; i--)
             {
                 CSHead head = new CSHead();
                 int offset = 0;
-                head.Decode(heard[i], ref offset);
+                head.Decode(frames[i], ref offset);
                 if (head.nMsgID == msgId)
                 {
-                    return ProtoBuf.Serializer.Deserialize<T>(new MemoryStream(heard[i], offset, heard[i].Length - offset));
+                    return ProtoBuf.Serializer.Deserialize<T>(new MemoryStream(frames[i], offset, frames[i].Length - offset));
                 }
             }
         }
@@ -146,7 +146,7 @@ public sealed class ZoneListener : IDisposable
         lock (s) s.Write(frame, 0, frame.Length);
     }
 
-    private static byte[] Pack(ushort msgId, int sequence, ProtoBuf.IExtensible body)
+    internal static byte[] Pack(ushort msgId, int sequence, ProtoBuf.IExtensible body)
     {
         MemoryStream ms = new MemoryStream();
         ProtoBuf.Serializer.NonGeneric.Serialize(ms, body);
