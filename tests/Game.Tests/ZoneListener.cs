@@ -92,6 +92,19 @@ public sealed class ZoneListener : IDisposable
         return Frame<T>(frames, msgId);
     }
 
+    /// <summary>Another player on a connection of his own to the server stand-in: his role is made, and what the server pushes him is kept.</summary>
+    public static GameServer.Session OtherPlayer(string account, List<byte[]> heard)
+    {
+        GameServer.Session other = new GameServer.Session(frame => { lock (heard) heard.Add(frame); });
+        Send(other, (ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_CREATEROLE, new COSCreateRoleReq { szAccountID = account, szRoleName = account, nZoneID = (int)ZoneId });
+        return other;
+    }
+
+    public static void Send(GameServer.Session session, ushort msgId, ProtoBuf.IExtensible req)
+    {
+        GameServer.Answer(session, GameServer.Pack(msgId, 1, session.RoleId, 0, req));
+    }
+
     /// <summary>The last of the frames with that id, decoded; null if none.</summary>
     internal static T Frame<T>(List<byte[]> frames, ushort msgId) where T : class
     {
