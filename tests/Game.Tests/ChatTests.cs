@@ -138,6 +138,32 @@ public class ChatTests : IDisposable
     }
 
     [Fact]
+    public void WhisperToAnOfflineRoleIsInHisPrivateTabAfterLogin()
+    {
+        List<byte[]> heard = new List<byte[]>();
+        GameServer.Session away = OtherPlayer("awayone", heard);
+        long awayId = away.RoleId;
+        away.Leave();
+        GameServer.Session dave = OtherPlayer("dave", heard);
+        CHSCenterMultiCastChatReq whisper = new CHSCenterMultiCastChatReq { multiType = ChatType.type_private, content = "while you were away" };
+        whisper.destRoleIDList.Add(awayId);
+        Send(dave, (ushort)MSGID_CHATSERVER.MSGID_CCHS_REQ_CENTERMULTICASTCHAT, whisper);
+        dave.Leave();
+
+        // The role was made on the other connection: the login goes straight to the world map.
+        RoleManager.instance.Login("awayone", string.Empty, (int)ZoneListener.ZoneId);
+        Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.WorldMap && !GameManager.instance.statePending));
+        EngineLoop.Run(0.5f);
+        UICamera.SimulateClick(server.MenuBar("UI/ChatBox").ChatBtn.gameObject);
+        FullScreenChatPanel panel = null;
+        Assert.True(ZoneListener.Pump(() => (panel = UIManager.instance.GetPanelComp<FullScreenChatPanel>(UIPath.ChatPanel, false)) != null));
+        EngineLoop.Run(1f);
+        Assert.False(Shown(panel, "while you were away"));
+        UICamera.SimulateClick(panel.toggleGroup.transform.Find("PrivateBtn").gameObject);
+        Assert.True(ZoneListener.Pump(() => Shown(panel, "while you were away")));
+    }
+
+    [Fact]
     public void BlankLineIsNotSent()
     {
         FullScreenChatPanel panel = OpenChatPanel("blanktalker");
