@@ -107,13 +107,13 @@ public class ChatTests : IDisposable
     public void WhisperToAnOfflineRoleIsInHisPrivateTabAfterLogin()
     {
         List<byte[]> heard = new List<byte[]>();
-        GameServer.Session away = OtherPlayer("awayone", heard);
+        GameServer.Session away = ZoneListener.OtherPlayer("awayone", heard);
         long awayId = away.RoleId;
         away.Leave();
-        GameServer.Session dave = OtherPlayer("dave", heard);
+        GameServer.Session dave = ZoneListener.OtherPlayer("dave", heard);
         CHSCenterMultiCastChatReq whisper = new CHSCenterMultiCastChatReq { multiType = ChatType.type_private, content = "while you were away" };
         whisper.destRoleIDList.Add(awayId);
-        Send(dave, (ushort)MSGID_CHATSERVER.MSGID_CCHS_REQ_CENTERMULTICASTCHAT, whisper);
+        ZoneListener.Send(dave, (ushort)MSGID_CHATSERVER.MSGID_CCHS_REQ_CENTERMULTICASTCHAT, whisper);
         dave.Leave();
 
         // The role was made on the other connection: the login goes straight to the world map.
