@@ -10,15 +10,26 @@ public class ActiveHappy7DayPanel : ActGiftPanel
     public List<UIToggle> m_DayTabs;
     public List<UILabel> m_DayCounts;
     public List<GameObject> m_DayLocks;
+    public GameObject m_CloseBtn;
 
     protected override void Awake()
     {
         base.Awake();
+        UIEventListener.Get(m_CloseBtn).onClick = go => Close();
         for (int i = 0; i < m_DayTabs.Count; i++)
         {
             int day = i + 1;
             UIEventListener.Get(m_DayTabs[i].gameObject).onClick = go => Singleton<ActiveHappy7DayProxy>.instance.selectType(day);
         }
+    }
+
+    /// <summary>
+    /// The carnival opens as a notice (Happy7DayHint): closing it lets the next notice show.
+    /// </summary>
+    public override void Close()
+    {
+        base.Close();
+        Singleton<HintProxy>.instance.ShowNext();
     }
 
     /// <summary>
