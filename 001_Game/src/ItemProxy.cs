@@ -274,6 +274,115 @@ public class ItemProxy : Singleton<ItemProxy>
             yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetItemList());
     }
 
+    /// <summary>The bag's use button: clothes and beauty items are worn (in place of what they overlap), other items used on myself.</summary>
+    public void UseOrWearItem(ulong insId)
+    {
+        ItemUnit unit = GetItemUnit(insId);
+        ItemData data = unit != null ? Singleton<ItemReader>.instance.GetItem((uint)unit.nItemID) : null;
+        if (data == null)
+            return;
+        if (!data.isCloth && !data.isBeauty)
+        {
+            SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_UseItem(RoleManager.instance.RoleId, new int[] { unit.nItemID }, new uint[] { 1 }));
+            return;
+        }
+        List<AvatarItem> wear = new List<AvatarItem> { new AvatarItem { nItemID = unit.nItemID, nItemInsID = insId } };
+        foreach (uint id in RoleManager.instance.myPlayerData.publicInfo.avatarList)
+        {
+            ItemData worn = Singleton<ItemReader>.instance.GetItem(id);
+            if (id != data.Id && (worn == null || !data.IsIntersect(worn)))
+                wear.Add(new AvatarItem { nItemID = (int)id, nItemInsID = RoleManager.instance.myPlayerData.publicInfo.GetAvatarInstanveId(id) });
+        }
+        SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_UpdateAvatar(wear));
+    }
+
+    private ulong m_SellInsId;
+    private int m_SellCount;
+
+    /// <summary>The bag's sell button: the sell panel shows the unit and a count (1 up to what the bag holds) to sell after a confirm box.</summary>
+    public void ShowSellItem(ulong insId)
+    {
+        ItemUnit unit = GetItemUnit(insId);
+        ItemData data = unit != null ? Singleton<ItemReader>.instance.GetItem((uint)unit.nItemID) : null;
+        if (data == null)
+            return;
+        m_SellInsId = insId;
+        m_SellCount = 1;
+        DestroyItemPanel.Action_CountChanged -= OnSellCountChanged;
+        DestroyItemPanel.Action_CountChanged += OnSellCountChanged;
+        DestroyItemPanel.Action_Sell -= OnSell;
+        DestroyItemPanel.Action_Sell += OnSell;
+        SingletonBehaviour<UIManager>.instance.AddPanelStartAsync<DestroyItemPanel>(UIPath.DestroyItemPanel, (DestroyItemPanel panel) =>
+        {
+            panel.SetItem(insId, unit.nItemID, data.Name, string.Empty, string.Empty, string.Empty, string.Empty, StoreProxy.GetItemIconPath(data), string.Empty, m_SellCount.ToString());
+            panel.SetCountRootActive(SellableCount(unit) > 1);
+        });
+    }
+
+    private void OnSellCountChanged(int delta)
+    {
+        ItemUnit unit = GetItemUnit(m_SellInsId);
+        m_SellCount = Mathf.Clamp(m_SellCount + delta, 1, unit != null ? SellableCount(unit) : 1);
+        DestroyItemPanel panel = SingletonBehaviour<UIManager>.instance.GetPanelComp<DestroyItemPanel>(UIPath.DestroyItemPanel, false);
+        if (panel != null)
+            panel.SetCount(m_SellCount.ToString());
+    }
+
+    private void OnSell()
+    {
+        ItemUnit unit = GetItemUnit(m_SellInsId);
+        ItemData data = unit != null ? Singleton<ItemReader>.instance.GetItem((uint)unit.nItemID) : null;
+        if (data == null)
+            return;
+        // A unit held for a time is sold whole.
+        ItemExtra sale = new ItemExtra { nItemInsID = unit.nItemInsID, nItemID = unit.nItemID, nQuantity = SellableCount(unit) > 1 ? (uint)m_SellCount : unit.nQuantity };
+        Singleton<MessageBoxManager>.instance.ShowConfirmBox(string.Format(Singleton<StringTableReader>.instance.GetItem("Bag_SellConfirm"), m_SellCount, data.Name), (MessageBoxManager.Result result) =>
+        {
+            if (result != MessageBoxManager.Result.OK)
+                return;
+            SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.DestroyItemPanel);
+            PDBSaleItemReq req = new PDBSaleItemReq { nRoleID = RoleManager.instance.RoleId };
+            req.arrItemExtra.Add(sale);
+            WaitForResp<PDBSaleItemReq, PDBSaleItemResp> net = new WaitForResp<PDBSaleItemReq, PDBSaleItemResp>(req);
+            SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(ReqThenReload(net, () => net.resp.nErrorCode));
+        });
+    }
+
+    /// <summary>How many of a unit can be sold one by one: its count, or 1 for a unit held for a time.</summary>
+    private static int SellableCount(ItemUnit unit)
+    {
+        ItemData data = Singleton<ItemReader>.instance.GetItem((uint)unit.nItemID);
+        if (data != null && data.useMeans == (uint)UseMeans.enmUseMeans_Time)
+            return 1;
+        return Math.Max((int)unit.nQuantity, 1);
+    }
+
+    /// <summary>The bag's destroy button: after a confirm box the whole unit is destroyed.</summary>
+    public void DestroyItem(ulong insId)
+    {
+        ItemUnit unit = GetItemUnit(insId);
+        ItemData data = unit != null ? Singleton<ItemReader>.instance.GetItem((uint)unit.nItemID) : null;
+        if (data == null)
+            return;
+        Singleton<MessageBoxManager>.instance.ShowConfirmBox(string.Format(Singleton<StringTableReader>.instance.GetItem("Bag_DestroyConfirm"), data.Name), (MessageBoxManager.Result result) =>
+        {
+            if (result != MessageBoxManager.Result.OK)
+                return;
+            PDBDeleteItemReq req = new PDBDeleteItemReq { nRoleID = RoleManager.instance.RoleId };
+            req.arrOperateItemInfo.Add(new OperateItemInfo { operateItemType = OperateItemType.enmOperateItemType_ItemInsID, nItemInsID = insId, nItemID = unit.nItemID, nQuantity = unit.nQuantity });
+            WaitForResp<PDBDeleteItemReq, PDBDeleteItemResp> net = new WaitForResp<PDBDeleteItemReq, PDBDeleteItemResp>(req);
+            SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(ReqThenReload(net, () => net.resp.nErrorCode));
+        });
+    }
+
+    /// <summary>Sends the request; once the server accepts it the bag is listed again (the server's refusal shows its error).</summary>
+    private IEnumerator ReqThenReload(WaitForNetData net, Func<int> errorCode)
+    {
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+        if (net.error == null && NetworkManager.instance.ValidErrorCode(errorCode(), true))
+            yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetItemList());
+    }
+
     /// <summary>Renames the role, with the name's colour (0 for none).</summary>
     public IEnumerator SetNickEnum(string name, int color)
     {

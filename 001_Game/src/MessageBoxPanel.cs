@@ -172,6 +172,10 @@ public class MessageBoxPanel : BaseDialogPanel
         base.Awake();
         GameObject okGo = GameUtils.FindGameObjectInChildrenByName("OKBtn", gameObject);
         m_OkOrignalPos = okGo.transform.localPosition;
+        // The buttons call their handlers, as the prefab wires them.
+        UIEventListener.Get(okGo).onClick = (GameObject go) => OKBtnHandler();
+        UIEventListener.Get(GameUtils.FindGameObjectInChildrenByName("CancleBtn", gameObject)).onClick = (GameObject go) => CancleHandler();
+        UIEventListener.Get(GameUtils.FindGameObjectInChildrenByName("CloseBtn", gameObject)).onClick = (GameObject go) => CloseHandler();
     }
 
     void Update()
@@ -179,13 +183,13 @@ public class MessageBoxPanel : BaseDialogPanel
     }
 
     /// <summary>
-    /// closeResult is set after Close, which is fine only as long as Close does not reach
-    /// CloseRightNow straight away.
+    /// closeResult is set before Close, which reaches CloseRightNow (and the callback) straight
+    /// away when the panel has no close clip.
     /// </summary>
     public void OKBtnHandler()
     {
-        Close();
         closeResult = MessageBoxManager.Result.OK;
+        Close();
     }
 
     override public void CloseRightNow()
@@ -195,8 +199,8 @@ public class MessageBoxPanel : BaseDialogPanel
     }
     public void CancleHandler()
     {
-        Close();
         closeResult = MessageBoxManager.Result.Cancle;
+        Close();
     }
 
     /// <summary>
@@ -207,8 +211,8 @@ public class MessageBoxPanel : BaseDialogPanel
         if (style == MessageBoxManager.Style.OnlyOK || style == MessageBoxManager.Style.OnlyCancle)
             return;
 
-        Close();
         closeResult = MessageBoxManager.Result.Close;
+        Close();
     }
 
     /// <summary>

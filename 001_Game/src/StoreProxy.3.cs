@@ -397,7 +397,8 @@ public partial class StoreProxy
         }
 
         m_storePanel.SetStoreTypeEnum(m_StoreTypeEnum);
-        SetGender(m_eGender);
+        // A store opened anew shows the role's own gender.
+        SetGender(m_bNeedRefreshStore ? RoleManager.instance.RoleGender : m_eGender);
         if (m_bNeedRefreshStore)
         {
             m_CurPlayer.ResetAllAvatars(RoleManager.instance.RoleAvatars);

@@ -54,6 +54,7 @@ public static class UIPath
 	public const string CustomEffectPanel = "UI/CustomEffectPanel";
 	public const string DailyActiveConfirmPanel = "UI/DailyActiveConfirmPanel";
 	public const string DailyActivePanel = "UI/DailyActivePanel";
+	public const string DestroyItemPanel = "UI/DestroyItemPanel";
 	public const string EffectMessagePanel = "UI/EffectMessagePanel";
 	public const string EffectRefinePanel = "UI/EffectRefinePanel";
 	public const string ExChangePanel = "UI/ExChangePanel";

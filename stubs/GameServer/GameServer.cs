@@ -144,7 +144,9 @@ public static partial class GameServer
         }
         XmlDocument doc = new XmlDocument();
         doc.Load(file);
-        foreach (XmlNode node in doc.DocumentElement.ChildNodes)
+        // The rows stand under RECORDS, which is the root or (as in the item sheet) its child.
+        XmlNode records = doc.DocumentElement.SelectSingleNode("RECORDS") ?? doc.DocumentElement;
+        foreach (XmlNode node in records.ChildNodes)
         {
             XmlElement row = node as XmlElement;
             if (row == null)

@@ -6,6 +6,7 @@ using Xunit;
 /// <summary>
 /// The store's jobs from the world map through the game's own menu, store panel and StoreProxy:
 /// a purchase with the role's game coin, and one the role's assets can't pay refused before any request.
+/// The goods bought are in the bag opened from the world map, to wear and to sell (a count up to what the bag holds, after a confirm box).
 /// </summary>
 public class StoreTests : IDisposable
 {
@@ -16,7 +17,7 @@ public class StoreTests : IDisposable
         server.Dispose();
     }
 
-    /// <summary>Tries on hair 1001 (on sale in data/ at 50 game coin a week) in the store opened from the world map's menu.</summary>
+    /// <summary>Tries on hair 2001 (on sale in data/ at 50 game coin a week, for the test's female role) in the store opened from the world map's menu on the role's gender.</summary>
     private PayGoodsPanel TryOnAndCheckOut(int gCoin)
     {
         LobbyTests.EnterWorldMap("shopper" + gCoin);
@@ -44,8 +45,46 @@ public class StoreTests : IDisposable
         UICamera.SimulateClick(pay.transform.Find("root/bottom/buy").gameObject);
         Assert.True(ZoneListener.Pump(() => server.Frame<PDBBuyResp>((ushort)MSGID_PLAYERDBSERVER.MSGID_PDBC_RESP_BUY) != null));
         PDBBuyReq req = server.Frame<PDBBuyReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_BUY);
-        Assert.Equal(1001, req.arrGoodsInfo[0].nItemID);
+        Assert.Equal(2001, req.arrGoodsInfo[0].nItemID);
         Assert.Equal(RoleManager.instance.RoleId, req.nRoleID);
+    }
+
+    /// <summary>Clicks the OK button of the confirm box that shows.</summary>
+    private static void ConfirmBox()
+    {
+        MessageBoxPanel box = null;
+        Assert.True(ZoneListener.Pump(() => (box = UIManager.instance.GetPanelComp<MessageBoxPanel>(UIPath.MessageBox, false)) != null && box.gameObject.activeSelf));
+        EngineLoop.Run(0.2f);
+        UICamera.SimulateClick(GameUtils.FindGameObjectInChildrenByName("OKBtn", box.gameObject));
+    }
+
+    [Fact]
+    public void BoughtGoodsAreInTheBagToWearAndSell()
+    {
+        PayGoodsPanel pay = TryOnAndCheckOut(300);
+        UICamera.SimulateClick(pay.transform.Find("root/bottom/buy").gameObject);
+        Assert.True(ZoneListener.Pump(() => server.Frame<PDBBuyResp>((ushort)MSGID_PLAYERDBSERVER.MSGID_PDBC_RESP_BUY) != null));
+        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").BagBtn.gameObject);
+        BagPanel bag = null;
+        Assert.True(ZoneListener.Pump(() => (bag = UIManager.instance.GetPanelComp<BagPanel>(UIPath.BagPanel, false)) != null));
+        EngineLoop.Run(0.2f);
+        Transform row = bag.transform.Find("bag/goods/bg/list/grid/0/root");
+        Assert.Equal("Long hair", row.Find("name").GetComponent<UILabel>().text);
+
+        UICamera.SimulateClick(row.Find("table/oproot/op2").gameObject);
+        Assert.True(ZoneListener.Pump(() => RoleManager.instance.RoleAvatars.Contains(2001)));
+
+        UICamera.SimulateClick(row.Find("table/oproot/op3").gameObject);
+        DestroyItemPanel sell = null;
+        Assert.True(ZoneListener.Pump(() => (sell = UIManager.instance.GetPanelComp<DestroyItemPanel>(UIPath.DestroyItemPanel, false)) != null));
+        EngineLoop.Run(0.2f);
+        UICamera.SimulateClick(sell.m_add);
+        Assert.Equal("1", sell.m_Count.text);
+        UICamera.SimulateClick(sell.m_Sell.gameObject);
+        ConfirmBox();
+        Assert.True(ZoneListener.Pump(() => server.Frame<PDBSaleItemResp>((ushort)MSGID_PLAYERDBSERVER.MSGID_PDBC_RESP_SALEITEM) != null));
+        Assert.True(ZoneListener.Pump(() => bag.transform.Find("bag/goods/bg/list/grid").childCount == 0));
+        Assert.Equal(0, server.Frame<PDBSaleItemResp>((ushort)MSGID_PLAYERDBSERVER.MSGID_PDBC_RESP_SALEITEM).nErrorCode);
     }
 
     [Fact]

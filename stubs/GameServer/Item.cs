@@ -1,0 +1,167 @@
+// Part of the game server stand-in (see GameServer.cs): the items each role holds in this run.
+// What a role buys goes into its bag (each purchase a unit with an instance id of its own); the bag
+// is listed, used, sold and destroyed from; the avatar a role wears is kept. A request for more of
+// an item than the bag holds is refused. No prices, no other game rules.
+using System.Collections.Generic;
+using RALSAVO;
+
+public static partial class GameServer
+{
+    // role id -> the item units it holds.
+    static readonly Dictionary<long, List<ItemUnit>> bags = new Dictionary<long, List<ItemUnit>>();
+    // role id -> the avatar it wears.
+    static readonly Dictionary<long, AvatarInfo> avatars = new Dictionary<long, AvatarInfo>();
+    static ulong lastItemInsId;
+
+    /// <summary>The error code of a request for items the bag does not hold ("System error." in error.xml).</summary>
+    const int ItemLacking = -1;
+
+    /// <summary>The role's bag (callers hold the lock on bags).</summary>
+    static List<ItemUnit> Bag(long roleId)
+    {
+        List<ItemUnit> bag;
+        if (!bags.TryGetValue(roleId, out bag))
+        {
+            bag = new List<ItemUnit>();
+            bags[roleId] = bag;
+        }
+        return bag;
+    }
+
+    /// <summary>The item's Type in the item sheet (hexadecimal there), 0 when the sheet lacks it.</summary>
+    static int ItemSheetType(int itemId)
+    {
+        foreach (Dictionary<string, string> row in Sheet("item"))
+        {
+            string id, type;
+            if (row.TryGetValue("ItemID", out id) && id == itemId.ToString() && row.TryGetValue("Type", out type))
+            {
+                return (int)System.Convert.ToUInt32(type, 16);
+            }
+        }
+        return 0;
+    }
+
+    /// <summary>
+    /// Takes quantity of an item out of the bag: from the unit with that instance id, or (insId 0)
+    /// from the item's units. False, and nothing taken, when the bag holds less.
+    /// </summary>
+    static bool TakeItem(List<ItemUnit> bag, ulong insId, int itemId, uint quantity)
+    {
+        List<ItemUnit> units = bag.FindAll(u => insId != 0 ? u.nItemInsID == insId : u.nItemID == itemId);
+        long held = 0;
+        foreach (ItemUnit unit in units)
+        {
+            held += unit.nQuantity;
+        }
+        if (units.Count == 0 || held < quantity)
+        {
+            return false;
+        }
+        foreach (ItemUnit unit in units)
+        {
+            uint take = System.Math.Min(unit.nQuantity, quantity);
+            unit.nQuantity -= take;
+            quantity -= take;
+            if (unit.nQuantity == 0)
+            {
+                bag.Remove(unit);
+            }
+        }
+        return true;
+    }
+
+    static void Buy(Session session, PDBBuyReq req, PDBBuyResp resp)
+    {
+        resp.nRoleID = req.nRoleID;
+        lock (bags)
+        {
+            foreach (ItemExtra goods in req.arrGoodsInfo)
+            {
+                ItemUnit unit = new ItemUnit
+                {
+                    nItemInsID = ++lastItemInsId,
+                    nItemID = goods.nItemID,
+                    nItemType = ItemSheetType(goods.nItemID),
+                    nQuantity = System.Math.Max(goods.nQuantity, 1u),
+                    nLevel = 1,
+                };
+                Bag(req.nRoleID).Add(unit);
+                resp.arrItemUnit.Add(unit);
+                Log("role " + req.nRoleID + " holds item " + unit.nItemID + " x" + unit.nQuantity + " as instance " + unit.nItemInsID);
+            }
+        }
+    }
+
+    static void GetItemList(Session session, PDBGetItemListReq req, PDBGetItemListResp resp)
+    {
+        resp.nRoleID = req.nRoleID;
+        lock (bags)
+        {
+            resp.arrItemUnit.AddRange(Bag(req.nRoleID));
+        }
+    }
+
+    static void UseItem(Session session, PDBUseItemReq req, PDBUseItemResp resp)
+    {
+        resp.nRoleID = req.nRoleID;
+        resp.nTargetID = req.nTargetID;
+        lock (bags)
+        {
+            foreach (OperateItemInfo info in req.arrOperateItemInfo)
+            {
+                if (!TakeItem(Bag(req.nRoleID), info.nItemInsID, info.nItemID, info.nQuantity))
+                {
+                    resp.nErrorCode = ItemLacking;
+                    Log("role " + req.nRoleID + " lacks item " + info.nItemID + " x" + info.nQuantity + ": use refused");
+                    return;
+                }
+            }
+        }
+    }
+
+    static void SaleItem(Session session, PDBSaleItemReq req, PDBSaleItemResp resp)
+    {
+        resp.nRoleID = req.nRoleID;
+        lock (bags)
+        {
+            foreach (ItemExtra item in req.arrItemExtra)
+            {
+                if (!TakeItem(Bag(req.nRoleID), item.nItemInsID, item.nItemID, item.nQuantity))
+                {
+                    resp.nErrorCode = ItemLacking;
+                    Log("role " + req.nRoleID + " lacks item " + item.nItemID + " x" + item.nQuantity + ": sale refused");
+                    return;
+                }
+            }
+        }
+    }
+
+    static void DeleteItem(Session session, PDBDeleteItemReq req, PDBDeleteItemResp resp)
+    {
+        resp.nRoleID = req.nRoleID;
+        resp.source = req.source;
+        resp.arrOperateItemInfo.AddRange(req.arrOperateItemInfo);
+        lock (bags)
+        {
+            foreach (OperateItemInfo info in req.arrOperateItemInfo)
+            {
+                if (!TakeItem(Bag(req.nRoleID), info.nItemInsID, info.nItemID, info.nQuantity))
+                {
+                    resp.nErrorCode = ItemLacking;
+                    Log("role " + req.nRoleID + " lacks item " + info.nItemID + " x" + info.nQuantity + ": destroy refused");
+                    return;
+                }
+            }
+        }
+    }
+
+    static void UpdateAvatar(Session session, PDBUpdateAvatarReq req, PDBUpdateAvatarResp resp)
+    {
+        resp.nRoleID = req.nRoleID;
+        lock (avatars)
+        {
+            avatars[req.nRoleID] = req.stAvatarInfo;
+        }
+    }
+}
