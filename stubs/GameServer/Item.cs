@@ -102,39 +102,39 @@ public static partial class GameServer
         }
     }
 
+    /// <summary>Takes the items out of the role's bag, all or none checked in turn; the error code (0, or ItemLacking logged with what was asked).</summary>
+    static int TakeItems(long roleId, string what, List<ItemExtra> items)
+    {
+        lock (bags)
+        {
+            foreach (ItemExtra item in items)
+            {
+                if (!TakeItem(Bag(roleId), item.nItemInsID, item.nItemID, item.nQuantity))
+                {
+                    Log("role " + roleId + " lacks item " + item.nItemID + " x" + item.nQuantity + ": " + what + " refused");
+                    return ItemLacking;
+                }
+            }
+        }
+        return 0;
+    }
+
+    static List<ItemExtra> Extras(List<OperateItemInfo> infos)
+    {
+        return infos.ConvertAll(i => new ItemExtra { nItemInsID = i.nItemInsID, nItemID = i.nItemID, nQuantity = i.nQuantity });
+    }
+
     static void UseItem(Session session, PDBUseItemReq req, PDBUseItemResp resp)
     {
         resp.nRoleID = req.nRoleID;
         resp.nTargetID = req.nTargetID;
-        lock (bags)
-        {
-            foreach (OperateItemInfo info in req.arrOperateItemInfo)
-            {
-                if (!TakeItem(Bag(req.nRoleID), info.nItemInsID, info.nItemID, info.nQuantity))
-                {
-                    resp.nErrorCode = ItemLacking;
-                    Log("role " + req.nRoleID + " lacks item " + info.nItemID + " x" + info.nQuantity + ": use refused");
-                    return;
-                }
-            }
-        }
+        resp.nErrorCode = TakeItems(req.nRoleID, "use", Extras(req.arrOperateItemInfo));
     }
 
     static void SaleItem(Session session, PDBSaleItemReq req, PDBSaleItemResp resp)
     {
         resp.nRoleID = req.nRoleID;
-        lock (bags)
-        {
-            foreach (ItemExtra item in req.arrItemExtra)
-            {
-                if (!TakeItem(Bag(req.nRoleID), item.nItemInsID, item.nItemID, item.nQuantity))
-                {
-                    resp.nErrorCode = ItemLacking;
-                    Log("role " + req.nRoleID + " lacks item " + item.nItemID + " x" + item.nQuantity + ": sale refused");
-                    return;
-                }
-            }
-        }
+        resp.nErrorCode = TakeItems(req.nRoleID, "sale", req.arrItemExtra);
     }
 
     static void DeleteItem(Session session, PDBDeleteItemReq req, PDBDeleteItemResp resp)
@@ -142,18 +142,7 @@ public static partial class GameServer
         resp.nRoleID = req.nRoleID;
         resp.source = req.source;
         resp.arrOperateItemInfo.AddRange(req.arrOperateItemInfo);
-        lock (bags)
-        {
-            foreach (OperateItemInfo info in req.arrOperateItemInfo)
-            {
-                if (!TakeItem(Bag(req.nRoleID), info.nItemInsID, info.nItemID, info.nQuantity))
-                {
-                    resp.nErrorCode = ItemLacking;
-                    Log("role " + req.nRoleID + " lacks item " + info.nItemID + " x" + info.nQuantity + ": destroy refused");
-                    return;
-                }
-            }
-        }
+        resp.nErrorCode = TakeItems(req.nRoleID, "destroy", Extras(req.arrOperateItemInfo));
     }
 
     static void UpdateAvatar(Session session, PDBUpdateAvatarReq req, PDBUpdateAvatarResp resp)
