@@ -3,7 +3,7 @@ using UnityEngine;
 
 /// <summary>
 /// Generic confirm box. The result reaches MessageBoxManager only in CloseRightNow, so handlers set
-/// closeResult after calling Close.
+/// closeResult before calling Close.
 /// </summary>
 public class MessageBoxPanel : BaseDialogPanel
 {
@@ -183,8 +183,7 @@ public class MessageBoxPanel : BaseDialogPanel
     }
 
     /// <summary>
-    /// closeResult is set before Close, which reaches CloseRightNow (and the callback) straight
-    /// away when the panel has no close clip.
+    /// closeResult is set before Close, which may reach CloseRightNow straight away (no close clip).
     /// </summary>
     public void OKBtnHandler()
     {
@@ -211,8 +210,8 @@ public class MessageBoxPanel : BaseDialogPanel
         if (style == MessageBoxManager.Style.OnlyOK || style == MessageBoxManager.Style.OnlyCancle)
             return;
 
-        closeResult = MessageBoxManager.Result.Close;
         Close();
+        closeResult = MessageBoxManager.Result.Close;
     }
 
     /// <summary>
