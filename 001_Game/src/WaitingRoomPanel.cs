@@ -5,8 +5,8 @@ using UnityEngine;
 /// <summary>
 /// The dance room's waiting panel over the room's 3D scene (Room3DProxy): the room's number and
 /// name, a row for each player (name, host / ready / waiting, and for the host the kick button of
-/// the others), the ready button of a player and the start button of the host, and the back button
-/// that leaves the room.
+/// the others), the ready button of a player and the start button of the host, the settings button
+/// (song and play type) and the back button that leaves the room.
 /// </summary>
 public class WaitingRoomPanel : BaseDialogPanel, IWaitingRoomProxy, IRoom3DProxy
 {
@@ -31,6 +31,7 @@ public class WaitingRoomPanel : BaseDialogPanel, IWaitingRoomProxy, IRoom3DProxy
         EventDelegate.Add(ReadyBtn.onClick, ReadyBtnHandler);
         EventDelegate.Add(StartBtn.onClick, SingletonMonoBehaviour<WaitingRoomManager>.instance.StartRoomGame);
         EventDelegate.Add(BackBtn.onClick, Close);
+        UIEventListener.Get(transform.Find("root/RightBottom/RoomSettingBtn").gameObject).onClick += go => SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.WaitringRoomChangePanel);
         SetRoomInfo(SingletonMonoBehaviour<WaitingRoomManager>.instance.roomInfo);
     }
 

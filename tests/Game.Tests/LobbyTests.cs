@@ -154,6 +154,29 @@ public class LobbyTests : IDisposable
     }
 
     [Fact]
+    public void SongChosenInTheRoomSettingsIsSentForTheRoom()
+    {
+        EnterWorldMap("setter");
+        CreateRoom(server, "Beats");
+        EngineLoop.Run(0.5f);
+        Click(UIManager.instance.GetExistPanel(UIPath.WaitingRoomPanel), "root/RightBottom/RoomSettingBtn");
+        WaitringRoomChangePanel panel = null;
+        Assert.True(ZoneListener.Pump(() => (panel = UIManager.instance.GetPanelComp<WaitringRoomChangePanel>(UIPath.WaitringRoomChangePanel, false)) != null));
+        EngineLoop.Run(0.5f);
+        Click(panel.gameObject, "root/List/PlayTypeSelect/Grid/type_" + WaitingRoomManager.instance.modeshowList.IndexOf(PlayType.LW));
+        Transform song = panel.transform.Find("root/List/MusicSelect/GameObject/MusicScrollView/Grid/song_0");
+        Assert.Equal("Beat", song.Find("Label").GetComponent<UILabel>().text);
+
+        UICamera.SimulateClick(song.gameObject);
+        Click(panel.gameObject, "root/btnAnchors/ButtomBtn/ComfirmBtn");
+        GASSetRoomParamReq req = null;
+        Assert.True(ZoneListener.Pump(() => (req = server.Frame<GASSetRoomParamReq>((ushort)MSGID_GAMESERVER.MSGID_CGAS_REQ_SETROOMPARAM)) != null));
+        Assert.Equal(1, req.arrParams[req.arrParamType.IndexOf(ParamType.enmParamType_Music)]);
+        Assert.Equal((int)PlayType.LW, req.arrParams[req.arrParamType.IndexOf(ParamType.enmParamType_GamePlay)]);
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetExistPanel(UIPath.WaitringRoomChangePanel) == null));
+    }
+
+    [Fact]
     public void ChannelPickedInTheChannelPanelIsEntered()
     {
         EnterWorldMap("traveller");
