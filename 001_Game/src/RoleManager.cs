@@ -2426,6 +2426,13 @@ public class RoleManager : NetSingletonMonoBehaviour<RoleManager>
     }
 
     #region override
+    protected override void Awake()
+    {
+        base.Awake();
+        // The menus' MyInfo buttons open the player's own profile card through this event.
+        Singleton<EventManager>.instance.showMyInfo = () => ShowPlayerInfo(RoleId);
+    }
+
     protected override void OnDestroy()
     {
         base.OnDestroy();
