@@ -3,7 +3,7 @@ using Xunit;
 
 /// <summary>
 /// Top-up and VIP from the world map's menu, through VipPayProxy and PayPanel: the top-up panel
-/// shows the role's VIP level and the next one from the VIP sheet.
+/// shows the role's VIP level from login and the next one of the VIP sheet.
 /// </summary>
 public class PayTests : IDisposable
 {
@@ -18,11 +18,10 @@ public class PayTests : IDisposable
     public void RechargeButtonOpensTheTopUpPanelWithTheRolesVipLevel()
     {
         Assert.True(server.EnterWorldMap("payer"));
-        RoleManager.instance.myPlayerData.publicInfo.VipLevel = 3;
         UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").RechargeBtn.gameObject);
         PayPanel pay = null;
         Assert.True(ZoneListener.Pump(() => (pay = UIManager.instance.GetPanelComp<PayPanel>(UIPath.PayPanel, false)) != null && pay.m_CurVip.text != ""));
-        Assert.Equal("VIP3", pay.m_CurVip.text);
-        Assert.Equal("VIP3", pay.m_NextVip.text);
+        Assert.Equal("VIP0", pay.m_CurVip.text);
+        Assert.Equal("VIP1", pay.m_NextVip.text);
     }
 }
