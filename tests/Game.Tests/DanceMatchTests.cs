@@ -19,15 +19,16 @@ public class DanceMatchTests : IDisposable
     }
 
     /// <summary>
-    /// Enters a room whose settings are the play type and song, and starts its game as the waiting
-    /// room's settings and start buttons send them; waits for the play type's panel.
+    /// Enters a room whose settings are the play type and song (as the room settings send them) and
+    /// starts its game with the waiting room's start button; waits for the play type's panel.
     /// </summary>
     internal static GameObject StartMatch(ZoneListener server, PlayType playType, int songId, string panel, string account = "dancer")
     {
         LobbyTests.EnterWorldMap(account);
         LobbyTests.CreateRoom(server, "Floor");
         WaitingRoomManager.instance.ChangeGameInfo(songId, 0, playType, SongDifficulty.Easy, GamePlayMode.Normal);
-        GameManager.instance.StartCoroutine(new WaitForResp<GASStartReq, GASStartResp>(new GASStartReq { nRoleID = RoleManager.instance.RoleId }));
+        EngineLoop.Run(0.5f);
+        UICamera.SimulateClick(UIManager.instance.GetPanelComp<WaitingRoomPanel>(UIPath.WaitingRoomPanel, false).StartBtn.gameObject);
         Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.GamePlay && !GameManager.instance.statePending));
         Assert.True(ZoneListener.Pump(() => UIManager.instance.GetExistPanel(panel) != null && AudioManager.instance.IsBGPlaying()));
         return UIManager.instance.GetExistPanel(panel);
