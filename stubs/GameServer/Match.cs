@@ -75,7 +75,7 @@ public static partial class GameServer
     static void StartMatch(Session session, GASStartReq req, GASStartResp resp)
     {
         MatchRoom room = MatchRoomOf(session.RoleId);
-        Random random = new Random((int)(req.nRoleID ^ (req.nRoleID >> 32)) ^ Environment.TickCount);
+        Random random = new Random((int)(req.nRoleID ^ (req.nRoleID >> 32)));
         Dictionary<string, string> song = PickSong(room, random);
         if (song == null)
         {
@@ -100,13 +100,13 @@ public static partial class GameServer
         session.Push((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_STARTLOADING, noti);
     }
 
-    /// <summary>The room's song, or one of the music sheet's songs of the room's play type.</summary>
+    /// <summary>The room's song, or one of the music sheet's songs of the room's play type (of any, for a room without one).</summary>
     static Dictionary<string, string> PickSong(MatchRoom room, Random random)
     {
         List<Dictionary<string, string>> songs = Sheet("Musics/music").FindAll(row =>
         {
             int id;
-            return int.TryParse(row["id"], out id) && id / 10000 == (int)room.gamePlay && (room.musicId == 0 || id == room.musicId || id % 1000 == room.musicId % 1000);
+            return int.TryParse(row["id"], out id) && (room.gamePlay == GamePlay.enmGamePlay_Invalid || id / 10000 == (int)room.gamePlay) && (room.musicId == 0 || id == room.musicId || id % 1000 == room.musicId % 1000);
         });
         if (songs.Count == 0)
         {
@@ -114,6 +114,11 @@ public static partial class GameServer
         }
         Dictionary<string, string> song = songs[random.Next(songs.Count)];
         Log("  picked song " + song["id"] + " of " + songs.Count);
+        if (room.gamePlay == GamePlay.enmGamePlay_Invalid)
+        {
+            // A room made without a play type plays the one of the picked song.
+            room.gamePlay = (GamePlay)(int.Parse(song["id"]) / 10000);
+        }
         return song;
     }
 
