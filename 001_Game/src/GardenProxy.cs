@@ -53,10 +53,14 @@ public class GardenProxy : Singleton<GardenProxy>
         }
     }
 
-    /// <summary>Loads the player's own pot count at login.</summary>
+    /// <summary>Loads the player's own pot count at login; the world map then offers the garden once it is unlocked.</summary>
     public IEnumerator CaculateGardenCount()
     {
         yield return CoroutineProvider.instance.StartCoroutine(GardenInfo(0));
+        if (Singleton<NoticProxy>.instance.IsUnLockForLockIndex(LockIndex.Garden))
+        {
+            SingletonMonoBehaviour<WorldMapManager>.instance.AddMenu(WorldMapManager.MenuType.Garden);
+        }
     }
 
     public void SelectGardenList(long roleId)

@@ -68,6 +68,7 @@ namespace UnityEngine
         {
             var root = (GameObject)Placeholder(typeof(GameObject), path);
             var parents = new List<Transform> { root.transform };
+            var components = new List<(GameObject, string)>();
             foreach (string line in File.ReadAllLines(file))
             {
                 string[] names = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
@@ -75,9 +76,11 @@ namespace UnityEngine
                 int depth = Math.Min((line.Length - line.TrimStart().Length) / 2 + 1, parents.Count);
                 parents.RemoveRange(depth, parents.Count - depth);
                 parents.Add(Placeholders.MakeChild(parents[depth - 1], names[0]));
-                foreach (string component in names.Skip(1))
-                    parents[depth].gameObject.AddComponent(AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(component)).First(t => t != null));
+                foreach (string component in names.Skip(1)) components.Add((parents[depth].gameObject, component));
             }
+            // The components come once the whole tree stands, so their references find the children described below them.
+            foreach (var (go, component) in components)
+                go.AddComponent(AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(component)).First(t => t != null));
             return root;
         }
 

@@ -4,8 +4,8 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The pets-and-garden part's job from the world map through the game's own message board proxy and
-/// panel: a message left on my garden's board is sent; an empty one is refused before any request.
+/// The pets-and-garden part's jobs from the world map through the game's own garden and message
+/// board proxies and panels, answered by the server stand-in (stubs/GameServer/Garden.cs).
 /// </summary>
 public class PetTests : IDisposable
 {
@@ -17,16 +17,25 @@ public class PetTests : IDisposable
     }
 
     [Fact]
-    public void MessageLeftOnMyGardenBoardIsSentAndAnEmptyOneIsNot()
+    public void MyGardenOpensWithItsNameAndItsBoardListsAndLeavesAMessage()
     {
-        LobbyTests.EnterWorldMap("gardener");
-        EngineLoop.Run(0.5f);
-        // The garden panel's board button opens the board of the garden shown: mine.
-        Singleton<MessageBoardProxy>.instance.ShowBoard(RoleManager.instance.RoleId);
-        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanelComp<MessageBoardPanel>(UIPath.MessageBoardPanel, false) != null));
-        EngineLoop.Run(0.5f);
-        MessageBoardPanel board = UIManager.instance.GetPanelComp<MessageBoardPanel>(UIPath.MessageBoardPanel, false);
+        Assert.True(server.EnterWorldMap("gardener"));
+        GameObject map = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel);
+        GameObject gardenBtn = map.transform.Find("UI/Btns1/panel/box/boxPanel/grid/GardenBtn").gameObject;
+        Assert.True(ZoneListener.Pump(() => gardenBtn.activeSelf));
+        UICamera.SimulateClick(gardenBtn);
+        GardenPanel garden = null;
+        UILabel name = null;
+        Assert.True(ZoneListener.Pump(() => (garden = UIManager.instance.GetPanelComp<GardenPanel>(UIPath.GardenPanel, false)) != null
+            && (name = garden.GetComponentInChildren<TopMenuTigger>().GetDialogNameLabel()) != null && name.text.EndsWith("'s garden")));
+        Assert.Equal(RoleManager.instance.RoleName + "'s garden", name.text);
 
+        UICamera.SimulateClick(garden.m_MessageBoard);
+        MessageBoardPanel board = null;
+        Assert.True(ZoneListener.Pump(() => (board = Singleton<MessageBoardProxy>.instance.panel) != null));
+        Assert.Equal(RoleManager.instance.RoleId, server.Frame<RLSGardenGetMsgReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENGETMSG).nRoleID);
+
+        // An empty message is refused before any request.
         board.m_MessageInput.value = string.Empty;
         board.ButtonTrigger();
         EngineLoop.Run(0.5f);
@@ -34,9 +43,8 @@ public class PetTests : IDisposable
 
         board.m_MessageInput.value = "Thanks for visiting";
         board.ButtonTrigger();
-        Assert.True(ZoneListener.Pump(() => server.Frame<RLSGardenAddMsgResp>((ushort)MSGID_RELATIONSERVER.MSGID_RLSC_RESP_GARDENADDMSG) != null));
-        RLSGardenAddMsgReq req = server.Frame<RLSGardenAddMsgReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENADDMSG);
-        Assert.Equal("Thanks for visiting", req.content);
-        Assert.Equal(RoleManager.instance.RoleId, req.nRoleID);
+        GardenMessage row = null;
+        Assert.True(ZoneListener.Pump(() => (row = board.m_Srcs.GetItem(0)) != null && row.content.text == "Thanks for visiting"));
+        Assert.Equal(RoleManager.instance.RoleId, server.Frame<RLSGardenAddMsgReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENADDMSG).nRoleID);
     }
 }
