@@ -76,7 +76,7 @@ public static partial class GameServer
         {
             chatType = type,
             roleID = session.RoleId,
-            roleName = ChatRoleName(session.RoleId),
+            roleName = NameOf(session.RoleId) ?? string.Empty,
             content = content,
             chatSytle = style,
             timestamp = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds()
@@ -84,7 +84,7 @@ public static partial class GameServer
         if (dest != 0)
         {
             line.destRoleID = dest;
-            line.destRoleName = ChatRoleName(dest);
+            line.destRoleName = NameOf(dest) ?? string.Empty;
         }
         lock (chatLines)
         {
@@ -117,20 +117,5 @@ public static partial class GameServer
         {
             Log("  role " + other.RoleId + " has gone: " + e.Message);
         }
-    }
-
-    static string ChatRoleName(long roleId)
-    {
-        lock (roles)
-        {
-            foreach (KeyValuePair<string, COSCreateRoleReq> role in roles)
-            {
-                if (RoleId(role.Key) == roleId)
-                {
-                    return RoleName(role.Value);
-                }
-            }
-        }
-        return string.Empty;
     }
 }

@@ -11,22 +11,6 @@ public static partial class GameServer
     // addee -> the roles that asked to be its friend
     static Dictionary<long, List<long>> friendRequests = new Dictionary<long, List<long>>();
 
-    /// <summary>The account whose role has that id, or null.</summary>
-    static string AccountOf(long roleId)
-    {
-        lock (roles)
-        {
-            foreach (string account in roles.Keys)
-            {
-                if (RoleId(account) == roleId)
-                {
-                    return account;
-                }
-            }
-        }
-        return null;
-    }
-
     /// <summary>The name of a role created in this run, or null.</summary>
     static string NameOf(long roleId)
     {
@@ -101,16 +85,7 @@ public static partial class GameServer
     {
         foreach (long roleId in req.arrRoleID)
         {
-            string account = AccountOf(roleId);
-            COSCreateRoleReq role = null;
-            lock (roles)
-            {
-                if (account != null)
-                {
-                    role = roles[account];
-                }
-            }
-            resp.arrRolePublicInfo.Add(role == null ? new RolePublicInfo { nRoleID = roleId } : PublicInfo(roleId, account, role.nZoneID, RoleName(role), role.gender));
+            resp.arrRolePublicInfo.Add(KnownRole(roleId));
             resp.arrRoleOnlineInfo.Add(new RoleOnlineInfo { nRoleID = roleId, onlineState = Online(roleId) != null ? OnlineState.ONLINE : OnlineState.OFFLINE, nChannelID = 0 });
         }
     }

@@ -535,6 +535,33 @@ public static partial class GameServer
         return string.IsNullOrEmpty(role.szRoleName) ? role.szAccountID : role.szRoleName;
     }
 
+    /// <summary>The account whose role has that id, or null.</summary>
+    static string AccountOf(long roleId)
+    {
+        lock (roles)
+        {
+            foreach (string account in roles.Keys)
+            {
+                if (RoleId(account) == roleId)
+                {
+                    return account;
+                }
+            }
+        }
+        return null;
+    }
+
+    /// <summary>The public info of a role created in this run, or a bare one with its id.</summary>
+    static RolePublicInfo KnownRole(long roleId)
+    {
+        string account = AccountOf(roleId);
+        lock (roles)
+        {
+            COSCreateRoleReq role = account == null ? null : roles[account];
+            return role == null ? new RolePublicInfo { nRoleID = roleId } : PublicInfo(roleId, account, role.nZoneID, RoleName(role), role.gender);
+        }
+    }
+
     static RolePublicInfo PublicInfo(long roleId, string account, int zoneId, string name, Gender gender)
     {
         return new RolePublicInfo { nRoleID = roleId, szAccountID = account, nZoneID = zoneId, szRoleName = name, gender = gender, nLevel = 1 };

@@ -17,22 +17,6 @@ public static partial class GameServer
         return (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
     }
 
-    /// <summary>The public info of a role that was created in this run, or a bare one with its id.</summary>
-    static RolePublicInfo KnownRole(long roleId)
-    {
-        lock (roles)
-        {
-            foreach (COSCreateRoleReq role in roles.Values)
-            {
-                if (RoleId(role.szAccountID) == roleId)
-                {
-                    return PublicInfo(roleId, role.szAccountID, role.nZoneID, RoleName(role), role.gender);
-                }
-            }
-        }
-        return new RolePublicInfo { nRoleID = roleId, nLevel = 1 };
-    }
-
     static uint GuildCapacity(uint level)
     {
         foreach (Dictionary<string, string> row in Sheet("guildLevel"))
