@@ -106,19 +106,28 @@ public class UIManager : SingletonBehaviour<UIManager>
 	}
 
 	/// <summary>
-	/// The component T of the first open panel that has one, or null.
+	/// The component T of the first open panel that has one; else the panel of T's UIPath (named
+	/// like T) is opened at once and its T returned; null when T has no UIPath.
 	/// </summary>
 	public T GetPanelComp2<T>() where T : Component
 	{
 		foreach (GameObject go in mPanels.Values)
 		{
-			T comp = go != null ? go.GetComponent<T>() : null;
-			if (comp != null)
+			T[] comps = go != null ? go.GetComponents<T>() : new T[0];
+			if (comps.Length > 0)
 			{
-				return comp;
+				return comps[0];
 			}
 		}
-		return null;
+		System.Reflection.FieldInfo path = typeof(UIPath).GetField(typeof(T).Name);
+		if (path == null)
+		{
+			return null;
+		}
+		string name = (string)path.GetValue(null);
+		GameObject panel = CreatePanel(name, LoadPrefab(name));
+		WeakAction.Execute(OnPanelAddAction, name);
+		return panel.GetComponent<T>();
 	}
 
 	/// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using RALSAVO;
 using UnityEngine;
 using Xunit;
@@ -16,8 +17,13 @@ public class GuildTests : IDisposable
     }
 
     [Fact]
-    public void CreateLeaveAndQuickJoinFromTheGuildPanel()
+    public void CreateLeaveApplyToAGuildFoundByItsIdAndQuickJoinFromTheGuildPanel()
     {
+        var heard = new List<byte[]>();
+        GameServer.Session leader = ZoneListener.OtherPlayer("moonlead", heard);
+        ZoneListener.Send(leader, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_CREATEGUILD, new RLSCreateGuildReq { guildName = "Moon", decalaration = "Slow waltz" });
+        ZoneListener.Send(leader, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GETROLEGUILDINFO, new RLSGetRoleGuildInfoReq { roleid = leader.RoleId });
+        uint moon = ZoneListener.Frame<RLSGetRoleGuildInfoResp>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_RESP_GETROLEGUILDINFO).guildInfo.guildID;
         Assert.True(server.EnterWorldMap("founder"));
         UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").GuildBtn.gameObject);
         Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel) != null));
@@ -45,9 +51,29 @@ public class GuildTests : IDisposable
         Assert.True(ZoneListener.Pump(() => GuildProxy.instance.myGuildInfo == null && guild.joinGuildPanel.gameObject.activeInHierarchy));
         Assert.Equal(RoleManager.instance.RoleId, server.Frame<RLSExitGuildReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_EXITGUILD).roleID);
 
-        // Quick join: the stand-in takes the player into the first guild with room.
+        // The search box opens the number board, whose keys type a guild's id; the found guild is applied to.
         float listed = Time.time;
         ZoneListener.Pump(() => Time.time > listed + 1f);
+        UICamera.SimulateClick(guild.joinGuildPanel.m_Input.gameObject);
+        NumberBoardPanel board = UIManager.instance.GetPanelComp<NumberBoardPanel>(UIPath.NumberBoardPanel);
+        foreach (char digit in moon.ToString())
+        {
+            UICamera.SimulateClick(board.m_Keys.transform.Find(digit.ToString()).gameObject);
+        }
+        UICamera.SimulateClick(board.m_OK);
+        Assert.Equal(moon.ToString(), guild.joinGuildPanel.m_Input.text);
+        UICamera.SimulateClick(guild.joinGuildPanel.m_Search);
+        float searched = Time.time;
+        ZoneListener.Pump(() => Time.time > searched + 1f);
+        UICamera.SimulateClick(guild.joinGuildPanel.m_Join);
+        RLSJoinGuildReq apply = null;
+        Assert.True(ZoneListener.Pump(() => (apply = server.Frame<RLSJoinGuildReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_JOINGUILD)) != null));
+        Assert.Equal(JoinType.Join_ByAssign, apply.joinType);
+        Assert.Equal(moon, apply.guildID);
+        ZoneListener.Send(leader, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GETAPPLYLIST, new RLSGetApplyListReq { guildID = moon, roleID = leader.RoleId });
+        Assert.Equal("founder", ZoneListener.Frame<RLSGetApplyListResp>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_RESP_GETAPPLYLIST).roleGenInfo[0].stRolePublicInfo.szRoleName);
+
+        // Quick join: the stand-in takes the player into the first guild with room.
         UICamera.SimulateClick(guild.joinGuildPanel.m_AutoJoin);
 
         Assert.True(ZoneListener.Pump(() => GuildProxy.instance.myGuildInfo != null && guild.m_NameX.text == GuildProxy.instance.myGuildInfo.guildName));
