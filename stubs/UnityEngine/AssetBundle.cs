@@ -1,7 +1,8 @@
 // Stands in for the Unity engine API (AssetBundle, AssetBundleManifest, AssetBundleRequest, Hash128):
 // the art bundles are not here, so a bundle loads as a blank placeholder named after its file, and the
 // assets asked of it are blank placeholders of those names (an asset of a bundle under a sound folder
-// is a blank audio clip, as the game's sound folders hold clips).
+// is a blank audio clip, as the game's sound folders hold clips; a prefab described under Resources
+// by the asset's name is built from its description).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -49,7 +50,12 @@ namespace UnityEngine
             if (m_Unloaded || name == null) return null;
             string key = type.FullName + ":" + name;
             if (!m_Assets.TryGetValue(key, out var o) || o == null)
-                m_Assets[key] = o = m_Sounds && type == typeof(Object) ? AudioClip.SongPlaceholder(Path.GetFileNameWithoutExtension(name)) ?? new AudioClip { name = Path.GetFileNameWithoutExtension(name) } : Resources.Placeholder(type, Path.GetFileNameWithoutExtension(name));
+            {
+                string asset = Path.GetFileNameWithoutExtension(name);
+                string described = !m_Sounds && (type == typeof(Object) || type == typeof(GameObject)) ? Resources.Description(asset) : null;
+                m_Assets[key] = o = m_Sounds && type == typeof(Object) ? AudioClip.SongPlaceholder(asset) ?? new AudioClip { name = asset }
+                    : described != null ? Resources.LoadPrefab(described, asset) : Resources.Placeholder(type, asset);
+            }
             return o;
         }
         public AssetBundleRequest LoadAssetAsync(string name, Type type) => new AssetBundleRequest { m_Asset = LoadAsset(name, type) };

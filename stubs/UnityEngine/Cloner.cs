@@ -1,5 +1,6 @@
 // Stands in for the Unity engine API: Object.Instantiate's copying of an object tree with its
-// components' field values (references inside the tree point at the copies).
+// components' field values (references inside the tree point at the copies; serializable classes in
+// lists, such as event settings, are copied).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -44,6 +45,7 @@ namespace UnityEngine
             go.m_Tag = src.m_Tag;
             go.m_Layer = src.m_Layer;
             go.m_Placeholder = src.m_Placeholder;
+            go.m_Described = src.m_Described;
             go.isStatic = src.isStatic;
             Transform st = src.transform, t = go.transform;
             t.m_LocalPosition = st.m_LocalPosition; t.m_LocalRotation = st.m_LocalRotation; t.m_LocalScale = st.m_LocalScale;
@@ -100,7 +102,18 @@ namespace UnityEngine
         // The engine's own base classes hold its bookkeeping, which a copy does not share.
         static bool IsEngineBase(Type t) => t == typeof(Object) || t == typeof(Component) || t == typeof(Behaviour) || t == typeof(MonoBehaviour) || t == typeof(Transform);
 
-        static object RemapValue(object v, Dictionary<Object, Object> map) => v is Object o ? Remap(o, map) : v;
+        // A serializable class in a list is copied too, its references remapped (as an event's target).
+        static object RemapValue(object v, Dictionary<Object, Object> map)
+        {
+            if (v is Object o) return Remap(o, map);
+            if (v == null || v is string || v.GetType().IsValueType || !v.GetType().IsSerializable) return v;
+            object copy = s_MemberwiseClone.Invoke(v, null);
+            for (Type type = v.GetType(); type != null; type = type.BaseType)
+                foreach (var f in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    if (f.GetValue(v) is Object r) f.SetValue(copy, Remap(r, map));
+            return copy;
+        }
+        static readonly MethodInfo s_MemberwiseClone = typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic);
         static Object Remap(Object o, Dictionary<Object, Object> map) => map.TryGetValue(o, out var n) ? n : o;
     }
 }

@@ -15,6 +15,7 @@ namespace UnityEngine
         internal bool m_ActiveSelf = true;
         internal bool m_IsAsset;          // a loaded prefab: not in the scene, runs nothing
         internal bool m_Placeholder;      // stands for art that is not here
+        internal bool m_Described;        // named in a prefab's description
         internal bool m_DontDestroyOnLoad;
         internal string m_Tag = "Untagged";
         internal int m_Layer;

@@ -2,7 +2,11 @@
 // load real files from <dataPath>/Resources; missing art (prefabs, textures, clips ...) loads as a
 // blank placeholder object of that name. A prefab whose children the code looks up by name can be
 // described in <path>.prefab: one child name a line, indented two spaces a level, followed by the
-// names of the components the prefab gives that child (as a prefab holds its scripts).
+// names of the components the prefab gives that child (as a prefab holds its scripts). A word
+// field=Type.Method after them adds to the list field of that name, on that child's components, a call of
+// Method on the nearest Type above it, else on the root (a saved prefab's event settings, e.g. a UIButton's onClick). A
+// script's reference field takes the described object of its name anywhere in the prefab (see
+// Placeholders.FillReferences). Bundle assets use the description of their name too.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -64,11 +68,13 @@ namespace UnityEngine
         }
 
         // The placeholder of a described prefab, with its blank children.
-        static GameObject LoadPrefab(string file, string path)
+        internal static GameObject LoadPrefab(string file, string path)
         {
             var root = (GameObject)Placeholder(typeof(GameObject), path);
+            root.m_Described = true;
             var parents = new List<Transform> { root.transform };
             var components = new List<(GameObject, string)>();
+            var settings = new List<(GameObject, string)>();
             foreach (string line in File.ReadAllLines(file))
             {
                 string[] names = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
@@ -76,12 +82,32 @@ namespace UnityEngine
                 int depth = Math.Min((line.Length - line.TrimStart().Length) / 2 + 1, parents.Count);
                 parents.RemoveRange(depth, parents.Count - depth);
                 parents.Add(Placeholders.MakeChild(parents[depth - 1], names[0]));
-                foreach (string component in names.Skip(1)) components.Add((parents[depth].gameObject, component));
+                parents[depth].gameObject.m_Described = true;
+                foreach (string word in names.Skip(1)) (word.Contains('=') ? settings : components).Add((parents[depth].gameObject, word));
             }
             // The components come once the whole tree stands, so their references find the children described below them.
-            foreach (var (go, component) in components)
-                go.AddComponent(AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(component)).First(t => t != null));
+            foreach (var (go, component) in components) go.AddComponent(FindType(component));
+            foreach (var (go, setting) in settings)
+            {
+                string field = setting.Substring(0, setting.IndexOf('=')), call = setting.Substring(field.Length + 1);
+                Type type = FindType(call.Substring(0, call.LastIndexOf('.')));
+                Component target = null;
+                for (var t = go.transform; t != null && target == null; t = t.parent) target = t.gameObject.m_Components.FirstOrDefault(type.IsInstanceOfType);
+                target ??= root.AddComponent(type); // the prefab holds the script its settings call
+                foreach (var c in go.m_Components)
+                    if (c.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic) is FieldInfo f && f.GetValue(c) is System.Collections.IList list)
+                        list.Add(Activator.CreateInstance(f.FieldType.GetGenericArguments()[0], target, call.Substring(call.LastIndexOf('.') + 1)));
+            }
             return root;
+        }
+
+        static Type FindType(string name) => AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(name)).First(t => t != null);
+
+        // The description of a prefab named so, anywhere under Resources (for a bundle's assets).
+        internal static string Description(string name)
+        {
+            if (!Directory.Exists(Root)) return null;
+            return Directory.GetFiles(Root, name + ".prefab", SearchOption.AllDirectories).OrderBy(f => f).FirstOrDefault();
         }
 
         public static Object Load(string path) => Load(path, typeof(Object));

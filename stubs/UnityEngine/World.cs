@@ -362,10 +362,21 @@ namespace UnityEngine
             finally { filling.RemoveAt(filling.Count - 1); }
         }
 
+        // A child of that name; else, on a described prefab, the described object of that name below the
+        // component, then below each described object above it; else a new blank child.
         static Transform Child(Component c, string name)
         {
             foreach (var ch in c.transform.m_Children) if (ch.gameObject.name == name) return ch;
+            for (var t = c.transform; t != null && t.gameObject.m_Described; t = t.parent)
+                if (Described(t, name) is Transform found) return found;
             return MakeChild(c.transform, name);
+        }
+
+        static Transform Described(Transform t, string name)
+        {
+            foreach (var ch in t.m_Children)
+                if (ch.gameObject.m_Described && (ch.gameObject.name == name ? ch : Described(ch, name)) is Transform found) return found;
+            return null;
         }
     }
 }

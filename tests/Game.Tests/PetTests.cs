@@ -36,13 +36,14 @@ public class PetTests : IDisposable
         Assert.Equal(RoleManager.instance.RoleId, server.Frame<RLSGardenGetMsgReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENGETMSG).nRoleID);
 
         // An empty message is refused before any request.
+        GameObject send = board.transform.Find("SendBtn").gameObject;
         board.m_MessageInput.value = string.Empty;
-        board.ButtonTrigger();
+        UICamera.SimulateClick(send);
         EngineLoop.Run(0.5f);
         Assert.Null(server.Frame<RLSGardenAddMsgReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENADDMSG));
 
         board.m_MessageInput.value = "Thanks for visiting";
-        board.ButtonTrigger();
+        UICamera.SimulateClick(send);
         GardenMessage row = null;
         Assert.True(ZoneListener.Pump(() => (row = board.m_Srcs.GetItem(0)) != null && row.content.text == "Thanks for visiting"));
         Assert.Equal(RoleManager.instance.RoleId, server.Frame<RLSGardenAddMsgReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENADDMSG).nRoleID);
