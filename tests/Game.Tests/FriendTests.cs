@@ -45,7 +45,7 @@ public class FriendTests : IDisposable
     }
 
     /// <summary>Searches the key on the add-friend screen and opens the card of the player found.</summary>
-    private static SimpleRoleInfoPanel SearchAndOpenCard(FriendPanel panel, string key)
+    internal static SimpleRoleInfoPanel SearchAndOpenCard(FriendPanel panel, string key)
     {
         UICamera.SimulateClick(panel.m_AddFriendBtn);
         SearchFriendPanel search = null;
@@ -75,7 +75,7 @@ public class FriendTests : IDisposable
     }
 
     /// <summary>Clicks the card's action row with that text.</summary>
-    private static void ClickAction(SimpleRoleInfoPanel card, string text)
+    internal static void ClickAction(SimpleRoleInfoPanel card, string text)
     {
         foreach (Transform row in card.table.transform)
         {

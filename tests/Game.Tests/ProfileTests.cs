@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
+using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The player's own profile card, from the world map's menu bar.
+/// The player's own profile card, from the world map's menu bar; another player's card, from his simple card.
 /// </summary>
 public class ProfileTests : IDisposable
 {
@@ -25,5 +27,31 @@ public class ProfileTests : IDisposable
         Assert.Equal(RoleManager.instance.myPlayerData.publicInfo.RoleIdString, info.m_Id.text);
         Assert.Equal(RoleManager.instance.myPlayerData.publicInfo.LevelString, info.m_Level.text);
         Assert.Equal(RoleManager.instance.myPlayerData.publicInfo.CityName, info.m_City.text);
+    }
+
+    [Fact]
+    public void ProfileActionOfAnotherPlayersSimpleCardOpensHisFullCard()
+    {
+        GameServer.Session other = ZoneListener.OtherPlayer("viewed", new List<byte[]>());
+        try
+        {
+            Assert.True(server.EnterWorldMap("viewer"));
+            UICamera.SimulateClick(server.MenuBar("UI/LeftMenuComp/LeftMenuComp").FriendBtn.gameObject);
+            FriendPanel friends = null;
+            Assert.True(ZoneListener.Pump(() => (friends = UIManager.instance.GetPanelComp<FriendPanel>(UIPath.FriendPanel, false)) != null));
+            EngineLoop.Run(0.5f);
+            FriendTests.ClickAction(FriendTests.SearchAndOpenCard(friends, "viewed"), "Profile");
+            RoleInfoPanel card = null;
+            Assert.True(ZoneListener.Pump(() => (card = UIManager.instance.GetPanelComp<RoleInfoPanel>(UIPath.RoleInfoPanel, false)) != null));
+            BaseRoleInfoPanel info = card.GetComponentInChildren<BaseRoleInfoPanel>(true);
+            // The card shows the other role, as the server keeps it, and offers no birthday change.
+            Assert.True(ZoneListener.Pump(() => info.m_Name.text == "viewed"));
+            Assert.Equal(other.RoleId.ToString(), info.m_Id.text);
+            Assert.False(info.m_ChangeBirthdayBtn.activeSelf);
+        }
+        finally
+        {
+            other.Leave();
+        }
     }
 }
