@@ -66,7 +66,7 @@ public static class UIPath
 	public const string ForceUpdateRulePanel = "UI/ForceUpdateRulePanel";
 	public const string FriendLabelPanel = "UI/FriendLabelPanel";
 	public const string FriendPanel = "UI/FriendPanel";
-	public const string GCoinBuyConfirmPanel = "UI/GCoinBuyConfirmPanel";
+	public const string GCoinBuyConfirmPanel = "UI/BuyGCoinConfirmPanel";
 	public const string GCoinBuyPanel = "UI/GCoinBuyPanel";
 	public const string FirstPayPanel = "UI/FirstPayPanel";
 	public const string GameAnnouncement = "UI/GameAnnouncement";

@@ -122,7 +122,7 @@ namespace UnityEngine
             if (go.m_Destroyed) return;
             foreach (var c in go.m_Components.ToArray())
                 if (c is MonoBehaviour mb && mb.m_Awoken && IsLive(mb)) Call(mb, "OnDisable");
-            foreach (var child in go.transform.m_Children.ToArray()) DestroyObject(child.gameObject, false);
+            // As in Unity, a parent's OnDestroy comes before its children's, while they still stand.
             foreach (var c in go.m_Components.ToArray())
             {
                 if (c is MonoBehaviour mb)
@@ -132,8 +132,9 @@ namespace UnityEngine
                     Invokes.RemoveAll(i => i.owner == mb);
                     Behaviours.Remove(mb);
                 }
-                c.m_Destroyed = true;
             }
+            foreach (var child in go.transform.m_Children.ToArray()) DestroyObject(child.gameObject, false);
+            foreach (var c in go.m_Components.ToArray()) c.m_Destroyed = true;
             if (detach && go.transform.m_Parent != null) go.transform.m_Parent.m_Children.Remove(go.transform);
             go.m_Destroyed = true;
             Objects.Remove(go);

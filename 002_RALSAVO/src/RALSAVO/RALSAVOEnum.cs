@@ -516,8 +516,8 @@ namespace RALSAVO {
     COUPON = 8196,
          [global::ProtoBuf.ProtoEnum(Name=@"JIPAI", Value=8197)]
     JIPAI = 8197,
-         [global::ProtoBuf.ProtoEnum(Name=@"ASSET_TYPE_GCOIN", Value=8198)]
-    ASSET_TYPE_GCOIN = 8198,
+         [global::ProtoBuf.ProtoEnum(Name=@"ASSET_TYPE_GCOIN", Value=8201)]
+    ASSET_TYPE_GCOIN = GCoin,
          [global::ProtoBuf.ProtoEnum(Name=@"Money", Value=8199)]
     Money = 8199,
          [global::ProtoBuf.ProtoEnum(Name=@"Score", Value=8200)]
@@ -534,14 +534,14 @@ namespace RALSAVO {
     KBind_Gold = 8205,
          [global::ProtoBuf.ProtoEnum(Name=@"GWealth", Value=8206)]
     GWealth = 8206,
-         [global::ProtoBuf.ProtoEnum(Name=@"AT_GCOIN", Value=8207)]
-    AT_GCOIN = 8207,
+         [global::ProtoBuf.ProtoEnum(Name=@"AT_GCOIN", Value=8201)]
+    AT_GCOIN = GCoin,
          [global::ProtoBuf.ProtoEnum(Name=@"AT_STAMINA", Value=8208)]
     AT_STAMINA = 8208,
          [global::ProtoBuf.ProtoEnum(Name=@"AT_Exp", Value=8209)]
     AT_Exp = 8209,
-         [global::ProtoBuf.ProtoEnum(Name=@"AT_MONEY", Value=8210)]
-    AT_MONEY = 8210,
+         [global::ProtoBuf.ProtoEnum(Name=@"AT_MONEY", Value=8199)]
+    AT_MONEY = Money,
          [global::ProtoBuf.ProtoEnum(Name=@"AT_GWEALTH", Value=8211)]
     AT_GWEALTH = 8211,
          [global::ProtoBuf.ProtoEnum(Name=@"ASSET_ROLE_LEVEL", Value=8212)]
@@ -588,8 +588,8 @@ namespace RALSAVO {
     AT_Nurse = 8232,
          [global::ProtoBuf.ProtoEnum(Name=@"AT_Achieve", Value=8233)]
     AT_Achieve = 8233,
-         [global::ProtoBuf.ProtoEnum(Name=@"AT_SCORE", Value=8234)]
-    AT_SCORE = 8234,
+         [global::ProtoBuf.ProtoEnum(Name=@"AT_SCORE", Value=8200)]
+    AT_SCORE = Score,
          [global::ProtoBuf.ProtoEnum(Name=@"ASSETTYPE_COUPON", Value=8235)]
     ASSETTYPE_COUPON = 8235,
          [global::ProtoBuf.ProtoEnum(Name=@"ASSETTYPE_DIAMOND", Value=8236)]
