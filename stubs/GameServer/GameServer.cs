@@ -569,7 +569,7 @@ public static partial class GameServer
 
     static RolePrivateInfo PrivateInfo(long roleId)
     {
-        return new RolePrivateInfo { nRoleID = roleId, nStamina = 100 };
+        return KeptBirthday(new RolePrivateInfo { nRoleID = roleId, nStamina = 100 });
     }
 
     /// <summary>

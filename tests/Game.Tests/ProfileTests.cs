@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using RALSAVO;
 using UnityEngine;
 using Xunit;
 
@@ -53,5 +54,31 @@ public class ProfileTests : IDisposable
         {
             other.Leave();
         }
+    }
+
+    [Fact]
+    public void BirthdayChosenOnTheCardIsSentAndShown()
+    {
+        Assert.True(server.EnterWorldMap("born"));
+        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").MyInfoBtn.gameObject);
+        BaseRoleInfoPanel info = null;
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetExistPanel(UIPath.MyRoleInfoPanel) != null && (info = UIManager.instance.GetExistPanel(UIPath.MyRoleInfoPanel).GetComponentInChildren<BaseRoleInfoPanel>(true)) != null));
+        Assert.Equal("", info.m_Birthday.text);
+        UICamera.SimulateClick(info.m_ChangeBirthdayBtn);
+        SelectDatePanel picker = null;
+        Assert.True(ZoneListener.Pump(() => (picker = UIManager.instance.GetPanelComp<SelectDatePanel>(UIPath.SelectDatePanel, false)) != null));
+        // A day that no calendar has is not taken.
+        picker.Year.value = "1995";
+        picker.Month.value = "2";
+        picker.Day.value = "30";
+        UICamera.SimulateClick(picker.OKBtn);
+        EngineLoop.Run(0.5f);
+        Assert.Null(server.Frame<PDBUpdateRolePersonReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_UPDATEROLEPERSON));
+        picker.Month.value = "6";
+        picker.Day.value = "15";
+        UICamera.SimulateClick(picker.OKBtn);
+        Assert.True(ZoneListener.Pump(() => info.m_Birthday.text == "1995-06-15"));
+        Assert.Equal(new DateTime(1995, 6, 15).DateTimeToUnixTimestamp(), server.Frame<PDBUpdateRolePersonReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_UPDATEROLEPERSON).nBirthday);
+        Assert.Equal(DateTimeUtils.ToConstellation(new DateTime(1995, 6, 15)), info.m_Constellation.text);
     }
 }
