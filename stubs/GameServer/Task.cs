@@ -6,7 +6,8 @@
 // The main tasks of the taskInfos sheet the same way: a task is complete once the role has
 // reported the action its condition (co ty) names, and told so by a notice; its prize (pr) once.
 // The chain task: the first row of the chainTask sheet, done after Optional_1 right answers to the
-// questions of the question sheet (the right option's index in Optional_1), picked at random.
+// questions of the question sheet (the right option's index in Optional_1), picked at random; a
+// done round's prize is an item of the item sheet, picked at random, and the next round begins.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -290,6 +291,27 @@ public static partial class GameServer
                 task.State = ChainTaskState.ECTS_DONE;
             }
             session.Push((ushort)MSGID_TASKSERVER.MSGID_TASKSERVER_BROAD_CHAIN_TASK_CHANGE_NOTI, new TSKUpdateChainTaskNoti { stTask = task });
+        }
+    }
+
+    /// <summary>A done round's prize: an item of the item sheet, picked with a Random seeded from the role and its round; the next round begins.</summary>
+    static void GetChainTaskPrize(Session session, TSKGetChainTaskPrizeReq req, TSKGetChainTaskPrizeResp resp)
+    {
+        List<Dictionary<string, string>> items = Sheet("item");
+        lock (chainTasks)
+        {
+            ChainTaskInfo task = ChainTask(session);
+            if (task == null || task.State != ChainTaskState.ECTS_DONE || items.Count == 0)
+            {
+                resp.nErrorCode = -1;
+                return;
+            }
+            Dictionary<string, string> item = items[new Random((int)session.RoleId + task.nLoop).Next(items.Count)];
+            resp.arrItem.Add(new RALSAVO.ItemBase { nItemID = SheetInt(item, "ItemID"), nQuantity = 1 });
+            Log(string.Format("  role {0} takes the prize of chain round {1} (seeded): item {2}", session.RoleId, task.nLoop, resp.arrItem[0].nItemID));
+            task.nLoop++;
+            task.nCurValue = 0;
+            task.State = ChainTaskState.ECTS_DOING;
         }
     }
 }

@@ -72,7 +72,7 @@ public class TaskTests : IDisposable
     }
 
     [Fact]
-    public void ChainQuizAnsweredWrongThenRight()
+    public void ChainQuizAnsweredWrongThenRightAndTheDoneRoundsPrizeClaimed()
     {
         DailyActivePanel panel = OpenTaskPanel("quizzer");
         // The chain task (the chainTask sheet's quiz round) is on the third tab.
@@ -81,10 +81,11 @@ public class TaskTests : IDisposable
         GameObject go = panel.transform.Find("LinkTask/m_GotoBtn").gameObject;
         Assert.True(go.activeInHierarchy);
         ushort asked = (ushort)MSGID_TASKSERVER.MSGID_TSKC_RESP_GETQUESTION, answered = (ushort)MSGID_TASKSERVER.MSGID_TSKC_RESP_ANSWERQUESTION;
+        ushort changed = (ushort)MSGID_TASKSERVER.MSGID_TSKC_NOTI_UPDATECHAINTASK;
         AnswerPanel answer = null;
         Func<int, GameObject> result = i => answer.transform.Find("content/options/table/" + (i + 1) + "/result").gameObject;
-        int last = -1;
-        foreach (bool right in new[] { false, true })
+        int last = -1, rights = 0;
+        foreach (bool right in new[] { false, true, true })
         {
             // A new question clears the last answer's mark.
             UICamera.SimulateClick(go);
@@ -93,11 +94,19 @@ public class TaskTests : IDisposable
             Assert.Equal(question.szAsk, answer.m_Title.text);
             last = right ? question.nCorrect : (question.nCorrect + 1) % question.arrAnswer.Count;
             UICamera.SimulateClick(answer.transform.Find("content/options/table/" + (last + 1)).gameObject);
-            Assert.True(ZoneListener.Pump(() => result(last).activeSelf));
+            // (The round's last right answer closes the panel.)
+            Assert.True(ZoneListener.Pump(() => answer == null || result(last).activeSelf));
             Assert.Equal(right ? QuestionResult.EQR_RIGHT : QuestionResult.EQR_ERROR, server.Frame<TSKAnswerQuestionResp>(answered).result);
+            // Each right answer: the server tells the new count.
+            rights += right ? 1 : 0;
+            Assert.True(rights == 0 || ZoneListener.Pump(() => server.Frame<TSKUpdateChainTaskNoti>(changed) != null && server.Frame<TSKUpdateChainTaskNoti>(changed).stTask.nCurValue == rights));
         }
-        // One right answer of the two the round needs: the server tells the new count.
-        Assert.True(ZoneListener.Pump(() => server.Frame<TSKUpdateChainTaskNoti>((ushort)MSGID_TASKSERVER.MSGID_TSKC_NOTI_UPDATECHAINTASK) != null));
-        Assert.Equal(1, server.Frame<TSKUpdateChainTaskNoti>((ushort)MSGID_TASKSERVER.MSGID_TSKC_NOTI_UPDATECHAINTASK).stTask.nCurValue);
+        // The second right answer ends the round: the go button now claims its prize, and the next round shows.
+        Assert.True(ZoneListener.Pump(() => server.Frame<TSKUpdateChainTaskNoti>(changed).stTask.State == ChainTaskState.ECTS_DONE && !panel.transform.Find("LinkTask/m_CompleteBtn").gameObject.activeSelf));
+        UICamera.SimulateClick(go);
+        ushort prize = (ushort)MSGID_TASKSERVER.MSGID_TSKC_RESP_GETCHAINTASKPRIZE;
+        Assert.True(ZoneListener.Pump(() => server.Frame<TSKGetChainTaskPrizeResp>(prize) != null && panel.transform.Find("LinkTask/m_CompleteBtn").gameObject.activeSelf));
+        Assert.Equal(0, server.Frame<TSKGetChainTaskPrizeResp>(prize).nErrorCode);
+        Assert.Single(server.Frame<TSKGetChainTaskPrizeResp>(prize).arrItem);
     }
 }
