@@ -1,6 +1,6 @@
-// The server stand-in's part of a room's match (see GameServer.cs): it keeps the play type, mode,
-// song and scene that a role's room requests named (create room, room settings), and on the owner's
-// start sends the match's notices: start-loading (the song from the music sheet and the round goals
+// The server stand-in's part of a room's match (see GameServer.cs): on the owner's start it plays
+// the play type, mode, song and scene of the owner's room as Room.cs keeps them (create room, room
+// settings), and sends the match's notices: start-loading (the song from the music sheet and the round goals
 // of the play type, picked with a Random seeded from the request and logged), start-play once the
 // client has loaded, a round end for each committed round, and the match end and game end after the
 // last round; a player who quits the match gets the game end of a self-kick. The scores are the
@@ -11,21 +11,16 @@ using RALSAVO;
 
 public static partial class GameServer
 {
-    /// <summary>What the server keeps of a role's room and its match.</summary>
+    /// <summary>What the server keeps of a role's match.</summary>
     sealed class MatchRoom
     {
-        public GamePlay gamePlay;
-        public GameMode gameMode = GameMode.enmGameMode_Normal;
-        public int musicId;
-        public int sceneId;
-        public MusicLevel musicLevel;
         public int rounds;
         public int playedRounds;
         public int score;
         public BalanceResult balance;
     }
 
-    // role -> its room's settings and match.
+    // role -> its match.
     static readonly Dictionary<long, MatchRoom> matchRooms = new Dictionary<long, MatchRoom>();
 
     const int KeyRatingMask = 0xF00000;
@@ -44,69 +39,43 @@ public static partial class GameServer
         }
     }
 
-    static void KeepCreatedRoom(Session session, COSCreateRoomReq req, COSCreateRoomResp resp)
-    {
-        MatchRoom room = MatchRoomOf(session.RoleId);
-        room.gamePlay = req.gamePlay;
-        if (req.gameMode != GameMode.enmGameMode_Invalid)
-        {
-            room.gameMode = req.gameMode;
-        }
-    }
-
-    static void KeepRoomParam(Session session, GASSetRoomParamReq req, GASSetRoomParamResp resp)
-    {
-        MatchRoom room = MatchRoomOf(session.RoleId);
-        for (int i = 0; i < req.arrParamType.Count && i < req.arrParams.Count; i++)
-        {
-            int value = req.arrParams[i];
-            switch (req.arrParamType[i])
-            {
-                case ParamType.enmParamType_Scene: room.sceneId = value; break;
-                case ParamType.enmParamType_Music: room.musicId = value; break;
-                case ParamType.enmParamType_MusicLevel: room.musicLevel = (MusicLevel)value; break;
-                case ParamType.enmParamType_GamePlay: room.gamePlay = (GamePlay)value; break;
-                case ParamType.enmParamType_GameMode: room.gameMode = (GameMode)value; break;
-            }
-        }
-    }
-
     /// <summary>The owner starts the room's game: the start-loading notice of its play type.</summary>
     static void StartMatch(Session session, GASStartReq req, GASStartResp resp)
     {
         MatchRoom room = MatchRoomOf(session.RoleId);
+        RoomGeneralInfo settings = RoomSettings(session);
         Random random = new Random((int)(req.nRoleID ^ (req.nRoleID >> 32)));
-        Dictionary<string, string> song = PickSong(room, random);
+        Dictionary<string, string> song = PickSong(settings, random);
         if (song == null)
         {
-            Log("  no song of play type " + room.gamePlay + " in the music sheet");
+            Log("  no song of play type " + settings.gamePlay + " in the music sheet");
             resp.nErrorCode = 1;
             return;
         }
         GASStartLoadingNoti noti = new GASStartLoadingNoti();
-        noti.gamePlay = room.gamePlay;
-        noti.gameMode = room.gameMode;
+        noti.gamePlay = settings.gamePlay;
+        noti.gameMode = settings.gameMode != GameMode.enmGameMode_Invalid ? settings.gameMode : GameMode.enmGameMode_Normal;
         noti.nMusicID = int.Parse(song["id"]);
-        noti.musicLevel = room.musicLevel;
-        noti.nSceneID = room.sceneId != 0 ? room.sceneId : PickGameScene(random);
+        noti.musicLevel = settings.musicLevel;
+        noti.nSceneID = settings.nSceneID != 0 ? settings.nSceneID : PickGameScene(random);
         room.rounds = int.Parse(song.ContainsKey("round") ? song["round"] : "1");
-        noti.arrRoundGoal.AddRange(RoundGoals(room.gamePlay, room.rounds, random));
+        noti.arrRoundGoal.AddRange(RoundGoals(noti.gamePlay, room.rounds, random));
         noti.stMatchStartInfo = new MatchStartInfo();
         noti.stMatchStartInfo.arrRoleMatchStatus.Add(new RoleMatchStatus { nRoleID = session.RoleId, bAlive = true });
         room.score = 0;
         room.playedRounds = 0;
         room.balance = new BalanceResult { nRoleID = session.RoleId, nRoundCount = room.rounds };
-        Log("  match: song " + noti.nMusicID + ", scene " + noti.nSceneID + ", " + room.gamePlay + ", " + room.gameMode + ", " + room.rounds + " rounds");
+        Log("  match: song " + noti.nMusicID + ", scene " + noti.nSceneID + ", " + noti.gamePlay + ", " + noti.gameMode + ", " + room.rounds + " rounds");
         session.Push((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_STARTLOADING, noti);
     }
 
     /// <summary>The room's song, or one of the music sheet's songs of the room's play type (of any, for a room without one).</summary>
-    static Dictionary<string, string> PickSong(MatchRoom room, Random random)
+    static Dictionary<string, string> PickSong(RoomGeneralInfo room, Random random)
     {
         List<Dictionary<string, string>> songs = Sheet("Musics/music").FindAll(row =>
         {
             int id;
-            return int.TryParse(row["id"], out id) && (room.gamePlay == GamePlay.enmGamePlay_Invalid || id / 10000 == (int)room.gamePlay) && (room.musicId == 0 || id == room.musicId || id % 1000 == room.musicId % 1000);
+            return int.TryParse(row["id"], out id) && (room.gamePlay == GamePlay.enmGamePlay_Invalid || id / 10000 == (int)room.gamePlay) && (room.nMusicID == 0 || id == room.nMusicID || id % 1000 == room.nMusicID % 1000);
         });
         if (songs.Count == 0)
         {

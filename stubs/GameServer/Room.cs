@@ -1,9 +1,10 @@
 // Part of the stand-in game server (see GameServer.cs): the channels and rooms kept while it runs.
 // A client enters a channel of the channel sheet (the server picks one when the client names none),
 // gets the channel's rooms, creates a room there, joins a listed room or a quick match (the server
-// picks the room, seeded from the request), leaves or is put out. The room's other players and the
-// channel's other clients get the notices the client waits for. No game rules: no capacity,
-// password or level checks.
+// picks the room, seeded from the request), leaves or is put out. The room keeps its play type,
+// mode, song and scene (create room, room settings), which the match (Match.cs) plays. The room's
+// other players and the channel's other clients get the notices the client waits for. No game
+// rules: no capacity, password or level checks.
 using System;
 using System.Collections.Generic;
 using RALSAVO;
@@ -154,6 +155,45 @@ public static partial class GameServer
         lock (rooms)
         {
             LeaveRoom(session, ExitRoomReason.enmExitRoomReason_Normal);
+        }
+    }
+
+    /// <summary>The room's new scene, song, difficulty, play type and mode, as the room settings send them.</summary>
+    static void SetRoomParam(Session session, GASSetRoomParamReq req, GASSetRoomParamResp resp)
+    {
+        Room room;
+        lock (rooms)
+        {
+            room = RoomOf(session);
+            if (room == null)
+            {
+                resp.nErrorCode = 1;
+                return;
+            }
+            RoomGeneralInfo g = room.General;
+            for (int i = 0; i < req.arrParamType.Count && i < req.arrParams.Count; i++)
+            {
+                int value = req.arrParams[i];
+                switch (req.arrParamType[i])
+                {
+                    case ParamType.enmParamType_Scene: g.nSceneID = value; break;
+                    case ParamType.enmParamType_Music: g.nMusicID = value; break;
+                    case ParamType.enmParamType_MusicLevel: g.musicLevel = (MusicLevel)value; break;
+                    case ParamType.enmParamType_GamePlay: g.gamePlay = (GamePlay)value; break;
+                    case ParamType.enmParamType_GameMode: g.gameMode = (GameMode)value; break;
+                }
+            }
+        }
+        RoomChanged(room, session);
+    }
+
+    /// <summary>The settings of the client's room (a blank one outside a room).</summary>
+    static RoomGeneralInfo RoomSettings(Session session)
+    {
+        lock (rooms)
+        {
+            Room room = RoomOf(session);
+            return room != null ? room.General : new RoomGeneralInfo();
         }
     }
 

@@ -154,8 +154,9 @@ public class LobbyTests : IDisposable
     }
 
     [Fact]
-    public void SongChosenInTheRoomSettingsIsSentForTheRoom()
+    public void SongChosenInTheRoomSettingsIsKeptForTheRoom()
     {
+        OtherClient other = Other("browser");
         EnterWorldMap("setter");
         CreateRoom(server, "Beats");
         EngineLoop.Run(0.5f);
@@ -174,6 +175,9 @@ public class LobbyTests : IDisposable
         Assert.Equal(1, req.arrParams[req.arrParamType.IndexOf(ParamType.enmParamType_Music)]);
         Assert.Equal((int)PlayType.LW, req.arrParams[req.arrParamType.IndexOf(ParamType.enmParamType_GamePlay)]);
         Assert.True(ZoneListener.Pump(() => UIManager.instance.GetExistPanel(UIPath.WaitringRoomChangePanel) == null));
+        RoomGeneralInfo kept = null;
+        Assert.True(ZoneListener.Pump(() => (kept = other.Heard<COSRoomGeneralUpdateNoti>(MSGID_CONTROLSERVER.MSGID_COSC_NOTI_ROOMGENERALUPDATE)?.arrRoomGeneralInfo[0]) != null && kept.nMusicID == 1));
+        Assert.Equal(GamePlay.enmGamePlay_LW, kept.gamePlay);
     }
 
     [Fact]
