@@ -224,6 +224,20 @@ public static partial class GameServer
         TellBoth(session, req.deleteeID, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_DELETEFRIEND, noti);
     }
 
+    /// <summary>The idle players of the channel: the other roles logged in now (one channel here).</summary>
+    static void GetChannelIdlePlayers(Session session, COSGetChannelIdlePlayersReq req, COSGetChannelIdlePlayersResp resp)
+    {
+        resp.nRoleID = session.RoleId;
+        foreach (Session other in Others(session))
+        {
+            if (other.RoleId != 0)
+            {
+                RolePublicInfo role = KnownRole(other.RoleId);
+                resp.arrRoleChannelIdleInfo.Add(new RoleChannelIdleInfo { nRoleID = role.nRoleID, szAccountID = role.szAccountID, szRoleName = role.szRoleName, nZoneID = role.nZoneID, gender = role.gender, nLevel = (uint)role.nLevel });
+            }
+        }
+    }
+
     static void AddBlackList(Session session, RLSAddBlackListReq req, RLSAddBlackListResp resp)
     {
         resp.addeeID = req.addeeID;

@@ -118,9 +118,9 @@ public class FriendTests : IDisposable
             Assert.Equal(RoleManager.instance.RoleId, asked.adderID);
 
             ZoneListener.Send(bobby, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_ANSWERADDFRIEND, new RLSAnswerAddFriendReq { adderID = asked.adderID, answerAddFriend = AnswerResultType.AnswerAccept });
+            Assert.True(ZoneListener.Pump(() => FriendManager.instance.isFriend(bobby.RoleId)));
             Transform listed = null;
             Assert.True(ZoneListener.Pump(() => (listed = Child(panel.m_FriendGrid.transform, bobby.RoleId.ToString())) != null && listed.Find("name").GetComponent<UILabel>().text == "bobby"));
-            Assert.True(FriendManager.instance.isFriend(bobby.RoleId));
         }
         finally
         {
@@ -159,6 +159,33 @@ public class FriendTests : IDisposable
         finally
         {
             carla.Leave();
+        }
+    }
+    [Fact]
+    public void IdlePlayerOfTheChannelIsListedAndAskedFromTheirCard()
+    {
+        var heard = new List<byte[]>();
+        GameServer.Session dora = ZoneListener.OtherPlayer("dora", heard);
+        try
+        {
+            FriendPanel panel = OpenFriendPanel("idler");
+            Transform listed = null;
+            Assert.True(ZoneListener.Pump(() => (listed = Child(panel.m_FriendGrid.transform, dora.RoleId.ToString())) != null));
+            Assert.Equal("dora", listed.Find("name").GetComponent<UILabel>().text);
+            Assert.False(FriendManager.instance.HasRelation(dora.RoleId));
+            UICamera.SimulateClick(listed.Find("head").gameObject);
+            SimpleRoleInfoPanel card = null;
+            Assert.True(ZoneListener.Pump(() => (card = UIManager.instance.GetPanelComp<SimpleRoleInfoPanel>(UIPath.SimpleRoleInfoPanel, false)) != null && card.nickLabel.text == "dora"));
+            ClickAction(card, "Add friend");
+            Assert.True(ZoneListener.Pump(() => ZoneListener.Frame<RLSAddFriendNoti>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_ADDFRIEND) != null));
+
+            // The system NPC heads the list; a click on it opens its school.
+            UICamera.SimulateClick(Child(panel.m_FriendGrid.transform, "0").gameObject);
+            Assert.True(ZoneListener.Pump(() => UIManager.instance.GetExistPanel(UIPath.WeiliSchoolPanel) != null));
+        }
+        finally
+        {
+            dora.Leave();
         }
     }
 }
