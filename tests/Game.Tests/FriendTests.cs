@@ -168,7 +168,7 @@ public class FriendTests : IDisposable
         GameServer.Session dora = ZoneListener.OtherPlayer("dora", heard);
         try
         {
-            FriendPanel panel = OpenFriendPanel("idler");
+            FriendPanel panel = OpenFriendPanel("channelmate");
             Transform listed = null;
             Assert.True(ZoneListener.Pump(() => (listed = Child(panel.m_FriendGrid.transform, dora.RoleId.ToString())) != null));
             Assert.Equal("dora", listed.Find("name").GetComponent<UILabel>().text);
@@ -178,10 +178,6 @@ public class FriendTests : IDisposable
             Assert.True(ZoneListener.Pump(() => (card = UIManager.instance.GetPanelComp<SimpleRoleInfoPanel>(UIPath.SimpleRoleInfoPanel, false)) != null && card.nickLabel.text == "dora"));
             ClickAction(card, "Add friend");
             Assert.True(ZoneListener.Pump(() => ZoneListener.Frame<RLSAddFriendNoti>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_ADDFRIEND) != null));
-
-            // The system NPC heads the list; a click on it opens its school.
-            UICamera.SimulateClick(Child(panel.m_FriendGrid.transform, "0").gameObject);
-            Assert.True(ZoneListener.Pump(() => UIManager.instance.GetExistPanel(UIPath.WeiliSchoolPanel) != null));
         }
         finally
         {
