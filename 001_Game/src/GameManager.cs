@@ -101,6 +101,8 @@ public class GameManager : SingletonBehaviour<GameManager>
 			managers.AddComponent<GVoiceManager>();
 			managers.AddComponent<LanguageManager>();
 			managers.AddComponent<EntityManager>();
+			// The scene's main camera, which CameraManager takes from its children.
+			new GameObject("MainCamera", typeof(Camera)).transform.parent = managers.transform;
 			managers.AddComponent<CameraManager>();
 			managers.AddComponent<GamePlayManager>();
 			managers.AddComponent<PoolAdmin>();

@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using RALSAVO;
 using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The player's own profile card, from the world map's menu bar; another player's card, from his simple card.
+/// The player's own profile card, from the world map's menu bar; another player's card, from his simple card;
+/// the world map's photo button.
 /// </summary>
 public class ProfileTests : IDisposable
 {
@@ -80,5 +82,22 @@ public class ProfileTests : IDisposable
         Assert.True(ZoneListener.Pump(() => info.m_Birthday.text == "1995-06-15"));
         Assert.Equal(new DateTime(1995, 6, 15).DateTimeToUnixTimestamp(), server.Frame<PDBUpdateRolePersonReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_UPDATEROLEPERSON).nBirthday);
         Assert.Equal(DateTimeUtils.ToConstellation(new DateTime(1995, 6, 15)), info.m_Constellation.text);
+    }
+
+    [Fact]
+    public void PhotoButtonCapturesTheScreenSavesItAndShowsTheShareView()
+    {
+        Assert.True(server.EnterWorldMap("snapper"));
+        TakeScreenShot.clearCache();
+        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").TakePhotoBtn.gameObject);
+        ShareScreenshotPanel share = null;
+        Assert.True(ZoneListener.Pump(() => (share = UIManager.instance.GetPanelComp<ShareScreenshotPanel>(UIPath.ShareScreenshotPanel, false)) != null && share.Screenshot.mainTexture != null));
+        // The picture is the screen's size, and it is saved as a file of the screenshot folder.
+        Texture2D shot = (Texture2D)share.Screenshot.mainTexture;
+        Assert.Equal(Screen.width, shot.width);
+        Assert.Equal(Screen.height, shot.height);
+        Assert.Single(Directory.GetFiles(TakeScreenShot.GetDirectory()));
+        UICamera.SimulateClick(share.WXBtn);
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanel(UIPath.ShareScreenshotPanel) == null));
     }
 }
