@@ -5,6 +5,7 @@
 //   ui                   prints the active objects with label texts, sprite names, input values and toggle states
 //   key <KeyCode>        presses that key (Input reports it down for one frame, then up) and runs those frames
 //   touch <x> <y>        one finger touches the screen at that pixel (Input reports one touch for one frame)
+//   drag <path> <dx> <dy> <s>  a finger pressed on that object, dragged by dx, dy pixels and held there for s seconds, then lifted
 //   wait <s>             runs frames for s seconds of game time
 //   quit
 using System;
@@ -54,6 +55,13 @@ public static class Host
                         break;
                     case "touch":
                         Input.Tap(new Vector2(float.Parse(parts[1], System.Globalization.CultureInfo.InvariantCulture), float.Parse(parts[2], System.Globalization.CultureInfo.InvariantCulture)));
+                        Wait(2 * EngineLoop.FrameTime);
+                        break;
+                    case "drag":
+                        string[] drag = parts[2].Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                        UICamera.SimulateDrag(Find(parts[1]), new Vector2(float.Parse(drag[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(drag[1], System.Globalization.CultureInfo.InvariantCulture)));
+                        Wait(float.Parse(drag[2], System.Globalization.CultureInfo.InvariantCulture));
+                        UICamera.SimulateRelease();
                         Wait(2 * EngineLoop.FrameTime);
                         break;
                     case "wait":

@@ -99,6 +99,7 @@ public class Room3DProxy : BaseProxy<IRoom3DProxy>
 
         MoveAI ai = GetMyMoveAI();
         ai.speed = speed;
+        moveSpeed = speed;
         if (ai.Move(dir) && !SendPosToServer && SynchroPosition)
         {
             // Delay 0 sends the first report at once, then one each second until MyRoleStop
@@ -162,7 +163,6 @@ public class Room3DProxy : BaseProxy<IRoom3DProxy>
             req.arr32Params.Add((int)(targetLPosition.x * 1000));
             req.arr32Params.Add((int)(targetLPosition.y * 1000));
             req.arr32Params.Add((int)(targetLPosition.z * 1000));
-            // moveSpeed is never assigned in this class, so this field goes out as its default.
             req.arr32Params.Add((int)(moveSpeed * 1000));
 
             WaitForResp<RALSAVO.GASDoActionReq, RALSAVO.GASDoActionResp> msg = new WaitForResp<RALSAVO.GASDoActionReq, RALSAVO.GASDoActionResp>(req);

@@ -187,6 +187,30 @@ public static partial class GameServer
         RoomChanged(room, session);
     }
 
+    /// <summary>A player's action in the room (its place as it walks, a boat or a seat): told to the room's players.</summary>
+    static void DoAction(Session session, GASDoActionReq req, GASDoActionResp resp)
+    {
+        List<Session> players;
+        GASDoActionNoti noti = new GASDoActionNoti { nRoleID = session.RoleId, actionID = req.actionID };
+        noti.arr32Params.AddRange(req.arr32Params);
+        noti.arr64Params.AddRange(req.arr64Params);
+        lock (rooms)
+        {
+            Room room = RoomOf(session);
+            if (room == null)
+            {
+                resp.nErrorCode = 1;
+                return;
+            }
+            noti.nRoomIndex = room.General.nRoomIndex;
+            players = new List<Session>(room.Players);
+        }
+        foreach (Session s in players)
+        {
+            s.Push((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_DOACTION, noti);
+        }
+    }
+
     /// <summary>The settings of the client's room (a blank one outside a room).</summary>
     static RoomGeneralInfo RoomSettings(Session session)
     {

@@ -1,6 +1,6 @@
 // Stands in for the NGUI UI plug-in: UICamera, the event system that delivers input to UI objects
-// by the messages OnPress/OnSelect/OnClick. No screen input here: the host and tests
-// deliver clicks with SimulateClick.
+// by the messages OnPress/OnSelect/OnClick/OnDrag. No screen input here: the host and tests
+// deliver clicks with SimulateClick, and a finger held and dragged with SimulateDrag.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -90,6 +90,38 @@ public partial class UICamera : MonoBehaviour
         touch.clickTime = Time.unscaledTime;
         touch.last = go;
         touch.current = touch.pressed = null;
+        currentTouch = null;
+    }
+
+    // A finger pressed on go and dragged by delta pixels as NGUI delivers it (press, drag start, drag);
+    // the finger stays down until SimulateRelease.
+    public static void SimulateDrag(GameObject go, Vector2 delta)
+    {
+        if (go == null || !go.activeInHierarchy) return;
+        MouseOrTouch touch = GetTouch(-1);
+        currentTouchID = -1;
+        currentTouch = touch;
+        touch.current = touch.pressed = touch.dragged = go;
+        touch.pressTime = Time.unscaledTime;
+        touch.delta = delta;
+        Notify(go, "OnPress", true);
+        selectedObject = go;
+        touch.dragStarted = true;
+        Notify(go, "OnDragStart", null);
+        Notify(go, "OnDrag", delta);
+    }
+
+    // The dragging finger is lifted: drag end and release, no click (as after a drag in NGUI).
+    public static void SimulateRelease()
+    {
+        MouseOrTouch touch = GetTouch(-1);
+        GameObject go = touch.pressed;
+        if (touch.dragStarted) Notify(touch.dragged, "OnDragEnd", null);
+        Notify(go, "OnPress", false);
+        touch.dragStarted = false;
+        touch.last = go;
+        touch.current = touch.pressed = touch.dragged = null;
+        touch.delta = Vector2.zero;
         currentTouch = null;
     }
 

@@ -69,6 +69,17 @@ public class LobbyTests : IDisposable
         return other;
     }
 
+    /// <summary>The account creates the room from the hall, and a second client (guest) joins it.</summary>
+    private OtherClient RoomWithAGuest(string account, string room, string guest)
+    {
+        EnterWorldMap(account);
+        CreateRoom(server, room);
+        OtherClient other = Other(guest);
+        other.Send(new COSJoinRoomReq { nRoomIndex = WaitingRoomManager.instance.roomInfo.nRoomIndex, joinMeans = JoinMeans.Normal });
+        Assert.True(ZoneListener.Pump(() => WaitingRoomManager.instance.roomInfo.nRoomPlayers.Count == 2 && StageManager.instance.GetPlayer(other.Session.RoleId) != null));
+        return other;
+    }
+
     [Fact]
     public void RoomCreatedInTheHallIsEntered()
     {
@@ -134,11 +145,7 @@ public class LobbyTests : IDisposable
     [Fact]
     public void HostSeesAPlayerJoinAndGetReadyAndKicksHim()
     {
-        EnterWorldMap("boss");
-        CreateRoom(server, "Waltz");
-        OtherClient other = Other("dancer2");
-        other.Send(new COSJoinRoomReq { nRoomIndex = WaitingRoomManager.instance.roomInfo.nRoomIndex, joinMeans = JoinMeans.Normal });
-        Assert.True(ZoneListener.Pump(() => WaitingRoomManager.instance.roomInfo.nRoomPlayers.Count == 2));
+        OtherClient other = RoomWithAGuest("boss", "Waltz", "dancer2");
         Transform row = UIManager.instance.GetExistPanel(UIPath.WaitingRoomPanel).transform.Find("playerWrap/player_1");
         Assert.True(ZoneListener.Pump(() => row.Find("NameLabel").GetComponent<UILabel>().text == "dancer2"));
         Assert.NotNull(StageManager.instance.GetPlayer(other.Session.RoleId));
@@ -151,6 +158,27 @@ public class LobbyTests : IDisposable
         Assert.True(ZoneListener.Pump(() => WaitingRoomManager.instance.roomInfo.nRoomPlayers.Count == 1));
         Assert.Equal(other.Session.RoleId, other.Heard<GASKickPlayerNoti>(MSGID_GAMESERVER.MSGID_GASC_NOTI_KICKPLAYER).nVictimID);
         Assert.Null(StageManager.instance.GetPlayer(other.Session.RoleId));
+    }
+
+    [Fact]
+    public void JoystickWalksTheAvatarAndTheRoomSeesEachOthersWalk()
+    {
+        OtherClient other = RoomWithAGuest("walker", "Park", "stroller");
+        Transform me = StageManager.instance.MyPlayer.transform;
+        float startX = me.localPosition.x;
+
+        // The joystick held to the right: the avatar walks, and its place is reported each second.
+        UICamera.SimulateDrag(UIManager.instance.GetExistPanel(UIPath.WaitingRoomPanel).transform.Find("JoyStick").gameObject, new Vector2(100, 0));
+        GASDoActionNoti walk = null;
+        Assert.True(ZoneListener.Pump(() => (walk = other.Heard<GASDoActionNoti>(MSGID_GAMESERVER.MSGID_GASC_NOTI_DOACTION)) != null && walk.arr32Params[0] >= (startX + 0.5f) * 1000));
+        UICamera.SimulateRelease();
+        Assert.True(me.localPosition.x * 1000 >= walk.arr32Params[0]);
+        Assert.Equal(ActionID.ActionPosition, walk.actionID);
+        Assert.Equal(RoleManager.instance.RoleId, walk.nRoleID);
+
+        other.Send(new GASDoActionReq { actionID = ActionID.ActionPosition, arr32Params = { -1000, 0, 2000, 1000 } });
+        Transform him = StageManager.instance.GetPlayer(other.Session.RoleId).transform;
+        Assert.True(ZoneListener.Pump(() => him.localPosition.x == -1 && him.localPosition.z == 2));
     }
 
     [Fact]
