@@ -539,8 +539,10 @@ public class GamePlayManager : NetSingletonMonoBehaviour<GamePlayManager>, IGame
     }
 
 
+    /// <summary>The match is over: the post-match cards, which open the play type's result screen when closed.</summary>
     private void GASMatchEndNoti(GASMatchEndNoti noti)
     {
+        UIManager.instance.AddPanelAsync(UIPath.TurnAroundCardPanel, new UIData<GASMatchEndNoti>(noti));
     }
 
     private void GASGameEndNoti(GASGameEndNoti noti)

@@ -204,6 +204,7 @@ public static class UIPath
 	public const string TourGatePanel = "UI/TourGatePanel";
 	public const string TourPanel = "UI/TourPanel";
 	public const string TransactionPanel = "UI/TransactionPanel";
+	public const string TurnAroundCardPanel = "UI/TurnAroundCardPanel";
 	public const string UnLock_prefabName = "UI/UnLock";
 	public const string VIPCustomerPanel = "UI/VIPCustomerPanel";
 	public const string VipLevelUpPanel = "UI/VipLevelUpPanel";

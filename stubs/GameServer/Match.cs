@@ -3,7 +3,7 @@
 // start sends the match's notices: start-loading (the song from the music sheet and the round goals
 // of the play type, picked with a Random seeded from the request and logged), start-play once the
 // client has loaded, a round end for each committed round, and the match end and game end after the
-// last round; a player who quits the match gets the game end of a self-kick. The scores are the
+// last round (with the post-match cards, picked); a player who quits the match gets the game end of a self-kick. The scores are the
 // committed keys' grades counted, nothing more.
 using System;
 using System.Collections.Generic;
@@ -266,9 +266,24 @@ public static partial class GameServer
         MatchEndInfo end = new MatchEndInfo();
         end.arrBalanceResult.Add(balance);
         end.arrRoleMatchStatus.Add(status);
-        session.Push((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_MATCHEND, new GASMatchEndNoti { stMatchEndInfo = end });
+        GASMatchEndNoti matchEnd = new GASMatchEndNoti { stMatchEndInfo = end };
+        matchEnd.arrFlopItem.AddRange(FlopItems(new Random((int)(session.RoleId ^ room.score))));
+        session.Push((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_MATCHEND, matchEnd);
         session.Push((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_GAMEEND, new GASGameEndNoti { nRoleID = session.RoleId, reason = GameEndReason.enmGameEndReason_Normal });
         room.balance = null;
+    }
+
+    /// <summary>The post-match cards: three items of the item sheet, the first the one won; picked and logged.</summary>
+    static List<RALSAVO.ItemBase> FlopItems(Random random)
+    {
+        List<Dictionary<string, string>> items = Sheet("item");
+        List<RALSAVO.ItemBase> cards = new List<RALSAVO.ItemBase>();
+        for (int i = 0; i < 3 && items.Count > 0; i++)
+        {
+            cards.Add(new RALSAVO.ItemBase { nItemID = SheetInt(items[random.Next(items.Count)], "ItemID"), nQuantity = 1 });
+        }
+        Log("  flop cards: " + string.Join(", ", cards.ConvertAll(c => c.nItemID.ToString())) + " (the first is won)");
+        return cards;
     }
 
     /// <summary>The player quits the match: its game ends for it alone.</summary>
