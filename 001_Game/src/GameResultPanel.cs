@@ -3,8 +3,8 @@ using UnityEngine;
 
 /// <summary>
 /// The match's result screen (the play type's ResultUIName, opened when the post-match cards close):
-/// the player's rank, score and key grades from the match-end notice, and the OK button that ends the
-/// game and goes back to where the match was started from.
+/// the player's rank, score and key grades from the match-end notice, and its OK button (Close) that ends
+/// the game and goes back to where the match was started from.
 /// </summary>
 public class GameResultPanel : BasePanel
 {
@@ -14,7 +14,6 @@ public class GameResultPanel : BasePanel
     public UILabel GreatLabel;
     public UILabel GoodLabel;
     public UILabel MissLabel;
-    public UIButton OKButton;
 
     void InitData(UIData<GASMatchEndNoti> data)
     {
@@ -30,12 +29,6 @@ public class GameResultPanel : BasePanel
         GreatLabel.text = mine.nKeyGreat.ToString();
         GoodLabel.text = mine.nKeyGood.ToString();
         MissLabel.text = mine.nKeyMiss.ToString();
-    }
-
-    protected override void Awake()
-    {
-        base.Awake();
-        EventDelegate.Add(OKButton.onClick, Close);
     }
 
     public override void CloseRightNow()

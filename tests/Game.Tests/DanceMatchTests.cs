@@ -19,16 +19,25 @@ public class DanceMatchTests : IDisposable
     }
 
     /// <summary>
-    /// Enters a room whose settings are the play type and song (as the room settings send them) and
-    /// starts its game with the waiting room's start button; waits for the play type's panel.
+    /// Enters a room, chooses the play type and its song in the room's settings panel and starts its
+    /// game with the waiting room's start button; waits for the play type's panel.
     /// </summary>
-    internal static GameObject StartMatch(ZoneListener server, PlayType playType, int songId, string panel, string account = "dancer")
+    internal static GameObject StartMatch(ZoneListener server, PlayType playType, string panel, string account = "dancer")
     {
         LobbyTests.EnterWorldMap(account);
         LobbyTests.CreateRoom(server, "Floor");
-        WaitingRoomManager.instance.ChangeGameInfo(songId, 0, playType, SongDifficulty.Easy, GamePlayMode.Normal);
         EngineLoop.Run(0.5f);
-        UICamera.SimulateClick(UIManager.instance.GetPanelComp<WaitingRoomPanel>(UIPath.WaitingRoomPanel, false).StartBtn.gameObject);
+        GameObject room = UIManager.instance.GetExistPanel(UIPath.WaitingRoomPanel);
+        LobbyTests.Click(room, "root/RightBottom/RoomSettingBtn");
+        GameObject settings = null;
+        Assert.True(ZoneListener.Pump(() => (settings = UIManager.instance.GetExistPanel(UIPath.WaitringRoomChangePanel)) != null));
+        EngineLoop.Run(0.5f);
+        // The music sheet holds one song of each play type these matches play.
+        LobbyTests.Click(settings, "root/List/PlayTypeSelect/Grid/type_" + WaitingRoomManager.instance.modeshowList.IndexOf(playType));
+        LobbyTests.Click(settings, "root/List/MusicSelect/GameObject/MusicScrollView/Grid/song_0");
+        LobbyTests.Click(settings, "root/btnAnchors/ButtomBtn/ComfirmBtn");
+        EngineLoop.Run(0.5f);
+        UICamera.SimulateClick(room.GetComponent<WaitingRoomPanel>().StartBtn.gameObject);
         Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.GamePlay && !GameManager.instance.statePending));
         Assert.True(ZoneListener.Pump(() => UIManager.instance.GetExistPanel(panel) != null && AudioManager.instance.IsBGPlaying()));
         return UIManager.instance.GetExistPanel(panel);
@@ -51,7 +60,7 @@ public class DanceMatchTests : IDisposable
     [Fact]
     public void LwRoundsArePlayedOnTheSongsClockAndCommittedByTheCore()
     {
-        GameObject panel = StartMatch(server, PlayType.LW, 71001, UIPath.LwBelroraPanel, "lwdancer");
+        GameObject panel = StartMatch(server, PlayType.LW, UIPath.LwBelroraPanel, "lwdancer");
         Assert.IsType<NormalModeControl>(GamePlayManager.instance.modeControl);
         Assert.Equal(100u, server.Frame<GASLoadPercentReq>((ushort)MSGID_GAMESERVER.MSGID_CGAS_REQ_LOADPERCENT).nPercent);
         Assert.Equal(14f, AudioManager.instance.m_Bg.clip.length);
@@ -84,7 +93,7 @@ public class DanceMatchTests : IDisposable
     [Fact]
     public void NewAuRoundsArePlayedOnTheSongsClockAndCommittedByTheCore()
     {
-        GameObject panel = StartMatch(server, PlayType.AuNew, 61001, AuNewBelroraPanel.ms_PanelName, "audancer");
+        GameObject panel = StartMatch(server, PlayType.AuNew, AuNewBelroraPanel.ms_PanelName, "audancer");
 
         // 120 bpm: a round lasts 4 s (its arrows are taken in the first 2 s), its beat is due 1.5 s
         // in; the song's rounds start after the opening one, at 4 s. Round 1 is beaten on time,
@@ -101,5 +110,31 @@ public class DanceMatchTests : IDisposable
         // Not beaten: the round's beat goes back without a judgement.
         Assert.Equal(0, commit.arrKeyCommit[commit.arrKeyCommit.Count - 1].nKeyInfo & (int)KeyInfo.enmKeyInfo_AccuracyMask);
         Assert.True(ZoneListener.Pump(() => server.Frame<GASMatchEndNoti>((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_MATCHEND) != null));
+    }
+
+    [Fact]
+    public void MatchEndsWithTheCardFlipAndTheResultScreenThenTheRoom()
+    {
+        // No key is played: the song's rounds go by missed and the server ends the match.
+        StartMatch(server, PlayType.LW, UIPath.LwBelroraPanel, "finisher");
+        TurnAroundCardPanel cards = null;
+        Assert.True(ZoneListener.Pump(() => (cards = UIManager.instance.GetPanelComp<TurnAroundCardPanel>(UIPath.TurnAroundCardPanel, false)) != null));
+        GASMatchEndNoti end = server.Frame<GASMatchEndNoti>((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_MATCHEND);
+        EngineLoop.Run(0.5f);
+
+        // The flipped card shows the item won (the first of the server's cards).
+        UICamera.SimulateClick(cards.cards[1].gameObject);
+        EngineLoop.Run(2f);
+        Assert.Equal(Singleton<ItemReader>.instance.GetItem((uint)end.arrFlopItem[0].nItemID).Name, cards.cards[1].transform.Find("ItemNameLabel").GetComponent<UILabel>().text);
+        UICamera.SimulateClick(cards.OKButton.gameObject);
+        GameResultPanel result = null;
+        Assert.True(ZoneListener.Pump(() => (result = UIManager.instance.GetPanelComp<GameResultPanel>("UI/GameResultPanel", false)) != null));
+        EngineLoop.Run(0.5f);
+        Assert.Equal(end.stMatchEndInfo.arrBalanceResult[0].nKeyMiss.ToString(), result.MissLabel.text);
+        Assert.NotEqual("0", result.MissLabel.text);
+
+        LobbyTests.Click(result.gameObject, "OKButton");
+        Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.WaitingRoom && !GameManager.instance.statePending && UIManager.instance.GetExistPanel(UIPath.WaitingRoomPanel) != null));
+        Assert.Null(UIManager.instance.GetExistPanel(UIPath.LwBelroraPanel));
     }
 }

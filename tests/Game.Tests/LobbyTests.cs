@@ -53,7 +53,7 @@ public class LobbyTests : IDisposable
         Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.WaitingRoom && !GameManager.instance.statePending));
     }
 
-    private static void Click(GameObject panel, string path)
+    internal static void Click(GameObject panel, string path)
     {
         UICamera.SimulateClick(panel.transform.Find(path).gameObject);
     }

@@ -35,7 +35,7 @@ public class NoteModeTests : IDisposable
     [Fact]
     public void LoveBeatRoundIsJudgedFromTheKeysAndCommittedByTheMode()
     {
-        LoveBeatPanel panel = DanceMatchTests.StartMatch(server, PlayType.LoveBeat, 12001, LoveBeatManager.instance.UIName, "beater").GetComponent<LoveBeatPanel>();
+        LoveBeatPanel panel = DanceMatchTests.StartMatch(server, PlayType.LoveBeat, LoveBeatManager.instance.UIName, "beater").GetComponent<LoveBeatPanel>();
         int combo = 0, score = 0;
         GamePlayManager.instance.ComboChange += c => combo = c;
         GamePlayManager.instance.ScoreChange += s => score = s;
@@ -66,7 +66,7 @@ public class NoteModeTests : IDisposable
     [Fact]
     public void LoveBeatKeysLetGoAreMissedByTheCheckAndTheRoundStillCommitted()
     {
-        DanceMatchTests.StartMatch(server, PlayType.LoveBeat, 12001, LoveBeatManager.instance.UIName, "idler");
+        DanceMatchTests.StartMatch(server, PlayType.LoveBeat, LoveBeatManager.instance.UIName, "idler");
         GASCommitOperationReq commit = DanceMatchTests.Commit(server, 1);
         Assert.Equal(4, commit.arrKeyCommit.Count);
         Assert.All(commit.arrKeyCommit, k => Assert.Equal((int)KeyInfo.enmKeyInfo_Miss, k.nKeyInfo & (int)KeyInfo.enmKeyInfo_AccuracyMask));
