@@ -66,7 +66,7 @@ public static class UIPath
 	public const string ForceUpdateRulePanel = "UI/ForceUpdateRulePanel";
 	public const string FriendLabelPanel = "UI/FriendLabelPanel";
 	public const string FriendPanel = "UI/FriendPanel";
-	public const string GCoinBuyConfirmPanel = "UI/GCoinBuyConfirmPanel";
+	public const string GCoinBuyConfirmPanel = "UI/BuyGCoinConfirmPanel";
 	public const string GCoinBuyPanel = "UI/GCoinBuyPanel";
 	public const string FirstPayPanel = "UI/FirstPayPanel";
 	public const string GameAnnouncement = "UI/GameAnnouncement";
@@ -204,6 +204,7 @@ public static class UIPath
 	public const string TourGatePanel = "UI/TourGatePanel";
 	public const string TourPanel = "UI/TourPanel";
 	public const string TransactionPanel = "UI/TransactionPanel";
+	public const string TurnAroundCardPanel = "UI/TurnAroundCardPanel";
 	public const string UnLock_prefabName = "UI/UnLock";
 	public const string VIPCustomerPanel = "UI/VIPCustomerPanel";
 	public const string VipLevelUpPanel = "UI/VipLevelUpPanel";
