@@ -4,7 +4,8 @@
 // described in <path>.prefab: one child name a line, indented two spaces a level, followed by the
 // names of the components the prefab gives that child (as a prefab holds its scripts). A word
 // field=Type.Method after them adds to the list field of that name, on that child's components, a call of
-// Method on the nearest Type above it, else on the root (a saved prefab's event settings, e.g. a UIButton's onClick). A
+// Method on the nearest Type above it, else on the root (a saved prefab's event settings, e.g. a UIButton's onClick);
+// field=value sets a plain field of that name (a number, a flag, a name; e.g. a UIToggle's group). A
 // script's reference field takes the described object of its name anywhere in the prefab (see
 // Placeholders.FillReferences). Bundle assets use the description of their name too.
 using System;
@@ -90,6 +91,14 @@ namespace UnityEngine
             foreach (var (go, setting) in settings)
             {
                 string field = setting.Substring(0, setting.IndexOf('=')), call = setting.Substring(field.Length + 1);
+                // A plain value (group=1) is set on the field of that name, as a prefab saves a script's settings.
+                var plain = go.m_Components.Where(c => c.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic) is FieldInfo f && (f.FieldType.IsPrimitive || f.FieldType.IsEnum || f.FieldType == typeof(string))).ToList();
+                foreach (var c in plain)
+                {
+                    FieldInfo f = c.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                    f.SetValue(c, f.FieldType.IsEnum ? Enum.Parse(f.FieldType, call) : Convert.ChangeType(call, f.FieldType, System.Globalization.CultureInfo.InvariantCulture));
+                }
+                if (plain.Count > 0) continue;
                 Type type = FindType(call.Substring(0, call.LastIndexOf('.')));
                 Component target = null;
                 for (var t = go.transform; t != null && target == null; t = t.parent) target = t.gameObject.m_Components.FirstOrDefault(type.IsInstanceOfType);

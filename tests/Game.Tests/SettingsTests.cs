@@ -5,7 +5,7 @@ using Xunit;
 
 /// <summary>
 /// The shared services that every part rests on, from the jobs that use them: the sounds that a
-/// panel plays through AudioManager.
+/// panel plays through AudioManager; the settings panel's choices, kept for the next time it opens.
 /// </summary>
 public class SettingsTests : IDisposable
 {
@@ -41,5 +41,47 @@ public class SettingsTests : IDisposable
         EngineLoop.Run(0.5f);
         Assert.StartsWith("kiki_", voice.clip.name);
         Assert.Empty(exceptions.FindAll(e => e.Contains("AudioManager") || e.Contains("SoundEffect")));
+    }
+
+    private GameSetNewPanel OpenSettings()
+    {
+        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").SettingBtn.gameObject);
+        GameSetNewPanel panel = null;
+        Assert.True(ZoneListener.Pump(() => (panel = UIManager.instance.GetPanelComp<GameSetNewPanel>(UIPath.GameSetNewPanel, false)) != null));
+        EngineLoop.Run(0.5f);
+        return panel;
+    }
+
+    [Fact]
+    public void SettingsChosenOnThePanelAreThereWhenItOpensAgain()
+    {
+        Assert.True(server.EnterWorldMap("settler"));
+        int level = GameSetting.GetGraphicsLevel();
+        try
+        {
+            GameSetNewPanel panel = OpenSettings();
+            // One quality a time: the choice is a radio group, and the chosen one stays chosen when clicked.
+            UICamera.SimulateClick(panel.smoothly.gameObject);
+            Assert.True(panel.smoothly.value);
+            UICamera.SimulateClick(panel.best.gameObject);
+            Assert.True(panel.best.value);
+            Assert.False(panel.smoothly.value);
+            Assert.True(panel.m_Moneyprompt.value);
+            UICamera.SimulateClick(panel.m_Moneyprompt.gameObject);
+            // The first opening holds its close button back while the settings guide runs.
+            EngineLoop.Run(3.5f);
+            UICamera.SimulateClick(panel.transform.Find("bg/btnclose").gameObject);
+            Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanel(UIPath.GameSetNewPanel) == null));
+            EngineLoop.Run(0.5f);
+
+            panel = OpenSettings();
+            Assert.True(panel.best.value);
+            Assert.False(panel.smoothly.value);
+            Assert.False(panel.m_Moneyprompt.value);
+        }
+        finally
+        {
+            GameSetting.SetGraphicsLevel(level);
+        }
     }
 }
