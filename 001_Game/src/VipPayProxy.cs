@@ -60,7 +60,12 @@ public class VipPayProxy : Singleton<VipPayProxy>
             if (showVip)
             {
                 int level = RoleManager.instance.myPlayerData.publicInfo.VipLevel;
-                panel.SetVipInfo("VIP" + level, "VIP" + Math.Min(level + 1, Singleton<VIPReader>.instance.MaxVipLevel), string.Empty);
+                int next = Math.Min(level + 1, Singleton<VIPReader>.instance.MaxVipLevel);
+                panel.SetVipInfo("VIP" + level, "VIP" + next, string.Empty);
+                // The money topped up so far against what the next level asks (the VIP sheet's Money).
+                int cost = RoleManager.instance.myPlayerData.privateInfo.privateInfo.nVIPCost;
+                int need = VIPReader.GetVipValue(VIPConfigType.enmVIPConfig_Money, next);
+                panel.SetVipProgress(need > 0 ? Math.Min(1f, (float)cost / need) : 1f, cost + "/" + need);
             }
         });
     }
@@ -81,8 +86,11 @@ public class VipPayProxy : Singleton<VipPayProxy>
         SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.VipPanel);
     }
 
+    /// <summary>The first top-up panel; its pay button opens the top-up panel.</summary>
     public void ShowFirstPayPanel()
     {
+        FirstPayPanel.Action_Pay -= ShowPayPanel;
+        FirstPayPanel.Action_Pay += ShowPayPanel;
         SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.FirstPayPanel);
     }
 

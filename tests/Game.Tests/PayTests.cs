@@ -26,6 +26,19 @@ public class PayTests : IDisposable
         Assert.True(ZoneListener.Pump(() => (pay = UIManager.instance.GetPanelComp<PayPanel>(UIPath.PayPanel, false)) != null && pay.m_CurVip.text != ""));
         Assert.Equal("VIP0", pay.m_CurVip.text);
         Assert.Equal("VIP1", pay.m_NextVip.text);
+        Assert.Equal("0/60", pay.m_ShowDesc.text);
+    }
+
+    [Fact]
+    public void FirstPayButtonOpensTheFirstTopUpPanelWhosePayButtonOpensTheTopUpList()
+    {
+        Assert.True(server.EnterWorldMap("firstpayer"));
+        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").FirstPayBtn.gameObject);
+        FirstPayPanel first = null;
+        Assert.True(ZoneListener.Pump(() => (first = UIManager.instance.GetPanelComp<FirstPayPanel>(UIPath.FirstPayPanel, false)) != null));
+        EngineLoop.Run(0.2f);
+        UICamera.SimulateClick(first.m_Pay);
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanelComp<PayPanel>(UIPath.PayPanel, false) != null));
     }
 
     [Fact]
