@@ -434,6 +434,39 @@ public class WaitingRoomManager : NetSingletonMonoBehaviour<WaitingRoomManager>
         StartCoroutine(new WaitForResp<GASKickPlayerReq, GASKickPlayerResp>(req));
     }
 
+    /// <summary>A player invites the role into his room: asked in a confirm box, and the answer sent.</summary>
+    private void COSInvitePlayerNoti(COSInvitePlayerNoti noti)
+    {
+        if (noti.stRoomGeneralInfo == null)
+        {
+            return;
+        }
+        string inviter = noti.stRolePublicInfo != null ? noti.stRolePublicInfo.szRoleName : noti.nRoleID.ToString();
+        string content = string.Format(Singleton<StringTableReader>.instance.GetItem("invite_to_room"), inviter, noti.stRoomGeneralInfo.szRoomName);
+        Singleton<MessageBoxManager>.instance.ShowConfirmBox(content, result => StartCoroutine(AnswerInviteNet(noti, result == MessageBoxManager.Result.OK ? Answer.enmAnswer_Agree : Answer.enmAnswer_Refuse)));
+    }
+
+    /// <summary>Answers an invite; an agreed one takes the role into the inviter's room.</summary>
+    private IEnumerator AnswerInviteNet(COSInvitePlayerNoti noti, Answer answer)
+    {
+        var req = new COSAnswerInviteReq();
+        req.nRoleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
+        req.nInvitorID = noti.nRoleID;
+        req.nRoomIndex = noti.stRoomGeneralInfo.nRoomIndex;
+        req.gamemeans = noti.gamemeans;
+        req.answer = answer;
+        var net = new WaitForResp<COSAnswerInviteReq, COSAnswerInviteResp>(req);
+        yield return StartCoroutine(net);
+        if (net.error == null && net.resp.stRoomDetailInfo != null)
+        {
+            if (net.resp.stRoleChannelInfo != null)
+            {
+                SetRoleChanelInfo(net.resp.stRoleChannelInfo);
+            }
+            JoinRoom(net.resp.stRoomDetailInfo);
+        }
+    }
+
     /// <summary>Joins the room the role is in, to play.</summary>
     public void TrackRole(long roleId)
     {

@@ -1,7 +1,8 @@
 // Part of the stand-in game server (see GameServer.cs): the channels and rooms kept while it runs.
 // A client enters a channel of the channel sheet (the server picks one when the client names none),
 // gets the channel's rooms, creates a room there, joins a listed room or a quick match (the server
-// picks the room, seeded from the request), leaves or is put out. The room keeps its play type,
+// picks the room, seeded from the request), follows a player into his room or is invited into one,
+// leaves or is put out. The room keeps its play type,
 // mode, song and scene (create room, room settings), which the match (Match.cs) plays. The room's
 // other players and the channel's other clients get the notices the client waits for. No game
 // rules: no capacity, password or level checks.
@@ -107,12 +108,11 @@ public static partial class GameServer
     static void JoinRoom(Session session, COSJoinRoomReq req, COSJoinRoomResp resp)
     {
         Room room = null;
-        RoleRoomDetailInfo mine;
         lock (rooms)
         {
             if (req.nRoomIndex >= 0)
             {
-                room = req.nRoomIndex < rooms.Count ? rooms[req.nRoomIndex] : null;
+                room = RoomAt(req.nRoomIndex);
             }
             else
             {
@@ -131,14 +131,34 @@ public static partial class GameServer
                 resp.nErrorCode = 1;
                 return;
             }
-            LeaveRoom(session, ExitRoomReason.enmExitRoomReason_ChangeRoom);
-            AddPlayer(room, session);
-            resp.nRoleID = session.RoleId;
-            resp.stRoomDetailInfo = Detail(room);
-            mine = resp.stRoomDetailInfo.arrPlayerRoomDetailInfo[room.Players.Count - 1];
-            resp.stRoleRoomDetailInfo = mine;
         }
-        COSJoinRoomNoti noti = new COSJoinRoomNoti { nRoleID = session.RoleId, stRolePublicInfo = Public(session), stRoleRoomDetailInfo = mine, stAvatarInfo = new AvatarInfo { nRoleID = session.RoleId }, joinMeans = req.joinMeans };
+        resp.nRoleID = session.RoleId;
+        resp.stRoomDetailInfo = Join(session, room, req.joinMeans);
+        resp.stRoleRoomDetailInfo = resp.stRoomDetailInfo.arrPlayerRoomDetailInfo[resp.stRoomDetailInfo.arrPlayerRoomDetailInfo.Count - 1];
+    }
+
+    static Room RoomAt(int index)
+    {
+        return index >= 0 && index < rooms.Count ? rooms[index] : null;
+    }
+
+    /// <summary>
+    /// Puts the client into the room (out of the one it was in, into the room's channel): the room's
+    /// other players hear it, the channel sees the new count. The room as the new player sees it.
+    /// </summary>
+    static RoomDetailInfo Join(Session session, Room room, JoinMeans joinMeans)
+    {
+        RoomDetailInfo detail;
+        RoleRoomDetailInfo mine;
+        lock (rooms)
+        {
+            LeaveRoom(session, ExitRoomReason.enmExitRoomReason_ChangeRoom);
+            channels[session] = room.General.nChannelID;
+            AddPlayer(room, session);
+            detail = Detail(room);
+            mine = detail.arrPlayerRoomDetailInfo[room.Players.Count - 1];
+        }
+        COSJoinRoomNoti noti = new COSJoinRoomNoti { nRoleID = session.RoleId, stRolePublicInfo = Public(session), stRoleRoomDetailInfo = mine, stAvatarInfo = new AvatarInfo { nRoleID = session.RoleId }, joinMeans = joinMeans };
         foreach (Session other in room.Players.ToArray())
         {
             if (other != session)
@@ -147,6 +167,79 @@ public static partial class GameServer
             }
         }
         RoomChanged(room, session);
+        return detail;
+    }
+
+    /// <summary>The room the target is in, for the client to follow it there.</summary>
+    static void Track(Session session, COSTrackReq req, COSTrackResp resp)
+    {
+        Session target = Online(req.nTargetID);
+        resp.nRoleID = session.RoleId;
+        lock (rooms)
+        {
+            Room room = target != null ? RoomOf(target) : null;
+            if (room == null || !Prune(room))
+            {
+                resp.nErrorCode = 1;
+                return;
+            }
+            resp.stRoomGeneralInfo = General(room);
+        }
+    }
+
+    /// <summary>Each player asked who is online is told of the invite into the inviter's room.</summary>
+    static void InvitePlayer(Session session, COSInvitePlayerReq req, COSInvitePlayerResp resp)
+    {
+        RoomGeneralInfo room;
+        lock (rooms)
+        {
+            Room r = RoomOf(session);
+            if (r == null)
+            {
+                resp.nErrorCode = 1;
+                return;
+            }
+            room = General(r);
+        }
+        resp.nRoleID = session.RoleId;
+        foreach (long id in req.arrPlayerList)
+        {
+            Session invitee = Online(id);
+            resp.arrPlayerList.Add(id);
+            resp.arrInviteResult.Add(invitee != null ? InviteResult.enmInviteResult_Success : InviteResult.enmInviteResult_Failed);
+            if (invitee != null)
+            {
+                invitee.Push((ushort)MSGID_CONTROLSERVER.MSGID_COSC_NOTI_INVITEPLAYER, new COSInvitePlayerNoti { nRoleID = session.RoleId, nInviteeID = id, stRolePublicInfo = Public(session), stRoleChannelInfo = new RoleChannelInfo { nRoleID = session.RoleId, nChannelID = room.nChannelID }, stRoomGeneralInfo = room, gamemeans = req.gamemeans });
+            }
+        }
+    }
+
+    /// <summary>The inviter hears the answer; an invitee who agrees is put into the room.</summary>
+    static void AnswerInvite(Session session, COSAnswerInviteReq req, COSAnswerInviteResp resp)
+    {
+        Session inviter = Online(req.nInvitorID);
+        if (inviter != null)
+        {
+            inviter.Push((ushort)MSGID_CONTROLSERVER.MSGID_COSC_NOTI_ANSWERINVITE, new COSAnswerInviteNoti { nRoleID = session.RoleId, nInvitorID = req.nInvitorID, answer = req.answer });
+        }
+        resp.nRoleID = session.RoleId;
+        if (req.answer != RALSAVO.Answer.enmAnswer_Agree)
+        {
+            return;
+        }
+        Room room;
+        lock (rooms)
+        {
+            room = RoomAt(req.nRoomIndex);
+            if (room == null || !Prune(room))
+            {
+                resp.nErrorCode = 1;
+                return;
+            }
+        }
+        resp.stRoomDetailInfo = Join(session, room, JoinMeans.enmJoinMeans_Invite);
+        resp.stRoleRoomDetailInfo = resp.stRoomDetailInfo.arrPlayerRoomDetailInfo[resp.stRoomDetailInfo.arrPlayerRoomDetailInfo.Count - 1];
+        resp.stRoleChannelInfo = new RoleChannelInfo { nRoleID = session.RoleId, nChannelID = room.General.nChannelID };
     }
 
     static void ExitRoom(Session session, COSExitRoomReq req, COSExitRoomResp resp)

@@ -181,6 +181,64 @@ public class LobbyTests : IDisposable
         Assert.True(ZoneListener.Pump(() => him.localPosition.x == -1 && him.localPosition.z == 2));
     }
 
+    /// <summary>Waits for the waiting room of that room.</summary>
+    private static void AssertInTheRoom(string name)
+    {
+        Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.WaitingRoom && !GameManager.instance.statePending));
+        Assert.Equal(name, WaitingRoomManager.instance.roomInfo.nRoomName);
+    }
+
+    /// <summary>The friends button opens the friends screen, where the player of that name is searched and his card opened.</summary>
+    private static SimpleRoleInfoPanel CardFromTheFriendsButton(GameObject friendButton, string name)
+    {
+        UICamera.SimulateClick(friendButton);
+        FriendPanel friends = null;
+        Assert.True(ZoneListener.Pump(() => (friends = UIManager.instance.GetPanelComp<FriendPanel>(UIPath.FriendPanel, false)) != null));
+        EngineLoop.Run(0.5f);
+        return FriendTests.SearchAndOpenCard(friends, name);
+    }
+
+    [Fact]
+    public void PlayerFoundFromTheRoomsFriendButtonIsInvitedAndComesIn()
+    {
+        OtherClient other = Other("invitee");
+        EnterWorldMap("inviter");
+        CreateRoom(server, "Jive");
+        EngineLoop.Run(0.5f);
+        FriendTests.ClickAction(CardFromTheFriendsButton(UIManager.instance.GetExistPanel(UIPath.WaitingRoomPanel).transform.Find("Menu/FriendBtn").gameObject, "invitee"), "Invite");
+        COSInvitePlayerNoti invite = null;
+        Assert.True(ZoneListener.Pump(() => (invite = other.Heard<COSInvitePlayerNoti>(MSGID_CONTROLSERVER.MSGID_COSC_NOTI_INVITEPLAYER)) != null));
+        Assert.Equal("Jive", invite.stRoomGeneralInfo.szRoomName);
+
+        other.Send(new COSAnswerInviteReq { nInvitorID = invite.nRoleID, nRoomIndex = invite.stRoomGeneralInfo.nRoomIndex, answer = Answer.enmAnswer_Agree });
+        Assert.True(ZoneListener.Pump(() => WaitingRoomManager.instance.roomInfo.nRoomPlayers.Count == 2));
+    }
+
+    [Fact]
+    public void InviteAgreedInItsBoxTakesThePlayerIntoTheRoom()
+    {
+        OtherClient other = Other("host2");
+        other.Send(new COSCreateRoomReq { szRoomName = "Swing", roomtype = RoomType.Game });
+        EnterWorldMap("guest2");
+        other.Send(new COSInvitePlayerReq { arrPlayerList = { RoleManager.instance.RoleId }, gamemeans = GameMeans.Play });
+        MessageBoxPanel box = null;
+        Assert.True(ZoneListener.Pump(() => (box = UIManager.instance.GetPanelComp<MessageBoxPanel>(UIPath.MessageBox, false)) != null && box.gameObject.activeSelf));
+        UICamera.SimulateClick(box.transform.Find("OKBtn").gameObject);
+        AssertInTheRoom("Swing");
+        Assert.Equal(Answer.enmAnswer_Agree, other.Heard<COSAnswerInviteNoti>(MSGID_CONTROLSERVER.MSGID_COSC_NOTI_ANSWERINVITE).answer);
+    }
+
+    [Fact]
+    public void PlayerFollowedFromHisCardIsJoinedInHisRoom()
+    {
+        OtherClient other = Other("leader");
+        other.Send(new COSCreateRoomReq { szRoomName = "Polka", roomtype = RoomType.Game });
+        Assert.True(server.EnterWorldMap("follower"));
+        FriendTests.ClickAction(CardFromTheFriendsButton(server.MenuBar("UI/LeftMenuComp/LeftMenuComp").FriendBtn.gameObject, "leader"), "Join his room");
+        AssertInTheRoom("Polka");
+        Assert.Equal(JoinMeans.enmJoinMeans_Track, other.Heard<COSJoinRoomNoti>(MSGID_CONTROLSERVER.MSGID_COSC_NOTI_JOINROOM).joinMeans);
+    }
+
     [Fact]
     public void SongChosenInTheRoomSettingsIsKeptForTheRoom()
     {
