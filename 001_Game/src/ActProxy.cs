@@ -116,8 +116,9 @@ public class ActProxy : ActPageHost<ActProxy>
             if (activeUpdateRaff != null)
                 activeUpdateRaff(info.actType);
         }
-        // The lucky draw reads its pools from the special activities, so it registers once they are here.
+        // The lucky draw and the login-day gift read the special activities, so they register once they are here.
         SingletonMonoBehaviour<LuckyDrawGiftProxy>.instance.RegisterEvent();
+        Singleton<ActivityCumulativeLoginProxy>.instance.RegisterEvent();
     }
 
     /// <summary>Takes part in a special activity (a raffle spin ...) and keeps its new state.</summary>

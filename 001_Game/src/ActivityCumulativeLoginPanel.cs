@@ -19,9 +19,8 @@ public class ActivityCumulativeLoginPanel : BaseDialogPanel
     {
         base.Awake();
         Singleton<ActivityCumulativeLoginProxy>.instance.upDateActInfoHander += SetInfo;
+        // The prefab's buttons call OnGet (GetBtn) and Close (close).
         mGetBtn = transform.Find("GetBtn").gameObject;
-        UIEventListener.Get(mGetBtn).onClick += OnGet;
-        UIEventListener.Get(transform.Find("close").gameObject).onClick += (GameObject go) => Close();
     }
 
     protected override void OnDestroy()
@@ -46,13 +45,26 @@ public class ActivityCumulativeLoginPanel : BaseDialogPanel
     }
 
     /// <summary>Today is the entry at the role's days since creation.</summary>
-    void OnGet(GameObject go)
+    void OnGet()
     {
         if (mInfo == null)
         {
             return;
         }
-        SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(
-            Singleton<ActProxy>.instance.SpecialActionReq(SpecialActType.SpecialActType_LoginDayGift, 0, mInfo.createRoleDays));
+        SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Get(mInfo.createRoleDays));
+    }
+
+    /// <summary>Takes the day's gift; once the server has given it, the gift shows in the reward popup.</summary>
+    System.Collections.IEnumerator Get(int day)
+    {
+        SpecialActInfo before = Singleton<ActProxy>.instance.GetSpecialActInfo(SpecialActType.SpecialActType_LoginDayGift);
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(
+            Singleton<ActProxy>.instance.SpecialActionReq(SpecialActType.SpecialActType_LoginDayGift, 0, day));
+        SpecialActInfo after = Singleton<ActProxy>.instance.GetSpecialActInfo(SpecialActType.SpecialActType_LoginDayGift);
+        if (after != before && after.itemsToGet.Count > 0)
+        {
+            yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(
+                Singleton<LuckyDrawMngProxy>.instance.ShowRewardView(global::ItemBase.ParseItemList(after.itemsToGet)));
+        }
     }
 }

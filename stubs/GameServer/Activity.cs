@@ -1,6 +1,6 @@
 // Stand-in server behaviour of the activities: the role's activity list made from the activity
 // sheet (data/ResXML/cn/ActConfig.xml), the prizes claimed, the draws (picked with a Random seeded
-// from the request and logged) and the sign-in. What is kept lives in this run only.
+// from the request and logged), the login-day gifts and the sign-in. What is kept lives in this run only.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -79,17 +79,24 @@ public static partial class GameServer
         return info;
     }
 
-    static void GetActivityInfo(Session session, ACSGetActivityInfoReq req, ACSGetActivityInfoResp resp)
+    /// <summary>Counts today as a day the role came for its activities; the number of such days.</summary>
+    static int LoginDays(long roleId)
     {
         lock (activityDays)
         {
             HashSet<string> seen;
-            if (!activityDays.TryGetValue(session.RoleId, out seen))
+            if (!activityDays.TryGetValue(roleId, out seen))
             {
-                seen = activityDays[session.RoleId] = new HashSet<string>();
+                seen = activityDays[roleId] = new HashSet<string>();
             }
             seen.Add(DateTime.UtcNow.ToString("yyyy-MM-dd"));
+            return seen.Count;
         }
+    }
+
+    static void GetActivityInfo(Session session, ACSGetActivityInfoReq req, ACSGetActivityInfoResp resp)
+    {
+        LoginDays(session.RoleId);
         foreach (Dictionary<string, string> row in Sheet("ActConfig"))
         {
             ActivityInfo info = ActivityRow(session.RoleId, row);
@@ -170,6 +177,34 @@ public static partial class GameServer
         {
             resp.arrSpecialActInfo.AddRange(SpecialActs(session.RoleId).Values);
         }
+        resp.arrSpecialActInfo.Add(LoginDayGift(session.RoleId));
+    }
+
+    // role -> the login-day gifts (day index from 0) it has taken.
+    static Dictionary<long, HashSet<int>> loginGifts = new Dictionary<long, HashSet<int>>();
+
+    /// <summary>
+    /// The login-day gift: seven days, each day's gift the items of the item sheet; the
+    /// role is on its login day createRoleDays (days come for its activities, from 0); a day reached
+    /// and not taken is open (Weikai), one taken Received, one to come Waiting.
+    /// </summary>
+    static SpecialActInfo LoginDayGift(long roleId)
+    {
+        List<Dictionary<string, string>> items = Sheet("item");
+        SpecialActInfo info = new SpecialActInfo { actType = SpecialActType.SpecialActType_LoginDayGift, ifOpen = 1, createRoleDays = LoginDays(roleId) - 1 };
+        lock (loginGifts)
+        {
+            for (int day = 0; day < 7; day++)
+            {
+                TotalLoginInfo entry = new TotalLoginInfo { State = Kept(loginGifts, roleId).Contains(day) ? ActivityState.enmActivityState_Received : day <= info.createRoleDays ? ActivityState.ActivityState_Weikai : ActivityState.ACTS_WAITING };
+                foreach (Dictionary<string, string> item in items)
+                {
+                    entry.arrItem.Add(new RALSAVO.ItemBase { nItemID = SheetInt(item, "ItemID"), nQuantity = 1 });
+                }
+                info.arrtotalLogin.Add(entry);
+            }
+        }
+        return info;
     }
 
     /// <summary>
@@ -178,6 +213,11 @@ public static partial class GameServer
     /// </summary>
     static void SpecialAction(Session session, ACSSpecialActionReq req, ACSSpecialActionResp resp)
     {
+        if (req.nActType == SpecialActType.SpecialActType_LoginDayGift)
+        {
+            TakeLoginDayGift(session.RoleId, req.createRoleDays, resp);
+            return;
+        }
         List<Dictionary<string, string>> prizes = Sheet("randomGain");
         SpecialActInfo info;
         lock (specialActs)
@@ -202,6 +242,26 @@ public static partial class GameServer
             resp.stSpecialActInfo = info;
             resp.itemList.AddRange(info.itemsToGet);
         }
+    }
+
+    /// <summary>Takes the gift of the login day the client names, when that day is open: its items.</summary>
+    static void TakeLoginDayGift(long roleId, int day, ACSSpecialActionResp resp)
+    {
+        SpecialActInfo info = LoginDayGift(roleId);
+        if (day < 0 || day >= info.arrtotalLogin.Count || info.arrtotalLogin[day].State != ActivityState.ActivityState_Weikai)
+        {
+            resp.nErrorCode = 1;
+            return;
+        }
+        lock (loginGifts)
+        {
+            Kept(loginGifts, roleId).Add(day);
+        }
+        Log(string.Format("  role {0} takes the gift of login day {1}", roleId, day));
+        info = LoginDayGift(roleId);
+        info.itemsToGet.AddRange(info.arrtotalLogin[day].arrItem);
+        resp.stSpecialActInfo = info;
+        resp.itemList.AddRange(info.itemsToGet);
     }
 }
 

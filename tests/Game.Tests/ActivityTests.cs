@@ -98,4 +98,24 @@ public class ActivityTests : IDisposable
         Assert.True(ZoneListener.Pump(() => UIManager.instance.IsPanelActive(UIPath.RewardGiftView)));
         Assert.Equal(101, server.Frame<ACSGetPrizeReq>((ushort)MSGID_ACTIVITYSERVER.MSGID_CACS_REQ_GETPRIZE).nID);
     }
+
+    [Fact]
+    public void LoginDayGiftIsTakenFromItsMenuButton()
+    {
+        Assert.True(server.EnterWorldMap("loginday"));
+        // The menu button shows once the server has listed the login-day gift among the special activities.
+        GameObject button = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel).transform.Find("UI/Btns1/panel/box/boxPanel/grid/CumulativeLoginBtn").gameObject;
+        Assert.True(ZoneListener.Pump(() => button.activeSelf));
+        UICamera.SimulateClick(button);
+        ActivityCumulativeLoginPanel panel = null;
+        Assert.True(ZoneListener.Pump(() => (panel = UIManager.instance.GetPanelComp<ActivityCumulativeLoginPanel>(UIPath.ActivityCumulativeLogin, false)) != null));
+        UISprite today = panel.m_Days.transform.Find("0/state").GetComponent<UISprite>();
+        Assert.True(ZoneListener.Pump(() => today.spriteName == ActivityState.ActivityState_Weikai.ToString()));
+        Assert.Equal(ActivityState.ACTS_WAITING.ToString(), panel.m_Days.transform.Find("1/state").GetComponent<UISprite>().spriteName);
+
+        UICamera.SimulateClick(panel.transform.Find("GetBtn").gameObject);
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.IsPanelActive(UIPath.RewardGiftView) && today.spriteName == ActivityState.enmActivityState_Received.ToString()));
+        Assert.Equal(0, server.Frame<ACSSpecialActionReq>((ushort)MSGID_ACTIVITYSERVER.MSGID_CACS_REQ_SPECIALACTION).createRoleDays);
+        Assert.False(panel.transform.Find("GetBtn").GetComponent<UIButton>().isEnabled);
+    }
 }
