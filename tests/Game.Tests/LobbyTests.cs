@@ -53,7 +53,7 @@ public class LobbyTests : IDisposable
         Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.WaitingRoom && !GameManager.instance.statePending));
     }
 
-    private static void Click(GameObject panel, string path)
+    internal static void Click(GameObject panel, string path)
     {
         UICamera.SimulateClick(panel.transform.Find(path).gameObject);
     }
@@ -66,6 +66,17 @@ public class LobbyTests : IDisposable
         other.Send(new COSLoginReq { szAccountID = account });
         other.Send(new COSCreateRoleReq { szAccountID = account, szRoleName = account, gender = Gender.enmGender_Male });
         other.Send(new COSEnterChannelReq { realm = RealmType.RT_Free });
+        return other;
+    }
+
+    /// <summary>The account creates the room from the hall, and a second client (guest) joins it.</summary>
+    private OtherClient RoomWithAGuest(string account, string room, string guest)
+    {
+        EnterWorldMap(account);
+        CreateRoom(server, room);
+        OtherClient other = Other(guest);
+        other.Send(new COSJoinRoomReq { nRoomIndex = WaitingRoomManager.instance.roomInfo.nRoomIndex, joinMeans = JoinMeans.Normal });
+        Assert.True(ZoneListener.Pump(() => WaitingRoomManager.instance.roomInfo.nRoomPlayers.Count == 2 && StageManager.instance.GetPlayer(other.Session.RoleId) != null));
         return other;
     }
 
@@ -134,11 +145,7 @@ public class LobbyTests : IDisposable
     [Fact]
     public void HostSeesAPlayerJoinAndGetReadyAndKicksHim()
     {
-        EnterWorldMap("boss");
-        CreateRoom(server, "Waltz");
-        OtherClient other = Other("dancer2");
-        other.Send(new COSJoinRoomReq { nRoomIndex = WaitingRoomManager.instance.roomInfo.nRoomIndex, joinMeans = JoinMeans.Normal });
-        Assert.True(ZoneListener.Pump(() => WaitingRoomManager.instance.roomInfo.nRoomPlayers.Count == 2));
+        OtherClient other = RoomWithAGuest("boss", "Waltz", "dancer2");
         Transform row = UIManager.instance.GetExistPanel(UIPath.WaitingRoomPanel).transform.Find("playerWrap/player_1");
         Assert.True(ZoneListener.Pump(() => row.Find("NameLabel").GetComponent<UILabel>().text == "dancer2"));
         Assert.NotNull(StageManager.instance.GetPlayer(other.Session.RoleId));
@@ -151,6 +158,85 @@ public class LobbyTests : IDisposable
         Assert.True(ZoneListener.Pump(() => WaitingRoomManager.instance.roomInfo.nRoomPlayers.Count == 1));
         Assert.Equal(other.Session.RoleId, other.Heard<GASKickPlayerNoti>(MSGID_GAMESERVER.MSGID_GASC_NOTI_KICKPLAYER).nVictimID);
         Assert.Null(StageManager.instance.GetPlayer(other.Session.RoleId));
+    }
+
+    [Fact]
+    public void JoystickWalksTheAvatarAndTheRoomSeesEachOthersWalk()
+    {
+        OtherClient other = RoomWithAGuest("walker", "Park", "stroller");
+        Transform me = StageManager.instance.MyPlayer.transform;
+        float startX = me.localPosition.x;
+
+        // The joystick held to the right: the avatar walks, and its place is reported each second.
+        UICamera.SimulateDrag(UIManager.instance.GetExistPanel(UIPath.WaitingRoomPanel).transform.Find("JoyStick").gameObject, new Vector2(100, 0));
+        GASDoActionNoti walk = null;
+        Assert.True(ZoneListener.Pump(() => (walk = other.Heard<GASDoActionNoti>(MSGID_GAMESERVER.MSGID_GASC_NOTI_DOACTION)) != null && walk.arr32Params[0] >= (startX + 0.5f) * 1000));
+        UICamera.SimulateRelease();
+        Assert.True(me.localPosition.x * 1000 >= walk.arr32Params[0]);
+        Assert.Equal(ActionID.ActionPosition, walk.actionID);
+        Assert.Equal(RoleManager.instance.RoleId, walk.nRoleID);
+
+        other.Send(new GASDoActionReq { actionID = ActionID.ActionPosition, arr32Params = { -1000, 0, 2000, 1000 } });
+        Transform him = StageManager.instance.GetPlayer(other.Session.RoleId).transform;
+        Assert.True(ZoneListener.Pump(() => him.localPosition.x == -1 && him.localPosition.z == 2));
+    }
+
+    /// <summary>Waits for the waiting room of that room.</summary>
+    private static void AssertInTheRoom(string name)
+    {
+        Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.WaitingRoom && !GameManager.instance.statePending));
+        Assert.Equal(name, WaitingRoomManager.instance.roomInfo.nRoomName);
+    }
+
+    /// <summary>The friends button opens the friends screen, where the player of that name is searched and his card opened.</summary>
+    private static SimpleRoleInfoPanel CardFromTheFriendsButton(GameObject friendButton, string name)
+    {
+        UICamera.SimulateClick(friendButton);
+        FriendPanel friends = null;
+        Assert.True(ZoneListener.Pump(() => (friends = UIManager.instance.GetPanelComp<FriendPanel>(UIPath.FriendPanel, false)) != null));
+        EngineLoop.Run(0.5f);
+        return FriendTests.SearchAndOpenCard(friends, name);
+    }
+
+    [Fact]
+    public void PlayerFoundFromTheRoomsFriendButtonIsInvitedAndComesIn()
+    {
+        OtherClient other = Other("invitee");
+        EnterWorldMap("inviter");
+        CreateRoom(server, "Jive");
+        EngineLoop.Run(0.5f);
+        FriendTests.ClickAction(CardFromTheFriendsButton(UIManager.instance.GetExistPanel(UIPath.WaitingRoomPanel).transform.Find("Menu/FriendBtn").gameObject, "invitee"), "Invite");
+        COSInvitePlayerNoti invite = null;
+        Assert.True(ZoneListener.Pump(() => (invite = other.Heard<COSInvitePlayerNoti>(MSGID_CONTROLSERVER.MSGID_COSC_NOTI_INVITEPLAYER)) != null));
+        Assert.Equal("Jive", invite.stRoomGeneralInfo.szRoomName);
+
+        other.Send(new COSAnswerInviteReq { nInvitorID = invite.nRoleID, nRoomIndex = invite.stRoomGeneralInfo.nRoomIndex, answer = Answer.enmAnswer_Agree });
+        Assert.True(ZoneListener.Pump(() => WaitingRoomManager.instance.roomInfo.nRoomPlayers.Count == 2));
+    }
+
+    [Fact]
+    public void InviteAgreedInItsBoxTakesThePlayerIntoTheRoom()
+    {
+        OtherClient other = Other("host2");
+        other.Send(new COSCreateRoomReq { szRoomName = "Swing", roomtype = RoomType.Game });
+        EnterWorldMap("guest2");
+        other.Send(new COSInvitePlayerReq { arrPlayerList = { RoleManager.instance.RoleId }, gamemeans = GameMeans.Play });
+        MessageBoxPanel box = null;
+        Assert.True(ZoneListener.Pump(() => (box = UIManager.instance.GetPanelComp<MessageBoxPanel>(UIPath.MessageBox, false)) != null && box.gameObject.activeSelf));
+        UICamera.SimulateClick(box.transform.Find("OKBtn").gameObject);
+        AssertInTheRoom("Swing");
+        Assert.Equal(Answer.enmAnswer_Agree, other.Heard<COSAnswerInviteNoti>(MSGID_CONTROLSERVER.MSGID_COSC_NOTI_ANSWERINVITE).answer);
+    }
+
+    [Fact]
+    public void PlayerFollowedFromHisCardIsJoinedInHisRoom()
+    {
+        OtherClient other = Other("leader");
+        other.Send(new COSCreateRoomReq { szRoomName = "Polka", roomtype = RoomType.Game });
+        Assert.True(server.EnterWorldMap("follower"));
+        FriendTests.ClickAction(CardFromTheFriendsButton(server.MenuBar("UI/LeftMenuComp/LeftMenuComp").FriendBtn.gameObject, "leader"), "Join his room");
+        AssertInTheRoom("Polka");
+        Assert.Equal(JoinMeans.enmJoinMeans_Track, other.Heard<COSJoinRoomNoti>(MSGID_CONTROLSERVER.MSGID_COSC_NOTI_JOINROOM).joinMeans);
     }
 
     [Fact]
