@@ -4,8 +4,8 @@ using UnityEngine;
 
 /// <summary>
 /// The DJ mode's panel: spawns the keys the play core queues into their slots, moves them each
-/// frame, hands each finished key to the core, and shows the ready-go, the main UI and the hit
-/// effects.
+/// frame, judges the player's presses on a slot by that slot's keys, hands each finished key to the
+/// core, and shows the ready-go, the main UI and the hit effects.
 /// </summary>
 public class DJBelroraPanel : BasePanel
 {
@@ -35,6 +35,33 @@ public class DJBelroraPanel : BasePanel
     private DJMainCore _core;
 
     private List<DJKey> m_Keys = new List<DJKey>();
+
+    protected override void Awake()
+    {
+        base.Awake();
+        // The slots are the panel's lanes, in order; the player presses a lane to hit its keys.
+        if (m_Slots.Length == 0)
+        {
+            m_Slots = GetComponentsInChildren<DJSlot>(true);
+        }
+        for (int i = 0; i < m_Slots.Length; i++)
+        {
+            int slot = i;
+            UIEventListener.Get(m_Slots[i].gameObject).onPress += (go, pressed) => SlotPress(slot, pressed);
+        }
+    }
+
+    /// <summary>A press or release in a slot: the first key of that slot that takes it is judged by its own check.</summary>
+    private void SlotPress(int slot, bool pressed)
+    {
+        foreach (DJKey key in m_Keys)
+        {
+            if (!key.isComplete && key.CheckSlot(slot) && key.CheckBeat(pressed, false, slot))
+            {
+                return;
+            }
+        }
+    }
 
     public void setCore(DJMainCore core)
     {

@@ -59,7 +59,7 @@ public static partial class GameServer
         noti.musicLevel = settings.musicLevel;
         noti.nSceneID = settings.nSceneID != 0 ? settings.nSceneID : PickGameScene(random);
         room.rounds = int.Parse(song.ContainsKey("round") ? song["round"] : "1");
-        noti.arrRoundGoal.AddRange(RoundGoals(noti.gamePlay, room.rounds, random));
+        noti.arrRoundGoal.AddRange(noti.gamePlay == GamePlay.enmGamePlay_DJ ? SlotRounds(room.rounds, int.Parse(song["bpm"]), random) : RoundGoals(noti.gamePlay, room.rounds, random));
         noti.stMatchStartInfo = new MatchStartInfo();
         noti.stMatchStartInfo.arrRoleMatchStatus.Add(new RoleMatchStatus { nRoleID = session.RoleId, bAlive = true });
         room.score = 0;
@@ -163,6 +163,34 @@ public static partial class GameServer
             }
             goal.arrKeyList.Add(new KeyGoal { nKeyInfo = (int)KeyInfo.enmKeyInfo_Space, beatType = BeatType.EKeyType });
             Log("  round " + (i + 1) + " keys: " + string.Join(" ", picked) + " | beat");
+            goals.Add(goal);
+        }
+        return goals;
+    }
+
+    /// <summary>
+    /// DJ: each of the song's rounds (eight beats, after the opening one) four tap keys on its odd
+    /// beats, each in one of four slots (slot + 1 in the low four bits); the options are the key's
+    /// kind (9, a tap), drag step, hit time (ms), hold length and index, as the DJ core reads them.
+    /// </summary>
+    static List<RoundGoal> SlotRounds(int rounds, int bpm, Random random)
+    {
+        int beat = 60000 / bpm;
+        List<RoundGoal> goals = new List<RoundGoal>();
+        for (int i = 1; i <= rounds; i++)
+        {
+            RoundGoal goal = new RoundGoal();
+            List<string> picked = new List<string>();
+            for (int k = 0; k < 4; k++)
+            {
+                int slot = random.Next(4);
+                int hit = (i * 8 + k * 2 + 1) * beat;
+                KeyGoal key = new KeyGoal { nKeyInfo = slot + 1, beatType = BeatType.EKeyType };
+                key.arrOption.AddRange(new[] { 9, 0, hit, 0, (i - 1) * 4 + k });
+                goal.arrKeyList.Add(key);
+                picked.Add("slot " + slot + " at " + hit + " ms");
+            }
+            Log("  round " + i + " keys: " + string.Join(", ", picked));
             goals.Add(goal);
         }
         return goals;

@@ -6,7 +6,8 @@
 // field=Type.Method after them adds to the list field of that name, on that child's components, a call of
 // Method on the nearest Type above it, else on the root (a saved prefab's event settings, e.g. a UIButton's onClick). A
 // script's reference field takes the described object of its name anywhere in the prefab (see
-// Placeholders.FillReferences). Bundle assets use the description of their name too.
+// Placeholders.FillReferences). A word localPosition=x,y,z is the child's saved position. Bundle assets use
+// the description of their name too.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -90,6 +91,13 @@ namespace UnityEngine
             foreach (var (go, setting) in settings)
             {
                 string field = setting.Substring(0, setting.IndexOf('=')), call = setting.Substring(field.Length + 1);
+                if (call.Contains(','))
+                {
+                    // A saved vector of the object's transform, such as localPosition=0,-300,0.
+                    float[] v = call.Split(',').Select(x => float.Parse(x, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+                    typeof(Transform).GetProperty(field).SetValue(go.transform, new Vector3(v[0], v[1], v[2]));
+                    continue;
+                }
                 Type type = FindType(call.Substring(0, call.LastIndexOf('.')));
                 Component target = null;
                 for (var t = go.transform; t != null && target == null; t = t.parent) target = t.gameObject.m_Components.FirstOrDefault(type.IsInstanceOfType);

@@ -113,6 +113,25 @@ public class DanceMatchTests : IDisposable
     }
 
     [Fact]
+    public void DjKeysPressedInTheirSlotsAreJudgedByTheKeysAndCommittedByTheCore()
+    {
+        GameObject panel = StartMatch(server, PlayType.DJ, "UI/DJBelroraPanel", "djdancer");
+        // Round 1's keys reach their slot's hit point 0.4 s after their hit time (the core's
+        // lead); the first three are pressed in their slot then, the last is let go.
+        List<KeyGoal> keys = server.Frame<GASStartLoadingNoti>((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_STARTLOADING).arrRoundGoal[0].arrKeyList;
+        for (int k = 0; k < 3; k++)
+        {
+            WaitForMusic(keys[k].arrOption[2] + 400);
+            UICamera.SimulateClick(panel.transform.Find("slot_" + (keys[k].nKeyInfo - 1)).gameObject);
+        }
+        GASCommitOperationReq commit = Commit(server, 1);
+        Assert.Equal(4, commit.arrKeyCommit.Count);
+        Assert.Equal(3, commit.arrKeyCommit.FindAll(k => (k.nKeyInfo & (int)KeyInfo.enmKeyInfo_AccuracyMask) == (int)KeyInfo.enmKeyInfo_Perfect).Count);
+        Assert.Equal((int)KeyInfo.enmKeyInfo_Miss | keys[3].nKeyInfo, commit.arrKeyCommit[3].nKeyInfo);
+        Assert.True(ZoneListener.Pump(() => ((NormalModeControl)GamePlayManager.instance.modeControl).myScore == 3));
+    }
+
+    [Fact]
     public void MatchEndsWithTheCardFlipAndTheResultScreenThenTheRoom()
     {
         // No key is played: the song's rounds go by missed and the server ends the match.

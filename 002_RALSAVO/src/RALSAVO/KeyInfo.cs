@@ -196,10 +196,10 @@ namespace RALSAVO
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name = @"enmKeyInfo_AccuracyMask", Value = 15728640)]
         enmKeyInfo_AccuracyMask = 15728640,
-        [global::ProtoBuf.ProtoEnum(Name = @"HitMiss", Value = 267452416)]
-        HitMiss = 267452416,
-        [global::ProtoBuf.ProtoEnum(Name = @"HitPerfect", Value = 267452417)]
-        HitPerfect = 267452417,
+        [global::ProtoBuf.ProtoEnum(Name = @"HitMiss", Value = 4194304)]
+        HitMiss = enmKeyInfo_Miss,
+        [global::ProtoBuf.ProtoEnum(Name = @"HitPerfect", Value = 1048576)]
+        HitPerfect = enmKeyInfo_Perfect,
         [global::ProtoBuf.ProtoEnum(Name = @"kMiss", Value = 267452418)]
         kMiss = 267452418,
         [global::ProtoBuf.ProtoEnum(Name = @"eMissPerfect", Value = 4194304)]
@@ -222,10 +222,10 @@ namespace RALSAVO
         kGreat = 267452427,
         [global::ProtoBuf.ProtoEnum(Name = @"kGood", Value = 267452428)]
         kGood = 267452428,
-        [global::ProtoBuf.ProtoEnum(Name = @"HitGreat", Value = 267452429)]
-        HitGreat = 267452429,
-        [global::ProtoBuf.ProtoEnum(Name = @"HitGood", Value = 267452430)]
-        HitGood = 267452430,
+        [global::ProtoBuf.ProtoEnum(Name = @"HitGreat", Value = 2097152)]
+        HitGreat = enmKeyInfo_Great,
+        [global::ProtoBuf.ProtoEnum(Name = @"HitGood", Value = 3145728)]
+        HitGood = enmKeyInfo_Good,
         [global::ProtoBuf.ProtoEnum(Name = @"eFlip_1", Value = 1)]
         eFlip_1 = enmKeyInfo_LWSingle,
         [global::ProtoBuf.ProtoEnum(Name = @"eFlip_2", Value = 2)]
