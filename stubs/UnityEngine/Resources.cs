@@ -2,7 +2,7 @@
 // load real files from <dataPath>/Resources; missing art (prefabs, textures, clips ...) loads as a
 // blank placeholder object of that name. A prefab whose children the code looks up by name can be
 // described in <path>.prefab: one child name a line, indented two spaces a level, followed by the
-// names of the components the prefab gives that child (as a prefab holds its scripts). A word
+// names of the components the prefab gives that child (as a prefab holds its scripts; a line "." gives the root's). A word
 // field=Type.Method after them adds to the list field of that name, on that child's components, a call of
 // Method on the nearest Type above it, else on the root (a saved prefab's event settings, e.g. a UIButton's onClick);
 // field=value sets a plain field of that name (a number, a flag, a name; e.g. a UIToggle's group). A
@@ -80,6 +80,8 @@ namespace UnityEngine
             {
                 string[] names = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
                 if (names.Length == 0 || names[0].StartsWith("#")) continue;
+                // A line "." names the components of the prefab's root itself.
+                if (names[0] == ".") { foreach (string component in names.Skip(1)) components.Add((root, component)); continue; }
                 int depth = Math.Min((line.Length - line.TrimStart().Length) / 2 + 1, parents.Count);
                 parents.RemoveRange(depth, parents.Count - depth);
                 parents.Add(Placeholders.MakeChild(parents[depth - 1], names[0]));

@@ -18,11 +18,20 @@ public class DanceMatchTests : IDisposable
         server.Dispose();
     }
 
-    /// <summary>
-    /// Enters a room, chooses the play type and its song in the room's settings panel and starts its
-    /// game with the waiting room's start button; waits for the play type's panel.
-    /// </summary>
+    /// <summary>Starts a game of the play type (ClickStart) and waits for the play type's panel.</summary>
     internal static GameObject StartMatch(ZoneListener server, PlayType playType, string panel, string account = "dancer")
+    {
+        ClickStart(server, playType, account);
+        Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.GamePlay && !GameManager.instance.statePending));
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetExistPanel(panel) != null && AudioManager.instance.IsBGPlaying()));
+        return UIManager.instance.GetExistPanel(panel);
+    }
+
+    /// <summary>
+    /// Enters a room, chooses the play type and its song in the room's settings panel and clicks the
+    /// waiting room's start button.
+    /// </summary>
+    internal static void ClickStart(ZoneListener server, PlayType playType, string account)
     {
         LobbyTests.EnterWorldMap(account);
         LobbyTests.CreateRoom(server, "Floor");
@@ -38,9 +47,6 @@ public class DanceMatchTests : IDisposable
         LobbyTests.Click(settings, "root/btnAnchors/ButtomBtn/ComfirmBtn");
         EngineLoop.Run(0.5f);
         UICamera.SimulateClick(room.GetComponent<WaitingRoomPanel>().StartBtn.gameObject);
-        Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.GamePlay && !GameManager.instance.statePending));
-        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetExistPanel(panel) != null && AudioManager.instance.IsBGPlaying()));
-        return UIManager.instance.GetExistPanel(panel);
     }
 
     /// <summary>Runs frames until the song's clock reaches ms, less a frame.</summary>

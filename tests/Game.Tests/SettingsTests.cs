@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
+using RALSAVO;
 using UnityEngine;
 using Xunit;
 
 /// <summary>
 /// The shared services that every part rests on, from the jobs that use them: the sounds that a
-/// panel plays through AudioManager; the settings panel's choices, kept for the next time it opens.
+/// panel plays through AudioManager; the settings panel's choices, kept for the next time it opens; the
+/// loading screen's tips.
 /// </summary>
 public class SettingsTests : IDisposable
 {
@@ -83,5 +85,15 @@ public class SettingsTests : IDisposable
         {
             GameSetting.SetGraphicsLevel(level);
         }
+    }
+
+    [Fact]
+    public void TheDancesLoadingScreenShowsATipOfItsKinds()
+    {
+        DanceMatchTests.ClickStart(server, PlayType.LW, "tipreader");
+        GameLoadingPanel loading = null;
+        Assert.True(ZoneListener.Pump(() => (loading = UIManager.instance.GetPanelComp<GameLoadingPanel>(UIPath.GamePlayLoadingPanel, false)) != null && loading.label.text != ""));
+        // The game's loading asks for the tips of kinds 3 and 5 (the loadtips sheet's "dance" tips).
+        Assert.Equal("Keep to the beat: a late key is a miss.", loading.label.text);
     }
 }
