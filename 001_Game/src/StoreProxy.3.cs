@@ -553,6 +553,7 @@ public partial class StoreProxy
         {
             CartPanel.Action_ShowCartGoods = ShowCartGoods;
             CartPanel.Action_Delete = DeleteCartGoods;
+            CartPanel.Action_Buy = BuyCart;
             CartPanel.Action_Exit = () => SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.CartPanel, false, true, true);
             UpdateCart();
         });
@@ -652,6 +653,12 @@ public partial class StoreProxy
         {
             return;
         }
+        panel.SetPriceInfo(CartPrice(new List<ItemExtra>()));
+    }
+
+    /// <summary>The total of the cart's goods on sale per currency; those goods are added to onSale.</summary>
+    Dictionary<AssetType, int> CartPrice(List<ItemExtra> onSale)
+    {
         Dictionary<AssetType, int> total = new Dictionary<AssetType, int>();
         foreach (KeyValuePair<uint, ItemExtra> pair in m_CartGoods)
         {
@@ -660,12 +667,40 @@ public partial class StoreProxy
             {
                 continue;
             }
+            onSale.Add(pair.Value);
             foreach (KeyValuePair<AssetType, int> cost in GetMoneyGoodsPrice(goods, (int)pair.Value.nQuantity))
             {
                 AddCost(total, cost.Key, cost.Value);
             }
         }
-        panel.SetPriceInfo(total);
+        return total;
+    }
+
+    /// <summary>Buys the cart's goods on sale in one cart purchase once the role holds their total.</summary>
+    void BuyCart()
+    {
+        List<ItemExtra> goods = new List<ItemExtra>();
+        Dictionary<AssetType, int> total = CartPrice(goods);
+        if (goods.Count > 0)
+        {
+            CheckEnoughAsset_AndAction(total, () => SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_BuyCart(goods)));
+        }
+    }
+
+    /// <summary>Sends the cart purchase; the server takes the bought goods out of the cart, which is then fetched again.</summary>
+    IEnumerator Req_BuyCart(List<ItemExtra> goods)
+    {
+        PDBBuyReq req = new PDBBuyReq();
+        req.nRoleID = RoleManager.instance.RoleId;
+        req.buyType = BuyType.enmBuyType_Cart;
+        req.arrGoodsInfo.AddRange(goods);
+        WaitForResp<PDBBuyReq, PDBBuyResp> net = new WaitForResp<PDBBuyReq, PDBBuyResp>(req, true);
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+        if (net.error != null || net.resp.nErrorCode != 0)
+        {
+            yield break;
+        }
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetCart());
     }
 
     #endregion

@@ -1,7 +1,8 @@
 // Part of the game server stand-in (see GameServer.cs): the items each role holds in this run.
 // What a role buys goes into its bag (each purchase a unit with an instance id of its own); the bag
 // is listed, used, sold and destroyed from; the avatar a role wears is kept. A request for more of
-// an item than the bag holds is refused. No prices, no other game rules.
+// an item than the bag holds is refused. Each role's cart (goods and quantity) is kept; goods bought
+// from the cart leave it. No prices, no other game rules.
 using System.Collections.Generic;
 using RALSAVO;
 
@@ -11,6 +12,8 @@ public static partial class GameServer
     static readonly Dictionary<long, List<ItemUnit>> bags = new Dictionary<long, List<ItemUnit>>();
     // role id -> the avatar it wears.
     static readonly Dictionary<long, AvatarInfo> avatars = new Dictionary<long, AvatarInfo>();
+    // role id -> the goods in its cart (item id, quantity), in the order they were put in.
+    static readonly Dictionary<long, List<ItemExtra>> carts = new Dictionary<long, List<ItemExtra>>();
     static ulong lastItemInsId;
 
     /// <summary>The error code of a request for items the bag does not hold ("System error." in error.xml).</summary>
@@ -90,6 +93,58 @@ public static partial class GameServer
                 resp.arrItemUnit.Add(unit);
                 Log("role " + req.nRoleID + " holds item " + unit.nItemID + " x" + unit.nQuantity + " as instance " + unit.nItemInsID);
             }
+        }
+        if (req.buyType == BuyType.enmBuyType_Cart)
+        {
+            lock (carts)
+            {
+                Cart(req.nRoleID).RemoveAll(c => req.arrGoodsInfo.Exists(g => g.nItemID == c.nItemID));
+            }
+        }
+    }
+
+    /// <summary>The role's cart (callers hold the lock on carts).</summary>
+    static List<ItemExtra> Cart(long roleId)
+    {
+        List<ItemExtra> cart;
+        if (!carts.TryGetValue(roleId, out cart))
+        {
+            cart = new List<ItemExtra>();
+            carts[roleId] = cart;
+        }
+        return cart;
+    }
+
+    /// <summary>Puts goods in the cart; goods already there take the new quantity.</summary>
+    static void AddCart(Session session, PDBAddCartReq req, PDBAddCartResp resp)
+    {
+        resp.nRoleID = req.nRoleID;
+        resp.nItemID = req.nItemID;
+        resp.nQuantity = req.nQuantity;
+        lock (carts)
+        {
+            List<ItemExtra> cart = Cart(req.nRoleID);
+            cart.RemoveAll(c => c.nItemID == req.nItemID);
+            cart.Add(new ItemExtra { nItemID = req.nItemID, nQuantity = (uint)req.nQuantity });
+        }
+    }
+
+    static void DeleteCart(Session session, PDBDeleteCartReq req, PDBDeleteCartResp resp)
+    {
+        resp.nRoleID = req.nRoleID;
+        resp.nItemID = req.nItemID;
+        lock (carts)
+        {
+            Cart(req.nRoleID).RemoveAll(c => c.nItemID == req.nItemID);
+        }
+    }
+
+    static void GetCart(Session session, PDBGetCartReq req, PDBGetCartResp resp)
+    {
+        resp.nRoleID = req.nRoleID;
+        lock (carts)
+        {
+            resp.arrItemExtra.AddRange(Cart(req.nRoleID));
         }
     }
 

@@ -7,6 +7,7 @@ using Xunit;
 /// The store's jobs from the world map through the game's own menu, store panel and StoreProxy:
 /// a purchase with the role's game coin, and one the role's assets can't pay refused before any request.
 /// The goods bought are in the bag opened from the world map, to wear and to sell (a count up to what the bag holds, after a confirm box).
+/// Goods put in the cart stay there (kept by the server stand-in) and are bought from it in one purchase.
 /// </summary>
 public class StoreTests : IDisposable
 {
@@ -24,17 +25,49 @@ public class StoreTests : IDisposable
         EngineLoop.Run(0.5f);
         RoleManager.instance.myPlayerData.privateInfo.privateInfo.nGCoin = gCoin;
 
-        MenuBtnView bar = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel).transform.Find("UI/Btns1/panel").GetComponent<MenuBtnView>();
-        UICamera.SimulateClick(bar.StoreBtn.gameObject);
-        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanel(UIPath.StorePanel) != null));
-        StorePanel store = UIManager.instance.GetPanelComp<StorePanel>(UIPath.StorePanel, false);
-        EngineLoop.Run(0.5f);
+        StorePanel store = OpenStore();
         GoodsItem row = store.m_Goods.GetItem(0);
         UICamera.SimulateClick(row.root);
         UICamera.SimulateClick(store.m_PayGoodsBtn);
         Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanelComp<PayGoodsPanel>(UIPath.PayGoodsPanel, false) != null));
         EngineLoop.Run(0.2f);
         return UIManager.instance.GetPanelComp<PayGoodsPanel>(UIPath.PayGoodsPanel, false);
+    }
+
+    /// <summary>Opens the store from the world map's menu.</summary>
+    private StorePanel OpenStore()
+    {
+        MenuBtnView bar = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel).transform.Find("UI/Btns1/panel").GetComponent<MenuBtnView>();
+        UICamera.SimulateClick(bar.StoreBtn.gameObject);
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanel(UIPath.StorePanel) != null));
+        StorePanel store = UIManager.instance.GetPanelComp<StorePanel>(UIPath.StorePanel, false);
+        EngineLoop.Run(0.5f);
+        return store;
+    }
+
+    [Fact]
+    public void GoodsInTheCartAreKeptByTheServerAndBoughtFromItInOnePurchase()
+    {
+        LobbyTests.EnterWorldMap("carter");
+        EngineLoop.Run(0.5f);
+        RoleManager.instance.myPlayerData.privateInfo.privateInfo.nGCoin = 50;
+        StorePanel store = OpenStore();
+        UICamera.SimulateClick(store.m_Goods.GetItem(0).addCart.gameObject);
+        Assert.True(ZoneListener.Pump(() => server.Frame<PDBAddCartResp>((ushort)MSGID_PLAYERDBSERVER.MSGID_PDBC_RESP_ADDCART) != null));
+        UICamera.SimulateClick(store.m_BackBtn);
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanel(UIPath.StorePanel) == null));
+
+        store = OpenStore();
+        Assert.True(ZoneListener.Pump(() => store.m_CartCount.text == "1"));
+        UICamera.SimulateClick(store.m_CartBtn);
+        CartPanel cart = null;
+        Assert.True(ZoneListener.Pump(() => (cart = UIManager.instance.GetPanelComp<CartPanel>(UIPath.CartPanel, false)) != null));
+        EngineLoop.Run(0.2f);
+        UICamera.SimulateClick(cart.m_Buy);
+        Assert.True(ZoneListener.Pump(() => store.m_CartCount.text == string.Empty));
+        PDBBuyReq req = server.Frame<PDBBuyReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_BUY);
+        Assert.Equal(BuyType.enmBuyType_Cart, req.buyType);
+        Assert.Equal(2001, req.arrGoodsInfo[0].nItemID);
     }
 
     [Fact]
