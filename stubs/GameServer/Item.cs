@@ -22,13 +22,7 @@ public static partial class GameServer
     /// <summary>The role's bag (callers hold the lock on bags).</summary>
     static List<ItemUnit> Bag(long roleId)
     {
-        List<ItemUnit> bag;
-        if (!bags.TryGetValue(roleId, out bag))
-        {
-            bag = new List<ItemUnit>();
-            bags[roleId] = bag;
-        }
-        return bag;
+        return Kept(bags, roleId);
     }
 
     /// <summary>The item's Type in the item sheet (hexadecimal there), 0 when the sheet lacks it.</summary>
@@ -106,13 +100,7 @@ public static partial class GameServer
     /// <summary>The role's cart (callers hold the lock on carts).</summary>
     static List<ItemExtra> Cart(long roleId)
     {
-        List<ItemExtra> cart;
-        if (!carts.TryGetValue(roleId, out cart))
-        {
-            cart = new List<ItemExtra>();
-            carts[roleId] = cart;
-        }
-        return cart;
+        return Kept(carts, roleId);
     }
 
     /// <summary>Puts goods in the cart; goods already there take the new quantity.</summary>

@@ -34,15 +34,16 @@ public static partial class GameServer
         return doc;
     }
 
-    static HashSet<T> Kept<T>(Dictionary<long, HashSet<T>> all, long roleId)
+    /// <summary>What is kept for the role in all, made empty the first time.</summary>
+    static TKept Kept<TKept>(Dictionary<long, TKept> all, long roleId) where TKept : new()
     {
-        HashSet<T> set;
-        if (!all.TryGetValue(roleId, out set))
+        TKept kept;
+        if (!all.TryGetValue(roleId, out kept))
         {
-            set = new HashSet<T>();
-            all[roleId] = set;
+            kept = new TKept();
+            all[roleId] = kept;
         }
-        return set;
+        return kept;
     }
 
     static void PlayerAction(Session session, TSKPlayerActionReq req, TSKPlayerActionResp resp)
