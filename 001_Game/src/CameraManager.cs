@@ -67,7 +67,8 @@ public class CameraManager : SingletonBehaviour<CameraManager>
 
     /// <summary>
     /// Enables the controller of the state (adding it to the camera object when missing) and
-    /// disables the others; the same state again is only set when forced.
+    /// disables the others; the same state again is only set when forced. The follow camera's
+    /// target is the player's avatar when none is given.
     /// </summary>
     public void SetCameraState(CameraState state, bool force = false, Transform target = null, Action onChanged = null)
     {
@@ -88,6 +89,11 @@ public class CameraManager : SingletonBehaviour<CameraManager>
         if (mController == null)
         {
             mController = CameraGo.AddComponent(type) as BaseCameraController;
+        }
+        // The follow camera follows the player's own avatar unless told another target.
+        if (target == null && state == CameraState.Follow && SingletonMonoBehaviour<StageManager>.instance.MyPlayer != null)
+        {
+            target = SingletonMonoBehaviour<StageManager>.instance.MyPlayer.transform;
         }
         if (target != null)
         {

@@ -161,7 +161,7 @@ public class LobbyTests : IDisposable
     }
 
     [Fact]
-    public void JoystickWalksTheAvatarAndTheRoomSeesEachOthersWalk()
+    public void JoystickWalksTheAvatarWithTheCameraAndTheRoomSeesEachOthersWalk()
     {
         OtherClient other = RoomWithAGuest("walker", "Park", "stroller");
         Transform me = StageManager.instance.MyPlayer.transform;
@@ -173,6 +173,8 @@ public class LobbyTests : IDisposable
         Assert.True(ZoneListener.Pump(() => (walk = other.Heard<GASDoActionNoti>(MSGID_GAMESERVER.MSGID_GASC_NOTI_DOACTION)) != null && walk.arr32Params[0] >= (startX + 0.5f) * 1000));
         UICamera.SimulateRelease();
         Assert.True(me.localPosition.x * 1000 >= walk.arr32Params[0]);
+        // The camera follows the avatar.
+        Assert.True(CameraManager.instance.MainCamera.transform.position.x > startX);
         Assert.Equal(ActionID.ActionPosition, walk.actionID);
         Assert.Equal(RoleManager.instance.RoleId, walk.nRoleID);
 
@@ -212,6 +214,31 @@ public class LobbyTests : IDisposable
 
         other.Send(new COSAnswerInviteReq { nInvitorID = invite.nRoleID, nRoomIndex = invite.stRoomGeneralInfo.nRoomIndex, answer = Answer.enmAnswer_Agree });
         Assert.True(ZoneListener.Pump(() => WaitingRoomManager.instance.roomInfo.nRoomPlayers.Count == 2));
+    }
+
+    [Fact]
+    public void FriendPickedWithTheRoomsInviteButtonIsInvited()
+    {
+        OtherClient other = Other("pal");
+        Assert.True(server.EnterWorldMap("partyhost"));
+        FriendTests.ClickAction(CardFromTheFriendsButton(server.MenuBar("UI/LeftMenuComp/LeftMenuComp").FriendBtn.gameObject, "pal"), "Add friend");
+        RLSAddFriendNoti asked = null;
+        Assert.True(ZoneListener.Pump(() => (asked = other.Heard<RLSAddFriendNoti>(MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_ADDFRIEND)) != null));
+        other.Send(new RLSAnswerAddFriendReq { adderID = asked.adderID, answerAddFriend = AnswerResultType.AnswerAccept });
+        Assert.True(ZoneListener.Pump(() => Array.Exists(FriendManager.instance.GetAllFriends(), f => f.NickName == "pal")));
+        CreateRoom(server, "Tap");
+        EngineLoop.Run(0.5f);
+        Click(UIManager.instance.GetExistPanel(UIPath.WaitingRoomPanel), "Menu/AskBtn");
+        SelectFriendPanel picker = null;
+        Assert.True(ZoneListener.Pump(() => (picker = UIManager.instance.GetPanelComp<SelectFriendPanel>(UIPath.SelectFriendPanel, false)) != null));
+        EngineLoop.Run(0.5f);
+        Transform row = picker.m_Grid.getCellLists()[0].transform;
+        Assert.Equal("pal", row.Find("nameLabel").GetComponent<UILabel>().text);
+        UICamera.SimulateClick(row.gameObject);
+        UICamera.SimulateClick(picker.m_OkBtn);
+        COSInvitePlayerNoti invite = null;
+        Assert.True(ZoneListener.Pump(() => (invite = other.Heard<COSInvitePlayerNoti>(MSGID_CONTROLSERVER.MSGID_COSC_NOTI_INVITEPLAYER)) != null));
+        Assert.Equal("Tap", invite.stRoomGeneralInfo.szRoomName);
     }
 
     [Fact]
