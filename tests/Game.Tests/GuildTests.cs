@@ -24,59 +24,66 @@ public class GuildTests : IDisposable
         ZoneListener.Send(leader, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_CREATEGUILD, new RLSCreateGuildReq { guildName = "Moon", decalaration = "Slow waltz" });
         ZoneListener.Send(leader, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GETROLEGUILDINFO, new RLSGetRoleGuildInfoReq { roleid = leader.RoleId });
         uint moon = ZoneListener.Frame<RLSGetRoleGuildInfoResp>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_RESP_GETROLEGUILDINFO).guildInfo.guildID;
-        Assert.True(server.EnterWorldMap("founder"));
-        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").GuildBtn.gameObject);
-        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel) != null));
-        GuildPanel guild = UIManager.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel);
-
-        UICamera.SimulateClick(guild.joinGuildPanel.m_Create);
-        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanelComp<CreateGuildPanel>(UIPath.CreateGuildPanel) != null));
-        CreateGuildPanel create = UIManager.instance.GetPanelComp<CreateGuildPanel>(UIPath.CreateGuildPanel);
-        create.m_NameInput.value = "Stars";
-        create.m_Declaration.value = "Dance every night";
-        UICamera.SimulateClick(create.m_OK);
-
-        // The answer closes the create panel (its handler is joined to the answer's id).
-        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetExistPanel(UIPath.CreateGuildPanel) == null));
-        RLSCreateGuildReq req = server.Frame<RLSCreateGuildReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_CREATEGUILD);
-        Assert.Equal("Stars", req.guildName);
-        Assert.Equal("Dance every night", req.decalaration);
-        // The guild panel turns to my guild: its member page with the guild the stand-in made.
-        Assert.True(ZoneListener.Pump(() => guild.m_NameX.text == "Stars"));
-        Assert.Equal("1/30", guild.m_Member.text);
-        Assert.Equal("Dance every night", guild.m_Decl.text);
-        Assert.Equal(RoleManager.instance.RoleName, guild.m_Monster.text);
-
-        UICamera.SimulateClick(guild.memberList.m_Leave);
-        Assert.True(ZoneListener.Pump(() => GuildProxy.instance.myGuildInfo == null && guild.joinGuildPanel.gameObject.activeInHierarchy));
-        Assert.Equal(RoleManager.instance.RoleId, server.Frame<RLSExitGuildReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_EXITGUILD).roleID);
-
-        // The search box opens the number board, whose keys type a guild's id; the found guild is applied to.
-        float listed = Time.time;
-        ZoneListener.Pump(() => Time.time > listed + 1f);
-        UICamera.SimulateClick(guild.joinGuildPanel.m_Input.gameObject);
-        NumberBoardPanel board = UIManager.instance.GetPanelComp<NumberBoardPanel>(UIPath.NumberBoardPanel);
-        foreach (char digit in moon.ToString())
+        try
         {
-            UICamera.SimulateClick(board.m_Keys.transform.Find(digit.ToString()).gameObject);
+            Assert.True(server.EnterWorldMap("founder"));
+            UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").GuildBtn.gameObject);
+            Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel) != null));
+            GuildPanel guild = UIManager.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel);
+
+            UICamera.SimulateClick(guild.joinGuildPanel.m_Create);
+            Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanelComp<CreateGuildPanel>(UIPath.CreateGuildPanel) != null));
+            CreateGuildPanel create = UIManager.instance.GetPanelComp<CreateGuildPanel>(UIPath.CreateGuildPanel);
+            create.m_NameInput.value = "Stars";
+            create.m_Declaration.value = "Dance every night";
+            UICamera.SimulateClick(create.m_OK);
+
+            // The answer closes the create panel (its handler is joined to the answer's id).
+            Assert.True(ZoneListener.Pump(() => UIManager.instance.GetExistPanel(UIPath.CreateGuildPanel) == null));
+            RLSCreateGuildReq req = server.Frame<RLSCreateGuildReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_CREATEGUILD);
+            Assert.Equal("Stars", req.guildName);
+            Assert.Equal("Dance every night", req.decalaration);
+            // The guild panel turns to my guild: its member page with the guild the stand-in made.
+            Assert.True(ZoneListener.Pump(() => guild.m_NameX.text == "Stars"));
+            Assert.Equal("1/30", guild.m_Member.text);
+            Assert.Equal("Dance every night", guild.m_Decl.text);
+            Assert.Equal(RoleManager.instance.RoleName, guild.m_Monster.text);
+
+            UICamera.SimulateClick(guild.memberList.m_Leave);
+            Assert.True(ZoneListener.Pump(() => GuildProxy.instance.myGuildInfo == null && guild.joinGuildPanel.gameObject.activeInHierarchy));
+            Assert.Equal(RoleManager.instance.RoleId, server.Frame<RLSExitGuildReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_EXITGUILD).roleID);
+
+            // The search box opens the number board, whose keys type a guild's id; the found guild is applied to.
+            float listed = Time.time;
+            ZoneListener.Pump(() => Time.time > listed + 1f);
+            UICamera.SimulateClick(guild.joinGuildPanel.m_Input.gameObject);
+            NumberBoardPanel board = UIManager.instance.GetPanelComp<NumberBoardPanel>(UIPath.NumberBoardPanel);
+            foreach (char digit in moon.ToString())
+            {
+                UICamera.SimulateClick(board.m_Keys.transform.Find(digit.ToString()).gameObject);
+            }
+            UICamera.SimulateClick(board.m_OK);
+            Assert.Equal(moon.ToString(), guild.joinGuildPanel.m_Input.text);
+            UICamera.SimulateClick(guild.joinGuildPanel.m_Search);
+            float searched = Time.time;
+            ZoneListener.Pump(() => Time.time > searched + 1f);
+            UICamera.SimulateClick(guild.joinGuildPanel.m_Join);
+            RLSJoinGuildReq apply = null;
+            Assert.True(ZoneListener.Pump(() => (apply = server.Frame<RLSJoinGuildReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_JOINGUILD)) != null));
+            Assert.Equal(JoinType.Join_ByAssign, apply.joinType);
+            Assert.Equal(moon, apply.guildID);
+            ZoneListener.Send(leader, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GETAPPLYLIST, new RLSGetApplyListReq { guildID = moon, roleID = leader.RoleId });
+            Assert.Equal("founder", ZoneListener.Frame<RLSGetApplyListResp>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_RESP_GETAPPLYLIST).roleGenInfo[0].stRolePublicInfo.szRoleName);
+
+            // Quick join: the stand-in takes the player into the first guild with room.
+            UICamera.SimulateClick(guild.joinGuildPanel.m_AutoJoin);
+
+            Assert.True(ZoneListener.Pump(() => GuildProxy.instance.myGuildInfo != null && guild.m_NameX.text == GuildProxy.instance.myGuildInfo.guildName));
+            Assert.Equal(JoinType.Join_Auto, server.Frame<RLSJoinGuildReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_JOINGUILD).joinType);
         }
-        UICamera.SimulateClick(board.m_OK);
-        Assert.Equal(moon.ToString(), guild.joinGuildPanel.m_Input.text);
-        UICamera.SimulateClick(guild.joinGuildPanel.m_Search);
-        float searched = Time.time;
-        ZoneListener.Pump(() => Time.time > searched + 1f);
-        UICamera.SimulateClick(guild.joinGuildPanel.m_Join);
-        RLSJoinGuildReq apply = null;
-        Assert.True(ZoneListener.Pump(() => (apply = server.Frame<RLSJoinGuildReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_JOINGUILD)) != null));
-        Assert.Equal(JoinType.Join_ByAssign, apply.joinType);
-        Assert.Equal(moon, apply.guildID);
-        ZoneListener.Send(leader, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GETAPPLYLIST, new RLSGetApplyListReq { guildID = moon, roleID = leader.RoleId });
-        Assert.Equal("founder", ZoneListener.Frame<RLSGetApplyListResp>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_RESP_GETAPPLYLIST).roleGenInfo[0].stRolePublicInfo.szRoleName);
-
-        // Quick join: the stand-in takes the player into the first guild with room.
-        UICamera.SimulateClick(guild.joinGuildPanel.m_AutoJoin);
-
-        Assert.True(ZoneListener.Pump(() => GuildProxy.instance.myGuildInfo != null && guild.m_NameX.text == GuildProxy.instance.myGuildInfo.guildName));
-        Assert.Equal(JoinType.Join_Auto, server.Frame<RLSJoinGuildReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_JOINGUILD).joinType);
+        finally
+        {
+            leader.Leave();
+        }
     }
 }
