@@ -54,6 +54,10 @@ public class WorldMapView : BasePanel
             case BuildingType.story:
                 Singleton<MissionProxy>.instance.ShowMissionLobbyPanel();
                 break;
+            case BuildingType.social:
+                // The social building is the fate screen's (the fate guide points at it first).
+                FateProxy.ShowFatePanel();
+                break;
         }
     }
 }

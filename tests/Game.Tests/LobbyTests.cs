@@ -102,6 +102,14 @@ public class LobbyTests : IDisposable
     }
 
     [Fact]
+    public void SocialBuildingOpensTheFateScreen()
+    {
+        EnterWorldMap("fated");
+        Click(UIManager.instance.GetExistPanel(UIPath.WorldMapView), "Container/social");
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanelComp<FatePanel>(UIPath.FatePanel, false) != null));
+    }
+
+    [Fact]
     public void HallListsTheChannelsRoomsAndARowClickedIsJoined()
     {
         OtherClient other = Other("owner");
