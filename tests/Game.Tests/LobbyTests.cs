@@ -133,6 +133,23 @@ public class LobbyTests : IDisposable
     }
 
     [Fact]
+    public void RoomFoundByItsNumberIsJoined()
+    {
+        OtherClient other = Other("numbered");
+        other.Send(new COSCreateRoomReq { szRoomName = "Rumba", roomtype = RoomType.Game });
+        EnterWorldMap("finder");
+        Click(OpenHall().gameObject, "HallBox/BtnBox/anchors/FindRoom");
+        TextInputBoxPanel box = null;
+        Assert.True(ZoneListener.Pump(() => (box = UIManager.instance.GetPanelComp<TextInputBoxPanel>(UIPath.TextInputBoxPanel, false)) != null));
+        EngineLoop.Run(0.2f);
+        RoomListInfo listed = null;
+        Assert.True(ZoneListener.Pump(() => (listed = Array.Find(WaitingRoomManager.instance.GetAllRoomInfos(), r => r.szRoomName == "Rumba")) != null));
+        box.Input.value = listed.nRoomID.ToString();
+        UICamera.SimulateClick(box.OKBtn.gameObject);
+        AssertInTheRoom("Rumba");
+    }
+
+    [Fact]
     public void QuickMatchJoinsARoomAndTheBackButtonLeavesIt()
     {
         OtherClient other = Other("waiter");
