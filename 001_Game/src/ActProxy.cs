@@ -42,6 +42,8 @@ public class ActProxy : ActPageHost<ActProxy>
         actInfoSate = true;
         if (first)
             RegisterPages();
+        // The recharge wheel's world map entry follows its activity's times each time they arrive.
+        Singleton<RechargeTurntableProxy>.instance.RegisterInfoEvent();
         foreach (ActivityAllInfokey key in m_AllInfo.Keys)
         {
             if (activeUpdate != null)

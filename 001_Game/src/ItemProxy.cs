@@ -117,9 +117,10 @@ public class ItemProxy : Singleton<ItemProxy>
         return sum;
     }
 
+    /// <summary>The quantity as shown after an item's name or icon (the callers put the "x" before it).</summary>
     public static string GetItemQuantityDesc(uint itemId, long quantity)
     {
-        return "x" + quantity;
+        return quantity.ToString();
     }
 
     /// <summary>

@@ -6,7 +6,8 @@ using Xunit;
 /// <summary>
 /// Top-up and VIP from the world map's menu, through VipPayProxy and PayPanel: the top-up panel
 /// shows the role's VIP level from login and the next one of the VIP sheet. Game coin bought with gold
-/// from a top bar, refused for a role without gold.
+/// from a top bar, refused for a role without gold. The recharge prize wheel refuses a spin to a role
+/// that has not topped up and offers the top-up.
 /// </summary>
 public class PayTests : IDisposable
 {
@@ -68,5 +69,26 @@ public class PayTests : IDisposable
         EngineLoop.Run(1f);
         Assert.Null(UIManager.instance.GetExistPanel(UIPath.GCoinBuyConfirmPanel));
         Assert.Null(server.Frame<PDBBuyAssetReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_BUYASSET));
+    }
+
+    [Fact]
+    public void RechargeWheelRefusesASpinWithoutTopUpsAndOffersTheTopUp()
+    {
+        Assert.True(server.EnterWorldMap("spinner"));
+        GameObject wheelBtn = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel).transform.Find("UI/Btns1/panel/box/boxPanel/grid/RechargeTurntableBtn").gameObject;
+        Assert.True(ZoneListener.Pump(() => wheelBtn.activeSelf));
+        UICamera.SimulateClick(wheelBtn);
+        RechargeTurntablePanel wheel = null;
+        Assert.True(ZoneListener.Pump(() => (wheel = UIManager.instance.GetPanelComp<RechargeTurntablePanel>(UIPath.RechargeTurntablePanel, false)) != null && wheel.m_num.text != ""));
+        Assert.Equal("Spins left: 0", wheel.m_num.text);
+        Assert.Equal("x5", wheel.m_turntable.transform.Find("Texture (8)/Label").GetComponent<UILabel>().text);
+
+        UICamera.SimulateClick(wheel.m_go);
+        MessageBoxPanel box = null;
+        Assert.True(ZoneListener.Pump(() => (box = UIManager.instance.GetPanelComp<MessageBoxPanel>(UIPath.MessageBox, false)) != null && box.gameObject.activeSelf));
+        EngineLoop.Run(0.2f);
+        UICamera.SimulateClick(GameUtils.FindGameObjectInChildrenByName("OKBtn", box.gameObject));
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanelComp<PayPanel>(UIPath.PayPanel, false) != null));
+        Assert.Null(server.Frame<ACSReceiveRechargeTurntableRewardReq>((ushort)MSGID_ACTIVITYSERVER.MSGID_CACS_REQ_RECEIVERECHARGETURNTABLEREWARD));
     }
 }
