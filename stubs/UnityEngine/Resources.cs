@@ -2,12 +2,13 @@
 // load real files from <dataPath>/Resources; missing art (prefabs, textures, clips ...) loads as a
 // blank placeholder object of that name. A prefab whose children the code looks up by name can be
 // described in <path>.prefab: one child name a line, indented two spaces a level, followed by the
-// names of the components the prefab gives that child (as a prefab holds its scripts). A word
+// names of the components the prefab gives that child (as a prefab holds its scripts; a line "." gives the root's). A word
 // field=Type.Method after them adds to the list field of that name, on that child's components, a call of
 // Method on the nearest Type above it, else on the root (a saved prefab's event settings, e.g. a UIButton's onClick);
 // field=value sets a plain field of that name (a number, a flag, a name; e.g. a UIToggle's group). A
 // script's reference field takes the described object of its name anywhere in the prefab (see
-// Placeholders.FillReferences). Bundle assets use the description of their name too.
+// Placeholders.FillReferences). A word localPosition=x,y,z is the child's saved position. Bundle assets use
+// the description of their name too.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -80,6 +81,8 @@ namespace UnityEngine
             {
                 string[] names = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
                 if (names.Length == 0 || names[0].StartsWith("#")) continue;
+                // A line "." names the components of the prefab's root itself.
+                if (names[0] == ".") { foreach (string component in names.Skip(1)) components.Add((root, component)); continue; }
                 int depth = Math.Min((line.Length - line.TrimStart().Length) / 2 + 1, parents.Count);
                 parents.RemoveRange(depth, parents.Count - depth);
                 parents.Add(Placeholders.MakeChild(parents[depth - 1], names[0]));
@@ -91,6 +94,13 @@ namespace UnityEngine
             foreach (var (go, setting) in settings)
             {
                 string field = setting.Substring(0, setting.IndexOf('=')), call = setting.Substring(field.Length + 1);
+                if (call.Contains(','))
+                {
+                    // A saved vector of the object's transform, such as localPosition=0,-300,0.
+                    float[] v = call.Split(',').Select(x => float.Parse(x, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+                    typeof(Transform).GetProperty(field).SetValue(go.transform, new Vector3(v[0], v[1], v[2]));
+                    continue;
+                }
                 // A plain value (group=1) is set on the field of that name, as a prefab saves a script's settings.
                 var plain = go.m_Components.Where(c => c.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic) is FieldInfo f && (f.FieldType.IsPrimitive || f.FieldType.IsEnum || f.FieldType == typeof(string))).ToList();
                 foreach (var c in plain)
