@@ -104,9 +104,7 @@ public class ActivityTests : IDisposable
     {
         Assert.True(server.EnterWorldMap("loginday"));
         // The menu button shows once the server has listed the login-day gift among the special activities.
-        GameObject button = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel).transform.Find("UI/Btns1/panel/box/boxPanel/grid/CumulativeLoginBtn").gameObject;
-        Assert.True(ZoneListener.Pump(() => button.activeSelf));
-        UICamera.SimulateClick(button);
+        UICamera.SimulateClick(ZoneListener.MenuGridButton("CumulativeLoginBtn"));
         ActivityCumulativeLoginPanel panel = null;
         Assert.True(ZoneListener.Pump(() => (panel = UIManager.instance.GetPanelComp<ActivityCumulativeLoginPanel>(UIPath.ActivityCumulativeLogin, false)) != null));
         UISprite today = panel.m_Days.transform.Find("0/state").GetComponent<UISprite>();

@@ -46,9 +46,7 @@ public class PayTests : IDisposable
     public void GameCoinFromTheTopBarIsRefusedWhenTheRoleLacksGold()
     {
         Assert.True(server.EnterWorldMap("coinbuyer"));
-        GameObject gardenBtn = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel).transform.Find("UI/Btns1/panel/box/boxPanel/grid/GardenBtn").gameObject;
-        Assert.True(ZoneListener.Pump(() => gardenBtn.activeSelf));
-        UICamera.SimulateClick(gardenBtn);
+        UICamera.SimulateClick(ZoneListener.MenuGridButton("GardenBtn"));
         TopMenuUI bar = null;
         Assert.True(ZoneListener.Pump(() => UIManager.instance.GetExistPanel(UIPath.GardenPanel) != null && (bar = UIManager.instance.GetExistPanel(UIPath.GardenPanel).GetComponentInChildren<TopMenuUI>()) != null));
         EngineLoop.Run(0.2f);
@@ -75,9 +73,7 @@ public class PayTests : IDisposable
     public void RechargeWheelRefusesASpinWithoutTopUpsAndOffersTheTopUp()
     {
         Assert.True(server.EnterWorldMap("spinner"));
-        GameObject wheelBtn = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel).transform.Find("UI/Btns1/panel/box/boxPanel/grid/RechargeTurntableBtn").gameObject;
-        Assert.True(ZoneListener.Pump(() => wheelBtn.activeSelf));
-        UICamera.SimulateClick(wheelBtn);
+        UICamera.SimulateClick(ZoneListener.MenuGridButton("RechargeTurntableBtn"));
         RechargeTurntablePanel wheel = null;
         Assert.True(ZoneListener.Pump(() => (wheel = UIManager.instance.GetPanelComp<RechargeTurntablePanel>(UIPath.RechargeTurntablePanel, false)) != null && wheel.m_num.text != ""));
         Assert.Equal("Spins left: 0", wheel.m_num.text);

@@ -70,6 +70,13 @@ public sealed class ZoneListener : IDisposable
         return UIManager.instance.GetExistPanel(UIPath.WorldMapPanel).transform.Find(path).GetComponent<MenuBtnView>();
     }
 
+    /// <summary>A world map menu's button in the bar's grid ("GardenBtn" ...) once it shows; null if it does not show.</summary>
+    public static GameObject MenuGridButton(string name)
+    {
+        GameObject button = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel).transform.Find("UI/Btns1/panel/box/boxPanel/grid/" + name).gameObject;
+        return Pump(() => button.activeSelf) ? button : null;
+    }
+
     /// <summary>Runs frames, giving the socket threads time, until done() or 15 s have passed.</summary>
     public static bool Pump(Func<bool> done)
     {
