@@ -353,7 +353,8 @@ namespace UnityEngine
                         if (v is Object o && o != null) continue;
                         if (ft == typeof(GameObject)) f.SetValue(c, Child(c, f.Name).gameObject);
                         else if (ft == typeof(Transform)) f.SetValue(c, Child(c, f.Name));
-                        else if (typeof(Component).IsAssignableFrom(ft) && !ft.IsAbstract && !filling.Any(ft.IsAssignableFrom))
+                        // A type being filled gets only an object the prefab describes (a blank one would fill forever).
+                        else if (typeof(Component).IsAssignableFrom(ft) && !ft.IsAbstract && (!filling.Any(ft.IsAssignableFrom) || Existing(c, f.Name) is Transform t2 && t2.gameObject.m_Described))
                         {
                             var child = Child(c, f.Name).gameObject;
                             f.SetValue(c, child.GetComponent(ft) ?? child.AddComponent(ft));
@@ -365,12 +366,14 @@ namespace UnityEngine
 
         // A child of that name; else, on a described prefab, the described object of that name below the
         // component, then below each described object above it; else a new blank child.
-        static Transform Child(Component c, string name)
+        static Transform Child(Component c, string name) => Existing(c, name) ?? MakeChild(c.transform, name);
+
+        static Transform Existing(Component c, string name)
         {
             foreach (var ch in c.transform.m_Children) if (ch.gameObject.name == name) return ch;
             for (var t = c.transform; t != null && t.gameObject.m_Described; t = t.parent)
                 if (Described(t, name) is Transform found) return found;
-            return MakeChild(c.transform, name);
+            return null;
         }
 
         static Transform Described(Transform t, string name)

@@ -138,4 +138,37 @@ public class ChatTests : IDisposable
         EngineLoop.Run(1f);
         Assert.Null(server.Frame<CHSBroadCastChatReq>((ushort)MSGID_CHATSERVER.MSGID_CCHS_REQ_BROADCASTCHAT));
     }
+    [Fact]
+    public void ChannelTickedInTheFilterIsHiddenFromTheWorldMapsChatBox()
+    {
+        Assert.True(server.EnterWorldMap("filterer"));
+        ChatBoxControl box = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel).transform.Find("UI/ChatBox").GetComponent<ChatBoxControl>();
+        // The box's rich text breaks a line into labels where it wraps.
+        Func<string, bool> boxShows = text => string.Concat(Array.ConvertAll(box.chatText.GetComponentsInChildren<UILabel>(), l => l.text)).Contains(text);
+        List<byte[]> heard = new List<byte[]>();
+        GameServer.Session horn = ZoneListener.OtherPlayer("hornblower", heard);
+        try
+        {
+            ZoneListener.Send(horn, (ushort)MSGID_CHATSERVER.MSGID_CCHS_REQ_BROADCASTCHAT, new CHSBroadCastChatReq { broadType = ChatType.type_little_speaker, content = "first horn", isUseCard = 1 });
+            Assert.True(ZoneListener.Pump(() => boxShows("first horn")));
+
+            UICamera.SimulateClick(box.transform.Find("FilterBtn").gameObject);
+            ChatFilterPanel filter = null;
+            Assert.True(ZoneListener.Pump(() => (filter = UIManager.instance.GetPanelComp<ChatFilterPanel>(UIPath.ChatFilterPanel, false)) != null));
+            EngineLoop.Run(0.5f);
+            UICamera.SimulateClick(filter.SmallSpeaker.gameObject);
+            UICamera.SimulateClick(filter.transform.Find("CloseBtn").gameObject);
+            Assert.True(ZoneListener.Pump(() => !boxShows("first horn")));
+
+            ZoneListener.Send(horn, (ushort)MSGID_CHATSERVER.MSGID_CCHS_REQ_BROADCASTCHAT, new CHSBroadCastChatReq { broadType = ChatType.type_little_speaker, content = "second horn", isUseCard = 1 });
+            Assert.True(ZoneListener.Pump(() => ChatManager.instance.GetAllChats(100).Length == 2));
+            EngineLoop.Run(0.5f);
+            Assert.False(boxShows("second horn"));
+        }
+        finally
+        {
+            horn.Leave();
+            ChatManager.instance.ChatFilters = new ChatFilter[0];
+        }
+    }
 }
