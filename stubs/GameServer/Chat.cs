@@ -1,7 +1,8 @@
-// The chat server's part of the stand-in. A line sent to a channel or as a horn is pushed to every
-// connected client, a private line to its sender and to the partner when he is online: the client
-// shows its own lines when the notice comes back. The lines are kept while the program runs, for
-// the history that CHSGetMsgReq asks for.
+// The chat server's part of the stand-in. A line sent to the current channel is pushed to the
+// sender's room (in a room), one sent to another channel or as a horn to every connected client, a
+// private line to its sender and to the partner when he is online: the client shows its own lines
+// when the notice comes back. The lines are kept while the program runs, for the history that
+// CHSGetMsgReq asks for.
 using System;
 using System.Collections.Generic;
 using RALSAVO;
@@ -10,10 +11,29 @@ public static partial class GameServer
 {
     static List<ChatMsgInfo> chatLines = new List<ChatMsgInfo>();
 
+    /// <summary>A line to the current channel goes to the sender's room (when he is in one); others to everyone.</summary>
     static void MultiCastChat(Session session, CHSMultiCastChatReq req, CHSMultiCastChatResp resp)
     {
         CHSChatNoti noti = new CHSChatNoti { chatMsgInfo = ChatLine(session, req.multiType, req.content, req.chatSytle, 0) };
-        ChatToAll(session, (ushort)MSGID_CHATSERVER.MSGID_CHSC_NOTI_CHAT, noti);
+        List<Session> room = null;
+        if (req.multiType == ChatType.type_current)
+        {
+            lock (rooms)
+            {
+                Room current = RoomOf(session);
+                room = current == null ? null : new List<Session>(current.Players);
+            }
+        }
+        if (room == null)
+        {
+            ChatToAll(session, (ushort)MSGID_CHATSERVER.MSGID_CHSC_NOTI_CHAT, noti);
+            return;
+        }
+        Log("  to the room's " + room.Count + " players");
+        foreach (Session player in room)
+        {
+            ChatPush(player, (ushort)MSGID_CHATSERVER.MSGID_CHSC_NOTI_CHAT, noti);
+        }
     }
 
     static void BroadCastChat(Session session, CHSBroadCastChatReq req, CHSBroadCastChatResp resp)

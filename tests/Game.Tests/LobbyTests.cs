@@ -225,6 +225,19 @@ public class LobbyTests : IDisposable
         Assert.True(ZoneListener.Pump(() => UIManager.instance.GetExistPanel(UIPath.ChangeChannelPanel) == null));
     }
 
+    [Fact]
+    public void LineSaidToTheCurrentChannelIsInTheRoomsChatBoxOnly()
+    {
+        OtherClient roommate = RoomWithAGuest("talker", "Chatroom", "roommate");
+        OtherClient outsider = Other("outsider");
+        roommate.Send(new CHSMultiCastChatReq { multiType = ChatType.type_current, content = "hello room" });
+        ChatBoxControl box = UIManager.instance.GetExistPanel(UIPath.WaitingRoomPanel).transform.Find("ChatBox").GetComponent<ChatBoxControl>();
+        // The box's rich text breaks a line into labels where it wraps.
+        Assert.True(ZoneListener.Pump(() => string.Concat(Array.ConvertAll(box.chatText.GetComponentsInChildren<UILabel>(), l => l.text)).Contains("hello room")));
+        Assert.NotNull(roommate.Heard<CHSChatNoti>(MSGID_CHATSERVER.MSGID_CHSC_NOTI_CHAT));
+        Assert.Null(outsider.Heard<CHSChatNoti>(MSGID_CHATSERVER.MSGID_CHSC_NOTI_CHAT));
+    }
+
     /// <summary>A client of the server stand-in driven by the test: its requests and what it was sent.</summary>
     private sealed class OtherClient
     {
