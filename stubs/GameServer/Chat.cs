@@ -1,8 +1,8 @@
 // The chat server's part of the stand-in. A line sent to the current channel is pushed to the
-// sender's room (in a room), one sent to another channel or as a horn to every connected client, a
-// private line to its sender and to the partner when he is online: the client shows its own lines
-// when the notice comes back. The lines are kept while the program runs, for the history that
-// CHSGetMsgReq asks for.
+// sender's room (in a room), one to the guild channel to the guild's members online, one to another
+// channel or a horn to every connected client, a private line to its sender and to the partner when
+// he is online: the client shows its own lines when the notice comes back. The lines are kept while
+// the program runs, for the history that CHSGetMsgReq asks for.
 using System;
 using System.Collections.Generic;
 using RALSAVO;
@@ -11,26 +11,48 @@ public static partial class GameServer
 {
     static List<ChatMsgInfo> chatLines = new List<ChatMsgInfo>();
 
-    /// <summary>A line to the current channel goes to the sender's room (when he is in one); others to everyone.</summary>
+    /// <summary>
+    /// A line to the current channel goes to the sender's room (when he is in one), a guild line to
+    /// his guild's members online; other channels to everyone.
+    /// </summary>
     static void MultiCastChat(Session session, CHSMultiCastChatReq req, CHSMultiCastChatResp resp)
     {
         CHSChatNoti noti = new CHSChatNoti { chatMsgInfo = ChatLine(session, req.multiType, req.content, req.chatSytle, 0) };
-        List<Session> room = null;
+        List<Session> hearers = null;
         if (req.multiType == ChatType.type_current)
         {
             lock (rooms)
             {
                 Room current = RoomOf(session);
-                room = current == null ? null : new List<Session>(current.Players);
+                hearers = current == null ? null : new List<Session>(current.Players);
             }
         }
-        if (room == null)
+        else if (req.multiType == ChatType.type_guild)
+        {
+            hearers = new List<Session>();
+            lock (guilds)
+            {
+                GuildMemberInfo sender;
+                if (guildMembers.TryGetValue(session.RoleId, out sender))
+                {
+                    foreach (GuildMemberInfo member in guildMembers.Values)
+                    {
+                        Session online = member.guildID == sender.guildID ? Online(member.roleID) : null;
+                        if (online != null)
+                        {
+                            hearers.Add(online);
+                        }
+                    }
+                }
+            }
+        }
+        if (hearers == null)
         {
             ChatToAll(session, (ushort)MSGID_CHATSERVER.MSGID_CHSC_NOTI_CHAT, noti);
             return;
         }
-        Log("  to the room's " + room.Count + " players");
-        foreach (Session player in room)
+        Log("  to " + hearers.Count + " players of the " + (req.multiType == ChatType.type_guild ? "guild" : "room"));
+        foreach (Session player in hearers)
         {
             ChatPush(player, (ushort)MSGID_CHATSERVER.MSGID_CHSC_NOTI_CHAT, noti);
         }

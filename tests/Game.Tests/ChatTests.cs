@@ -171,4 +171,28 @@ public class ChatTests : IDisposable
             ChatManager.instance.ChatFilters = new ChatFilter[0];
         }
     }
+    [Fact]
+    public void GuildLineReachesTheGuildsMembersOnly()
+    {
+        Assert.True(server.EnterWorldMap("guildlistener"));
+        ChatBoxControl box = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel).transform.Find("UI/ChatBox").GetComponent<ChatBoxControl>();
+        List<byte[]> heard = new List<byte[]>(), lonerHeard = new List<byte[]>();
+        GameServer.Session leader = ZoneListener.OtherPlayer("guildleader", heard);
+        GameServer.Session loner = ZoneListener.OtherPlayer("loner", lonerHeard);
+        try
+        {
+            ZoneListener.Send(leader, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_CREATEGUILD, new RLSCreateGuildReq { guildName = "Moons" });
+            ZoneListener.Send(leader, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_JOINGUILD, new RLSJoinGuildReq { joinType = JoinType.Directly, roleID = RoleManager.instance.RoleId });
+            ZoneListener.Send(leader, (ushort)MSGID_CHATSERVER.MSGID_CCHS_REQ_MULTICASTCHAT, new CHSMultiCastChatReq { multiType = ChatType.type_guild, content = "hello moons" });
+            // The box's rich text breaks a line into labels where it wraps.
+            Assert.True(ZoneListener.Pump(() => string.Concat(Array.ConvertAll(box.chatText.GetComponentsInChildren<UILabel>(), l => l.text)).Contains("hello moons")));
+            Assert.NotNull(ZoneListener.Frame<CHSChatNoti>(heard, (ushort)MSGID_CHATSERVER.MSGID_CHSC_NOTI_CHAT));
+            Assert.Null(ZoneListener.Frame<CHSChatNoti>(lonerHeard, (ushort)MSGID_CHATSERVER.MSGID_CHSC_NOTI_CHAT));
+        }
+        finally
+        {
+            leader.Leave();
+            loner.Leave();
+        }
+    }
 }
