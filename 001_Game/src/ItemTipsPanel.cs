@@ -3,7 +3,8 @@ using UnityEngine;
 /// <summary>
 /// The tips of one item (UIPath.ItemTipsPanel): its icon, name and description, as ItemTipsProxy
 /// holds them, and its buttons under root/itemarea/button: level up (button_1_1) opens the
-/// refining panel, make (button_2_1) crafts the item from its chips.
+/// refining panel, make (button_2_1) crafts the item from its chips; in the buy view its buy button
+/// buys one at the store's price.
 /// </summary>
 public class ItemTipsPanel : BaseDialogPanel
 {
@@ -14,6 +15,7 @@ public class ItemTipsPanel : BaseDialogPanel
     public UILabel m_Name;
     public UILabel m_Desc;
     public GameObject m_Close;
+    public GameObject m_BuyBtn;
 
     protected override void Awake()
     {
@@ -23,11 +25,13 @@ public class ItemTipsPanel : BaseDialogPanel
         UIEventListener.Get(transform.Find(MakeBtnPath).gameObject).onClick = (GameObject go) =>
             SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Singleton<ItemTipsProxy>.instance.Req_SynthItem(Singleton<ItemTipsProxy>.instance.itemId));
         UIEventListener.Get(m_Close).onClick = (GameObject go) => Singleton<ItemTipsProxy>.instance.CloseTips();
+        UIEventListener.Get(m_BuyBtn).onClick = (GameObject go) => Singleton<ItemTipsProxy>.instance.BuyItem(1);
     }
 
     protected override void OnEnable()
     {
         base.OnEnable();
+        m_BuyBtn.SetActive(Singleton<ItemTipsProxy>.instance.mode == ItemTipsProxy.TipsMode.Buy);
         ItemData item = Singleton<ItemReader>.instance.GetItem(Singleton<ItemTipsProxy>.instance.itemId);
         if (item == null)
         {

@@ -195,4 +195,39 @@ public class ChatTests : IDisposable
             loner.Leave();
         }
     }
+    [Fact]
+    public void AutoHornBoughtCardsAreBroadcastOneByOne()
+    {
+        FullScreenChatPanel panel = OpenChatPanel("autohorner");
+        UICamera.SimulateClick(panel.transform.Find("AutoHornBtn").gameObject);
+        AutoHornPanel horn = null;
+        Assert.True(ZoneListener.Pump(() => (horn = UIManager.instance.GetPanelComp<AutoHornPanel>(UIPath.AutoHornPanel, false)) != null));
+        EngineLoop.Run(0.5f);
+        UICamera.SimulateClick(horn.chatTypeDropDownList.ItemParent.Find("BigHorn").gameObject);
+        // No card in the bag: its buy tips buy them, one a click.
+        UICamera.SimulateClick(horn.BuyBtn.gameObject);
+        ItemTipsPanel tips = null;
+        Assert.True(ZoneListener.Pump(() => (tips = UIManager.instance.GetPanelComp<ItemTipsPanel>(UIPath.ItemTipsPanel, false)) != null));
+        EngineLoop.Run(0.5f);
+        // The item sheet's big speaker card, found among the speaker cards (the bills).
+        uint card = ChatManager.instance.GetCurrentBigSpeakerCardId();
+        Assert.NotEqual(0u, card);
+        UICamera.SimulateClick(tips.m_BuyBtn);
+        Assert.True(ZoneListener.Pump(() => Singleton<ItemProxy>.instance.GetItemCountByItemID((int)card) == 1));
+        UICamera.SimulateClick(tips.m_BuyBtn);
+        Assert.True(ZoneListener.Pump(() => horn.ItemCountLabel.text == "2"));
+        UICamera.SimulateClick(tips.m_Close);
+
+        horn.chatInput.textInput.value = "dance tonight";
+        horn.CountInput.value = "2";
+        UICamera.SimulateClick(horn.OkButton.gameObject);
+        MessageBoxPanel box = null;
+        Assert.True(ZoneListener.Pump(() => (box = UIManager.instance.GetPanelComp<MessageBoxPanel>(UIPath.MessageBox, false)) != null && box.gameObject.activeSelf));
+        UICamera.SimulateClick(box.transform.Find("OKBtn").gameObject);
+        Assert.True(ZoneListener.Pump(() => ChatManager.instance.CurrentAutoHorn.count == 2 && !ChatManager.instance.CurrentAutoHorn.isSending));
+        CHSBroadCastChatReq sent = server.Frame<CHSBroadCastChatReq>((ushort)MSGID_CHATSERVER.MSGID_CCHS_REQ_BROADCASTCHAT);
+        Assert.Equal(ChatType.trump, sent.broadType);
+        Assert.Equal("dance tonight", sent.content);
+        Assert.Equal((int)card, sent.speakerCardID);
+    }
 }

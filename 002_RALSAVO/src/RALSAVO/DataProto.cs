@@ -738,8 +738,12 @@ namespace RALSAVO
         enmItemGameEffectSubType_Cloth = 0x00000100,
         [ProtoBuf.ProtoEnum(Name=@"TypePet", Value=0x30000001)]
         TypePet = 0x30000001,
-        [ProtoBuf.ProtoEnum(Name=@"SPEAKER_CARD", Value=0x30000002)]
-        SPEAKER_CARD = 0x30000002,
+        /// <summary>
+        /// The speaker cards are bills (Props.Bill, their kinds are Bill sub-types): the name the
+        /// horn code asks ItemReader for, whose only type list is the Bill one.
+        /// </summary>
+        [ProtoBuf.ProtoEnum(Name=@"SPEAKER_CARD", Value=0x00040000)]
+        SPEAKER_CARD = 0x00040000,
         [ProtoBuf.ProtoEnum(Name=@"TypeBase", Value=0x30000003)]
         TypeBase = 0x30000003,
         [ProtoBuf.ProtoEnum(Name=@"TypeItem", Value=0x30000004)]
