@@ -138,4 +138,96 @@ public class ChatTests : IDisposable
         EngineLoop.Run(1f);
         Assert.Null(server.Frame<CHSBroadCastChatReq>((ushort)MSGID_CHATSERVER.MSGID_CCHS_REQ_BROADCASTCHAT));
     }
+    [Fact]
+    public void ChannelTickedInTheFilterIsHiddenFromTheWorldMapsChatBox()
+    {
+        Assert.True(server.EnterWorldMap("filterer"));
+        ChatBoxControl box = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel).transform.Find("UI/ChatBox").GetComponent<ChatBoxControl>();
+        // The box's rich text breaks a line into labels where it wraps.
+        Func<string, bool> boxShows = text => string.Concat(Array.ConvertAll(box.chatText.GetComponentsInChildren<UILabel>(), l => l.text)).Contains(text);
+        List<byte[]> heard = new List<byte[]>();
+        GameServer.Session horn = ZoneListener.OtherPlayer("hornblower", heard);
+        try
+        {
+            ZoneListener.Send(horn, (ushort)MSGID_CHATSERVER.MSGID_CCHS_REQ_BROADCASTCHAT, new CHSBroadCastChatReq { broadType = ChatType.type_little_speaker, content = "first horn", isUseCard = 1 });
+            Assert.True(ZoneListener.Pump(() => boxShows("first horn")));
+
+            UICamera.SimulateClick(box.transform.Find("FilterBtn").gameObject);
+            ChatFilterPanel filter = null;
+            Assert.True(ZoneListener.Pump(() => (filter = UIManager.instance.GetPanelComp<ChatFilterPanel>(UIPath.ChatFilterPanel, false)) != null));
+            EngineLoop.Run(0.5f);
+            UICamera.SimulateClick(filter.SmallSpeaker.gameObject);
+            UICamera.SimulateClick(filter.transform.Find("CloseBtn").gameObject);
+            Assert.True(ZoneListener.Pump(() => !boxShows("first horn")));
+
+            ZoneListener.Send(horn, (ushort)MSGID_CHATSERVER.MSGID_CCHS_REQ_BROADCASTCHAT, new CHSBroadCastChatReq { broadType = ChatType.type_little_speaker, content = "second horn", isUseCard = 1 });
+            Assert.True(ZoneListener.Pump(() => ChatManager.instance.GetAllChats(100).Length == 2));
+            EngineLoop.Run(0.5f);
+            Assert.False(boxShows("second horn"));
+        }
+        finally
+        {
+            horn.Leave();
+            ChatManager.instance.ChatFilters = new ChatFilter[0];
+        }
+    }
+    [Fact]
+    public void GuildLineReachesTheGuildsMembersOnly()
+    {
+        Assert.True(server.EnterWorldMap("guildlistener"));
+        ChatBoxControl box = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel).transform.Find("UI/ChatBox").GetComponent<ChatBoxControl>();
+        List<byte[]> heard = new List<byte[]>(), lonerHeard = new List<byte[]>();
+        GameServer.Session leader = ZoneListener.OtherPlayer("guildleader", heard);
+        GameServer.Session loner = ZoneListener.OtherPlayer("loner", lonerHeard);
+        try
+        {
+            ZoneListener.Send(leader, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_CREATEGUILD, new RLSCreateGuildReq { guildName = "Moons" });
+            ZoneListener.Send(leader, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_JOINGUILD, new RLSJoinGuildReq { joinType = JoinType.Directly, roleID = RoleManager.instance.RoleId });
+            ZoneListener.Send(leader, (ushort)MSGID_CHATSERVER.MSGID_CCHS_REQ_MULTICASTCHAT, new CHSMultiCastChatReq { multiType = ChatType.type_guild, content = "hello moons" });
+            // The box's rich text breaks a line into labels where it wraps.
+            Assert.True(ZoneListener.Pump(() => string.Concat(Array.ConvertAll(box.chatText.GetComponentsInChildren<UILabel>(), l => l.text)).Contains("hello moons")));
+            Assert.NotNull(ZoneListener.Frame<CHSChatNoti>(heard, (ushort)MSGID_CHATSERVER.MSGID_CHSC_NOTI_CHAT));
+            Assert.Null(ZoneListener.Frame<CHSChatNoti>(lonerHeard, (ushort)MSGID_CHATSERVER.MSGID_CHSC_NOTI_CHAT));
+        }
+        finally
+        {
+            leader.Leave();
+            loner.Leave();
+        }
+    }
+    [Fact]
+    public void AutoHornBoughtCardsAreBroadcastOneByOne()
+    {
+        FullScreenChatPanel panel = OpenChatPanel("autohorner");
+        UICamera.SimulateClick(panel.transform.Find("AutoHornBtn").gameObject);
+        AutoHornPanel horn = null;
+        Assert.True(ZoneListener.Pump(() => (horn = UIManager.instance.GetPanelComp<AutoHornPanel>(UIPath.AutoHornPanel, false)) != null));
+        EngineLoop.Run(0.5f);
+        UICamera.SimulateClick(horn.chatTypeDropDownList.ItemParent.Find("BigHorn").gameObject);
+        // No card in the bag: its buy tips buy them, one a click.
+        UICamera.SimulateClick(horn.BuyBtn.gameObject);
+        ItemTipsPanel tips = null;
+        Assert.True(ZoneListener.Pump(() => (tips = UIManager.instance.GetPanelComp<ItemTipsPanel>(UIPath.ItemTipsPanel, false)) != null));
+        EngineLoop.Run(0.5f);
+        // The item sheet's big speaker card, found among the speaker cards (the bills).
+        uint card = ChatManager.instance.GetCurrentBigSpeakerCardId();
+        Assert.NotEqual(0u, card);
+        UICamera.SimulateClick(tips.m_BuyBtn);
+        Assert.True(ZoneListener.Pump(() => Singleton<ItemProxy>.instance.GetItemCountByItemID((int)card) == 1));
+        UICamera.SimulateClick(tips.m_BuyBtn);
+        Assert.True(ZoneListener.Pump(() => horn.ItemCountLabel.text == "2"));
+        UICamera.SimulateClick(tips.m_Close);
+
+        horn.chatInput.textInput.value = "dance tonight";
+        horn.CountInput.value = "2";
+        UICamera.SimulateClick(horn.OkButton.gameObject);
+        MessageBoxPanel box = null;
+        Assert.True(ZoneListener.Pump(() => (box = UIManager.instance.GetPanelComp<MessageBoxPanel>(UIPath.MessageBox, false)) != null && box.gameObject.activeSelf));
+        UICamera.SimulateClick(box.transform.Find("OKBtn").gameObject);
+        Assert.True(ZoneListener.Pump(() => ChatManager.instance.CurrentAutoHorn.count == 2 && !ChatManager.instance.CurrentAutoHorn.isSending));
+        CHSBroadCastChatReq sent = server.Frame<CHSBroadCastChatReq>((ushort)MSGID_CHATSERVER.MSGID_CCHS_REQ_BROADCASTCHAT);
+        Assert.Equal(ChatType.trump, sent.broadType);
+        Assert.Equal("dance tonight", sent.content);
+        Assert.Equal((int)card, sent.speakerCardID);
+    }
 }
