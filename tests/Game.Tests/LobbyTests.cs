@@ -102,6 +102,14 @@ public class LobbyTests : IDisposable
     }
 
     [Fact]
+    public void SocialBuildingOpensTheFateScreen()
+    {
+        EnterWorldMap("fated");
+        Click(UIManager.instance.GetExistPanel(UIPath.WorldMapView), "Container/social");
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanelComp<FatePanel>(UIPath.FatePanel, false) != null));
+    }
+
+    [Fact]
     public void HallListsTheChannelsRoomsAndARowClickedIsJoined()
     {
         OtherClient other = Other("owner");
@@ -122,6 +130,23 @@ public class LobbyTests : IDisposable
         Assert.Equal("owner", panel.transform.Find("playerWrap/player_0/NameLabel").GetComponent<UILabel>().text);
         Assert.Equal("guest", panel.transform.Find("playerWrap/player_1/NameLabel").GetComponent<UILabel>().text);
         Assert.NotNull(StageManager.instance.GetPlayer(other.Session.RoleId));
+    }
+
+    [Fact]
+    public void RoomFoundByItsNumberIsJoined()
+    {
+        OtherClient other = Other("numbered");
+        other.Send(new COSCreateRoomReq { szRoomName = "Rumba", roomtype = RoomType.Game });
+        EnterWorldMap("finder");
+        Click(OpenHall().gameObject, "HallBox/BtnBox/anchors/FindRoom");
+        TextInputBoxPanel box = null;
+        Assert.True(ZoneListener.Pump(() => (box = UIManager.instance.GetPanelComp<TextInputBoxPanel>(UIPath.TextInputBoxPanel, false)) != null));
+        EngineLoop.Run(0.2f);
+        RoomListInfo listed = null;
+        Assert.True(ZoneListener.Pump(() => (listed = Array.Find(WaitingRoomManager.instance.GetAllRoomInfos(), r => r.szRoomName == "Rumba")) != null));
+        box.Input.value = listed.nRoomID.ToString();
+        UICamera.SimulateClick(box.OKBtn.gameObject);
+        AssertInTheRoom("Rumba");
     }
 
     [Fact]
@@ -308,6 +333,19 @@ public class LobbyTests : IDisposable
         Assert.True(ZoneListener.Pump(() => WaitingRoomManager.instance.ChannelId == 202 && hall.ChannelNameLabel.text == "Pack channel 2"));
         Assert.Equal(202, server.Frame<COSEnterChannelReq>((ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_ENTERCHANNEL).nChannelID);
         Assert.True(ZoneListener.Pump(() => UIManager.instance.GetExistPanel(UIPath.ChangeChannelPanel) == null));
+    }
+
+    [Fact]
+    public void LineSaidToTheCurrentChannelIsInTheRoomsChatBoxOnly()
+    {
+        OtherClient roommate = RoomWithAGuest("talker", "Chatroom", "roommate");
+        OtherClient outsider = Other("outsider");
+        roommate.Send(new CHSMultiCastChatReq { multiType = ChatType.type_current, content = "hello room" });
+        ChatBoxControl box = UIManager.instance.GetExistPanel(UIPath.WaitingRoomPanel).transform.Find("ChatBox").GetComponent<ChatBoxControl>();
+        // The box's rich text breaks a line into labels where it wraps.
+        Assert.True(ZoneListener.Pump(() => string.Concat(Array.ConvertAll(box.chatText.GetComponentsInChildren<UILabel>(), l => l.text)).Contains("hello room")));
+        Assert.NotNull(roommate.Heard<CHSChatNoti>(MSGID_CHATSERVER.MSGID_CHSC_NOTI_CHAT));
+        Assert.Null(outsider.Heard<CHSChatNoti>(MSGID_CHATSERVER.MSGID_CHSC_NOTI_CHAT));
     }
 
     /// <summary>A client of the server stand-in driven by the test: its requests and what it was sent.</summary>
