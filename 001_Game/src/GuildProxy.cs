@@ -41,6 +41,13 @@ public class GuildProxy : Singleton<GuildProxy>
         GuildApplyList.Action_ShowApplyItem += ShowApplyItem;
         GuildApplyList.Action_Refresh += () => SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetGuildApplyList());
         GuildApplyList.Action_PassApply += index => SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_PassApply(index));
+        // The guild info's edit button and the manage page's content edit open the declaration editor.
+        GuildPanel.Action_EditDecl += ShowDeclarationPanel;
+        GuildManagePage.Action_EditContent += ShowDeclarationPanel;
+        GuildDeclarationPanel.Action_Exit += () => SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.GuildDeclarationPanel);
+        GuildDeclarationPanel.Action_Conform += declaration => SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_SetDeclaration(declaration));
+        // The editor counts the bytes on its own tag.
+        GuildDeclarationPanel.Action_InputDeclarationChanged += count => { };
         // The menu bar's guild button fires showGuild; the guild list's my-guild button showMyGuild.
         Singleton<EventManager>.instance.showGuild = PendingShowGuildPanel;
         Singleton<EventManager>.instance.showMyGuild = PendingShowGuildPanel;
@@ -85,6 +92,33 @@ public class GuildProxy : Singleton<GuildProxy>
         string joined = DateTimeUtils.TimeFormat((int)member.joinTime, Singleton<StringTableReader>.instance.GetItem("yyyy-MM-dd"));
         panel.memberList.SetMemberItem(index, new RolePublicInfo() { nRoleID = member.roleID }, string.Empty, post == null ? string.Empty : post.postName,
             member.weekWealth.ToString(), member.currWealth.ToString(), member.totalActive.ToString(), joined, string.Empty, Color.white);
+    }
+
+    /// <summary>
+    /// Opens the declaration editor with the guild's declaration, for a member with the change power.
+    /// </summary>
+    private void ShowDeclarationPanel()
+    {
+        if (myGuildInfo == null || !IsHavePower(GuildPowerType.GUILD_POWER_CHANGE, true))
+        {
+            return;
+        }
+        string declaration = myGuildInfo.declaration;
+        SingletonBehaviour<UIManager>.instance.AddPanelStartAsync<GuildDeclarationPanel>(UIPath.GuildDeclarationPanel, panel => panel.SetDeclText(declaration));
+    }
+
+    /// <summary>
+    /// Sends the new declaration; once it is set the editor closes and the guild is shown again.
+    /// </summary>
+    private IEnumerator Req_SetDeclaration(string declaration)
+    {
+        var net = new WaitForResp<RLSSetDeclarationReq, RLSSetDeclarationResp>(new RLSSetDeclarationReq() { declaration = declaration });
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+        if (net.error == null)
+        {
+            SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.GuildDeclarationPanel);
+            yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetRoleGuildInfo(0, true));
+        }
     }
 
     private IEnumerator Req_ExitGuild()

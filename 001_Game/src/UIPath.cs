@@ -79,6 +79,7 @@ public static class UIPath
 	public const string GetPetPanel = "UI/GetPetPanel";
 	public const string GodRaffleMng = "UI/GodRaffleMng";
 	public const string GuildBuyPanel = "UI/GuildBuyPanel";
+	public const string GuildDeclarationPanel = "UI/GuildDeclarationPanel";
 	public const string GuildDonatActPanel = "UI/GuildDonatActPanel";
 	public const string GuildLobbyPanel = "UI/GuildLobbyPanel";
 	public const string GuildPanel = "UI/GuildPanel";

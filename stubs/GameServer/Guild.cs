@@ -209,6 +209,20 @@ public static partial class GameServer
         }
     }
 
+    static void SetDeclaration(Session session, RLSSetDeclarationReq req, RLSSetDeclarationResp resp)
+    {
+        lock (guilds)
+        {
+            GuildMemberInfo member;
+            if (!guildMembers.TryGetValue(session.RoleId, out member))
+            {
+                resp.nErrorCode = 1;
+                return;
+            }
+            guilds[member.guildID].declaration = req.declaration;
+        }
+    }
+
     static void ExitGuild(Session session, RLSExitGuildReq req, RLSExitGuildResp resp)
     {
         resp.roleID = req.roleID;

@@ -86,4 +86,27 @@ public class GuildTests : IDisposable
             leader.Leave();
         }
     }
+
+    [Fact]
+    public void TheLeaderEditsTheDeclarationFromTheGuildInfo()
+    {
+        // The leader made his guild in an earlier session; he logs in to it.
+        GameServer.Session before = ZoneListener.OtherPlayer("tideslead", new List<byte[]>());
+        ZoneListener.Send(before, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_CREATEGUILD, new RLSCreateGuildReq { guildName = "Tides", decalaration = "Old words" });
+        before.Leave();
+        RoleManager.instance.Login("tideslead", string.Empty, (int)ZoneListener.ZoneId);
+        Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.WorldMap && !GameManager.instance.statePending));
+        EngineLoop.Run(0.5f);
+        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").GuildBtn.gameObject);
+        GuildPanel guild = null;
+        Assert.True(ZoneListener.Pump(() => (guild = UIManager.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel)) != null && guild.m_Decl.text == "Old words"));
+
+        UICamera.SimulateClick(guild.m_EditDecl);
+        GuildDeclarationPanel edit = null;
+        Assert.True(ZoneListener.Pump(() => (edit = UIManager.instance.GetPanelComp<GuildDeclarationPanel>(UIPath.GuildDeclarationPanel)) != null && edit.m_Declaration.value == "Old words"));
+        edit.m_Declaration.value = "Waltz on Fridays";
+        UICamera.SimulateClick(edit.m_OK);
+        Assert.True(ZoneListener.Pump(() => guild.m_Decl.text == "Waltz on Fridays" && UIManager.instance.GetExistPanel(UIPath.GuildDeclarationPanel) == null));
+        Assert.Equal("Waltz on Fridays", server.Frame<RLSSetDeclarationReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_SETDECLARATION).declaration);
+    }
 }
