@@ -88,7 +88,10 @@ public class ActivityTests : IDisposable
     public void CarnivalOpensOnTheLoginDayAndItsGiftIsClaimed()
     {
         Assert.True(server.EnterWorldMap("carnival"));
-        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").CarnivalBtn.gameObject);
+        GameObject button = server.MenuBar("UI/Btns1/panel").CarnivalBtn.gameObject;
+        // The button's red dot shows while a day's gift waits, and clears once it is taken.
+        Assert.True(ZoneListener.Pump(() => Badge(button)));
+        UICamera.SimulateClick(button);
         ActiveHappy7DayPanel page = null;
         Assert.True(ZoneListener.Pump(() => (page = UIManager.instance.GetPanelComp<ActiveHappy7DayPanel>(UIPath.ActiveHappy7DayPanel, false)) != null && page.m_Grid.transform.childCount == 1));
         Transform day1 = page.m_Grid.transform.GetChild(0);
@@ -97,6 +100,20 @@ public class ActivityTests : IDisposable
         UICamera.SimulateClick(day1.Find("receive").gameObject);
         Assert.True(ZoneListener.Pump(() => UIManager.instance.IsPanelActive(UIPath.RewardGiftView)));
         Assert.Equal(101, server.Frame<ACSGetPrizeReq>((ushort)MSGID_ACTIVITYSERVER.MSGID_CACS_REQ_GETPRIZE).nID);
+        Assert.True(ZoneListener.Pump(() => !Badge(button)));
+    }
+
+    /// <summary>Whether a red dot (RedpointProxy's badge) shows on the button.</summary>
+    private static bool Badge(GameObject button)
+    {
+        foreach (Transform child in button.transform)
+        {
+            if (child.name.StartsWith("RedPoint") && child.gameObject.activeSelf)
+            {
+                return true;
+            }
+        }
+        return false;
     }
 
     [Fact]
