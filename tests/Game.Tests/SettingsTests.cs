@@ -1,13 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using RALSAVO;
 using UnityEngine;
 using Xunit;
 
 /// <summary>
 /// The shared services that every part rests on, from the jobs that use them: the sounds that a
-/// panel plays through AudioManager; the settings panel's choices, kept for the next time it opens; the
-/// loading screen's tips.
+/// panel plays through AudioManager; the settings panel's choices, kept for the next time it opens, and its
+/// cache clearing behind a confirm box; the loading screen's tips.
 /// </summary>
 public class SettingsTests : IDisposable
 {
@@ -95,5 +96,26 @@ public class SettingsTests : IDisposable
         Assert.True(ZoneListener.Pump(() => (loading = UIManager.instance.GetPanelComp<GameLoadingPanel>(UIPath.GamePlayLoadingPanel, false)) != null && loading.label.text != ""));
         // The game's loading asks for the tips of kinds 3 and 5 (the loadtips sheet's "dance" tips).
         Assert.Equal("Keep to the beat: a late key is a miss.", loading.label.text);
+    }
+
+    [Fact]
+    public void CacheIsClearedOnlyWhenTheConfirmBoxIsAnsweredOK()
+    {
+        Assert.True(server.EnterWorldMap("cleaner"));
+        Directory.CreateDirectory(TakeScreenShot.GetDirectory());
+        string shot = TakeScreenShot.GetDirectory() + "kept.jpg";
+        File.WriteAllBytes(shot, new byte[] { 1 });
+        GameSetNewPanel panel = OpenSettings();
+        foreach (string answer in new[] { "CancleBtn", "OKBtn" })
+        {
+            UICamera.SimulateClick(panel.Clearfile);
+            MessageBoxPanel box = null;
+            Assert.True(ZoneListener.Pump(() => (box = UIManager.instance.GetPanelComp<MessageBoxPanel>(UIPath.MessageBox, false)) != null && box.gameObject.activeSelf));
+            Assert.Equal("Delete the saved voices, photos and screenshots?", box.transform.Find("Content").GetComponent<UILabel>().text);
+            UICamera.SimulateClick(box.transform.Find(answer).gameObject);
+            Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanel(UIPath.MessageBox) == null || !UIManager.instance.GetPanel(UIPath.MessageBox).activeSelf));
+            // Cancel keeps the saved screenshot; OK deletes it.
+            Assert.Equal(answer == "CancleBtn", File.Exists(shot));
+        }
     }
 }
