@@ -89,13 +89,13 @@ public class ActivityTests : IDisposable
     {
         Assert.True(server.EnterWorldMap("carnival"));
         GameObject button = server.MenuBar("UI/Btns1/panel").CarnivalBtn.gameObject;
-        // The button's red dot shows while a day's gift waits, and clears once it is taken.
-        Assert.True(ZoneListener.Pump(() => Badge(button)));
         UICamera.SimulateClick(button);
         ActiveHappy7DayPanel page = null;
         Assert.True(ZoneListener.Pump(() => (page = UIManager.instance.GetPanelComp<ActiveHappy7DayPanel>(UIPath.ActiveHappy7DayPanel, false)) != null && page.m_Grid.transform.childCount == 1));
         Transform day1 = page.m_Grid.transform.GetChild(0);
         Assert.Equal("Log in on day 1", day1.Find("desc").GetComponent<UILabel>().text);
+        // The button's red dot shows while a day's gift waits, and clears once it is taken.
+        Assert.True(ZoneListener.Pump(() => Badge(button)));
 
         UICamera.SimulateClick(day1.Find("receive").gameObject);
         Assert.True(ZoneListener.Pump(() => UIManager.instance.IsPanelActive(UIPath.RewardGiftView)));

@@ -34,6 +34,8 @@ public sealed class ZoneListener : IDisposable
             data = File.Exists(Path.Combine(d.FullName, "Game.csproj")) ? Path.Combine(d.FullName, "data") : null;
         }
         EngineLoop.Reset();
+        // A plain singleton outlives the engine's world: the red dots' badge pool of an earlier test's world is gone.
+        typeof(sdolib.Singleton<RedpointProxy>).GetField("s_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
         EngineLoop.Configure(data, persistent, Path.Combine(persistent, "StreamingAssets"));
         new GameObject("GameManager").AddComponent<GameManager>();
         GameServer.DataPath = data;
