@@ -97,15 +97,23 @@ public class NormalModeControl : BaseModeControl
         return null;
     }
 
-    /// <summary>One score and one dancer on the stage per role of the match (the game state's Quit removes them).</summary>
-    protected override void InitStage()
+    /// <summary>One score per role of the match, from the load on (the match's loading panel shows them).</summary>
+    protected override void Init()
     {
-        scores.Clear();
+        base.Init();
         foreach (PlayerPublicInfo info in GetAllRoleInfo())
         {
             GamePlayModeScore score = CreateScore();
             score.roleKey = info.roleKey;
             scores[info.roleKey] = score;
+        }
+    }
+
+    /// <summary>One dancer on the stage per role of the match (the game state's Quit removes them).</summary>
+    protected override void InitStage()
+    {
+        foreach (PlayerPublicInfo info in GetAllRoleInfo())
+        {
             SingletonMonoBehaviour<StageManager>.instance.CreatePlayer(info, true);
         }
     }

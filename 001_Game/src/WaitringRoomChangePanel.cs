@@ -3,12 +3,14 @@ using UnityEngine;
 
 /// <summary>
 /// The waiting room's settings panel, driven by ChangeRoomInfoProxy: a row for each play type, a row
-/// for each song of the chosen play type, and the confirm button that sends the room's new settings.
+/// for each song of the chosen play type, a row for each match mode, and the confirm button that sends
+/// the room's new settings.
 /// </summary>
 public class WaitringRoomChangePanel : BaseDialogPanel, IChangeRoomInfoProxy
 {
     const string PlayTypeGridPath = "root/List/PlayTypeSelect/Grid";
     const string MusicGridPath = "root/List/MusicSelect/GameObject/MusicScrollView/Grid";
+    const string ModeGridPath = "root/List/ModeSelect/Grid";
 
     private ChangeRoomInfoProxy proxy;
 
@@ -68,5 +70,6 @@ public class WaitringRoomChangePanel : BaseDialogPanel, IChangeRoomInfoProxy
 
     public void SetPlayMode(List<GamePlayMode> modes)
     {
+        FillRows(ModeGridPath, modes, m => Singleton<StringTableReader>.instance.GetItem(m.ToString()), m => proxy.SetMode(m));
     }
 }

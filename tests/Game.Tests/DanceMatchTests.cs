@@ -19,19 +19,19 @@ public class DanceMatchTests : IDisposable
     }
 
     /// <summary>Starts a game of the play type (ClickStart) and waits for the play type's panel.</summary>
-    internal static GameObject StartMatch(ZoneListener server, PlayType playType, string panel, string account = "dancer")
+    internal static GameObject StartMatch(ZoneListener server, PlayType playType, string panel, string account = "dancer", GamePlayMode mode = GamePlayMode.Normal)
     {
-        ClickStart(server, playType, account);
+        ClickStart(server, playType, account, mode);
         Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.GamePlay && !GameManager.instance.statePending));
         Assert.True(ZoneListener.Pump(() => UIManager.instance.GetExistPanel(panel) != null && AudioManager.instance.IsBGPlaying()));
         return UIManager.instance.GetExistPanel(panel);
     }
 
     /// <summary>
-    /// Enters a room, chooses the play type and its song in the room's settings panel and clicks the
+    /// Enters a room, chooses the play type, its song and the match mode in the room's settings panel and clicks the
     /// waiting room's start button.
     /// </summary>
-    internal static void ClickStart(ZoneListener server, PlayType playType, string account)
+    internal static void ClickStart(ZoneListener server, PlayType playType, string account, GamePlayMode mode = GamePlayMode.Normal)
     {
         LobbyTests.EnterWorldMap(account);
         LobbyTests.CreateRoom(server, "Floor");
@@ -44,6 +44,7 @@ public class DanceMatchTests : IDisposable
         // The music sheet holds one song of each play type these matches play.
         LobbyTests.Click(settings, "root/List/PlayTypeSelect/Grid/type_" + WaitingRoomManager.instance.modeshowList.IndexOf(playType));
         LobbyTests.Click(settings, "root/List/MusicSelect/GameObject/MusicScrollView/Grid/song_0");
+        LobbyTests.Click(settings, "root/List/ModeSelect/Grid/mode_" + WaitingRoomManager.instance.allPlayModes.IndexOf(mode));
         LobbyTests.Click(settings, "root/btnAnchors/ButtomBtn/ComfirmBtn");
         EngineLoop.Run(0.5f);
         UICamera.SimulateClick(room.GetComponent<WaitingRoomPanel>().StartBtn.gameObject);
@@ -135,6 +136,22 @@ public class DanceMatchTests : IDisposable
         Assert.Equal(3, commit.arrKeyCommit.FindAll(k => (k.nKeyInfo & (int)KeyInfo.enmKeyInfo_AccuracyMask) == (int)KeyInfo.enmKeyInfo_Perfect).Count);
         Assert.Equal((int)KeyInfo.enmKeyInfo_Miss | keys[3].nKeyInfo, commit.arrKeyCommit[3].nKeyInfo);
         Assert.True(ZoneListener.Pump(() => ((NormalModeControl)GamePlayManager.instance.modeControl).myScore == 3));
+    }
+
+    [Fact]
+    public void TeamMatchChosenInTheRoomShowsMyRowAndMyTeamsScore()
+    {
+        GameObject panel = StartMatch(server, PlayType.DJ, "UI/DJBelroraPanel", "teamdancer", GamePlayMode.Team);
+        Assert.IsType<TeamModeControl>(GamePlayManager.instance.modeControl);
+        TeamGamePlayPanel team = UIManager.instance.GetPanelComp<TeamGamePlayPanel>("UI/TeamGamePlayPanel", false);
+        Assert.Equal(RoleManager.instance.myPlayerData.publicInfo.Nick, team.blueScoreList.transform.Find("row_0/RoleName").GetComponent<UILabel>().text);
+
+        // One key hit: the server's round end puts my score in my team (red, the protocol's 0).
+        KeyGoal key = server.Frame<GASStartLoadingNoti>((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_STARTLOADING).arrRoundGoal[0].arrKeyList[0];
+        WaitForMusic(key.arrOption[2] + 400);
+        UICamera.SimulateClick(panel.transform.Find("slot_" + (key.nKeyInfo - 1)).gameObject);
+        Commit(server, 1);
+        Assert.True(ZoneListener.Pump(() => team.redScore.Score == 1));
     }
 
     [Fact]

@@ -236,10 +236,10 @@ namespace RALSAVO
 		enmTeam_Red = 0,
 		[global::ProtoBuf.ProtoEnum(Name=@"enmTeam_Blue", Value=1)]
 		enmTeam_Blue = 1,
-		[global::ProtoBuf.ProtoEnum(Name=@"Red", Value=2)]
-		Red = 2,
-		[global::ProtoBuf.ProtoEnum(Name=@"Blue", Value=3)]
-		Blue = 3,
+		[global::ProtoBuf.ProtoEnum(Name=@"Red", Value=0)]
+		Red = enmTeam_Red,
+		[global::ProtoBuf.ProtoEnum(Name=@"Blue", Value=1)]
+		Blue = enmTeam_Blue,
 		[global::ProtoBuf.ProtoEnum(Name=@"TEAM_1", Value=4)]
 		TEAM_1 = 4,
 		[global::ProtoBuf.ProtoEnum(Name=@"blue", Value=5)]
