@@ -179,4 +179,18 @@ public class DanceMatchTests : IDisposable
         Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.WaitingRoom && !GameManager.instance.statePending && UIManager.instance.GetExistPanel(UIPath.WaitingRoomPanel) != null));
         Assert.Null(UIManager.instance.GetExistPanel(UIPath.LwBelroraPanel));
     }
+
+    [Fact]
+    public void QuitConfirmedInTheMatchEndsItForMeAndGoesBackToTheRoom()
+    {
+        StartMatch(server, PlayType.LW, UIPath.LwBelroraPanel, "quitter");
+        LobbyTests.Click(UIManager.instance.GetExistPanel("UI/GamePlayPanel"), "QuitBth");
+        GameObject box = null;
+        Assert.True(ZoneListener.Pump(() => (box = GameObject.Find("UIRoot/MessageBoxPanel")) != null && box.activeInHierarchy));
+        EngineLoop.Run(0.5f);
+        LobbyTests.Click(box, "OKBtn");
+        Assert.True(ZoneListener.Pump(() => server.Frame<GASExitGameReq>((ushort)MSGID_GAMESERVER.MSGID_CGAS_REQ_EXITGAME) != null));
+        Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.WaitingRoom && !GameManager.instance.statePending && UIManager.instance.GetExistPanel(UIPath.WaitingRoomPanel) != null));
+        Assert.Null(server.Frame<GASMatchEndNoti>((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_MATCHEND));
+    }
 }
