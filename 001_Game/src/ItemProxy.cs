@@ -376,6 +376,30 @@ public class ItemProxy : Singleton<ItemProxy>
         });
     }
 
+    /// <summary>The game coin that levels a unit up from level to newLevel (the itemStrength sheet).</summary>
+    public static int GetLevelUpCost(int level, int newLevel)
+    {
+        return ItemStrengthReader.GetItemLevelUpCost(newLevel) - ItemStrengthReader.GetItemLevelUpCost(level);
+    }
+
+    /// <summary>
+    /// The refining panel's level-up: sent once the role holds the game coin it costs (refused before any
+    /// request otherwise, or for an item the itemStrength sheet forbids); the bag is listed again when it is done.
+    /// </summary>
+    public void LevelUpItem(ulong insId, int newLevel)
+    {
+        ItemUnit unit = GetItemUnit(insId);
+        if (unit == null || newLevel <= unit.nLevel || Singleton<ItemStrengthReader>.instance.forbidDatas.Contains((uint)unit.nItemID))
+            return;
+        Dictionary<AssetType, int> cost = new Dictionary<AssetType, int> { { AssetType.GCoin, GetLevelUpCost(unit.nLevel, newLevel) } };
+        StoreProxy.CheckEnoughAsset_AndAction(cost, () =>
+        {
+            WaitForResp<PDBLevelUpItemReq, PDBLevelUpItemResp> net = new WaitForResp<PDBLevelUpItemReq, PDBLevelUpItemResp>(
+                new PDBLevelUpItemReq { nRoleID = RoleManager.instance.RoleId, nItemInsID = (long)insId, nNewLevel = newLevel });
+            SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(ReqThenReload(net, () => net.resp.nErrorCode));
+        });
+    }
+
     /// <summary>Sends the request; once the server accepts it the bag is listed again (the server's refusal shows its error).</summary>
     private IEnumerator ReqThenReload(WaitForNetData net, Func<int> errorCode)
     {

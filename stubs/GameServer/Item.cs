@@ -1,6 +1,6 @@
 // Part of the game server stand-in (see GameServer.cs): the items each role holds in this run.
 // What a role buys goes into its bag (each purchase a unit with an instance id of its own); the bag
-// is listed, used, sold and destroyed from; the avatar a role wears is kept. A request for more of
+// is listed, used, sold and destroyed from, its units levelled up; the avatar a role wears is kept. A request for more of
 // an item than the bag holds is refused. Each role's cart (goods and quantity) is kept; goods bought
 // from the cart leave it. No prices, no other game rules.
 using System.Collections.Generic;
@@ -94,6 +94,25 @@ public static partial class GameServer
             {
                 Cart(req.nRoleID).RemoveAll(c => req.arrGoodsInfo.Exists(g => g.nItemID == c.nItemID));
             }
+        }
+    }
+
+    /// <summary>Sets a unit of the bag to the new level (refused for a unit the bag does not hold).</summary>
+    static void LevelUpItem(Session session, PDBLevelUpItemReq req, PDBLevelUpItemResp resp)
+    {
+        resp.nRoleID = req.nRoleID;
+        resp.nItemInsID = req.nItemInsID;
+        lock (bags)
+        {
+            ItemUnit unit = Bag(req.nRoleID).Find(u => u.nItemInsID == (ulong)req.nItemInsID);
+            if (unit == null)
+            {
+                resp.nErrorCode = ItemLacking;
+                return;
+            }
+            unit.nLevel = req.nNewLevel;
+            resp.nNewLevel = unit.nLevel;
+            Log("role " + req.nRoleID + " item instance " + unit.nItemInsID + " now at level " + unit.nLevel);
         }
     }
 

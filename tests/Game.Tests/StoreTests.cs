@@ -8,6 +8,7 @@ using Xunit;
 /// a purchase with the role's game coin, and one the role's assets can't pay refused before any request.
 /// The goods bought are in the bag opened from the world map, to wear and to sell (a count up to what the bag holds, after a confirm box).
 /// Goods put in the cart stay there (kept by the server stand-in) and are bought from it in one purchase.
+/// A unit of the bag is levelled up from its tips' refining panel with the role's game coin.
 /// </summary>
 public class StoreTests : IDisposable
 {
@@ -127,5 +128,37 @@ public class StoreTests : IDisposable
         UICamera.SimulateClick(pay.transform.Find("root/bottom/buy").gameObject);
         EngineLoop.Run(1f);
         Assert.Null(server.Frame<PDBBuyReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_BUY));
+    }
+
+    [Fact]
+    public void BagUnitIsLevelledUpFromItsTipsOnceTheRoleHoldsTheCoin()
+    {
+        PayGoodsPanel pay = TryOnAndCheckOut(50);
+        UICamera.SimulateClick(pay.transform.Find("root/bottom/buy").gameObject);
+        Assert.True(ZoneListener.Pump(() => server.Frame<PDBBuyResp>((ushort)MSGID_PLAYERDBSERVER.MSGID_PDBC_RESP_BUY) != null));
+        RoleManager.instance.myPlayerData.privateInfo.privateInfo.nGCoin = 99;
+        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").BagBtn.gameObject);
+        BagPanel bag = null;
+        Assert.True(ZoneListener.Pump(() => (bag = UIManager.instance.GetPanelComp<BagPanel>(UIPath.BagPanel, false)) != null));
+        EngineLoop.Run(0.2f);
+        UICamera.SimulateClick(bag.transform.Find("bag/goods/bg/list/grid/0/root/table/oproot/op1").gameObject);
+        ItemTipsPanel tips = null;
+        Assert.True(ZoneListener.Pump(() => (tips = UIManager.instance.GetPanelComp<ItemTipsPanel>(UIPath.ItemTipsPanel, false)) != null));
+        EngineLoop.Run(0.2f);
+        UICamera.SimulateClick(tips.transform.Find("root/itemarea/button/button_1_1").gameObject);
+        RefinePanel refine = null;
+        Assert.True(ZoneListener.Pump(() => (refine = UIManager.instance.GetPanelComp<RefinePanel>(UIPath.RefinePanel, false)) != null));
+        EngineLoop.Run(0.2f);
+        LevelUpItemPage page = refine.transform.Find("root/levelup_page").GetComponent<LevelUpItemPage>();
+        Assert.Equal("100", page.m_NeedCoin.text);
+
+        UICamera.SimulateClick(page.m_LevelUp);
+        EngineLoop.Run(1f);
+        Assert.Null(server.Frame<PDBLevelUpItemReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_LEVELUPITEM));
+
+        RoleManager.instance.myPlayerData.privateInfo.privateInfo.nGCoin = 100;
+        UICamera.SimulateClick(page.m_LevelUp);
+        Assert.True(ZoneListener.Pump(() => page.m_CurrentLevel1.text == "2"));
+        Assert.Equal(2, server.Frame<PDBLevelUpItemReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_LEVELUPITEM).nNewLevel);
     }
 }
