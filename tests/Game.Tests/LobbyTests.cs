@@ -102,6 +102,14 @@ public class LobbyTests : IDisposable
     }
 
     [Fact]
+    public void SocialBuildingOpensTheFateScreen()
+    {
+        EnterWorldMap("fated");
+        Click(UIManager.instance.GetExistPanel(UIPath.WorldMapView), "Container/social");
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanelComp<FatePanel>(UIPath.FatePanel, false) != null));
+    }
+
+    [Fact]
     public void HallListsTheChannelsRoomsAndARowClickedIsJoined()
     {
         OtherClient other = Other("owner");
@@ -122,6 +130,23 @@ public class LobbyTests : IDisposable
         Assert.Equal("owner", panel.transform.Find("playerWrap/player_0/NameLabel").GetComponent<UILabel>().text);
         Assert.Equal("guest", panel.transform.Find("playerWrap/player_1/NameLabel").GetComponent<UILabel>().text);
         Assert.NotNull(StageManager.instance.GetPlayer(other.Session.RoleId));
+    }
+
+    [Fact]
+    public void RoomFoundByItsNumberIsJoined()
+    {
+        OtherClient other = Other("numbered");
+        other.Send(new COSCreateRoomReq { szRoomName = "Rumba", roomtype = RoomType.Game });
+        EnterWorldMap("finder");
+        Click(OpenHall().gameObject, "HallBox/BtnBox/anchors/FindRoom");
+        TextInputBoxPanel box = null;
+        Assert.True(ZoneListener.Pump(() => (box = UIManager.instance.GetPanelComp<TextInputBoxPanel>(UIPath.TextInputBoxPanel, false)) != null));
+        EngineLoop.Run(0.2f);
+        RoomListInfo listed = null;
+        Assert.True(ZoneListener.Pump(() => (listed = Array.Find(WaitingRoomManager.instance.GetAllRoomInfos(), r => r.szRoomName == "Rumba")) != null));
+        box.Input.value = listed.nRoomID.ToString();
+        UICamera.SimulateClick(box.OKBtn.gameObject);
+        AssertInTheRoom("Rumba");
     }
 
     [Fact]
