@@ -51,8 +51,8 @@ public static partial class GameServer
 
     /// <summary>
     /// The role's state of an activity row: its progress is the number of days it has come for its
-    /// activities (option_1 the same counted from 0, its login day); a row reached and not claimed
-    /// can be fetched.
+    /// activities (option_1 the same counted from 0, its login day), for the invite activity the
+    /// roles that bound its code; a row reached and not claimed can be fetched.
     /// </summary>
     static ActivityInfo ActivityRow(long roleId, Dictionary<string, string> row)
     {
@@ -62,6 +62,11 @@ public static partial class GameServer
         {
             HashSet<string> seen;
             days = activityDays.TryGetValue(roleId, out seen) ? seen.Count : 0;
+            // The invite activity's rows count the roles that bound the role's code instead.
+            if (SheetInt(row, "BigType") == 2 && SheetInt(row, "Type") == 22)
+            {
+                days = Invitees(roleId).Count;
+            }
             HashSet<int> ids;
             claimed = claimedPrizes.TryGetValue(roleId, out ids) && ids.Contains(SheetInt(row, "ID"));
         }

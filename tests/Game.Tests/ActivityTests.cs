@@ -118,4 +118,39 @@ public class ActivityTests : IDisposable
         Assert.Equal(0, server.Frame<ACSSpecialActionReq>((ushort)MSGID_ACTIVITYSERVER.MSGID_CACS_REQ_SPECIALACTION).createRoleDays);
         Assert.False(panel.transform.Find("GetBtn").GetComponent<UIButton>().isEnabled);
     }
+
+    [Fact]
+    public void AFriendsInviteCodeIsBoundFromTheInvitePage()
+    {
+        var heard = new System.Collections.Generic.List<byte[]>();
+        GameServer.Session inviter = ZoneListener.OtherPlayer("inviter", heard);
+        ZoneListener.Send(inviter, (ushort)MSGID_ACTIVITYSERVER.MSGID_CACS_REQ_GENERATEINVITECODE, new ACSGenerateInviteCodeReq());
+        string code = ZoneListener.Frame<ACSGenerateInviteCodeResp>(heard, (ushort)MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_GENERATEINVITECODE).szInviteCode;
+
+        Assert.True(server.EnterWorldMap("invitee"));
+        // The invite activity's menu button opens its page with the player's own code.
+        GameObject button = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel).transform.Find("UI/Btns1/panel/box/boxPanel/grid/InviteCodeBtn").gameObject;
+        Assert.True(ZoneListener.Pump(() => button.activeSelf));
+        UICamera.SimulateClick(button);
+        InvGiftPanel page = null;
+        Assert.True(ZoneListener.Pump(() => (page = UIManager.instance.GetPanelComp<InvGiftPanel>(UIPath.InvGiftPanel, false)) != null && page.m_Grid.transform.childCount == 2));
+        Assert.Equal(server.Frame<ACSGenerateInviteCodeResp>((ushort)MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_GENERATEINVITECODE).szInviteCode, page.m_InvCode.text);
+
+        UICamera.SimulateClick(page.m_BindBtn);
+        BindKey bind = null;
+        Assert.True(ZoneListener.Pump(() => (bind = UIManager.instance.GetPanelComp<BindKey>(UIPath.BindKey, false)) != null));
+        bind.m_Input.value = code;
+        UICamera.SimulateClick(bind.m_OK);
+        MessageBoxPanel box = null;
+        Assert.True(ZoneListener.Pump(() => (box = UIManager.instance.GetPanelComp<MessageBoxPanel>(UIPath.MessageBox, false)) != null && box.gameObject.activeSelf));
+        UICamera.SimulateClick(box.transform.Find("OKBtn").gameObject);
+        ushort bound = (ushort)MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_BINDINVITECODE;
+        Assert.True(ZoneListener.Pump(() => server.Frame<ACSBindInviteCodeResp>(bound) != null));
+        Assert.Equal(0, server.Frame<ACSBindInviteCodeResp>(bound).nErrorCode);
+
+        // The inviter's list now holds the player.
+        ZoneListener.Send(inviter, (ushort)MSGID_ACTIVITYSERVER.MSGID_CACS_REQ_GETMYINVITELIST, new ACSGetMyInviteListReq());
+        ACSGetMyInviteListResp list = ZoneListener.Frame<ACSGetMyInviteListResp>(heard, (ushort)MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_GETMYINVITELIST);
+        Assert.Equal("invitee", Assert.Single(list.arrRoleInfoList).szRoleName);
+    }
 }
