@@ -38,10 +38,13 @@ public class ActProxy : ActPageHost<ActProxy>
             m_Frames[new ActivityAllInfokey((ActBigtype)frame.BigType, frame.Type)] = frame;
         foreach (ActivityInfo info in net.resp.arrActivityInfo)
             SetActivityInfo(info);
-        bool first = !actInfoSate;
         actInfoSate = true;
-        if (first)
+        long role = RoleManager.instance.myPlayerData.publicInfo.RoleID;
+        if (m_PagesRole != role)
+        {
+            m_PagesRole = role;
             RegisterPages();
+        }
         foreach (ActivityAllInfokey key in m_AllInfo.Keys)
         {
             if (activeUpdate != null)
@@ -50,9 +53,12 @@ public class ActProxy : ActPageHost<ActProxy>
         }
     }
 
+    /// <summary>The role whose activities the pages were registered for (another role logged in registers them again).</summary>
+    private long m_PagesRole;
+
     /// <summary>
     /// The activity proxies register their pages and menu entries from the role's activities, so
-    /// they do it once the activities have first arrived.
+    /// they do it once the role's activities have first arrived.
     /// </summary>
     private void RegisterPages()
     {
