@@ -18,11 +18,20 @@ public class DanceMatchTests : IDisposable
         server.Dispose();
     }
 
-    /// <summary>
-    /// Enters a room, chooses the play type and its song in the room's settings panel and starts its
-    /// game with the waiting room's start button; waits for the play type's panel.
-    /// </summary>
+    /// <summary>Starts a game of the play type (ClickStart) and waits for the play type's panel.</summary>
     internal static GameObject StartMatch(ZoneListener server, PlayType playType, string panel, string account = "dancer")
+    {
+        ClickStart(server, playType, account);
+        Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.GamePlay && !GameManager.instance.statePending));
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetExistPanel(panel) != null && AudioManager.instance.IsBGPlaying()));
+        return UIManager.instance.GetExistPanel(panel);
+    }
+
+    /// <summary>
+    /// Enters a room, chooses the play type and its song in the room's settings panel and clicks the
+    /// waiting room's start button.
+    /// </summary>
+    internal static void ClickStart(ZoneListener server, PlayType playType, string account)
     {
         LobbyTests.EnterWorldMap(account);
         LobbyTests.CreateRoom(server, "Floor");
@@ -38,9 +47,6 @@ public class DanceMatchTests : IDisposable
         LobbyTests.Click(settings, "root/btnAnchors/ButtomBtn/ComfirmBtn");
         EngineLoop.Run(0.5f);
         UICamera.SimulateClick(room.GetComponent<WaitingRoomPanel>().StartBtn.gameObject);
-        Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.GamePlay && !GameManager.instance.statePending));
-        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetExistPanel(panel) != null && AudioManager.instance.IsBGPlaying()));
-        return UIManager.instance.GetExistPanel(panel);
     }
 
     /// <summary>Runs frames until the song's clock reaches ms, less a frame.</summary>
@@ -110,6 +116,25 @@ public class DanceMatchTests : IDisposable
         // Not beaten: the round's beat goes back without a judgement.
         Assert.Equal(0, commit.arrKeyCommit[commit.arrKeyCommit.Count - 1].nKeyInfo & (int)KeyInfo.enmKeyInfo_AccuracyMask);
         Assert.True(ZoneListener.Pump(() => server.Frame<GASMatchEndNoti>((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_MATCHEND) != null));
+    }
+
+    [Fact]
+    public void DjKeysPressedInTheirSlotsAreJudgedByTheKeysAndCommittedByTheCore()
+    {
+        GameObject panel = StartMatch(server, PlayType.DJ, "UI/DJBelroraPanel", "djdancer");
+        // Round 1's keys reach their slot's hit point 0.4 s after their hit time (the core's
+        // lead); the first three are pressed in their slot then, the last is let go.
+        List<KeyGoal> keys = server.Frame<GASStartLoadingNoti>((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_STARTLOADING).arrRoundGoal[0].arrKeyList;
+        for (int k = 0; k < 3; k++)
+        {
+            WaitForMusic(keys[k].arrOption[2] + 400);
+            UICamera.SimulateClick(panel.transform.Find("slot_" + (keys[k].nKeyInfo - 1)).gameObject);
+        }
+        GASCommitOperationReq commit = Commit(server, 1);
+        Assert.Equal(4, commit.arrKeyCommit.Count);
+        Assert.Equal(3, commit.arrKeyCommit.FindAll(k => (k.nKeyInfo & (int)KeyInfo.enmKeyInfo_AccuracyMask) == (int)KeyInfo.enmKeyInfo_Perfect).Count);
+        Assert.Equal((int)KeyInfo.enmKeyInfo_Miss | keys[3].nKeyInfo, commit.arrKeyCommit[3].nKeyInfo);
+        Assert.True(ZoneListener.Pump(() => ((NormalModeControl)GamePlayManager.instance.modeControl).myScore == 3));
     }
 
     [Fact]
