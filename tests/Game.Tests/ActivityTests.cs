@@ -123,11 +123,11 @@ public class ActivityTests : IDisposable
     public void AFriendsInviteCodeIsBoundFromTheInvitePage()
     {
         var heard = new System.Collections.Generic.List<byte[]>();
-        GameServer.Session inviter = ZoneListener.OtherPlayer("inviter", heard);
+        GameServer.Session inviter = ZoneListener.OtherPlayer("codegiver", heard);
         ZoneListener.Send(inviter, (ushort)MSGID_ACTIVITYSERVER.MSGID_CACS_REQ_GENERATEINVITECODE, new ACSGenerateInviteCodeReq());
         string code = ZoneListener.Frame<ACSGenerateInviteCodeResp>(heard, (ushort)MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_GENERATEINVITECODE).szInviteCode;
 
-        Assert.True(server.EnterWorldMap("invitee"));
+        Assert.True(server.EnterWorldMap("codetaker"));
         // The invite activity's menu button opens its page with the player's own code.
         GameObject button = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel).transform.Find("UI/Btns1/panel/box/boxPanel/grid/InviteCodeBtn").gameObject;
         Assert.True(ZoneListener.Pump(() => button.activeSelf));
@@ -151,6 +151,6 @@ public class ActivityTests : IDisposable
         // The inviter's list now holds the player.
         ZoneListener.Send(inviter, (ushort)MSGID_ACTIVITYSERVER.MSGID_CACS_REQ_GETMYINVITELIST, new ACSGetMyInviteListReq());
         ACSGetMyInviteListResp list = ZoneListener.Frame<ACSGetMyInviteListResp>(heard, (ushort)MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_GETMYINVITELIST);
-        Assert.Equal("invitee", Assert.Single(list.arrRoleInfoList).szRoleName);
+        Assert.Equal("codetaker", Assert.Single(list.arrRoleInfoList).szRoleName);
     }
 }

@@ -61,6 +61,17 @@ public sealed class ZoneListener : IDisposable
         UICamera.SimulateClick(panel.okBtn.gameObject);
         bool entered = Pump(() => GameManager.instance.state == GameState.WorldMap && !GameManager.instance.statePending);
         EngineLoop.Run(0.5f);
+        // The carnival's notice opens its window after the login while a day's gift waits; it is closed first, as a player does.
+        ActiveHappy7DayPanel carnival = null;
+        for (int i = 0; i < 20 && (carnival = UIManager.instance.GetPanelComp<ActiveHappy7DayPanel>(UIPath.ActiveHappy7DayPanel, false)) == null; i++)
+        {
+            EngineLoop.Run(0.1f);
+        }
+        if (carnival != null)
+        {
+            UICamera.SimulateClick(carnival.m_CloseBtn);
+            EngineLoop.Run(0.2f);
+        }
         return entered;
     }
 
