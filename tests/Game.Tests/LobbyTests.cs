@@ -286,7 +286,7 @@ public class LobbyTests : IDisposable
         OtherClient other = Other("leader");
         other.Send(new COSCreateRoomReq { szRoomName = "Polka", roomtype = RoomType.Game });
         Assert.True(server.EnterWorldMap("follower"));
-        FriendTests.ClickAction(CardFromTheFriendsButton(server.MenuBar("UI/LeftMenuComp/LeftMenuComp").FriendBtn.gameObject, "leader"), "Join his room");
+        FriendTests.ClickAction(CardFromTheFriendsButton(server.MenuBar("UI/LeftMenuComp/LeftMenuComp").FriendBtn.gameObject, "leader"), "Follow into the room");
         AssertInTheRoom("Polka");
         Assert.Equal(JoinMeans.enmJoinMeans_Track, other.Heard<COSJoinRoomNoti>(MSGID_CONTROLSERVER.MSGID_COSC_NOTI_JOINROOM).joinMeans);
     }
