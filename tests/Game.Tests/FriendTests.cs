@@ -129,7 +129,7 @@ public class FriendTests : IDisposable
     }
 
     [Fact]
-    public void RequestAcceptedInItsBoxThenTheFriendIsRemovedAndBlackListed()
+    public void RequestAcceptedInItsBoxThenTheFriendIsRemovedBlackListedAndTakenOff()
     {
         var heard = new List<byte[]>();
         GameServer.Session carla = ZoneListener.OtherPlayer("carla", heard);
@@ -155,6 +155,12 @@ public class FriendTests : IDisposable
             ClickAction(SearchAndOpenCard(panel, "carla"), "Black list");
             ConfirmBox();
             Assert.True(ZoneListener.Pump(() => FriendManager.instance.isBlankList(carla.RoleId)));
+
+            // Her card now offers to take her off the black list.
+            EngineLoop.Run(0.5f);
+            ClickAction(SearchAndOpenCard(panel, "carla"), "Off the black list");
+            ConfirmBox();
+            Assert.True(ZoneListener.Pump(() => !FriendManager.instance.isBlankList(carla.RoleId)));
         }
         finally
         {
