@@ -38,10 +38,13 @@ public class ActProxy : ActPageHost<ActProxy>
             m_Frames[new ActivityAllInfokey((ActBigtype)frame.BigType, frame.Type)] = frame;
         foreach (ActivityInfo info in net.resp.arrActivityInfo)
             SetActivityInfo(info);
-        bool first = !actInfoSate;
         actInfoSate = true;
-        if (first)
+        long role = RoleManager.instance.myPlayerData.publicInfo.RoleID;
+        if (m_PagesRole != role)
+        {
+            m_PagesRole = role;
             RegisterPages();
+        }
         // The recharge wheel's world map entry follows its activity's times each time they arrive.
         Singleton<RechargeTurntableProxy>.instance.RegisterInfoEvent();
         foreach (ActivityAllInfokey key in m_AllInfo.Keys)
@@ -52,9 +55,12 @@ public class ActProxy : ActPageHost<ActProxy>
         }
     }
 
+    /// <summary>The role whose activities the pages were registered for (another role logged in registers them again).</summary>
+    private long m_PagesRole;
+
     /// <summary>
     /// The activity proxies register their pages and menu entries from the role's activities, so
-    /// they do it once the activities have first arrived.
+    /// they do it once the role's activities have first arrived.
     /// </summary>
     private void RegisterPages()
     {

@@ -88,15 +88,32 @@ public class ActivityTests : IDisposable
     public void CarnivalOpensOnTheLoginDayAndItsGiftIsClaimed()
     {
         Assert.True(server.EnterWorldMap("carnival"));
-        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").CarnivalBtn.gameObject);
+        GameObject button = server.MenuBar("UI/Btns1/panel").CarnivalBtn.gameObject;
+        UICamera.SimulateClick(button);
         ActiveHappy7DayPanel page = null;
         Assert.True(ZoneListener.Pump(() => (page = UIManager.instance.GetPanelComp<ActiveHappy7DayPanel>(UIPath.ActiveHappy7DayPanel, false)) != null && page.m_Grid.transform.childCount == 1));
         Transform day1 = page.m_Grid.transform.GetChild(0);
         Assert.Equal("Log in on day 1", day1.Find("desc").GetComponent<UILabel>().text);
+        // The button's red dot shows while a day's gift waits, and clears once it is taken.
+        Assert.True(ZoneListener.Pump(() => Badge(button)));
 
         UICamera.SimulateClick(day1.Find("receive").gameObject);
         Assert.True(ZoneListener.Pump(() => UIManager.instance.IsPanelActive(UIPath.RewardGiftView)));
         Assert.Equal(101, server.Frame<ACSGetPrizeReq>((ushort)MSGID_ACTIVITYSERVER.MSGID_CACS_REQ_GETPRIZE).nID);
+        Assert.True(ZoneListener.Pump(() => !Badge(button)));
+    }
+
+    /// <summary>Whether a red dot (RedpointProxy's badge) shows on the button.</summary>
+    private static bool Badge(GameObject button)
+    {
+        foreach (Transform child in button.transform)
+        {
+            if (child.name.StartsWith("RedPoint") && child.gameObject.activeSelf)
+            {
+                return true;
+            }
+        }
+        return false;
     }
 
     [Fact]
@@ -115,5 +132,40 @@ public class ActivityTests : IDisposable
         Assert.True(ZoneListener.Pump(() => UIManager.instance.IsPanelActive(UIPath.RewardGiftView) && today.spriteName == ActivityState.enmActivityState_Received.ToString()));
         Assert.Equal(0, server.Frame<ACSSpecialActionReq>((ushort)MSGID_ACTIVITYSERVER.MSGID_CACS_REQ_SPECIALACTION).createRoleDays);
         Assert.False(panel.transform.Find("GetBtn").GetComponent<UIButton>().isEnabled);
+    }
+
+    [Fact]
+    public void AFriendsInviteCodeIsBoundFromTheInvitePage()
+    {
+        var heard = new System.Collections.Generic.List<byte[]>();
+        GameServer.Session inviter = ZoneListener.OtherPlayer("codegiver", heard);
+        ZoneListener.Send(inviter, (ushort)MSGID_ACTIVITYSERVER.MSGID_CACS_REQ_GENERATEINVITECODE, new ACSGenerateInviteCodeReq());
+        string code = ZoneListener.Frame<ACSGenerateInviteCodeResp>(heard, (ushort)MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_GENERATEINVITECODE).szInviteCode;
+
+        Assert.True(server.EnterWorldMap("codetaker"));
+        // The invite activity's menu button opens its page with the player's own code.
+        GameObject button = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel).transform.Find("UI/Btns1/panel/box/boxPanel/grid/InviteCodeBtn").gameObject;
+        Assert.True(ZoneListener.Pump(() => button.activeSelf));
+        UICamera.SimulateClick(button);
+        InvGiftPanel page = null;
+        Assert.True(ZoneListener.Pump(() => (page = UIManager.instance.GetPanelComp<InvGiftPanel>(UIPath.InvGiftPanel, false)) != null && page.m_Grid.transform.childCount == 2));
+        Assert.Equal(server.Frame<ACSGenerateInviteCodeResp>((ushort)MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_GENERATEINVITECODE).szInviteCode, page.m_InvCode.text);
+
+        UICamera.SimulateClick(page.m_BindBtn);
+        BindKey bind = null;
+        Assert.True(ZoneListener.Pump(() => (bind = UIManager.instance.GetPanelComp<BindKey>(UIPath.BindKey, false)) != null));
+        bind.m_Input.value = code;
+        UICamera.SimulateClick(bind.m_OK);
+        MessageBoxPanel box = null;
+        Assert.True(ZoneListener.Pump(() => (box = UIManager.instance.GetPanelComp<MessageBoxPanel>(UIPath.MessageBox, false)) != null && box.gameObject.activeSelf));
+        UICamera.SimulateClick(box.transform.Find("OKBtn").gameObject);
+        ushort bound = (ushort)MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_BINDINVITECODE;
+        Assert.True(ZoneListener.Pump(() => server.Frame<ACSBindInviteCodeResp>(bound) != null));
+        Assert.Equal(0, server.Frame<ACSBindInviteCodeResp>(bound).nErrorCode);
+
+        // The inviter's list now holds the player.
+        ZoneListener.Send(inviter, (ushort)MSGID_ACTIVITYSERVER.MSGID_CACS_REQ_GETMYINVITELIST, new ACSGetMyInviteListReq());
+        ACSGetMyInviteListResp list = ZoneListener.Frame<ACSGetMyInviteListResp>(heard, (ushort)MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_GETMYINVITELIST);
+        Assert.Equal("codetaker", Assert.Single(list.arrRoleInfoList).szRoleName);
     }
 }

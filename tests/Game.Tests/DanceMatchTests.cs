@@ -19,19 +19,19 @@ public class DanceMatchTests : IDisposable
     }
 
     /// <summary>Starts a game of the play type (ClickStart) and waits for the play type's panel.</summary>
-    internal static GameObject StartMatch(ZoneListener server, PlayType playType, string panel, string account = "dancer")
+    internal static GameObject StartMatch(ZoneListener server, PlayType playType, string panel, string account = "dancer", GamePlayMode mode = GamePlayMode.Normal)
     {
-        ClickStart(server, playType, account);
+        ClickStart(server, playType, account, mode);
         Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.GamePlay && !GameManager.instance.statePending));
         Assert.True(ZoneListener.Pump(() => UIManager.instance.GetExistPanel(panel) != null && AudioManager.instance.IsBGPlaying()));
         return UIManager.instance.GetExistPanel(panel);
     }
 
     /// <summary>
-    /// Enters a room, chooses the play type and its song in the room's settings panel and clicks the
+    /// Enters a room, chooses the play type, its song and the match mode in the room's settings panel and clicks the
     /// waiting room's start button.
     /// </summary>
-    internal static void ClickStart(ZoneListener server, PlayType playType, string account)
+    internal static void ClickStart(ZoneListener server, PlayType playType, string account, GamePlayMode mode = GamePlayMode.Normal)
     {
         LobbyTests.EnterWorldMap(account);
         LobbyTests.CreateRoom(server, "Floor");
@@ -44,6 +44,7 @@ public class DanceMatchTests : IDisposable
         // The music sheet holds one song of each play type these matches play.
         LobbyTests.Click(settings, "root/List/PlayTypeSelect/Grid/type_" + WaitingRoomManager.instance.modeshowList.IndexOf(playType));
         LobbyTests.Click(settings, "root/List/MusicSelect/GameObject/MusicScrollView/Grid/song_0");
+        LobbyTests.Click(settings, "root/List/ModeSelect/Grid/mode_" + WaitingRoomManager.instance.allPlayModes.IndexOf(mode));
         LobbyTests.Click(settings, "root/btnAnchors/ButtomBtn/ComfirmBtn");
         EngineLoop.Run(0.5f);
         UICamera.SimulateClick(room.GetComponent<WaitingRoomPanel>().StartBtn.gameObject);
@@ -138,6 +139,22 @@ public class DanceMatchTests : IDisposable
     }
 
     [Fact]
+    public void TeamMatchChosenInTheRoomShowsMyRowAndMyTeamsScore()
+    {
+        GameObject panel = StartMatch(server, PlayType.DJ, "UI/DJBelroraPanel", "teamdancer", GamePlayMode.Team);
+        Assert.IsType<TeamModeControl>(GamePlayManager.instance.modeControl);
+        TeamGamePlayPanel team = UIManager.instance.GetPanelComp<TeamGamePlayPanel>("UI/TeamGamePlayPanel", false);
+        Assert.Equal(RoleManager.instance.myPlayerData.publicInfo.Nick, team.blueScoreList.transform.Find("row_0/RoleName").GetComponent<UILabel>().text);
+
+        // One key hit: the server's round end puts my score in my team (red, the protocol's 0).
+        KeyGoal key = server.Frame<GASStartLoadingNoti>((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_STARTLOADING).arrRoundGoal[0].arrKeyList[0];
+        WaitForMusic(key.arrOption[2] + 400);
+        UICamera.SimulateClick(panel.transform.Find("slot_" + (key.nKeyInfo - 1)).gameObject);
+        Commit(server, 1);
+        Assert.True(ZoneListener.Pump(() => team.redScore.Score == 1));
+    }
+
+    [Fact]
     public void MatchEndsWithTheCardFlipAndTheResultScreenThenTheRoom()
     {
         // No key is played: the song's rounds go by missed and the server ends the match.
@@ -161,5 +178,19 @@ public class DanceMatchTests : IDisposable
         LobbyTests.Click(result.gameObject, "OKButton");
         Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.WaitingRoom && !GameManager.instance.statePending && UIManager.instance.GetExistPanel(UIPath.WaitingRoomPanel) != null));
         Assert.Null(UIManager.instance.GetExistPanel(UIPath.LwBelroraPanel));
+    }
+
+    [Fact]
+    public void QuitConfirmedInTheMatchEndsItForMeAndGoesBackToTheRoom()
+    {
+        StartMatch(server, PlayType.LW, UIPath.LwBelroraPanel, "quitter");
+        LobbyTests.Click(UIManager.instance.GetExistPanel("UI/GamePlayPanel"), "QuitBth");
+        GameObject box = null;
+        Assert.True(ZoneListener.Pump(() => (box = GameObject.Find("UIRoot/MessageBoxPanel")) != null && box.activeInHierarchy));
+        EngineLoop.Run(0.5f);
+        LobbyTests.Click(box, "OKBtn");
+        Assert.True(ZoneListener.Pump(() => server.Frame<GASExitGameReq>((ushort)MSGID_GAMESERVER.MSGID_CGAS_REQ_EXITGAME) != null));
+        Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.WaitingRoom && !GameManager.instance.statePending && UIManager.instance.GetExistPanel(UIPath.WaitingRoomPanel) != null));
+        Assert.Null(server.Frame<GASMatchEndNoti>((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_MATCHEND));
     }
 }
