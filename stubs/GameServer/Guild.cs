@@ -223,6 +223,18 @@ public static partial class GameServer
         }
     }
 
+    /// <summary>A role in no guild has no guild tasks, so its theme music is refused.</summary>
+    static void GuildThemeMusic(Session session, RLSGetGuildThemeMusicReq req, RLSGetGuildThemeMusicResp resp)
+    {
+        lock (guilds)
+        {
+            if (!guildMembers.ContainsKey(req.nRoleID))
+            {
+                resp.nErrorCode = 1;
+            }
+        }
+    }
+
     static void ExitGuild(Session session, RLSExitGuildReq req, RLSExitGuildResp resp)
     {
         resp.roleID = req.roleID;

@@ -27,6 +27,8 @@ public class GuildTests : IDisposable
         try
         {
             Assert.True(server.EnterWorldMap("founder"));
+            // A player in no guild has no guild tasks to show after login.
+            Assert.Null(UIManager.instance.GetExistPanel(UIPath.GuildTaskPanel));
             UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").GuildBtn.gameObject);
             Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel) != null));
             GuildPanel guild = UIManager.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel);
@@ -100,6 +102,8 @@ public class GuildTests : IDisposable
         UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").GuildBtn.gameObject);
         GuildPanel guild = null;
         Assert.True(ZoneListener.Pump(() => (guild = UIManager.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel)) != null && guild.m_Decl.text == "Old words"));
+        // A guild member's login shows his guild tasks (as the login's data load does).
+        Assert.NotNull(UIManager.instance.GetExistPanel(UIPath.GuildTaskPanel));
 
         UICamera.SimulateClick(guild.m_EditDecl);
         GuildDeclarationPanel edit = null;
