@@ -400,6 +400,40 @@ public class ItemProxy : Singleton<ItemProxy>
         });
     }
 
+    /// <summary>The materials (item id, count) that rank a unit up one rank: the rank-up sheets' total to the next rank less the total to its own.</summary>
+    public static Dictionary<uint, int> GetRankUpMaterials(ItemUnit unit)
+    {
+        Dictionary<uint, int> step = ItemRankUpReader.GetItemRankUpMaterials((uint)unit.nItemID, unit.nRank + 1);
+        foreach (KeyValuePair<uint, int> had in ItemRankUpReader.GetItemRankUpMaterials((uint)unit.nItemID, unit.nRank))
+            step[had.Key] -= had.Value;
+        List<uint> none = new List<uint>();
+        foreach (KeyValuePair<uint, int> material in step)
+            if (material.Value <= 0)
+                none.Add(material.Key);
+        foreach (uint id in none)
+            step.Remove(id);
+        return step;
+    }
+
+    /// <summary>
+    /// The refining panel's rank-up: sent once the bag holds the materials it takes (refused before any request
+    /// otherwise, or at the unit's top rank); the bag is listed again when it is done.
+    /// </summary>
+    public void RankUpItem(ulong insId)
+    {
+        ItemUnit unit = GetItemUnit(insId);
+        if (unit == null || unit.nRank >= unit.nMaxRank)
+            return;
+        foreach (KeyValuePair<uint, int> material in GetRankUpMaterials(unit))
+        {
+            if (GetItemCountByItemID((int)material.Key) < material.Value)
+                return;
+        }
+        WaitForResp<PDBRankUpItemReq, PDBRankUpItemResp> net = new WaitForResp<PDBRankUpItemReq, PDBRankUpItemResp>(
+            new PDBRankUpItemReq { nRoleID = RoleManager.instance.RoleId, nItemInsID = (long)insId });
+        SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(ReqThenReload(net, () => net.resp.nErrorCode));
+    }
+
     /// <summary>Sends the request; once the server accepts it the bag is listed again (the server's refusal shows its error).</summary>
     private IEnumerator ReqThenReload(WaitForNetData net, Func<int> errorCode)
     {

@@ -1,10 +1,12 @@
+using System.Collections.Generic;
 using RALSAVO;
 using UnityEngine;
 
 /// <summary>
 /// The item refining panel (UIPath.RefinePanel): the level-up page and the rank-up page, one shown
 /// at a time, chosen by the two tabs. It shows the item unit whose tips opened it (ItemTipsProxy) and
-/// handles the pages' buttons while it is open: level up one level, or as many as the role's game coin pays for.
+/// handles the pages' buttons while it is open: level up one level, or as many as the role's game coin pays for;
+/// rank up one rank with the materials the rank-up sheets name for it.
 /// </summary>
 public class RefinePanel : BaseDialogPanel
 {
@@ -36,6 +38,7 @@ public class RefinePanel : BaseDialogPanel
         base.OnEnable();
         LevelUpItemPage.Action_LevelUp += LevelUp;
         LevelUpItemPage.Action_OneKeyUp += OneKeyUp;
+        RankUpItemPage.Action_RankUp += RankUp;
         Singleton<ItemProxy>.instance.ItemChangeHandler += ShowItem;
         ShowItem();
     }
@@ -45,6 +48,7 @@ public class RefinePanel : BaseDialogPanel
         base.OnDisable();
         LevelUpItemPage.Action_LevelUp -= LevelUp;
         LevelUpItemPage.Action_OneKeyUp -= OneKeyUp;
+        RankUpItemPage.Action_RankUp -= RankUp;
         Singleton<ItemProxy>.instance.ItemChangeHandler -= ShowItem;
     }
 
@@ -62,6 +66,28 @@ public class RefinePanel : BaseDialogPanel
         bool enough = SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.privateInfo.GetAssetValue(AssetType.GCoin) >= cost;
         mLevelUpPage.SetLevelUpBtnEnable(enough);
         mLevelUpPage.SetOneKeyUpBtnEnable(enough);
+
+        mRankUpPage.SetItem(insId, item.Name, unit.nLevel.ToString(), unit.nRank.ToString(), (unit.nRank + 1).ToString(), unit.nMaxRank.ToString(),
+            StoreProxy.GetItemRaritySpriteEx(item.Id), string.Empty, StoreProxy.GetItemIconPath(item));
+        mRankUpPage.SetMaxRootActive(unit.nRank >= unit.nMaxRank);
+        mRankUpPage.SetMaterialRootActive(unit.nRank < unit.nMaxRank);
+        mRankUpPage.ResetMaterial();
+        bool held = unit.nRank < unit.nMaxRank;
+        int index = 0;
+        foreach (KeyValuePair<uint, int> material in ItemProxy.GetRankUpMaterials(unit))
+        {
+            ItemData data = Singleton<ItemReader>.instance.GetItem(material.Key);
+            int count = Singleton<ItemProxy>.instance.GetItemCountByItemID((int)material.Key);
+            held &= count >= material.Value;
+            if (data != null)
+                mRankUpPage.SetMaterial(index++, StoreProxy.GetItemIconPath(data), StoreProxy.GetItemRaritySpriteEx(data.Id), count + "/" + material.Value, data.Id, data.isChip);
+        }
+        mRankUpPage.SetRankUpBtnEnable(held);
+    }
+
+    void RankUp()
+    {
+        Singleton<ItemProxy>.instance.RankUpItem(Singleton<ItemTipsProxy>.instance.itemInsId);
     }
 
     void LevelUp()

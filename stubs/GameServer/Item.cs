@@ -1,6 +1,6 @@
 // Part of the game server stand-in (see GameServer.cs): the items each role holds in this run.
 // What a role buys goes into its bag (each purchase a unit with an instance id of its own); the bag
-// is listed, used, sold and destroyed from, its units levelled up; the avatar a role wears is kept. A request for more of
+// is listed, used, sold and destroyed from, its units levelled up and ranked up (taking the materials the rank-up sheet names); the avatar a role wears is kept. A request for more of
 // an item than the bag holds is refused. Each role's cart (goods and quantity) is kept; goods bought
 // from the cart leave it. No prices, no other game rules.
 using System.Collections.Generic;
@@ -82,6 +82,8 @@ public static partial class GameServer
                     nItemType = ItemSheetType(goods.nItemID),
                     nQuantity = System.Math.Max(goods.nQuantity, 1u),
                     nLevel = 1,
+                    nRank = ItemAttr(goods.nItemID, "Rank"),
+                    nMaxRank = ItemAttr(goods.nItemID, "RankMax"),
                 };
                 Bag(req.nRoleID).Add(unit);
                 resp.arrItemUnit.Add(unit);
@@ -113,6 +115,57 @@ public static partial class GameServer
             unit.nLevel = req.nNewLevel;
             resp.nNewLevel = unit.nLevel;
             Log("role " + req.nRoleID + " item instance " + unit.nItemInsID + " now at level " + unit.nLevel);
+        }
+    }
+
+    /// <summary>A column of the item's row in a sheet keyed by ItemID (itemAttr, itemRankUp), "" when it lacks one.</summary>
+    static string ItemRow(string sheet, int itemId, string column)
+    {
+        string id, value;
+        foreach (Dictionary<string, string> row in Sheet(sheet))
+        {
+            if (row.TryGetValue("ItemID", out id) && id == itemId.ToString() && row.TryGetValue(column, out value))
+                return value;
+        }
+        return string.Empty;
+    }
+
+    static int ItemAttr(int itemId, string column)
+    {
+        int value;
+        int.TryParse(ItemRow("itemAttr", itemId, column), out value);
+        return value;
+    }
+
+    /// <summary>
+    /// Ranks a unit of the bag up one rank, taking the materials that itemRankUp's RankUp&lt;rank&gt; names
+    /// ("id-count,..."); refused for a unit the bag does not hold, at its top rank or without the materials.
+    /// </summary>
+    static void RankUpItem(Session session, PDBRankUpItemReq req, PDBRankUpItemResp resp)
+    {
+        resp.nRoleID = req.nRoleID;
+        resp.nItemInsID = req.nItemInsID;
+        resp.nErrorCode = ItemLacking;
+        lock (bags)
+        {
+            List<ItemUnit> bag = Bag(req.nRoleID);
+            ItemUnit unit = bag.Find(u => u.nItemInsID == (ulong)req.nItemInsID);
+            if (unit == null || unit.nRank >= unit.nMaxRank)
+                return;
+            List<ItemUnit> kept = bag.ConvertAll(u => new ItemUnit { nItemInsID = u.nItemInsID, nItemID = u.nItemID, nQuantity = u.nQuantity });
+            foreach (string material in ItemRow("itemRankUp", unit.nItemID, "RankUp" + unit.nRank).Split(new[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] pair = material.Split('-');
+                if (!TakeItem(kept, 0, int.Parse(pair[0]), uint.Parse(pair[1])))
+                    return;
+            }
+            bag.RemoveAll(u => !kept.Exists(k => k.nItemInsID == u.nItemInsID));
+            foreach (ItemUnit left in kept)
+                bag.Find(u => u.nItemInsID == left.nItemInsID).nQuantity = left.nQuantity;
+            unit.nRank++;
+            resp.nNewRank = unit.nRank;
+            resp.nErrorCode = 0;
+            Log("role " + req.nRoleID + " item instance " + unit.nItemInsID + " now at rank " + unit.nRank);
         }
     }
 

@@ -8,7 +8,7 @@ using Xunit;
 /// a purchase with the role's game coin, and one the role's assets can't pay refused before any request.
 /// The goods bought are in the bag opened from the world map, to wear and to sell (a count up to what the bag holds, after a confirm box).
 /// Goods put in the cart stay there (kept by the server stand-in) and are bought from it in one purchase.
-/// A unit of the bag is levelled up from its tips' refining panel with the role's game coin.
+/// A unit of the bag is levelled up from its tips' refining panel with the role's game coin, and ranked up with its materials.
 /// </summary>
 public class StoreTests : IDisposable
 {
@@ -130,13 +130,9 @@ public class StoreTests : IDisposable
         Assert.Null(server.Frame<PDBBuyReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_BUY));
     }
 
-    [Fact]
-    public void BagUnitIsLevelledUpFromItsTipsOnceTheRoleHoldsTheCoin()
+    /// <summary>Opens the refining panel from the tips of the bag's first unit (the bag opened from the world map).</summary>
+    private RefinePanel OpenRefine()
     {
-        PayGoodsPanel pay = TryOnAndCheckOut(50);
-        UICamera.SimulateClick(pay.transform.Find("root/bottom/buy").gameObject);
-        Assert.True(ZoneListener.Pump(() => server.Frame<PDBBuyResp>((ushort)MSGID_PLAYERDBSERVER.MSGID_PDBC_RESP_BUY) != null));
-        RoleManager.instance.myPlayerData.privateInfo.privateInfo.nGCoin = 99;
         UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").BagBtn.gameObject);
         BagPanel bag = null;
         Assert.True(ZoneListener.Pump(() => (bag = UIManager.instance.GetPanelComp<BagPanel>(UIPath.BagPanel, false)) != null));
@@ -149,6 +145,17 @@ public class StoreTests : IDisposable
         RefinePanel refine = null;
         Assert.True(ZoneListener.Pump(() => (refine = UIManager.instance.GetPanelComp<RefinePanel>(UIPath.RefinePanel, false)) != null));
         EngineLoop.Run(0.2f);
+        return refine;
+    }
+
+    [Fact]
+    public void BagUnitIsLevelledUpFromItsTipsOnceTheRoleHoldsTheCoin()
+    {
+        PayGoodsPanel pay = TryOnAndCheckOut(50);
+        UICamera.SimulateClick(pay.transform.Find("root/bottom/buy").gameObject);
+        Assert.True(ZoneListener.Pump(() => server.Frame<PDBBuyResp>((ushort)MSGID_PLAYERDBSERVER.MSGID_PDBC_RESP_BUY) != null));
+        RoleManager.instance.myPlayerData.privateInfo.privateInfo.nGCoin = 99;
+        RefinePanel refine = OpenRefine();
         LevelUpItemPage page = refine.transform.Find("root/levelup_page").GetComponent<LevelUpItemPage>();
         Assert.Equal("100", page.m_NeedCoin.text);
 
@@ -160,5 +167,30 @@ public class StoreTests : IDisposable
         UICamera.SimulateClick(page.m_LevelUp);
         Assert.True(ZoneListener.Pump(() => page.m_CurrentLevel1.text == "2"));
         Assert.Equal(2, server.Frame<PDBLevelUpItemReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_LEVELUPITEM).nNewLevel);
+    }
+
+    /// <summary>The Exp card (228, rank 1 of 3 in data/) ranks up with one Big speaker (300), both on sale for 0 game coin.</summary>
+    [Fact]
+    public void BagUnitIsRankedUpOnceTheBagHoldsItsMaterials()
+    {
+        LobbyTests.EnterWorldMap("ranker");
+        EngineLoop.Run(0.5f);
+        Action reload = () => SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Singleton<ItemProxy>.instance.Req_GetItemList());
+        Singleton<StoreProxy>.instance.Req_BuySingleMoney(0, 228, 1, null, reload);
+        Assert.True(ZoneListener.Pump(() => Singleton<ItemProxy>.instance.GetItemCountByItemID(228) == 1));
+        RefinePanel refine = OpenRefine();
+        UICamera.SimulateClick(refine.transform.Find("root/page_tab2/rankup").gameObject);
+        RankUpItemPage page = refine.transform.Find("root/rankup_page").GetComponent<RankUpItemPage>();
+        UILabel count = page.transform.Find("itemarea/material/1/count").GetComponent<UILabel>();
+        Assert.Equal("0/1", count.text);
+        UICamera.SimulateClick(page.m_RankUp);
+        EngineLoop.Run(1f);
+        Assert.Null(server.Frame<PDBRankUpItemReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_RANKUPITEM));
+
+        Singleton<StoreProxy>.instance.Req_BuySingleMoney(0, 300, 1, null, reload);
+        Assert.True(ZoneListener.Pump(() => count.text == "1/1"));
+        UICamera.SimulateClick(page.m_RankUp);
+        Assert.True(ZoneListener.Pump(() => page.m_CurrentRank.text == "2"));
+        Assert.Equal("0/2", count.text);
     }
 }
