@@ -151,4 +151,24 @@ public class ActivityTests : IDisposable
         ACSGetMyInviteListResp list = ZoneListener.Frame<ACSGetMyInviteListResp>(heard, (ushort)MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_GETMYINVITELIST);
         Assert.Equal("codetaker", Assert.Single(list.arrRoleInfoList).szRoleName);
     }
+    [Fact]
+    public void TheDailyRaffleDrawsOnceADayAndItsPrizeIsTaken()
+    {
+        Assert.True(server.EnterWorldMap("wheeler"));
+        // The daily raffle runs today, so its menu button shows.
+        GameObject button = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel).transform.Find("UI/Btns1/panel/box/boxPanel/grid/RandDailyBtn").gameObject;
+        Assert.True(ZoneListener.Pump(() => button.activeSelf));
+        UICamera.SimulateClick(button);
+        RandDailypanel wheel = null;
+        Assert.True(ZoneListener.Pump(() => (wheel = UIManager.instance.GetPanelComp<RandDailypanel>(UIPath.RandDailyPanel, false)) != null));
+        UICamera.SimulateClick(wheel.m_DrawBtn);
+        // The light runs to the slot the server picked, then the prize is taken and shows in the own log.
+        ushort taken = (ushort)MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_GETRAFFLEPRIZE;
+        Assert.True(ZoneListener.Pump(() => server.Frame<ACSGetRafflePrizeResp>(taken) != null && wheel.m_Log.text != string.Empty));
+        int slot = server.Frame<ACSRaffleOperateResp>((ushort)MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_RAFFLEOPERATE).resultID;
+        Assert.Equal(RaffleProxy.instance.GetRaffleInfo(RaffleType.RAFFLE_DAILY).arrPrize.Find(p => p.id == slot).arrItem[0].nItemID, server.Frame<ACSGetRafflePrizeResp>(taken).arrPrize[0].nItemID);
+        // Today's draw is used: a second one is refused.
+        UICamera.SimulateClick(wheel.m_DrawBtn);
+        Assert.True(ZoneListener.Pump(() => server.Frame<ACSRaffleOperateResp>((ushort)MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_RAFFLEOPERATE).nErrorCode != 0));
+    }
 }
