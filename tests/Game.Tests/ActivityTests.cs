@@ -88,15 +88,32 @@ public class ActivityTests : IDisposable
     public void CarnivalOpensOnTheLoginDayAndItsGiftIsClaimed()
     {
         Assert.True(server.EnterWorldMap("carnival"));
-        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").CarnivalBtn.gameObject);
+        GameObject button = server.MenuBar("UI/Btns1/panel").CarnivalBtn.gameObject;
+        UICamera.SimulateClick(button);
         ActiveHappy7DayPanel page = null;
         Assert.True(ZoneListener.Pump(() => (page = UIManager.instance.GetPanelComp<ActiveHappy7DayPanel>(UIPath.ActiveHappy7DayPanel, false)) != null && page.m_Grid.transform.childCount == 1));
         Transform day1 = page.m_Grid.transform.GetChild(0);
         Assert.Equal("Log in on day 1", day1.Find("desc").GetComponent<UILabel>().text);
+        // The button's red dot shows while a day's gift waits, and clears once it is taken.
+        Assert.True(ZoneListener.Pump(() => Badge(button)));
 
         UICamera.SimulateClick(day1.Find("receive").gameObject);
         Assert.True(ZoneListener.Pump(() => UIManager.instance.IsPanelActive(UIPath.RewardGiftView)));
         Assert.Equal(101, server.Frame<ACSGetPrizeReq>((ushort)MSGID_ACTIVITYSERVER.MSGID_CACS_REQ_GETPRIZE).nID);
+        Assert.True(ZoneListener.Pump(() => !Badge(button)));
+    }
+
+    /// <summary>Whether a red dot (RedpointProxy's badge) shows on the button.</summary>
+    private static bool Badge(GameObject button)
+    {
+        foreach (Transform child in button.transform)
+        {
+            if (child.name.StartsWith("RedPoint") && child.gameObject.activeSelf)
+            {
+                return true;
+            }
+        }
+        return false;
     }
 
     [Fact]
@@ -150,5 +167,25 @@ public class ActivityTests : IDisposable
         ZoneListener.Send(inviter, (ushort)MSGID_ACTIVITYSERVER.MSGID_CACS_REQ_GETMYINVITELIST, new ACSGetMyInviteListReq());
         ACSGetMyInviteListResp list = ZoneListener.Frame<ACSGetMyInviteListResp>(heard, (ushort)MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_GETMYINVITELIST);
         Assert.Equal("codetaker", Assert.Single(list.arrRoleInfoList).szRoleName);
+    }
+    [Fact]
+    public void TheDailyRaffleDrawsOnceADayAndItsPrizeIsTaken()
+    {
+        Assert.True(server.EnterWorldMap("wheeler"));
+        // The daily raffle runs today, so its menu button shows.
+        GameObject button = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel).transform.Find("UI/Btns1/panel/box/boxPanel/grid/RandDailyBtn").gameObject;
+        Assert.True(ZoneListener.Pump(() => button.activeSelf));
+        UICamera.SimulateClick(button);
+        RandDailypanel wheel = null;
+        Assert.True(ZoneListener.Pump(() => (wheel = UIManager.instance.GetPanelComp<RandDailypanel>(UIPath.RandDailyPanel, false)) != null));
+        UICamera.SimulateClick(wheel.m_DrawBtn);
+        // The light runs to the slot the server picked, then the prize is taken and shows in the own log.
+        ushort taken = (ushort)MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_GETRAFFLEPRIZE;
+        Assert.True(ZoneListener.Pump(() => server.Frame<ACSGetRafflePrizeResp>(taken) != null && wheel.m_Log.text != string.Empty));
+        int slot = server.Frame<ACSRaffleOperateResp>((ushort)MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_RAFFLEOPERATE).resultID;
+        Assert.Equal(RaffleProxy.instance.GetRaffleInfo(RaffleType.RAFFLE_DAILY).arrPrize.Find(p => p.id == slot).arrItem[0].nItemID, server.Frame<ACSGetRafflePrizeResp>(taken).arrPrize[0].nItemID);
+        // Today's draw is used: a second one is refused.
+        UICamera.SimulateClick(wheel.m_DrawBtn);
+        Assert.True(ZoneListener.Pump(() => server.Frame<ACSRaffleOperateResp>((ushort)MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_RAFFLEOPERATE).nErrorCode != 0));
     }
 }
