@@ -39,7 +39,9 @@ namespace UnityEngine
     {
         static readonly Dictionary<string, Object> s_Cache = new Dictionary<string, Object>();
 
-        internal static void ClearCache() => s_Cache.Clear();
+        static Dictionary<string, string> s_Descriptions;
+
+        internal static void ClearCache() { s_Cache.Clear(); s_Descriptions = null; }
 
         internal static string FindFile(string root, string path)
         {
@@ -102,12 +104,10 @@ namespace UnityEngine
                     continue;
                 }
                 // A plain value (group=1) is set on the field of that name, as a prefab saves a script's settings.
-                var plain = go.m_Components.Where(c => c.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic) is FieldInfo f && (f.FieldType.IsPrimitive || f.FieldType.IsEnum || f.FieldType == typeof(string))).ToList();
-                foreach (var c in plain)
-                {
-                    FieldInfo f = c.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                var plain = go.m_Components.Select(c => (c, f: c.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)))
+                    .Where(p => p.f != null && (p.f.FieldType.IsPrimitive || p.f.FieldType.IsEnum || p.f.FieldType == typeof(string))).ToList();
+                foreach (var (c, f) in plain)
                     f.SetValue(c, f.FieldType.IsEnum ? Enum.Parse(f.FieldType, call) : Convert.ChangeType(call, f.FieldType, System.Globalization.CultureInfo.InvariantCulture));
-                }
                 if (plain.Count > 0) continue;
                 Type type = FindType(call.Substring(0, call.LastIndexOf('.')));
                 Component target = null;
