@@ -122,11 +122,18 @@ namespace UnityEngine
 
         static Type FindType(string name) => AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(name)).First(t => t != null);
 
-        // The description of a prefab named so, anywhere under Resources (for a bundle's assets).
+        // The description of a prefab named so, anywhere under Resources (for a bundle's assets): the folder
+        // is read once, not at each asset a bundle loads.
         internal static string Description(string name)
         {
-            if (!Directory.Exists(Root)) return null;
-            return Directory.GetFiles(Root, name + ".prefab", SearchOption.AllDirectories).OrderBy(f => f).FirstOrDefault();
+            if (s_Descriptions == null)
+            {
+                s_Descriptions = new Dictionary<string, string>();
+                if (Directory.Exists(Root))
+                    foreach (string file in Directory.GetFiles(Root, "*.prefab", SearchOption.AllDirectories).OrderByDescending(f => f))
+                        s_Descriptions[Path.GetFileNameWithoutExtension(file)] = file;
+            }
+            return s_Descriptions.TryGetValue(name, out var found) ? found : null;
         }
 
         public static Object Load(string path) => Load(path, typeof(Object));
