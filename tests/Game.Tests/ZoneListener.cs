@@ -18,6 +18,8 @@ public sealed class ZoneListener : IDisposable
     private readonly TcpListener listener;
     private readonly List<TcpClient> clients = new List<TcpClient>();
     private readonly List<byte[]> frames = new List<byte[]>();
+    /// <summary>The connections to the server stand-in made in this world (this client's and other players'); they leave with it.</summary>
+    private static readonly List<GameServer.Session> sessions = new List<GameServer.Session>();
     private readonly string persistent = Path.Combine(Path.GetTempPath(), "game-world-" + Guid.NewGuid().ToString("N"));
 
     /// <summary>Requests are read and kept but never answered.</summary>
@@ -34,8 +36,23 @@ public sealed class ZoneListener : IDisposable
             data = File.Exists(Path.Combine(d.FullName, "Game.csproj")) ? Path.Combine(d.FullName, "data") : null;
         }
         EngineLoop.Reset();
-        // A plain singleton outlives the engine's world: the red dots' badge pool of an earlier test's world is gone.
-        typeof(sdolib.Singleton<RedpointProxy>).GetField("s_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+        // A new process has no plain singletons and no handlers on the game's static events: an earlier test's world is let go.
+        System.Reflection.BindingFlags statics = System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static;
+        foreach (Type type in typeof(GameManager).Assembly.GetTypes())
+        {
+            if (type.IsGenericTypeDefinition)
+            {
+                continue;
+            }
+            foreach (System.Reflection.EventInfo e in type.GetEvents(statics))
+            {
+                type.GetField(e.Name, statics)?.SetValue(null, null);
+            }
+            if (type.IsClass && !type.IsAbstract && type.GetConstructor(Type.EmptyTypes) != null)
+            {
+                typeof(sdolib.Singleton<>).MakeGenericType(type).GetField("s_instance", statics).SetValue(null, null);
+            }
+        }
         EngineLoop.Configure(data, persistent, Path.Combine(persistent, "StreamingAssets"));
         new GameObject("GameManager").AddComponent<GameManager>();
         GameServer.DataPath = data;
@@ -116,6 +133,7 @@ public sealed class ZoneListener : IDisposable
     public static GameServer.Session OtherPlayer(string account, List<byte[]> heard)
     {
         GameServer.Session other = new GameServer.Session(frame => { lock (heard) heard.Add(frame); });
+        lock (sessions) sessions.Add(other);
         Send(other, (ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_CREATEROLE, new COSCreateRoleReq { szAccountID = account, szRoleName = account, nZoneID = (int)ZoneId });
         return other;
     }
@@ -184,6 +202,11 @@ public sealed class ZoneListener : IDisposable
         EngineLoop.Reset();
         listener.Stop();
         Drop();
+        lock (sessions)
+        {
+            sessions.ForEach(s => s.Leave());
+            sessions.Clear();
+        }
         try { Directory.Delete(persistent, true); } catch (IOException) { }
     }
 
@@ -209,6 +232,7 @@ public sealed class ZoneListener : IDisposable
             lock (frames) frames.Add(reply);
             lock (s) s.Write(reply, 0, reply.Length);
         });
+        lock (sessions) sessions.Add(session);
         try
         {
             byte[] len = new byte[4];
