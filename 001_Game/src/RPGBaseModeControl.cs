@@ -70,6 +70,25 @@ public class RPGBaseModeControl : NormalModeControl
         set { m_BlueScore = value; }
     }
 
+    /// <summary>Each role's team as the match's start tells it (the panels place the score rows by it at load).</summary>
+    protected override void Init()
+    {
+        base.Init();
+        GameInfo info = GamePlayManager.instance.mGameInfo;
+        if (info == null || info.startInfo == null)
+        {
+            return;
+        }
+        foreach (RoleMatchStatus status in info.startInfo.arrRoleMatchStatus)
+        {
+            RPGGameModeScore score = GetRPGScore(status.nRoleID);
+            if (score != null)
+            {
+                score.team = status.team;
+            }
+        }
+    }
+
     protected override void InitStage()
     {
         base.InitStage();

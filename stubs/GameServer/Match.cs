@@ -1,48 +1,40 @@
 // The server stand-in's part of a room's match (see GameServer.cs): on the owner's start it plays
 // the play type, mode, song and scene of the owner's room as Room.cs keeps them (create room, room
-// settings), and sends the match's notices: start-loading (the song from the music sheet and the round goals
-// of the play type, picked with a Random seeded from the request and logged), start-play once the
-// client has loaded, a round end for each committed round, and the match end and game end after the
-// last round (with the post-match cards, picked); a player who quits the match gets the game end of a self-kick. The scores are the
-// committed keys' grades counted, nothing more.
+// settings) with every player of the room, marks the room dancing, and sends each of them the match's
+// notices: start-loading (the song from the music sheet and the round goals of the play type, picked
+// with a Random seeded from the request and logged; in a team match the players' teams, picked in join
+// order), start-play once all have loaded, a round end once all have committed the round, and the
+// match end (with each one's post-match cards, picked) and game end after the last round, when the room
+// is idle again; a player who quits the match gets the game end of a self-kick and the others play on.
+// The scores are the committed keys' grades counted, nothing more.
 using System;
 using System.Collections.Generic;
 using RALSAVO;
 
 public static partial class GameServer
 {
-    /// <summary>What the server keeps of a role's match.</summary>
-    sealed class MatchRoom
+    /// <summary>What the server keeps of a match: its room, its players still in it and what each one played.</summary>
+    sealed class Match
     {
+        public Room room;
         public int rounds;
-        public int playedRounds;
-        public int score;
-        public BalanceResult balance;
+        public readonly List<Session> players = new List<Session>();
+        public readonly HashSet<Session> loaded = new HashSet<Session>();
+        public readonly Dictionary<Session, BalanceResult> balances = new Dictionary<Session, BalanceResult>();
+        public readonly Dictionary<Session, RoleMatchStatus> statuses = new Dictionary<Session, RoleMatchStatus>();
+        public readonly Dictionary<Session, int> playedRounds = new Dictionary<Session, int>();
+        // Round index -> the players' results committed for it so far.
+        public readonly Dictionary<uint, Dictionary<Session, RALSAVO.RoundResult>> commits = new Dictionary<uint, Dictionary<Session, RALSAVO.RoundResult>>();
     }
 
-    // role -> its match.
-    static readonly Dictionary<long, MatchRoom> matchRooms = new Dictionary<long, MatchRoom>();
+    // player -> the match it plays. Lock it for the matches.
+    static readonly Dictionary<Session, Match> matches = new Dictionary<Session, Match>();
 
     const int KeyRatingMask = 0xF00000;
 
-    static MatchRoom MatchRoomOf(long roleId)
-    {
-        lock (matchRooms)
-        {
-            MatchRoom room;
-            if (!matchRooms.TryGetValue(roleId, out room))
-            {
-                room = new MatchRoom();
-                matchRooms[roleId] = room;
-            }
-            return room;
-        }
-    }
-
-    /// <summary>The owner starts the room's game: the start-loading notice of its play type.</summary>
+    /// <summary>The owner starts the room's game: every player of the room gets the start-loading notice of its play type.</summary>
     static void StartMatch(Session session, GASStartReq req, GASStartResp resp)
     {
-        MatchRoom room = MatchRoomOf(session.RoleId);
         RoomGeneralInfo settings = RoomSettings(session);
         Random random = new Random((int)(req.nRoleID ^ (req.nRoleID >> 32)));
         Dictionary<string, string> song = PickSong(settings, random);
@@ -52,21 +44,48 @@ public static partial class GameServer
             resp.nErrorCode = 1;
             return;
         }
+        Match match = new Match();
+        lock (rooms)
+        {
+            match.room = RoomOf(session);
+            match.players.AddRange(match.room != null ? match.room.Players : new List<Session> { session });
+            if (match.room != null)
+            {
+                match.room.General.roomState = RoomState.Dancing;
+            }
+        }
         GASStartLoadingNoti noti = new GASStartLoadingNoti();
         noti.gamePlay = settings.gamePlay;
         noti.gameMode = settings.gameMode != GameMode.enmGameMode_Invalid ? settings.gameMode : GameMode.enmGameMode_Normal;
         noti.nMusicID = int.Parse(song["id"]);
         noti.musicLevel = settings.musicLevel;
         noti.nSceneID = settings.nSceneID != 0 ? settings.nSceneID : PickGameScene(random);
-        room.rounds = int.Parse(song.ContainsKey("round") ? song["round"] : "1");
-        noti.arrRoundGoal.AddRange(noti.gamePlay == GamePlay.enmGamePlay_DJ ? SlotRounds(room.rounds, int.Parse(song["bpm"]), random) : RoundGoals(noti.gamePlay, room.rounds, random));
+        match.rounds = int.Parse(song.ContainsKey("round") ? song["round"] : "1");
+        noti.arrRoundGoal.AddRange(noti.gamePlay == GamePlay.enmGamePlay_DJ ? SlotRounds(match.rounds, int.Parse(song["bpm"]), random) : RoundGoals(noti.gamePlay, match.rounds, random));
         noti.stMatchStartInfo = new MatchStartInfo();
-        noti.stMatchStartInfo.arrRoleMatchStatus.Add(new RoleMatchStatus { nRoleID = session.RoleId, bAlive = true });
-        room.score = 0;
-        room.playedRounds = 0;
-        room.balance = new BalanceResult { nRoleID = session.RoleId, nRoundCount = room.rounds };
-        Log("  match: song " + noti.nMusicID + ", scene " + noti.nSceneID + ", " + noti.gamePlay + ", " + noti.gameMode + ", " + room.rounds + " rounds");
-        session.Push((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_STARTLOADING, noti);
+        lock (matches)
+        {
+            for (int i = 0; i < match.players.Count; i++)
+            {
+                Session player = match.players[i];
+                // A team match: the room's players go to red and blue in turn.
+                RoleMatchStatus status = new RoleMatchStatus { nRoleID = player.RoleId, bAlive = true, team = noti.gameMode == GameMode.enmGameMode_Team && i % 2 == 1 ? Team.enmTeam_Blue : Team.enmTeam_Red };
+                noti.stMatchStartInfo.arrRoleMatchStatus.Add(status);
+                match.statuses[player] = status;
+                match.balances[player] = new BalanceResult { nRoleID = player.RoleId, nRoundCount = match.rounds };
+                match.playedRounds[player] = 0;
+                matches[player] = match;
+            }
+        }
+        Log("  match: song " + noti.nMusicID + ", scene " + noti.nSceneID + ", " + noti.gamePlay + ", " + noti.gameMode + ", " + match.rounds + " rounds, players " + string.Join(", ", match.players.ConvertAll(p => p.RoleId + " " + match.statuses[p].team)));
+        foreach (Session player in match.players)
+        {
+            player.Push((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_STARTLOADING, noti);
+        }
+        if (match.room != null)
+        {
+            RoomChanged(match.room, session);
+        }
     }
 
     /// <summary>The room's song, or one of the music sheet's songs of the room's play type (of any, for a room without one).</summary>
@@ -203,21 +222,46 @@ public static partial class GameServer
         return goal;
     }
 
-    /// <summary>Once the client has loaded the match, it starts to play.</summary>
+    static Match MatchOf(Session session)
+    {
+        lock (matches)
+        {
+            Match match;
+            return matches.TryGetValue(session, out match) ? match : null;
+        }
+    }
+
+    /// <summary>Once every player of the match has loaded it, they start to play.</summary>
     static void MatchLoaded(Session session, GASLoadPercentReq req, GASLoadPercentResp resp)
     {
-        if (req.nPercent < 100)
+        Match match = MatchOf(session);
+        if (req.nPercent < 100 || match == null)
         {
             return;
         }
-        session.Push((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_STARTPLAY, new GASStartPlayNoti { nTimeTick = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() });
+        lock (matches)
+        {
+            match.loaded.Add(session);
+            if (!match.players.TrueForAll(match.loaded.Contains))
+            {
+                return;
+            }
+        }
+        GASStartPlayNoti noti = new GASStartPlayNoti { nTimeTick = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() };
+        foreach (Session player in match.players.ToArray())
+        {
+            player.Push((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_STARTPLAY, noti);
+        }
     }
 
-    /// <summary>A round's keys: the round's grades counted; after the last round, the match's end.</summary>
+    /// <summary>
+    /// A round's keys: the player's grades counted; once every player has committed the round, its end
+    /// to all; after the last round, the match's end.
+    /// </summary>
     static void CommitRound(Session session, GASCommitOperationReq req, GASCommitOperationResp resp)
     {
-        MatchRoom room = MatchRoomOf(session.RoleId);
-        if (room.balance == null)
+        Match match = MatchOf(session);
+        if (match == null)
         {
             return;
         }
@@ -233,41 +277,119 @@ public static partial class GameServer
             }
         }
         result.nScore = result.nKeyPerfect + result.nKeyGreat + result.nKeyGood;
-        room.score += result.nScore;
-        result.nTotalScore = room.score;
-        BalanceResult balance = room.balance;
-        balance.nKeyPerfect += result.nKeyPerfect;
-        balance.nKeyGreat += result.nKeyGreat;
-        balance.nKeyGood += result.nKeyGood;
-        balance.nKeyMiss += result.nKeyMiss;
-        balance.nKeyCount += req.arrKeyCommit.Count;
-        balance.nScore = room.score;
-        Log("  round " + req.nRoundIndex + " of " + session.RoleId + ": score " + result.nScore + ", total " + room.score);
+        lock (matches)
+        {
+            BalanceResult balance = match.balances[session];
+            balance.nKeyPerfect += result.nKeyPerfect;
+            balance.nKeyGreat += result.nKeyGreat;
+            balance.nKeyGood += result.nKeyGood;
+            balance.nKeyMiss += result.nKeyMiss;
+            balance.nKeyCount += req.arrKeyCommit.Count;
+            balance.nScore += result.nScore;
+            result.nTotalScore = balance.nScore;
+            RoleMatchStatus status = match.statuses[session];
+            status.nScore = result.nScore;
+            status.nTotalScore = balance.nScore;
+            // A round with keys is one of the song's rounds (an opening or show-time round has none).
+            if (req.arrKeyCommit.Count > 0)
+            {
+                match.playedRounds[session]++;
+            }
+            Dictionary<Session, RALSAVO.RoundResult> round;
+            if (!match.commits.TryGetValue(req.nRoundIndex, out round))
+            {
+                round = match.commits[req.nRoundIndex] = new Dictionary<Session, RALSAVO.RoundResult>();
+            }
+            round[session] = result;
+        }
+        Log("  round " + req.nRoundIndex + " of " + session.RoleId + ": score " + result.nScore + ", total " + result.nTotalScore);
+        EndRounds(match);
+    }
 
-        // A round with keys is one of the song's rounds (an opening or show-time round has none).
-        if (req.arrKeyCommit.Count > 0)
+    /// <summary>The end of each round that all the match's players have committed, and the match's end after the last.</summary>
+    static void EndRounds(Match match)
+    {
+        List<GASRoundEndNoti> ends = new List<GASRoundEndNoti>();
+        bool last;
+        lock (matches)
         {
-            room.playedRounds++;
+            // A player whose client has gone plays no more.
+            lock (sessions)
+            {
+                match.players.RemoveAll(p => !sessions.Contains(p));
+            }
+            foreach (uint index in new List<uint>(match.commits.Keys))
+            {
+                Dictionary<Session, RALSAVO.RoundResult> round = match.commits[index];
+                if (!match.players.TrueForAll(round.ContainsKey))
+                {
+                    continue;
+                }
+                match.commits.Remove(index);
+                RoundEndInfo info = new RoundEndInfo();
+                foreach (Session player in match.players)
+                {
+                    info.arrRoundResult.Add(round[player]);
+                    info.arrRoleMatchStatus.Add(match.statuses[player]);
+                }
+                ends.Add(new GASRoundEndNoti { stRoundEndInfo = info });
+            }
+            last = match.players.Count > 0 && match.players.TrueForAll(p => match.playedRounds[p] >= match.rounds) && match.commits.Count == 0;
+            if (ends.Count > 0)
+            {
+                ends[ends.Count - 1].stRoundEndInfo.bAllRoundOver = last;
+            }
+            if (last)
+            {
+                foreach (Session player in match.players)
+                {
+                    matches.Remove(player);
+                }
+            }
         }
-        bool last = room.playedRounds >= room.rounds;
-        RoleMatchStatus status = new RoleMatchStatus { nRoleID = session.RoleId, bAlive = true, nScore = result.nScore, nTotalScore = room.score };
-        RoundEndInfo info = new RoundEndInfo { bAllRoundOver = last };
-        info.arrRoundResult.Add(result);
-        info.arrRoleMatchStatus.Add(status);
-        session.Push((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_ROUNDEND, new GASRoundEndNoti { stRoundEndInfo = info });
-        if (!last)
+        foreach (GASRoundEndNoti end in ends)
         {
-            return;
+            foreach (Session player in match.players)
+            {
+                player.Push((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_ROUNDEND, end);
+            }
         }
-        balance.nRank = 1;
+        if (last)
+        {
+            EndMatch(match);
+        }
+    }
+
+    /// <summary>The match's end, ranked by score, with each player's own post-match cards; then the game's end, and the room is idle again.</summary>
+    static void EndMatch(Match match)
+    {
+        List<BalanceResult> ranked = match.players.ConvertAll(p => match.balances[p]);
+        ranked.Sort((a, b) => b.nScore.CompareTo(a.nScore));
         MatchEndInfo end = new MatchEndInfo();
-        end.arrBalanceResult.Add(balance);
-        end.arrRoleMatchStatus.Add(status);
-        GASMatchEndNoti matchEnd = new GASMatchEndNoti { stMatchEndInfo = end };
-        matchEnd.arrFlopItem.AddRange(FlopItems(new Random((int)(session.RoleId ^ room.score))));
-        session.Push((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_MATCHEND, matchEnd);
-        session.Push((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_GAMEEND, new GASGameEndNoti { nRoleID = session.RoleId, reason = GameEndReason.enmGameEndReason_Normal });
-        room.balance = null;
+        for (int i = 0; i < ranked.Count; i++)
+        {
+            ranked[i].nRank = i + 1;
+        }
+        end.arrBalanceResult.AddRange(ranked);
+        end.arrRoleMatchStatus.AddRange(match.players.ConvertAll(p => match.statuses[p]));
+        if (match.room != null)
+        {
+            lock (rooms)
+            {
+                match.room.General.roomState = RoomState.Idle;
+            }
+        }
+        foreach (Session player in match.players)
+        {
+            GASMatchEndNoti matchEnd = new GASMatchEndNoti { stMatchEndInfo = end };
+            matchEnd.arrFlopItem.AddRange(FlopItems(new Random((int)(player.RoleId ^ match.balances[player].nScore))));
+            player.Push((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_MATCHEND, matchEnd);
+            player.Push((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_GAMEEND, new GASGameEndNoti { nRoleID = player.RoleId, reason = GameEndReason.enmGameEndReason_Normal });
+        }
+        if (match.room != null && match.players.Count > 0)
+        {
+            RoomChanged(match.room, match.players[0]);
+        }
     }
 
     /// <summary>The post-match cards: three items of the item sheet, the first the one won; picked and logged.</summary>
@@ -283,10 +405,28 @@ public static partial class GameServer
         return cards;
     }
 
-    /// <summary>The player quits the match: its game ends for it alone.</summary>
+    /// <summary>The player quits the match: its game ends for it alone; the others play on without it.</summary>
     static void ExitMatch(Session session, GASExitGameReq req, GASExitGameResp resp)
     {
-        MatchRoomOf(session.RoleId).balance = null;
+        Match match = MatchOf(session);
         session.Push((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_GAMEEND, new GASGameEndNoti { nRoleID = session.RoleId, reason = GameEndReason.GameEndReason_SelfKickByClient });
+        if (match == null)
+        {
+            return;
+        }
+        lock (matches)
+        {
+            matches.Remove(session);
+            match.players.Remove(session);
+        }
+        if (match.players.Count == 0 && match.room != null)
+        {
+            lock (rooms)
+            {
+                match.room.General.roomState = RoomState.Idle;
+            }
+            RoomChanged(match.room, session);
+        }
+        EndRounds(match);
     }
 }

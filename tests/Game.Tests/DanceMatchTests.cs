@@ -144,14 +144,71 @@ public class DanceMatchTests : IDisposable
         GameObject panel = StartMatch(server, PlayType.DJ, "UI/DJBelroraPanel", "teamdancer", GamePlayMode.Team);
         Assert.IsType<TeamModeControl>(GamePlayManager.instance.modeControl);
         TeamGamePlayPanel team = UIManager.instance.GetPanelComp<TeamGamePlayPanel>("UI/TeamGamePlayPanel", false);
-        Assert.Equal(RoleManager.instance.myPlayerData.publicInfo.Nick, team.blueScoreList.transform.Find("row_0/RoleName").GetComponent<UILabel>().text);
+        // My team (red, the room's first player's) is the start's: my row is placed in it at load.
+        Assert.Equal(RoleManager.instance.myPlayerData.publicInfo.Nick, team.redScoreList.transform.Find("row_0/RoleName").GetComponent<UILabel>().text);
 
-        // One key hit: the server's round end puts my score in my team (red, the protocol's 0).
+        // One key hit: the server's round end puts my score in my team.
         KeyGoal key = server.Frame<GASStartLoadingNoti>((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_STARTLOADING).arrRoundGoal[0].arrKeyList[0];
         WaitForMusic(key.arrOption[2] + 400);
         UICamera.SimulateClick(panel.transform.Find("slot_" + (key.nKeyInfo - 1)).gameObject);
         Commit(server, 1);
         Assert.True(ZoneListener.Pump(() => team.redScore.Score == 1));
+    }
+
+    [Fact]
+    public void GuestInTheOwnersRoomPlaysTheOwnersStartThroughToHisResultAndBackToTheRoom()
+    {
+        // The owner, another client, makes an LW room; I join it from the hall's list.
+        List<byte[]> heard = new List<byte[]>();
+        GameServer.Session owner = ZoneListener.OtherPlayer("duetowner", heard);
+        ZoneListener.Send(owner, (ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_ENTERCHANNEL, new COSEnterChannelReq { realm = RealmType.RT_Free });
+        ZoneListener.Send(owner, (ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_CREATEROOM, new COSCreateRoomReq { szRoomName = "Duet", roomtype = RoomType.Game });
+        ZoneListener.Send(owner, (ushort)MSGID_GAMESERVER.MSGID_CGAS_REQ_SETROOMPARAM, new GASSetRoomParamReq { arrParamType = { ParamType.enmParamType_Music, ParamType.enmParamType_GamePlay }, arrParams = { 1, (int)GamePlay.enmGamePlay_LW } });
+        LobbyTests.EnterWorldMap("duetguest");
+        Transform grid = LobbyTests.OpenHall().transform.Find("HallBox/RoomList/RoomGrid");
+        UILabel row = null;
+        Assert.True(ZoneListener.Pump(() => (row = Array.Find(grid.GetComponentsInChildren<UILabel>(), l => l.name == "RoomName" && l.text == "Duet")) != null));
+        UICamera.SimulateClick(row.transform.parent.parent.gameObject);
+        Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.WaitingRoom && !GameManager.instance.statePending));
+
+        // The owner starts: I load the match too; it plays once both have loaded.
+        ZoneListener.Send(owner, (ushort)MSGID_GAMESERVER.MSGID_CGAS_REQ_START, new GASStartReq { nRoleID = owner.RoleId });
+        Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.GamePlay && !GameManager.instance.statePending && UIManager.instance.GetExistPanel(UIPath.LwBelroraPanel) != null));
+        Assert.Equal(2, server.Frame<GASStartLoadingNoti>((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_STARTLOADING).stMatchStartInfo.arrRoleMatchStatus.Count);
+        Assert.True(ZoneListener.Pump(() => server.Frame<GASLoadPercentReq>((ushort)MSGID_GAMESERVER.MSGID_CGAS_REQ_LOADPERCENT) != null));
+        Assert.Null(server.Frame<GASStartPlayNoti>((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_STARTPLAY));
+        ZoneListener.Send(owner, (ushort)MSGID_GAMESERVER.MSGID_CGAS_REQ_LOADPERCENT, new GASLoadPercentReq { nPercent = 100 });
+        Assert.True(ZoneListener.Pump(() => AudioManager.instance.IsBGPlaying()));
+
+        // I let my keys go; the owner hits one key a round. Each round ends once both have committed it.
+        for (uint round = 0; round <= 2; round++)
+        {
+            Commit(server, round);
+            GASCommitOperationReq his = new GASCommitOperationReq { nRoleID = owner.RoleId, nRoundIndex = round };
+            if (round > 0)
+            {
+                his.arrKeyCommit.Add(new KeyCommit { nKeyInfo = (int)(KeyInfo.enmKeyInfo_Perfect | KeyInfo.eFlip_1) });
+            }
+            ZoneListener.Send(owner, (ushort)MSGID_GAMESERVER.MSGID_CGAS_REQ_COMMITOPERATION, his);
+            Assert.True(ZoneListener.Pump(() => server.Frame<GASRoundEndNoti>((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_ROUNDEND)?.stRoundEndInfo.arrRoundResult.Exists(r => r.nRoundIndex == round && r.nRoleID == owner.RoleId) == true));
+        }
+
+        // The match ends for both; my result is my own (second, behind the owner), then I am back in his room.
+        TurnAroundCardPanel cards = null;
+        Assert.True(ZoneListener.Pump(() => (cards = UIManager.instance.GetPanelComp<TurnAroundCardPanel>(UIPath.TurnAroundCardPanel, false)) != null));
+        Assert.Equal(2, ZoneListener.Frame<GASMatchEndNoti>(heard, (ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_MATCHEND).stMatchEndInfo.arrBalanceResult.Count);
+        EngineLoop.Run(0.5f);
+        UICamera.SimulateClick(cards.cards[0].gameObject);
+        EngineLoop.Run(2f);
+        UICamera.SimulateClick(cards.OKButton.gameObject);
+        GameResultPanel result = null;
+        Assert.True(ZoneListener.Pump(() => (result = UIManager.instance.GetPanelComp<GameResultPanel>("UI/GameResultPanel", false)) != null));
+        EngineLoop.Run(0.5f);
+        Assert.Equal("2", result.RankLabel.text);
+        Assert.Equal("0", result.ScoreLabel.text);
+        LobbyTests.Click(result.gameObject, "OKButton");
+        Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.WaitingRoom && !GameManager.instance.statePending && UIManager.instance.GetExistPanel(UIPath.WaitingRoomPanel) != null));
+        Assert.Equal(new[] { owner.RoleId, RoleManager.instance.RoleId }, WaitingRoomManager.instance.roomInfo.nRoomPlayers.ConvertAll(d => d.player.roleKey.roleId));
     }
 
     [Fact]
