@@ -140,23 +140,37 @@ public static class TableExporter
         XmlDataUtility.ms_lanConfig = Language;
         foreach (KeyValuePair<string, Action<string, string>> table in s_tables)
         {
-            string sheet = "/ResXML/" + Language + "/" + table.Key;
-            if (!File.Exists(Application.dataPath + sheet + ".xml"))
+            Export(table.Key, table.Value);
+        }
+        // Each song's drum chart, Musics/xml/DJ<songId> of a Taiko song (play type 4: song ids 4xxxx).
+        string charts = Application.dataPath + "/ResXML/" + Language + "/Musics/xml";
+        if (Directory.Exists(charts))
+        {
+            foreach (string chart in Directory.GetFiles(charts, "DJ4????.xml"))
             {
-                continue;
+                Export("Musics/xml/" + Path.GetFileNameWithoutExtension(chart), TaikoMusicReader.WriteBinary);
             }
-            Directory.CreateDirectory(Path.GetDirectoryName(Util.DataPath + "Table/" + table.Key));
-            try
+        }
+    }
+
+    private static void Export(string name, Action<string, string> writeBinary)
+    {
+        string sheet = "/ResXML/" + Language + "/" + name;
+        if (!File.Exists(Application.dataPath + sheet + ".xml"))
+        {
+            return;
+        }
+        Directory.CreateDirectory(Path.GetDirectoryName(Util.DataPath + "Table/" + name));
+        try
+        {
+            writeBinary(Util.DataPath, sheet);
+        }
+        catch (Exception e)
+        {
+            DebugerLog.LogError("export " + sheet + ": " + e.Message);
+            if (XmlDataUtility.ms_CurrentXmlDataUtility != null)
             {
-                table.Value(Util.DataPath, sheet);
-            }
-            catch (Exception e)
-            {
-                DebugerLog.LogError("export " + sheet + ": " + e.Message);
-                if (XmlDataUtility.ms_CurrentXmlDataUtility != null)
-                {
-                    XmlDataUtility.ms_CurrentXmlDataUtility.End();
-                }
+                XmlDataUtility.ms_CurrentXmlDataUtility.End();
             }
         }
     }

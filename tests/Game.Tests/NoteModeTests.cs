@@ -72,4 +72,78 @@ public class NoteModeTests : IDisposable
         Assert.All(commit.arrKeyCommit, k => Assert.Equal((int)KeyInfo.enmKeyInfo_Miss, k.nKeyInfo & (int)KeyInfo.enmKeyInfo_AccuracyMask));
         Assert.Equal(0, LoveBeatManager.instance.Combo);
     }
+    /// <summary>Runs frames until the music clock reaches ms, then clicks (presses and lets go of) the Taiko panel's drum buttons.</summary>
+    private static void DrumAt(float ms, TaikoBelroRa panel, params GameObject[] buttons)
+    {
+        Assert.True(EngineLoop.RunUntil(() => MusicTime.time * 1000 >= ms - 20, 30f));
+        foreach (GameObject button in buttons)
+        {
+            UICamera.SimulateClick(button);
+        }
+        EngineLoop.Run(2 * EngineLoop.FrameTime);
+    }
+
+    /// <summary>The keys on the Taiko panel's bar.</summary>
+    private static System.Collections.Generic.List<Transform> KeysOnBar(TaikoBelroRa panel)
+    {
+        System.Collections.Generic.List<Transform> keys = new System.Collections.Generic.List<Transform>();
+        foreach (Transform key in panel.m_KeyRoot.transform)
+        {
+            keys.Add(key);
+        }
+        return keys;
+    }
+
+    [Fact]
+    public void TaikoKeysRunAlongTheBarAreJudgedFromTheDrumAndCommittedByTheMode()
+    {
+        TaikoBelroRa panel = DanceMatchTests.StartMatch(server, PlayType.Taiko, TaikoWayManager.instance.UIName, "drummer").GetComponent<TaikoBelroRa>();
+        int combo = 0, score = 0;
+        GamePlayManager.instance.ComboChange += c => combo = c;
+        GamePlayManager.instance.ScoreChange += s => score = s;
+
+        // The chart DJ41001 (120 bpm, first beat at 2 s): left, right and both on beats 2-4 (3 s, 3.5 s, 4 s), a left
+        // long key on beat 6 (5 s) held one beat. A key comes onto the bar four beats (2 s) before its time.
+        Assert.True(EngineLoop.RunUntil(() => MusicTime.time * 1000 >= 2000, 30f));
+        Transform first = KeysOnBar(panel).Find(k => k.name == "key_0_1");
+        Assert.Equal("left_normal", first.GetComponent<UISprite>().spriteName);
+        Assert.InRange(first.localPosition.x, 0.4f * TaikoBelroRa.barLength, 0.55f * TaikoBelroRa.barLength);
+        DrumAt(3000, panel, panel.LeftBtn);
+        DrumAt(3500, panel, panel.RightBtn);
+        DrumAt(4000, panel, panel.LeftBtn, panel.RightBtn);
+        Assert.Equal(3, combo);
+        Assert.Equal(3000, score);
+        Assert.Equal("perfect", panel.m_Result.spriteName);
+        Assert.DoesNotContain(KeysOnBar(panel), k => k.name == "key_0_1");
+        // The long key: pressed on time and held past its beat, then let go.
+        Assert.True(EngineLoop.RunUntil(() => MusicTime.time * 1000 >= 4980, 30f));
+        UICamera.SimulateDrag(panel.LeftBtn, Vector2.zero);
+        Assert.True(EngineLoop.RunUntil(() => MusicTime.time * 1000 >= 5600, 30f));
+        UICamera.SimulateRelease();
+        Assert.Equal(4, combo);
+        Assert.Equal("4", panel.ComboLabel.text);
+
+        GASCommitOperationReq commit = DanceMatchTests.Commit(server, 1);
+        Assert.Equal(new[] { 1, 2, 3, 4 }, commit.arrKeyCommit.ConvertAll(k => k.arrOption[0]));
+        Assert.Equal((int)(KeyInfo.enmKeyInfo_LeftRight | KeyInfo.enmKeyInfo_Perfect), commit.arrKeyCommit[2].nKeyInfo);
+        Assert.Equal((int)(KeyInfo.enmKeyInfo_Left | KeyInfo.enmKeyInfo_Press), commit.arrKeyCommit[3].nKeyInfo & ~(int)KeyInfo.enmKeyInfo_AccuracyMask);
+        Assert.True(ZoneListener.Pump(() => ((NormalModeControl)GamePlayManager.instance.modeControl).myScore == 4));
+        Assert.True(ZoneListener.Pump(() => server.Frame<GASMatchEndNoti>((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_MATCHEND) != null));
+    }
+
+    [Fact]
+    public void TaikoWrongDrumIsAMissAndKeysLetGoAreMissedPastTheHitZone()
+    {
+        TaikoBelroRa panel = DanceMatchTests.StartMatch(server, PlayType.Taiko, TaikoWayManager.instance.UIName, "stumbler").GetComponent<TaikoBelroRa>();
+        // The first key is a left one: the right drum on its time misses it at once; a press long before a key is ignored.
+        DrumAt(3000, panel, panel.RightBtn);
+        Assert.Equal("miss", panel.m_Result.spriteName);
+        Assert.DoesNotContain(KeysOnBar(panel), k => k.name == "key_0_1");
+        DrumAt(3100, panel, panel.RightBtn);
+        Assert.Contains(KeysOnBar(panel), k => k.name == "key_1_2");
+        GASCommitOperationReq commit = DanceMatchTests.Commit(server, 1);
+        Assert.Equal(4, commit.arrKeyCommit.Count);
+        Assert.All(commit.arrKeyCommit, k => Assert.Equal((int)KeyInfo.enmKeyInfo_Miss, k.nKeyInfo & (int)KeyInfo.enmKeyInfo_AccuracyMask));
+        Assert.Equal(0, TaikoWayManager.instance.Combo);
+    }
 }
