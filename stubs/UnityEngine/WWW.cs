@@ -1,6 +1,8 @@
 // Stands in for the Unity engine API (WWW, WWWForm): reads files (file:// or a plain path) and fetches
 // from this machine (http://localhost, 127.0.0.1); other hosts cannot be reached. Asset bundles asked
-// for through LoadFromCacheOrDownload are art, so a missing one loads as a blank placeholder bundle.
+// for through LoadFromCacheOrDownload are art, so a missing one loads as a blank placeholder bundle; so
+// does a missing file of the player's packaged content (streamingAssetsPath), whose art is not here: it
+// reads as an empty file, as a present one would read, and its bundle or texture is a blank placeholder.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -81,7 +83,14 @@ namespace UnityEngine
         void ReadFile(string path)
         {
             if (File.Exists(path)) { m_Bytes = File.ReadAllBytes(path); m_Done = true; }
+            else if (IsPackagedContent(path)) { m_Bytes = new byte[0]; m_Done = true; }
             else Fail("Couldn't open file " + path);
+        }
+
+        static bool IsPackagedContent(string path)
+        {
+            string root = Application.streamingAssetsPath;
+            return !string.IsNullOrEmpty(root) && Path.GetFullPath(path).StartsWith(Path.GetFullPath(root).TrimEnd('/', '\\') + Path.DirectorySeparatorChar);
         }
 
         void Fail(string error) { m_Error = error; m_Bytes = new byte[0]; m_Done = true; }

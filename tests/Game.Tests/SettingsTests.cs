@@ -8,7 +8,7 @@ using Xunit;
 /// <summary>
 /// The shared services that every part rests on, from the jobs that use them: the sounds that a
 /// panel plays through AudioManager; the settings panel's choices, kept for the next time it opens, and its
-/// cache clearing behind a confirm box; the loading screen's tips.
+/// cache clearing behind a confirm box; the loading screen's tips; an effect of the effects sheet.
 /// </summary>
 public class SettingsTests : IDisposable
 {
@@ -117,5 +117,17 @@ public class SettingsTests : IDisposable
             // Cancel keeps the saved screenshot; OK deletes it.
             Assert.Equal(answer == "CancleBtn", File.Exists(shot));
         }
+    }
+
+    [Fact]
+    public void FirstPayPanelPlaysItsEffectFromThePackagedBundleAndStopsItOnClose()
+    {
+        Assert.True(server.EnterWorldMap("effector"));
+        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").FirstPayBtn.gameObject);
+        // Effect 110 of the effects sheet: its bundle (effect/firstpay_show.ab) is read with a plain WWW.
+        Transform root = null;
+        Assert.True(ZoneListener.Pump(() => (root = GameObject.Find("Effect Root")?.transform) != null && root.Find("firstpay_show(Clone)") != null));
+        UICamera.SimulateClick(UIManager.instance.GetPanel(UIPath.FirstPayPanel).transform.Find("m_maskbk").gameObject);
+        Assert.True(ZoneListener.Pump(() => root.Find("firstpay_show(Clone)") == null));
     }
 }
