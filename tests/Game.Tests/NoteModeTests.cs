@@ -20,8 +20,14 @@ public class NoteModeTests : IDisposable
     /// <summary>Runs frames until the music clock reaches ms, then presses the key that the player sees then.</summary>
     private static void PressAt(float ms, Func<KeyCode> key)
     {
+        At(ms, () => Input.Press(key()));
+    }
+
+    /// <summary>Runs frames until the music clock reaches ms, then does what the player does then, and runs two frames.</summary>
+    private static void At(float ms, Action play)
+    {
         Assert.True(EngineLoop.RunUntil(() => MusicTime.time * 1000 >= ms - 20, 30f));
-        Input.Press(key());
+        play();
         EngineLoop.Run(2 * EngineLoop.FrameTime);
     }
 
@@ -75,12 +81,7 @@ public class NoteModeTests : IDisposable
     /// <summary>Runs frames until the music clock reaches ms, then clicks (presses and lets go of) the Taiko panel's drum buttons.</summary>
     private static void DrumAt(float ms, TaikoBelroRa panel, params GameObject[] buttons)
     {
-        Assert.True(EngineLoop.RunUntil(() => MusicTime.time * 1000 >= ms - 20, 30f));
-        foreach (GameObject button in buttons)
-        {
-            UICamera.SimulateClick(button);
-        }
-        EngineLoop.Run(2 * EngineLoop.FrameTime);
+        At(ms, () => Array.ForEach(buttons, UICamera.SimulateClick));
     }
 
     /// <summary>The keys on the Taiko panel's bar.</summary>
