@@ -35,7 +35,7 @@ public static class Host
                 switch (parts[0])
                 {
                     case "click":
-                        UICamera.SimulateClick(Find(parts[1]));
+                        UICamera.SimulateClick(Find(parts.Length > 2 ? parts[1] + " " + parts[2] : parts[1]));
                         break;
                     case "type":
                         Find(parts[1]).GetComponent<UIInput>().value = parts.Length > 2 ? parts[2] : string.Empty;

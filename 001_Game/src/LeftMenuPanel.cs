@@ -20,7 +20,7 @@ public class LeftMenuPanel : BasePanel
         SetClick(MyInfoPath, proxy.OpenMyInfo);
         SetClick(BagPath, proxy.OpenBag);
         SetClick(SettingPath, proxy.OpenSetting);
-        SetClick(SpritePetPath, Singleton<SpritePetProxy>.instance.ShowSpritePetMainPanel);
+        SetClick(SpritePetPath, () => Singleton<SpritePetProxy>.instance.ShowSpritePet(SingletonMonoBehaviour<RoleManager>.instance.RoleId));
     }
 
     private void SetClick(string path, System.Action action)

@@ -37,7 +37,7 @@ public class LockGuiProxy : Singleton<LockGuiProxy>
         }
         else if (index == LockIndex.SpritePet)
         {
-            Singleton<SpritePetProxy>.instance.ShowSpritePetMainPanel();
+            Singleton<SpritePetProxy>.instance.ShowSpritePet(SingletonMonoBehaviour<RoleManager>.instance.RoleId);
         }
         else if (ms_GotoTypes.TryGetValue(index, out type))
         {

@@ -83,6 +83,8 @@ namespace UnityEngine
             {
                 string[] names = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
                 if (names.Length == 0 || names[0].StartsWith("#")) continue;
+                // A copy's number stays with its name, as Unity names a duplicate "List (1)".
+                if (names.Length > 1 && names[1].StartsWith("(")) names = names.Skip(2).Prepend(names[0] + " " + names[1]).ToArray();
                 // A line "." names the components of the prefab's root itself.
                 if (names[0] == ".") { foreach (string component in names.Skip(1)) components.Add((root, component)); continue; }
                 int depth = Math.Min((line.Length - line.TrimStart().Length) / 2 + 1, parents.Count);

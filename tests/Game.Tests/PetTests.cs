@@ -48,4 +48,49 @@ public class PetTests : IDisposable
         Assert.True(ZoneListener.Pump(() => (row = board.m_Srcs.GetItem(0)) != null && row.content.text == "Thanks for visiting"));
         Assert.Equal(RoleManager.instance.RoleId, server.Frame<RLSGardenAddMsgReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENADDMSG).nRoleID);
     }
+    [Fact]
+    public void AnEggBoughtFromTheEggListHatchesAndIsNamedThenThePetPanelShowsIt()
+    {
+        Assert.True(server.EnterWorldMap("hatcher"));
+        GameObject map = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel);
+        UICamera.SimulateClick(map.transform.Find("UI/Btns1/panel/MenuBtn").gameObject);
+        GameObject menu = null;
+        Assert.True(ZoneListener.Pump(() => (menu = UIManager.instance.GetExistPanel(UIPath.RightMenuPanel)) != null));
+        UICamera.SimulateClick(menu.transform.Find("root/box2/List (1)/Item6/spritepet").gameObject);
+
+        // No pet yet: the egg list, whose egg is bought (for nothing) and then offered to hatch.
+        SpritePetSmashEggPanel eggs = null;
+        Assert.True(ZoneListener.Pump(() => (eggs = UIManager.instance.GetPanelComp<SpritePetSmashEggPanel>(UIPath.SpritePetSmashEggPanel, false)) != null && eggs.m_petEggs.GetItem(0) != null));
+        PetEggItem egg = eggs.m_petEggs.GetItem(0);
+        Assert.Equal("Kitten egg", egg.m_name.text);
+        EngineLoop.Run(0.2f);
+        UICamera.SimulateClick(egg.m_btn);
+        ItemTipsPanel tips = null;
+        Assert.True(ZoneListener.Pump(() => (tips = UIManager.instance.GetPanelComp<ItemTipsPanel>(UIPath.ItemTipsPanel, false)) != null));
+        UICamera.SimulateClick(tips.m_BuyBtn);
+        Assert.True(ZoneListener.Pump(() => egg.m_name.text == "Kitten egg x 1"));
+        UICamera.SimulateClick(tips.m_Close);
+        UICamera.SimulateClick(egg.m_btn);
+
+        GetPetPanel naming = null;
+        Assert.True(ZoneListener.Pump(() => (naming = UIManager.instance.GetPanelComp<GetPetPanel>(UIPath.GetPetPanel, false)) != null && naming.RarityLabel.text == "Common"));
+        Assert.Equal(5001, server.Frame<PESSmashEggReq>((ushort)MSGID_PETSERVER.MSGID_CPES_REQ_SMASHEGG).eggid);
+        // An empty name is refused before any request.
+        naming.Input.value = " ";
+        UICamera.SimulateClick(naming.m_DecideBtn);
+        EngineLoop.Run(0.5f);
+        Assert.Null(server.Frame<PESChangeNameReq>((ushort)MSGID_PETSERVER.MSGID_CPES_REQ_CHANGENAME));
+        naming.Input.value = "Mimi";
+        UICamera.SimulateClick(naming.m_DecideBtn);
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanelComp<GetPetPanel>(UIPath.GetPetPanel, false) == null));
+        Assert.Equal("Mimi", server.Frame<PESChangeNameReq>((ushort)MSGID_PETSERVER.MSGID_CPES_REQ_CHANGENAME).name);
+
+        // With a pet, the menu entry opens the pet panel on it.
+        UICamera.SimulateClick(map.transform.Find("UI/Btns1/panel/MenuBtn").gameObject);
+        Assert.True(ZoneListener.Pump(() => (menu = UIManager.instance.GetExistPanel(UIPath.RightMenuPanel)) != null));
+        UICamera.SimulateClick(menu.transform.Find("root/box2/List (1)/Item6/spritepet").gameObject);
+        SpritePetMainPanel pets = null;
+        Assert.True(ZoneListener.Pump(() => (pets = UIManager.instance.GetPanelComp<SpritePetMainPanel>(UIPath.SpritePetMainPanel, false)) != null
+            && GameUtils.GetComponentInChildrenByName<UILabel>(pets.m_PetMessage, "petname").text == "Mimi"));
+    }
 }
