@@ -48,6 +48,14 @@ public class GuildProxy : Singleton<GuildProxy>
         GuildDeclarationPanel.Action_Conform += declaration => SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_SetDeclaration(declaration));
         // The editor counts the bytes on its own tag.
         GuildDeclarationPanel.Action_InputDeclarationChanged += count => { };
+        // The facility page's level-up and speed-up (its buttons and its level-up bars) open their panels.
+        GuildFacilityPage.Action_Up += type => ShowBuildPanel<GuildLevelUp>(UIPath.GuildLevelUp, type, panel => panel.Init(type));
+        GuildFacilityPage.Action_Speed += type => ShowBuildPanel<GuildLevelSpeed>(UIPath.GuildLevelSpeed, type, panel => panel.Init(type));
+        // The server tells the guild's members when its info changes (a building's level-up).
+        if (NetworkManager.instance != null)
+        {
+            NetworkManager.instance.Register(Convert.ToUInt16(MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_GUILDINFOUPDATED), Noti_GuildInfoUpdated);
+        }
         // The menu bar's guild button fires showGuild; the guild list's my-guild button showMyGuild.
         Singleton<EventManager>.instance.showGuild = PendingShowGuildPanel;
         Singleton<EventManager>.instance.showMyGuild = PendingShowGuildPanel;
@@ -60,6 +68,11 @@ public class GuildProxy : Singleton<GuildProxy>
     {
         m_CurTab = tab;
         GuildPanel panel = SingletonBehaviour<UIManager>.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel);
+        if (tab == GuildTab.Facility && myGuildInfo != null && panel != null && panel.facilitypage != null)
+        {
+            panel.facilitypage.SetGuild(myGuildInfo.money, myGuildInfo.wealth);
+            panel.facilitypage.Init();
+        }
         if (tab != GuildTab.Member || myGuildInfo == null || panel == null)
         {
             return;
@@ -92,6 +105,33 @@ public class GuildProxy : Singleton<GuildProxy>
         string joined = DateTimeUtils.TimeFormat((int)member.joinTime, Singleton<StringTableReader>.instance.GetItem("yyyy-MM-dd"));
         panel.memberList.SetMemberItem(index, new RolePublicInfo() { nRoleID = member.roleID }, string.Empty, post == null ? string.Empty : post.postName,
             member.weekWealth.ToString(), member.currWealth.ToString(), member.totalActive.ToString(), joined, string.Empty, Color.white);
+    }
+
+    private void Noti_GuildInfoUpdated(object noti_)
+    {
+        RLSGuildInfoUpdatedNoti noti = noti_ as RLSGuildInfoUpdatedNoti;
+        if (myGuildInfo == null || noti.newInfo == null || noti.newInfo.guildID != myGuildInfo.guildID)
+        {
+            return;
+        }
+        myGuildInfo = noti.newInfo;
+        GuildPanel panel = SingletonBehaviour<UIManager>.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel);
+        if (panel != null && m_CurTab == GuildTab.Facility)
+        {
+            ShowTab(GuildTab.Facility);
+        }
+    }
+
+    /// <summary>
+    /// Opens a building's level-up or speed-up panel, for a member with the building power.
+    /// </summary>
+    private void ShowBuildPanel<T>(string path, GuildBuildType type, Action<T> init) where T : BaseDialogPanel
+    {
+        if (myGuildInfo == null || !IsHavePower(GuildPowerType.GPT_UP_BUILDING, true))
+        {
+            return;
+        }
+        SingletonBehaviour<UIManager>.instance.AddPanelStartAsync<T>(path, init);
     }
 
     /// <summary>

@@ -81,6 +81,8 @@ public static class UIPath
 	public const string GuildBuyPanel = "UI/GuildBuyPanel";
 	public const string GuildDeclarationPanel = "UI/GuildDeclarationPanel";
 	public const string GuildDonatActPanel = "UI/GuildDonatActPanel";
+	public const string GuildLevelSpeed = "UI/GuildLevelSpeed";
+	public const string GuildLevelUp = "UI/GuildLevelUp";
 	public const string GuildLobbyPanel = "UI/GuildLobbyPanel";
 	public const string GuildPanel = "UI/GuildPanel";
 	public const string GuildTaskPanel = "UI/GuildTaskPanel";

@@ -60,6 +60,7 @@ public static partial class GameServer
             if (guildMembers.TryGetValue(req.roleid, out member))
             {
                 resp.guildInfo = guilds[member.guildID];
+                Buildings(resp.guildInfo);
                 resp.memberInfo = member;
             }
         }

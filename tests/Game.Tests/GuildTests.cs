@@ -113,4 +113,49 @@ public class GuildTests : IDisposable
         Assert.True(ZoneListener.Pump(() => guild.m_Decl.text == "Waltz on Fridays" && UIManager.instance.GetExistPanel(UIPath.GuildDeclarationPanel) == null));
         Assert.Equal("Waltz on Fridays", server.Frame<RLSSetDeclarationReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_SETDECLARATION).declaration);
     }
+
+    [Fact]
+    public void TheLeaderUpgradesABuildingFromTheFacilityTabAndSpeedsItUp()
+    {
+        GameServer.Session before = ZoneListener.OtherPlayer("towerlead", new List<byte[]>());
+        ZoneListener.Send(before, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_CREATEGUILD, new RLSCreateGuildReq { guildName = "Towers", decalaration = "Build high" });
+        before.Leave();
+        RoleManager.instance.Login("towerlead", string.Empty, (int)ZoneListener.ZoneId);
+        Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.WorldMap && !GameManager.instance.statePending));
+        EngineLoop.Run(0.5f);
+        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").GuildBtn.gameObject);
+        GuildPanel guild = null;
+        Assert.True(ZoneListener.Pump(() => (guild = UIManager.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel)) != null && guild.m_NameX.text == "Towers"));
+
+        // The panel's own tab bar opens the facility page, with the buildings of the guild sheet.
+        UICamera.SimulateClick(guild.transform.Find("root/page_tab/Facility").gameObject);
+        GuildFacilityPage page = null;
+        Assert.True(ZoneListener.Pump(() => (page = guild.m_Rootx.GetComponentInChildren<GuildFacilityPage>()) != null && page.gameObject.activeInHierarchy));
+        Assert.Equal("Star tower", page.StarTowerIcon.transform.parent.Find("Label").GetComponent<UILabel>().text);
+        UICamera.SimulateClick(page.StarTower);
+        EngineLoop.Run(1.5f);
+        UICamera.SimulateClick(page.btn_Up);
+        GuildLevelUp levelUp = null;
+        Assert.True(ZoneListener.Pump(() => (levelUp = UIManager.instance.GetPanelComp<GuildLevelUp>(UIPath.GuildLevelUp)) != null && levelUp.desc.text != ""));
+        Assert.Equal("Star tower, level 1", levelUp.desc.text);
+        UICamera.SimulateClick(levelUp.levelup);
+        RLSUpdateGuildBuildReq up = null;
+        Assert.True(ZoneListener.Pump(() => (up = server.Frame<RLSUpdateGuildBuildReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_UPDATEGUILDBUILD)) != null));
+        Assert.Equal(GuildBuildType.GBT_TOWER, up.nBuildType);
+        // The guild's notice shows the building's level-up bar with the time left.
+        Assert.True(ZoneListener.Pump(() => page.StarTowerTime.transform.parent.gameObject.activeSelf));
+        Assert.StartsWith("59m", page.StarTowerTime.transform.Find("value").GetComponent<UILabel>().text);
+
+        // Its bar opens the speed-up; three hours' speed-up ends the hour's upgrade at once.
+        UICamera.SimulateClick(page.StarTowerTime);
+        GuildLevelSpeed speed = null;
+        Assert.True(ZoneListener.Pump(() => (speed = UIManager.instance.GetPanelComp<GuildLevelSpeed>(UIPath.GuildLevelSpeed)) != null && speed.ttl.text != ""));
+        UICamera.SimulateClick(speed.cb3);
+        Assert.Equal("300", speed.m_AccelerateConsumption.text);
+        UICamera.SimulateClick(speed.Speed);
+        Assert.True(ZoneListener.Pump(() => GuildProxy.instance.GetGuildUpInfo().Find(b => b.ID == GuildBuildType.GBT_TOWER).Level == 2));
+        Assert.Equal(300, server.Frame<RLSSpeedUpGuildBuildReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_SPEEDUPGUILDBUILD).nMoney);
+        EngineLoop.Run(2.5f);
+        Assert.False(page.StarTowerTime.transform.parent.gameObject.activeSelf);
+    }
 }

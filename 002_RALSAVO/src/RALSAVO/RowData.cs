@@ -456,8 +456,9 @@ namespace RALSAVO
         enmGuildBuildState_Normal = 0,
         [ProtoBuf.ProtoEnum(Name = @"enmGuildBuildState_Updating", Value = 1)]
         enmGuildBuildState_Updating = 1,
-        [ProtoBuf.ProtoEnum(Name = @"GBS_UPGRADING", Value = 2)]
-        GBS_UPGRADING = 2,
+        /// <summary>The facility page's name of Updating.</summary>
+        [ProtoBuf.ProtoEnum(Name = @"GBS_UPGRADING", Value = 1)]
+        GBS_UPGRADING = 1,
     }
 
     [ProtoBuf.ProtoContract(Name = @"GuildBuildType")]
@@ -486,18 +487,22 @@ namespace RALSAVO
         /// </summary>
         [ProtoBuf.ProtoEnum(Name = @"enmGuildBuildType_MaxCount", Value = 6)]
         enmGuildBuildType_MaxCount = 6,
-        [ProtoBuf.ProtoEnum(Name = @"GBT_TROOPS", Value = 7)]
-        GBT_TROOPS = 7,
-        [ProtoBuf.ProtoEnum(Name = @"GBT_SIGN", Value = 8)]
-        GBT_SIGN = 8,
-        [ProtoBuf.ProtoEnum(Name = @"GBT_TOWER", Value = 9)]
-        GBT_TOWER = 9,
-        [ProtoBuf.ProtoEnum(Name = @"GBT_STAR", Value = 10)]
-        GBT_STAR = 10,
-        [ProtoBuf.ProtoEnum(Name = @"GBT_SHOP", Value = 11)]
-        GBT_SHOP = 11,
-        [ProtoBuf.ProtoEnum(Name = @"GBT_WORSHIP", Value = 12)]
-        GBT_WORSHIP = 12,
+        /// <summary>
+        /// The facility page's names of the same buildings (the building tables are kept under the
+        /// enmGuildBuildType_ names): tower, star island, templar, mall, worship pool, sign tower.
+        /// </summary>
+        [ProtoBuf.ProtoEnum(Name = @"GBT_TROOPS", Value = 3)]
+        GBT_TROOPS = 3,
+        [ProtoBuf.ProtoEnum(Name = @"GBT_SIGN", Value = 6)]
+        GBT_SIGN = 6,
+        [ProtoBuf.ProtoEnum(Name = @"GBT_TOWER", Value = 1)]
+        GBT_TOWER = 1,
+        [ProtoBuf.ProtoEnum(Name = @"GBT_STAR", Value = 2)]
+        GBT_STAR = 2,
+        [ProtoBuf.ProtoEnum(Name = @"GBT_SHOP", Value = 4)]
+        GBT_SHOP = 4,
+        [ProtoBuf.ProtoEnum(Name = @"GBT_WORSHIP", Value = 5)]
+        GBT_WORSHIP = 5,
     }
 
     [ProtoBuf.ProtoContract(Name = @"GuildComTitle")]
