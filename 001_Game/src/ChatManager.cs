@@ -325,7 +325,15 @@ public class ChatManager : SingletonMonoBehaviour<ChatManager>
             return;
         }
         record.readed = true;
-        SingletonBehaviour<GVoiceManager>.instance.TryPlayMesaageFile(record.guid);
+        if (Singleton<ModuleToggleReader>.instance.GetItem("GVoice"))
+        {
+            SingletonBehaviour<GVoiceManager>.instance.TryPlayMesaageFile(record.guid);
+        }
+        else
+        {
+            // A record made without GVoice carries its clip's bytes as its text.
+            SingletonBehaviour<MicroPhoneRecordManager>.instance.GetComponent<libSpeex.SpeexRecord>().PlayClipData(Convert.FromBase64String(record.message));
+        }
     }
 
     public uint GetCurrentBigSpeakerCardId()

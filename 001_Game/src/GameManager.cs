@@ -106,6 +106,10 @@ public class GameManager : SingletonBehaviour<GameManager>
 			managers.AddComponent<CameraManager>();
 			managers.AddComponent<GamePlayManager>();
 			managers.AddComponent<PoolAdmin>();
+			// The voice recorder: the Speex record and its audio source beside it.
+			GameObject microPhone = new GameObject("MicroPhone", typeof(AudioSource), typeof(libSpeex.SpeexRecord));
+			microPhone.transform.parent = managers.transform;
+			microPhone.AddComponent<MicroPhoneRecordManager>();
 		}
 		DontDestroyOnLoad(managers);
 	}

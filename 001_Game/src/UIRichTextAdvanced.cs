@@ -643,7 +643,8 @@ public class UIRichTextAdvanced : UIWidget
 		}
 		float inner = (size.x > 0f ? size.x : room - margin.x * 2f) - padding.x * 2f;
 		Flow boxFlow = new Flow(Mathf.Max(inner, 1f));
-		LayoutSymbols(symbol.children, go, boxFlow, style, d + 1);
+		// What the box holds takes its link too: a click on it lands on the box.
+		LayoutSymbols(symbol.children, go, boxFlow, TextStyle(symbol, style), d + 1);
 		string valign = symbol.GetAttribute("valign") ?? "bottom";
 		Vector2 used = boxFlow.Place(symbol.GetAttribute("halign"), valign, size.x > 0f ? inner : 0f, padding);
 		Vector2 box = new Vector2(size.x > 0f ? size.x : used.x + padding.x * 2f, size.y > 0f ? size.y : used.y + padding.y * 2f);

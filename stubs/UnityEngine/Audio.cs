@@ -1,7 +1,7 @@
 // Stands in for the Unity engine API (AudioSource, AudioClip, Microphone, AudioDataLoadState): clips hold
 // their samples, sources hold their settings and run a play clock on game time; nothing is heard.
 // The songs' clips are not here: a blank clip of a song that the music sheet names
-// (<dataPath>/ResXML/cn/Musics/music.xml) lasts the sheet's duration. There is no microphone.
+// (<dataPath>/ResXML/cn/Musics/music.xml) lasts the sheet's duration. The one microphone hears silence.
 using System;
 using System.IO;
 using System.Xml.Linq;
@@ -112,12 +112,25 @@ namespace UnityEngine
         public void UnPause() { if (m_PausedAt >= 0f) { m_StartedAt += Time.time - m_PausedAt; m_PausedAt = -1f; } }
     }
 
+    // One device, the stand-in microphone: it hears silence. A recording is a clip of silent samples
+    // whose write position runs on game time, as a device fills it.
     public static class Microphone
     {
-        public static string[] devices => new string[0];
-        public static AudioClip Start(string deviceName, bool loop, int lengthSec, int frequency) => null;
-        public static void End(string deviceName) { }
-        public static bool IsRecording(string deviceName) => false;
-        public static int GetPosition(string deviceName) => 0;
+        static AudioClip s_Clip;
+        static bool s_Loop;
+        static float s_StartedAt = -1f;
+
+        public static string[] devices => new[] { "Stand-in microphone" };
+        public static AudioClip Start(string deviceName, bool loop, int lengthSec, int frequency)
+        {
+            s_Clip = AudioClip.Create("Microphone", lengthSec * frequency, 1, frequency, false);
+            s_Loop = loop;
+            s_StartedAt = Time.time;
+            return s_Clip;
+        }
+        public static void End(string deviceName) { s_StartedAt = -1f; }
+        public static bool IsRecording(string deviceName) => s_StartedAt >= 0f && (s_Loop || Written < s_Clip.samples);
+        public static int GetPosition(string deviceName) => s_StartedAt < 0f ? 0 : s_Loop ? Written % Math.Max(1, s_Clip.samples) : Math.Min(Written, s_Clip.samples);
+        static int Written => (int)((Time.time - s_StartedAt) * s_Clip.frequency);
     }
 }

@@ -230,4 +230,42 @@ public class ChatTests : IDisposable
         Assert.Equal("dance tonight", sent.content);
         Assert.Equal((int)card, sent.speakerCardID);
     }
+
+    [Fact]
+    public void VoiceLineHeldOnTheRecordButtonReachesTheChannelAndPlaysBack()
+    {
+        FullScreenChatPanel panel = OpenChatPanel("voicetalker");
+        List<byte[]> heard = new List<byte[]>();
+        GameServer.Session eve = ZoneListener.OtherPlayer("eve", heard);
+        try
+        {
+            UICamera.SimulateClick(panel.dropDownList.transform.Find("ItemParent/City").gameObject);
+            UICamera.SimulateClick(panel.chatInput.RecordBtn.gameObject);
+            EngineLoop.Run(0.5f);
+            ushort noti = (ushort)MSGID_CHATSERVER.MSGID_CHSC_NOTI_CHAT;
+            // Held three seconds on the stand-in microphone, then let go (again while the panel's rate clock refuses).
+            for (int i = 0; i < 10 && ZoneListener.Frame<CHSChatNoti>(heard, noti) == null; i++)
+            {
+                UICamera.SimulateDrag(panel.chatInput.StartRecordBtn.gameObject, Vector2.zero);
+                EngineLoop.Run(3f);
+                UICamera.SimulateRelease();
+                ZoneListener.Pump(() => ZoneListener.Frame<CHSChatNoti>(heard, noti) != null);
+            }
+            ChatMsgInfo line = ZoneListener.Frame<CHSChatNoti>(heard, noti).chatMsgInfo;
+            Assert.Equal(1, line.chatSytle);
+            Assert.Equal(ChatType.type_city, line.chatType);
+
+            // The line comes back to the sender's panel; a click in its bubble plays the record.
+            Transform icon = null;
+            Assert.True(ZoneListener.Pump(() => (icon = Array.Find(panel.richText.GetComponentsInChildren<Transform>(), t => t.name == "record_icon")) != null));
+            UICamera.SimulateClick(icon.gameObject);
+            AudioSource played = MicroPhoneRecordManager.instance.GetComponent<AudioSource>();
+            Assert.True(played.isPlaying);
+            Assert.InRange(played.clip.length, 3f, 4f);
+        }
+        finally
+        {
+            eve.Leave();
+        }
+    }
 }
