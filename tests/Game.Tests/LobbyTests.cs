@@ -168,6 +168,27 @@ public class LobbyTests : IDisposable
     }
 
     [Fact]
+    public void RoomWhoseMatchHasStartedShowsDancingInTheHallAndIsNotJoined()
+    {
+        OtherClient owner = Other("stageowner");
+        owner.Send(new COSCreateRoomReq { szRoomName = "Stage", roomtype = RoomType.Game });
+        owner.Send(new GASSetRoomParamReq { arrParamType = { ParamType.enmParamType_Music, ParamType.enmParamType_GamePlay }, arrParams = { 1, (int)GamePlay.enmGamePlay_LW } });
+        EnterWorldMap("latecomer");
+        Transform grid = OpenHall().transform.Find("HallBox/RoomList/RoomGrid");
+        UILabel name = null;
+        Assert.True(ZoneListener.Pump(() => (name = Array.Find(grid.GetComponentsInChildren<UILabel>(), l => l.name == "RoomName" && l.text == "Stage")) != null));
+        Transform row = name.transform.parent.parent;
+        Assert.False(row.Find("Object/Ingame").gameObject.activeSelf);
+
+        owner.Send(new GASStartReq { nRoleID = owner.Session.RoleId });
+        Assert.True(ZoneListener.Pump(() => row.Find("Object/Ingame").gameObject.activeSelf));
+        UICamera.SimulateClick(row.gameObject);
+        EngineLoop.Run(1f);
+        Assert.Null(server.Frame<COSJoinRoomReq>((ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_JOINROOM));
+        Assert.Equal(GameState.WorldMap, GameManager.instance.state);
+    }
+
+    [Fact]
     public void HostSeesAPlayerJoinAndGetReadyAndKicksHim()
     {
         OtherClient other = RoomWithAGuest("boss", "Waltz", "dancer2");
