@@ -124,7 +124,7 @@ public class SpritePetProxy : Singleton<SpritePetProxy>
             return false;
         }
         var workstatus = m_PetWorkState[_uuid];
-        return (workstatus.status != WorkStatusWay.Rest);
+        return (workstatus.status != WorkStatusWay.enmWorkStatusWay_Free);
     }
 
     public static string GetMessage(SpriteProperty message)
@@ -363,11 +363,11 @@ public class SpritePetProxy : Singleton<SpritePetProxy>
         {
             return;
         }
-        if (CurrentWork.status == WorkStatusWay.Rest)
+        if (CurrentWork.status == WorkStatusWay.enmWorkStatusWay_Free)
         {
             mainPanel.SetPetChat(string.Format(RandomPetChat("work_happy"), SelectPet.hostTitle));
         }
-        if (CurrentWork.status == WorkStatusWay.Completed)
+        if (CurrentWork.status == WorkStatusWay.enmWorkStatusWay_Prize)
         {
             mainPanel.SetPetChat(string.Format(RandomPetChat("work_gain"), SelectPet.hostTitle));
         }

@@ -58,7 +58,7 @@ public class SpritePetWorkProxy:Singleton<SpritePetWorkProxy>
     string worktips(int physical, int breast, int type, RALSAVO.WorkStatus status)
     {
     	string  ret = string.Empty;
-    	if (status.status != RALSAVO.WorkStatusWay.WSW_None) return ret;
+    	if (status.status != RALSAVO.WorkStatusWay.enmWorkStatusWay_Free) return ret;
     	if (status.remaindWorkTimes <= 0)
     	{
     		ret = string.Format(StringTableReader.instance.GetItem("SpritePet_PetWorkTips"), status.maxWorkTimesPeyDay);
@@ -89,9 +89,9 @@ public class SpritePetWorkProxy:Singleton<SpritePetWorkProxy>
     /// </summary>
     RALSAVO.WorkStatusWay setWorkStatus(int index , RALSAVO.WorkStatus status)
     {
-        if (status.workWay == RALSAVO.SpriteWorkWay.SWK_None) return RALSAVO.WorkStatusWay.WSW_None;
+        if (status.workWay == RALSAVO.SpriteWorkWay.enmWorkWay_NULL) return RALSAVO.WorkStatusWay.enmWorkStatusWay_Free;
         if (index == (int)status.workWay -1) return status.status;
-        return RALSAVO.WorkStatusWay.WSW_None;
+        return RALSAVO.WorkStatusWay.enmWorkStatusWay_Free;
     }
     /// <summary>
     /// A row can be pressed if it is the running or finished job, or, when idle, if the pet meets
@@ -99,9 +99,9 @@ public class SpritePetWorkProxy:Singleton<SpritePetWorkProxy>
     /// </summary>
     bool setBtnCLick(int index , RALSAVO.WorkStatus status,int Breast,int type,int level,int physical)
     {
-        if (status.status ==  RALSAVO.WorkStatusWay.WSW_Working && index == (int)status.workWay - 1) return true;
-        else if (status.status ==  RALSAVO.WorkStatusWay.WSW_Finished && index == (int)status.workWay - 1) return true;
-        else if (status.status == RALSAVO.WorkStatusWay.WSW_None)
+        if (status.status ==  RALSAVO.WorkStatusWay.enmWorkStatusWay_Working && index == (int)status.workWay - 1) return true;
+        else if (status.status ==  RALSAVO.WorkStatusWay.enmWorkStatusWay_Prize && index == (int)status.workWay - 1) return true;
+        else if (status.status == RALSAVO.WorkStatusWay.enmWorkStatusWay_Free)
         {
 			if (status.remaindWorkTimes <= 0) return false;
 			var current = SpritePetProxy.instance.GetPet (RoleManager.instance.RoleId,m_curPetUUID);
@@ -204,17 +204,17 @@ public class SpritePetWorkProxy:Singleton<SpritePetWorkProxy>
     public void SetWorkState(WorkStatus workStatus)
     {
         if(workStatus == null) return;
-        // Converts the 1-based workWay to a row index; SWK_None gives -1.
+        // Converts the 1-based workWay to a row index; enmWorkWay_NULL gives -1.
         int num = (int)workStatus.workWay-1;
         switch (workStatus.status)
         {
-            case WorkStatusWay.WSW_None:
+            case WorkStatusWay.enmWorkStatusWay_Free:
 				SetWorkItem(num, workStatus,false);
                 break;
-            case WorkStatusWay.WSW_Working:
+            case WorkStatusWay.enmWorkStatusWay_Working:
 				SetWorkItem(num, workStatus ,true);
                 break;
-            case WorkStatusWay.WSW_Finished:
+            case WorkStatusWay.enmWorkStatusWay_Prize:
 				SetWorkItem(num, workStatus,false);
                 break;
             default:
@@ -236,7 +236,7 @@ public class SpritePetWorkProxy:Singleton<SpritePetWorkProxy>
 		// Row index back to 1-based work way, e.g. row 0 is way 1.
 		RALSAVO.SpriteWorkWay way = (RALSAVO.SpriteWorkWay)(index + 1);
 		//点操作
-		if(currentworkStatus.status == WorkStatusWay.WSW_None)
+		if(currentworkStatus.status == WorkStatusWay.enmWorkStatusWay_Free)
 		{
 			// A carried pet can't be sent to a job.
 			if(Property.isCarried)
@@ -260,7 +260,7 @@ public class SpritePetWorkProxy:Singleton<SpritePetWorkProxy>
 				}
 			}, true);
 		}
-		else if (currentworkStatus.status == WorkStatusWay.WSW_Working)
+		else if (currentworkStatus.status == WorkStatusWay.enmWorkStatusWay_Working)
 		{
 			// Another job's row can't be pressed while one is running.
 			if(way != currentworkStatus.workWay)
@@ -277,7 +277,7 @@ public class SpritePetWorkProxy:Singleton<SpritePetWorkProxy>
 				}, true);
 			}
 		}
-		else if (currentworkStatus.status == WorkStatusWay.WSW_Finished)
+		else if (currentworkStatus.status == WorkStatusWay.enmWorkStatusWay_Prize)
 		{
 			if(way != currentworkStatus.workWay)
 			{

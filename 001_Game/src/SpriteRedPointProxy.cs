@@ -345,7 +345,7 @@ public class SpriteRedPointProxy:Singleton<SpriteRedPointProxy>
 
         }
         var workStatus = m_PetWorkState[property.uuid];
-        if ( workStatus.status == WorkStatusWay.WorkStatusWay_Complete)
+        if ( workStatus.status == WorkStatusWay.enmWorkStatusWay_Prize)
         {
             return true;
         }
@@ -354,7 +354,7 @@ public class SpriteRedPointProxy:Singleton<SpriteRedPointProxy>
         {
             return false;
         }
-        bool remaindWorkTimes = workStatus.remaindWorkTimes > 0 && workStatus.status == WorkStatusWay.WorkStatusWay_Free;
+        bool remaindWorkTimes = workStatus.remaindWorkTimes > 0 && workStatus.status == WorkStatusWay.enmWorkStatusWay_Free;
         var workData = Singleton<SpritePetTable>.instance.getPetWork(1, 1);
 
         if (workData != null && property.mood >= workData.moodRequire &&

@@ -128,10 +128,10 @@ public class SpriteWorkItem : WrapItem
         UILabel btnLabel3 = GameUtils.FindGameObjectInChildrenByName(m_btn, "title3").GetComponent<UILabel>();
 		// The cancel sprite shows only while running. Of the three titles, only the one for the
 		// current state is shown.
-		sprite.spriteName = type == WorkStatusWay.WorkStatusWay_Running? "cancel_common1":"btn_buy_9";
-		btnLabel1.gameObject.SetActive(type == WorkStatusWay.WorkStatusWay_Free);
-		btnLabel2.gameObject.SetActive(type == WorkStatusWay.WorkStatusWay_Running);
-        btnLabel3.gameObject.SetActive(type == WorkStatusWay.WorkStatusWay_Complete);
+		sprite.spriteName = type == WorkStatusWay.enmWorkStatusWay_Working? "cancel_common1":"btn_buy_9";
+		btnLabel1.gameObject.SetActive(type == WorkStatusWay.enmWorkStatusWay_Free);
+		btnLabel2.gameObject.SetActive(type == WorkStatusWay.enmWorkStatusWay_Working);
+        btnLabel3.gameObject.SetActive(type == WorkStatusWay.enmWorkStatusWay_Prize);
     }
 
     /// <summary>
@@ -215,10 +215,10 @@ public class SpriteWorkItem : WrapItem
     {
         // Completion fires once per row: hiding the bar makes activeInHierarchy false, so later
         // ticks skip the refresh.
-        if ( Singleton<SpritePetWorkProxy>.instance.isJobFlag && currentStatus != null && currentStatus.status == WorkStatusWay.WorkStatusWay_Running && m_barSet.gameObject.activeInHierarchy )
+        if ( Singleton<SpritePetWorkProxy>.instance.isJobFlag && currentStatus != null && currentStatus.status == WorkStatusWay.enmWorkStatusWay_Working && m_barSet.gameObject.activeInHierarchy )
         {
             m_barSet.gameObject.SetActive( false );
-            setButtonStates(WorkStatusWay.WorkStatusWay_Complete);
+            setButtonStates(WorkStatusWay.enmWorkStatusWay_Prize);
             Singleton<SpritePetWorkProxy>.instance.RefeshSpritePetData();
         }
         

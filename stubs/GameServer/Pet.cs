@@ -1,7 +1,9 @@
 // Part of the game server stand-in (see GameServer.cs): the sprite pets each role holds in this run.
 // An egg of the bag hatches into the sprite that the egg's row of the pet sheet (petConfig, egg)
 // names, at the egg's rarity and level 1, with no name until its owner gives one; the pets of a role
-// are listed to whoever asks. No other game rules.
+// are listed to whoever asks. A pet goes to one of the sheet's jobs (jobList, in its order) as often a
+// day as its sprite's row allows (dayJobTimes), works for that row's dayJobCDTime seconds, and its
+// prize (the job's gain, item-count) then waits until it is taken into the bag. No other game rules.
 using System;
 using System.Collections.Generic;
 using System.Xml;
@@ -13,17 +15,56 @@ public static partial class GameServer
     static readonly Dictionary<long, List<SpriteStatus>> pets = new Dictionary<long, List<SpriteStatus>>();
     static ulong lastPetUuid;
 
-    /// <summary>The egg's row of the pet sheet (eggID, rarityType, spriteID), null when it has none.</summary>
-    static XmlElement PetEggRow(int eggId)
+    /// <summary>The rows of a part of the pet sheet (egg, spritePet, jobList ...) whose attribute has that value (any row when value is null).</summary>
+    static List<XmlElement> PetSheet(string part, string attribute = null, string value = null)
     {
         XmlDocument doc = new XmlDocument();
         doc.Load(System.IO.Path.Combine(DataPath ?? string.Empty, "ResXML", "cn", "petConfig.xml"));
-        return (XmlElement)doc.SelectSingleNode("/root/egg/*[@eggID='" + eggId + "']");
+        List<XmlElement> rows = new List<XmlElement>();
+        foreach (XmlElement row in doc.SelectNodes("/root/" + part + "/*"))
+        {
+            if (attribute == null || row.GetAttribute(attribute) == value)
+            {
+                rows.Add(row);
+            }
+        }
+        return rows;
+    }
+
+    /// <summary>The role's pet of that uuid (callers hold the lock on pets), null when it has none.</summary>
+    static SpriteStatus Pet(long roleId, long uuid)
+    {
+        return Kept(pets, roleId).Find(p => p.property.uuid == (ulong)uuid);
+    }
+
+    /// <summary>The sprite's attribute in its row of the pet sheet (spritePet), 0 when it has none.</summary>
+    static int SpriteAttr(int spriteId, string attribute)
+    {
+        List<XmlElement> rows = PetSheet("spritePet", "petType", spriteId.ToString());
+        return rows.Count > 0 ? int.Parse(rows[0].GetAttribute(attribute)) : 0;
+    }
+
+    /// <summary>The pet's work: a job that has run its time waits with its prize.</summary>
+    static WorkStatus PetWork(SpriteStatus pet)
+    {
+        WorkStatus work = pet.work;
+        int now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+        if (work.status == WorkStatusWay.enmWorkStatusWay_NULL)
+        {
+            // The day's work times (a run of the stand-in is one day).
+            work.maxWorkTimesPeyDay = work.remaindWorkTimes = SpriteAttr(pet.property.spriteId, "dayJobTimes");
+            work.status = WorkStatusWay.enmWorkStatusWay_Free;
+        }
+        if (work.status == WorkStatusWay.enmWorkStatusWay_Working && now >= work.workOverTime)
+        {
+            work.status = WorkStatusWay.enmWorkStatusWay_Prize;
+        }
+        return work;
     }
 
     static void SmashEgg(Session session, PESSmashEggReq req, PESSmashEggResp resp)
     {
-        XmlElement egg = PetEggRow(req.eggid);
+        XmlElement egg = PetSheet("egg", "eggID", req.eggid.ToString()).Find(e => true);
         lock (bags)
         {
             if (egg == null || !TakeItem(Bag(session.RoleId), 0, req.eggid, 1))
@@ -46,6 +87,7 @@ public static partial class GameServer
         {
             property.uuid = ++lastPetUuid;
             resp.status = new SpriteStatus { property = property, work = new WorkStatus { roleId = session.RoleId, uuid = property.uuid } };
+            PetWork(resp.status);
             Kept(pets, session.RoleId).Add(resp.status);
         }
         Log("  egg " + req.eggid + " of role " + session.RoleId + " hatches sprite " + property.spriteId + " as pet " + property.uuid);
@@ -55,7 +97,7 @@ public static partial class GameServer
     {
         lock (pets)
         {
-            SpriteStatus pet = Kept(pets, session.RoleId).Find(p => p.property.uuid == (ulong)req.uuid);
+            SpriteStatus pet = Pet(session.RoleId, req.uuid);
             if (pet == null)
             {
                 resp.nErrorCode = 1;
@@ -71,5 +113,78 @@ public static partial class GameServer
         {
             resp.status.AddRange(Kept(pets, req.roleId));
         }
+    }
+
+    static void GetWorkStatus(Session session, PESGetWorkStatusReq req, PESGetWorkStatusResp resp)
+    {
+        lock (pets)
+        {
+            SpriteStatus pet = Pet(session.RoleId, req.uuid);
+            if (pet == null)
+            {
+                resp.nErrorCode = 1;
+                return;
+            }
+            resp.status = PetWork(pet);
+        }
+    }
+
+    /// <summary>Sends the pet to the job of that way (1 the sheet's first job), or calls it back from its job.</summary>
+    static void StartWork(Session session, PESStartWorkReq req, PESStartWorkResp resp)
+    {
+        lock (pets)
+        {
+            SpriteStatus pet = Pet(session.RoleId, req.uuid);
+            WorkStatus work = pet == null ? null : PetWork(pet);
+            List<XmlElement> jobs = PetSheet("jobList", "rank", req.rank.ToString());
+            if (work == null || req.isWorking && (work.status != WorkStatusWay.enmWorkStatusWay_Free || work.remaindWorkTimes <= 0 || (int)req.way < 1 || (int)req.way > jobs.Count)
+                || !req.isWorking && work.status != WorkStatusWay.enmWorkStatusWay_Working)
+            {
+                resp.nErrorCode = 1;
+                return;
+            }
+            if (req.isWorking)
+            {
+                work.workWay = req.way;
+                work.status = WorkStatusWay.enmWorkStatusWay_Working;
+                work.workOverTime = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + SpriteAttr(pet.property.spriteId, "dayJobCDTime");
+                work.remaindWorkTimes--;
+                Log("  pet " + req.uuid + " of role " + session.RoleId + " works as " + jobs[(int)req.way - 1].GetAttribute("name") + " until " + work.workOverTime);
+            }
+            else
+            {
+                work.workWay = SpriteWorkWay.enmWorkWay_NULL;
+                work.status = WorkStatusWay.enmWorkStatusWay_Free;
+            }
+            resp.status = work;
+            resp.spriteinfo = pet.property;
+        }
+    }
+
+    /// <summary>Takes the prize of a finished job (the job's gain) into the bag; the pet is free again.</summary>
+    static void GetWorkReward(Session session, PESGetWorkRewardReq req, PESGetWorkRewardResp resp)
+    {
+        RALSAVO.ItemBase prize;
+        lock (pets)
+        {
+            SpriteStatus pet = Pet(session.RoleId, req.uuid);
+            WorkStatus work = pet == null ? null : PetWork(pet);
+            if (work == null || work.status != WorkStatusWay.enmWorkStatusWay_Prize)
+            {
+                resp.nErrorCode = 1;
+                return;
+            }
+            string[] gain = PetSheet("jobList", "rank", "1")[(int)work.workWay - 1].GetAttribute("gain").Split('-');
+            prize = new RALSAVO.ItemBase { nItemID = int.Parse(gain[0]), nQuantity = uint.Parse(gain[1]) };
+            work.workWay = SpriteWorkWay.enmWorkWay_NULL;
+            work.status = WorkStatusWay.enmWorkStatusWay_Free;
+            resp.status = work;
+        }
+        resp.prize.Add(prize);
+        lock (bags)
+        {
+            Bag(session.RoleId).Add(new ItemUnit { nItemInsID = ++lastItemInsId, nItemID = prize.nItemID, nItemType = ItemSheetType(prize.nItemID), nQuantity = prize.nQuantity, nLevel = 1 });
+        }
+        Log("  role " + session.RoleId + " takes the work prize of pet " + req.uuid + ": item " + prize.nItemID + " x" + prize.nQuantity);
     }
 }

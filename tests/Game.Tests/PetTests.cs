@@ -49,7 +49,7 @@ public class PetTests : IDisposable
         Assert.Equal(RoleManager.instance.RoleId, server.Frame<RLSGardenAddMsgReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENADDMSG).nRoleID);
     }
     [Fact]
-    public void AnEggBoughtFromTheEggListHatchesAndIsNamedThenThePetPanelShowsIt()
+    public void AnEggBoughtFromTheEggListHatchesIsNamedAndTheNewPetWorksAJobForItsPrize()
     {
         Assert.True(server.EnterWorldMap("hatcher"));
         GameObject map = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel);
@@ -92,5 +92,31 @@ public class PetTests : IDisposable
         SpritePetMainPanel pets = null;
         Assert.True(ZoneListener.Pump(() => (pets = UIManager.instance.GetPanelComp<SpritePetMainPanel>(UIPath.SpritePetMainPanel, false)) != null
             && GameUtils.GetComponentInChildrenByName<UILabel>(pets.m_PetMessage, "petname").text == "Mimi"));
+
+        // Work: the first job of the sheet, confirmed; once its time has run, its button takes the prize.
+        UICamera.SimulateClick(pets.m_Table.transform.Find("btn3").gameObject);
+        SpritePetWorkView work = null;
+        Assert.True(ZoneListener.Pump(() => (work = UIManager.instance.GetPanelComp<SpritePetWorkView>(UIPath.SpritePetWorkView, false)) != null && work.wrapImpl.GetItem(0) != null));
+        Assert.Equal("Conductor", work.wrapImpl.GetItem(0).m_workname.text);
+        Assert.Equal("3/3", work.m_NumberCount.text);
+        EngineLoop.Run(0.2f);
+        UICamera.SimulateClick(work.wrapImpl.GetItem(0).m_btn);
+        MessageBoxPanel box = null;
+        Assert.True(ZoneListener.Pump(() => (box = UIManager.instance.GetPanelComp<MessageBoxPanel>(UIPath.MessageBox, false)) != null && box.gameObject.activeSelf));
+        UICamera.SimulateClick(box.transform.Find("OKBtn").gameObject);
+        Assert.True(ZoneListener.Pump(() => work.m_NumberCount.text == "2/3"));
+        Assert.Equal(SpriteWorkWay.enmWorkWay_Conductor, server.Frame<PESStartWorkReq>((ushort)MSGID_PETSERVER.MSGID_CPES_REQ_STARTWORK).way);
+        DateTime done = DateTime.UtcNow.AddSeconds(3);
+        Assert.True(ZoneListener.Pump(() => DateTime.UtcNow > done));
+        UICamera.SimulateClick(work.m_Close);
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanelComp<SpritePetWorkView>(UIPath.SpritePetWorkView, false) == null));
+        UICamera.SimulateClick(pets.m_Table.transform.Find("btn3").gameObject);
+        Assert.True(ZoneListener.Pump(() => (work = UIManager.instance.GetPanelComp<SpritePetWorkView>(UIPath.SpritePetWorkView, false)) != null && work.wrapImpl.GetItem(0) != null
+            && GameUtils.FindGameObjectInChildrenByName("title3", work.wrapImpl.GetItem(0).m_btn).activeSelf));
+        EngineLoop.Run(0.2f);
+        UICamera.SimulateClick(work.wrapImpl.GetItem(0).m_btn);
+        Assert.True(ZoneListener.Pump(() => server.Frame<PESGetWorkRewardResp>((ushort)MSGID_PETSERVER.MSGID_PESC_RESP_GETWORKREWARD) != null));
+        Assert.Equal(228, server.Frame<PESGetWorkRewardResp>((ushort)MSGID_PETSERVER.MSGID_PESC_RESP_GETWORKREWARD).prize[0].nItemID);
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.IsPanelActive(UIPath.RewardGiftView)));
     }
 }

@@ -130,9 +130,7 @@ namespace RALSAVO
 		[global::ProtoBuf.ProtoEnum(Name=@"enmWorkWay_Macdaddy", Value=3)]
 		enmWorkWay_Macdaddy = 3,
 		[global::ProtoBuf.ProtoEnum(Name=@"enmWorkWay_KingOfSprite", Value=4)]
-		enmWorkWay_KingOfSprite = 4,
-		[global::ProtoBuf.ProtoEnum(Name=@"SWK_None", Value=5)]
-		SWK_None = 5,
+		enmWorkWay_KingOfSprite = 4
 	}
 	
 	[global::ProtoBuf.ProtoContract(Name=@"StageCondition")]

@@ -306,23 +306,7 @@ namespace RALSAVO
 		[global::ProtoBuf.ProtoEnum(Name="enmWorkStatusWay_Working", Value=2)]
 		enmWorkStatusWay_Working = 2,
 		[global::ProtoBuf.ProtoEnum(Name="enmWorkStatusWay_Prize", Value=3)]
-		enmWorkStatusWay_Prize = 3,
-		[global::ProtoBuf.ProtoEnum(Name="WSW_None", Value=4)]
-		WSW_None = 4,
-		[global::ProtoBuf.ProtoEnum(Name="WSW_Working", Value=5)]
-		WSW_Working = 5,
-		[global::ProtoBuf.ProtoEnum(Name="WSW_Finished", Value=6)]
-		WSW_Finished = 6,
-		[global::ProtoBuf.ProtoEnum(Name="WorkStatusWay_Running", Value=7)]
-		WorkStatusWay_Running = 7,
-		[global::ProtoBuf.ProtoEnum(Name="WorkStatusWay_Complete", Value=8)]
-		WorkStatusWay_Complete = 8,
-		[global::ProtoBuf.ProtoEnum(Name="Rest", Value=9)]
-		Rest = 9,
-		[global::ProtoBuf.ProtoEnum(Name="WorkStatusWay_Free", Value=10)]
-		WorkStatusWay_Free = 10,
-		[global::ProtoBuf.ProtoEnum(Name="Completed", Value=11)]
-		Completed = 11,
+		enmWorkStatusWay_Prize = 3
 	}
 
 	/// <summary>
