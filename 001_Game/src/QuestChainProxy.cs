@@ -162,6 +162,8 @@ public class QuestChainProxy : Singleton<QuestChainProxy>
         {
             return;
         }
+        // The box that shows the question now: a result that comes back later redraws it.
+        vo.box = box;
 
         QuestionInfo question = vo.question;
 

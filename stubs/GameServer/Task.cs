@@ -8,6 +8,7 @@
 // The chain task: the first row of the chainTask sheet, done after Optional_1 right answers to the
 // questions of the question sheet (the right option's index in Optional_1), picked at random; a
 // done round's prize is an item of the item sheet, picked at random, and the next round begins.
+// A question sent for help goes to the asker's friends online; a friend's answer counts for the asker.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -220,10 +221,10 @@ public static partial class GameServer
     static Dictionary<long, ChainTaskInfo> chainTasks = new Dictionary<long, ChainTaskInfo>();
     static Dictionary<long, QuestionInfo> questions = new Dictionary<long, QuestionInfo>();
 
-    static ChainTaskInfo ChainTask(Session session)
+    static ChainTaskInfo ChainTask(long roleId)
     {
         ChainTaskInfo task;
-        if (!chainTasks.TryGetValue(session.RoleId, out task))
+        if (!chainTasks.TryGetValue(roleId, out task))
         {
             XmlDocument doc = SheetDocument("chainTask");
             XmlElement row = doc == null ? null : (XmlElement)doc.SelectSingleNode("root/chainTask/*");
@@ -231,8 +232,8 @@ public static partial class GameServer
             {
                 return null;
             }
-            task = new ChainTaskInfo { nRoleID = session.RoleId, nLoop = 1, nTaskID = int.Parse(row.GetAttribute("ID")), nType = int.Parse(row.GetAttribute("Type")), nStdValue = int.Parse(row.GetAttribute("Optional_1")), State = ChainTaskState.ECTS_DOING };
-            chainTasks[session.RoleId] = task;
+            task = new ChainTaskInfo { nRoleID = roleId, nLoop = 1, nTaskID = int.Parse(row.GetAttribute("ID")), nType = int.Parse(row.GetAttribute("Type")), nStdValue = int.Parse(row.GetAttribute("Optional_1")), State = ChainTaskState.ECTS_DOING };
+            chainTasks[roleId] = task;
         }
         return task;
     }
@@ -241,7 +242,7 @@ public static partial class GameServer
     {
         lock (chainTasks)
         {
-            resp.stTask = ChainTask(session);
+            resp.stTask = ChainTask(session.RoleId);
         }
     }
 
@@ -252,7 +253,7 @@ public static partial class GameServer
         XmlNodeList rows = doc == null ? null : doc.SelectNodes("questions/*");
         lock (chainTasks)
         {
-            ChainTaskInfo task = ChainTask(session);
+            ChainTaskInfo task = ChainTask(session.RoleId);
             if (rows == null || rows.Count == 0 || task == null)
             {
                 resp.nErrorCode = -1;
@@ -268,20 +269,31 @@ public static partial class GameServer
         }
     }
 
-    /// <summary>Right when the option is the sheet's; enough right answers finish the chain task, told by a notice.</summary>
+    /// <summary>
+    /// Right when the option is the sheet's; enough right answers finish the chain task, told by a notice.
+    /// A friend's answer (the committer is not the owner) is the owner's question answered: the owner is
+    /// told its result, and a right one moves the owner's task on.
+    /// </summary>
     static void AnswerQuestion(Session session, TSKAnswerQuestionReq req, TSKAnswerQuestionResp resp)
     {
+        long ownerId = req.nQuestionOwner != 0 ? req.nQuestionOwner : session.RoleId;
+        Session owner = ownerId == session.RoleId ? session : Online(ownerId);
         lock (chainTasks)
         {
             QuestionInfo question;
-            ChainTaskInfo task = ChainTask(session);
-            if (!questions.TryGetValue(session.RoleId, out question) || question.nUniqueID != req.nUniqueID || task == null)
+            ChainTaskInfo task = ChainTask(ownerId);
+            if (!questions.TryGetValue(ownerId, out question) || question.nUniqueID != req.nUniqueID || task == null)
             {
-                resp.result = QuestionResult.EQR_EXPEXTED;
+                resp.result = ownerId == session.RoleId ? QuestionResult.EQR_EXPEXTED : QuestionResult.EQR_ANSWERED;
                 return;
             }
-            questions.Remove(session.RoleId);
+            questions.Remove(ownerId);
             resp.result = req.nAnswer == question.nCorrect ? QuestionResult.EQR_RIGHT : QuestionResult.EQR_ERROR;
+            if (owner != null && owner != session)
+            {
+                Log(string.Format("  role {0} answers question {1} of role {2}: {3}", session.RoleId, req.nUniqueID, ownerId, resp.result));
+                owner.Push((ushort)MSGID_TASKSERVER.MSGID_TASKSERVER_COMMIT_ANSWER_NOTI, new TSKAnswerQuestionNoti { nUniqueID = req.nUniqueID, nCommiterID = session.RoleId, result = resp.result });
+            }
             if (resp.result != QuestionResult.EQR_RIGHT)
             {
                 return;
@@ -291,7 +303,32 @@ public static partial class GameServer
             {
                 task.State = ChainTaskState.ECTS_DONE;
             }
-            session.Push((ushort)MSGID_TASKSERVER.MSGID_TASKSERVER_BROAD_CHAIN_TASK_CHANGE_NOTI, new TSKUpdateChainTaskNoti { stTask = task });
+            if (owner != null)
+            {
+                owner.Push((ushort)MSGID_TASKSERVER.MSGID_TASKSERVER_BROAD_CHAIN_TASK_CHANGE_NOTI, new TSKUpdateChainTaskNoti { stTask = task });
+            }
+        }
+    }
+
+    /// <summary>The role's open question, sent for help to its friends online (a notice each); refused (-1) without one.</summary>
+    static void AskForHelp(Session session, TSKAskForHelpReq req, TSKAskForHelpResp resp)
+    {
+        QuestionInfo question;
+        lock (chainTasks)
+        {
+            if (!questions.TryGetValue(session.RoleId, out question))
+            {
+                resp.nErrorCode = -1;
+                return;
+            }
+            question.nIfSentForHelp = (int)BOOLWORD.BOOLWORD_TRUE;
+        }
+        foreach (Session other in Others(session))
+        {
+            if (RelationOf(session.RoleId, other.RoleId) == FriendType.Friend)
+            {
+                other.Push((ushort)MSGID_TASKSERVER.MSGID_TASKSERVER_ANSWER_ECHO_NOTI, new TSKAskForHelpNoti { nFromID = session.RoleId, stQuestion = question });
+            }
         }
     }
 
@@ -301,7 +338,7 @@ public static partial class GameServer
         List<Dictionary<string, string>> items = Sheet("item");
         lock (chainTasks)
         {
-            ChainTaskInfo task = ChainTask(session);
+            ChainTaskInfo task = ChainTask(session.RoleId);
             if (task == null || task.State != ChainTaskState.ECTS_DONE || items.Count == 0)
             {
                 resp.nErrorCode = -1;

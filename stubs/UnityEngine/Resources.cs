@@ -5,7 +5,8 @@
 // names of the components the prefab gives that child (as a prefab holds its scripts; a line "." gives the root's). A word
 // field=Type.Method after them adds to the list field of that name, on that child's components, a call of
 // Method on the nearest Type above it, else on the root (a saved prefab's event settings, e.g. a UIButton's onClick);
-// field=value sets a plain field of that name (a number, a flag, a name; e.g. a UIToggle's group). A
+// field=value sets a plain field of that name (a number, a flag, a name; e.g. a UIToggle's group), or an
+// array of references to the component on the object at that path below the root. A
 // script's reference field takes the described object of its name anywhere in the prefab (see
 // Placeholders.FillReferences). A word localPosition=x,y,z is the child's saved position. Bundle assets use
 // the description of their name too.
@@ -109,6 +110,16 @@ namespace UnityEngine
                 foreach (var (c, f) in plain)
                     f.SetValue(c, f.FieldType.IsEnum ? Enum.Parse(f.FieldType, call) : Convert.ChangeType(call, f.FieldType, System.Globalization.CultureInfo.InvariantCulture));
                 if (plain.Count > 0) continue;
+                // A saved array of references (extendSymbolDatas=Symbols/Question): the component of the object at that path below the root.
+                var refs = go.m_Components.Select(c => (c, f: c.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)))
+                    .Where(p => p.f != null && p.f.FieldType.IsArray && typeof(Component).IsAssignableFrom(p.f.FieldType.GetElementType())).ToList();
+                foreach (var (c, f) in refs)
+                {
+                    Array saved = Array.CreateInstance(f.FieldType.GetElementType(), 1);
+                    saved.SetValue(root.transform.Find(call).GetComponent(f.FieldType.GetElementType()), 0);
+                    f.SetValue(c, saved);
+                }
+                if (refs.Count > 0) continue;
                 Type type = FindType(call.Substring(0, call.LastIndexOf('.')));
                 Component target = null;
                 for (var t = go.transform; t != null && target == null; t = t.parent) target = t.gameObject.m_Components.FirstOrDefault(type.IsInstanceOfType);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using RALSAVO;
 using UnityEngine;
 using Xunit;
@@ -108,5 +109,51 @@ public class TaskTests : IDisposable
         Assert.True(ZoneListener.Pump(() => server.Frame<TSKGetChainTaskPrizeResp>(prize) != null && panel.transform.Find("LinkTask/m_CompleteBtn").gameObject.activeSelf));
         Assert.Equal(0, server.Frame<TSKGetChainTaskPrizeResp>(prize).nErrorCode);
         Assert.Single(server.Frame<TSKGetChainTaskPrizeResp>(prize).arrItem);
+    }
+
+    [Fact]
+    public void QuizQuestionSentForHelpIsAnsweredByAFriendInThePrivateChat()
+    {
+        var heard = new List<byte[]>();
+        GameServer.Session asker = ZoneListener.OtherPlayer("asker", heard);
+        try
+        {
+            Assert.True(server.EnterWorldMap("helper"));
+            Func<bool> ok = () =>
+            {
+                MessageBoxPanel box = UIManager.instance.GetPanelComp<MessageBoxPanel>(UIPath.MessageBox, false);
+                bool shown = box != null && box.gameObject.activeSelf;
+                if (shown) UICamera.SimulateClick(box.transform.Find("OKBtn").gameObject);
+                return shown;
+            };
+            // The asker becomes the helper's friend (accepted in its box), takes a quiz question and sends it for help.
+            ZoneListener.Send(asker, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_ADDFRIEND, new RLSAddFriendReq { addDestType = AddDestType.SingleAdd, addeeID = RoleManager.instance.RoleId });
+            Assert.True(ZoneListener.Pump(ok));
+            Assert.True(ZoneListener.Pump(() => FriendManager.instance.isFriend(asker.RoleId)));
+            ZoneListener.Send(asker, (ushort)MSGID_TASKSERVER.MSGID_CTSK_REQ_GETQUESTION, new TSKGetQuestionReq { nRoleID = asker.RoleId });
+            QuestionInfo question = ZoneListener.Frame<TSKGetQuestionResp>(heard, (ushort)MSGID_TASKSERVER.MSGID_TSKC_RESP_GETQUESTION).stQuestion;
+            ZoneListener.Send(asker, (ushort)MSGID_TASKSERVER.MSGID_CTSK_REQ_ASKFORHELP, new TSKAskForHelpReq { nRoleID = asker.RoleId });
+            Assert.Equal(0, ZoneListener.Frame<TSKAskForHelpResp>(heard, (ushort)MSGID_TASKSERVER.MSGID_TSKC_RESP_ASKFORHELP).nErrorCode);
+            // The helper is asked in a box, and finds the question in his private chat, drawn as an answer box.
+            Assert.True(ZoneListener.Pump(ok));
+            UICamera.SimulateClick(server.MenuBar("UI/ChatBox").ChatBtn.gameObject);
+            FullScreenChatPanel panel = null;
+            Assert.True(ZoneListener.Pump(() => (panel = UIManager.instance.GetPanelComp<FullScreenChatPanel>(UIPath.ChatPanel, false)) != null));
+            EngineLoop.Run(1f);
+            UICamera.SimulateClick(panel.toggleGroup.transform.Find("PrivateBtn").gameObject);
+            AnswerBox box = null;
+            Func<bool> drawn = () => (box = Array.Find(panel.richText.GetComponentsInChildren<AnswerBox>(), b => b.m_Desc.text == question.szAsk)) != null;
+            Assert.True(ZoneListener.Pump(drawn));
+            Assert.Equal("Pick the right answer.", box.m_Hint.text);
+            UICamera.SimulateClick(box.transform.Find("content/table/" + (question.nCorrect + 1)).gameObject);
+            // His right answer is the asker's: the asker is told, his round moves on, and the box says so.
+            Assert.True(ZoneListener.Pump(() => drawn() && box.m_Hint.text == "Right! Your friend is helped."));
+            Assert.Equal(QuestionResult.EQR_RIGHT, ZoneListener.Frame<TSKAnswerQuestionNoti>(heard, (ushort)MSGID_TASKSERVER.MSGID_TASKSERVER_COMMIT_ANSWER_NOTI).result);
+            Assert.Equal(1, ZoneListener.Frame<TSKUpdateChainTaskNoti>(heard, (ushort)MSGID_TASKSERVER.MSGID_TASKSERVER_BROAD_CHAIN_TASK_CHANGE_NOTI).stTask.nCurValue);
+        }
+        finally
+        {
+            asker.Leave();
+        }
     }
 }
