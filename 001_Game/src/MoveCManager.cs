@@ -110,6 +110,8 @@ public partial class MoveCManager : SingletonBehaviour<MoveCManager>, IGameEvent
 		if(RoundResult != null)
 			RoundResult(type, check.currentKeyInfo);
 
+		CommitKey(type);
+
 		if(PlayerResult != null)
 			PlayerResult(type, score);
 
@@ -119,6 +121,40 @@ public partial class MoveCManager : SingletonBehaviour<MoveCManager>, IGameEvent
 
 		if(type == CheckType.Miss)
 			SetCombo(0);
+	}
+
+	uint mRoundIndex = 0;
+
+	System.Collections.Generic.List<KeyResult> mRoundKeys = new System.Collections.Generic.List<KeyResult>();
+
+	// The judged key is kept (its key value, grade and the combo it makes); the round's last key
+	// sends the round's keys.
+	void CommitKey(CheckType type)
+	{
+		MoveC.PlayRound round = check.mRound;
+		if(round == null || check.currentKeyInfo == null)
+			return;
+
+		KeyResult result = new KeyResult();
+		result.key = (RALSAVO.KeyInfo)check.currentKeyInfo.keyVlaue;
+		result.combo = type == CheckType.Miss ? 0 : mCombo + 1;
+		switch(type) {
+			case CheckType.Perfect: result.result = RALSAVO.KeyInfo.enmKeyInfo_Perfect; break;
+			case CheckType.Great: result.result = RALSAVO.KeyInfo.enmKeyInfo_Great; break;
+			case CheckType.Good: result.result = RALSAVO.KeyInfo.enmKeyInfo_Good; break;
+			default: result.result = RALSAVO.KeyInfo.enmKeyInfo_Miss; break;
+		}
+		mRoundKeys.Add(result);
+
+		if(check.currentKeyInfo == round.Keys[round.Keys.Length - 1])
+		{
+			global::RoundResult roundResult = new global::RoundResult();
+			roundResult.index = ++mRoundIndex;
+			roundResult.results = mRoundKeys.ToArray();
+			mRoundKeys.Clear();
+			if(RoundEnd != null)
+				RoundEnd(roundResult);
+		}
 	}
 
 	public void Init(SongInfo song)
@@ -151,6 +187,8 @@ public partial class MoveCManager : SingletonBehaviour<MoveCManager>, IGameEvent
 		isPlaying = true;
 		showTimeFlag = false;
 		mBonusRound = -1;
+		mRoundIndex = 0;
+		mRoundKeys.Clear();
 	}
 
 	public void StopGame()

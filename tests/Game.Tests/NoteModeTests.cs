@@ -23,10 +23,10 @@ public class NoteModeTests : IDisposable
         At(ms, () => Input.Press(key()));
     }
 
-    /// <summary>Runs frames until the music clock reaches ms, then does what the player does then, and runs two frames.</summary>
+    /// <summary>Runs frames at the network's pace until the music clock reaches ms, then does what the player does then, and runs two frames.</summary>
     private static void At(float ms, Action play)
     {
-        Assert.True(EngineLoop.RunUntil(() => MusicTime.time * 1000 >= ms - 20, 30f));
+        Assert.True(ZoneListener.Pump(() => MusicTime.time * 1000 >= ms - 20));
         play();
         EngineLoop.Run(2 * EngineLoop.FrameTime);
     }
@@ -38,27 +38,37 @@ public class NoteModeTests : IDisposable
         return star == LoveBeat.PlayRound.KeyType.Red ? KeyCode.LeftArrow : star == LoveBeat.PlayRound.KeyType.Blue ? KeyCode.RightArrow : KeyCode.Space;
     }
 
+    /// <summary>The combo and score that the match tells (GamePlayManager's events), as the match panels show them.</summary>
+    private sealed class Shown
+    {
+        public int combo, score;
+
+        public Shown()
+        {
+            GamePlayManager.instance.ComboChange += c => combo = c;
+            GamePlayManager.instance.ScoreChange += s => score = s;
+        }
+    }
+
     [Fact]
     public void LoveBeatRoundIsJudgedFromTheKeysAndCommittedByTheMode()
     {
         LoveBeatPanel panel = DanceMatchTests.StartMatch(server, PlayType.LoveBeat, LoveBeatManager.instance.UIName, "beater").GetComponent<LoveBeatPanel>();
-        int combo = 0, score = 0;
-        GamePlayManager.instance.ComboChange += c => combo = c;
-        GamePlayManager.instance.ScoreChange += s => score = s;
+        Shown shown = new Shown();
 
         // The chart DJ12001: at 120 bpm its second bar holds two single (red or blue) keys, a space
         // key and a single key, on beats 8 to 11 (4 s to 5.5 s); the panel shows their stars.
         PressAt(4000, () => LoveBeatKey(panel, 0));
         PressAt(4500, () => LoveBeatKey(panel, 1));
         PressAt(5000, () => LoveBeatKey(panel, 2));
-        Assert.Equal(3, combo);
-        Assert.Equal(3000, score);
+        Assert.Equal(3, shown.combo);
+        Assert.Equal(3000, shown.score);
         Assert.Equal("3", panel.ComboLabel.GetComponentInChildren<UILabel>().text);
         Assert.Equal(KeyCode.Space, LoveBeatKey(panel, 2));
         // The wrong colour on the last key is a miss: the combo is gone, the score stays.
         PressAt(5500, () => LoveBeatKey(panel, 3) == KeyCode.LeftArrow ? KeyCode.RightArrow : KeyCode.LeftArrow);
-        Assert.Equal(0, combo);
-        Assert.Equal(3000, score);
+        Assert.Equal(0, shown.combo);
+        Assert.Equal(3000, shown.score);
 
         // The round's last key sends the round's keys; it is the song's only round, so the match ends.
         GASCommitOperationReq commit = DanceMatchTests.Commit(server, 1);
@@ -99,9 +109,7 @@ public class NoteModeTests : IDisposable
     public void TaikoKeysRunAlongTheBarAreJudgedFromTheDrumAndCommittedByTheMode()
     {
         TaikoBelroRa panel = DanceMatchTests.StartMatch(server, PlayType.Taiko, TaikoWayManager.instance.UIName, "drummer").GetComponent<TaikoBelroRa>();
-        int combo = 0, score = 0;
-        GamePlayManager.instance.ComboChange += c => combo = c;
-        GamePlayManager.instance.ScoreChange += s => score = s;
+        Shown shown = new Shown();
 
         // The chart DJ41001 (120 bpm, first beat at 2 s): left, right and both on beats 2-4 (3 s, 3.5 s, 4 s), a left
         // long key on beat 6 (5 s) held one beat. A key comes onto the bar four beats (2 s) before its time.
@@ -112,8 +120,8 @@ public class NoteModeTests : IDisposable
         DrumAt(3000, panel, panel.LeftBtn);
         DrumAt(3500, panel, panel.RightBtn);
         DrumAt(4000, panel, panel.LeftBtn, panel.RightBtn);
-        Assert.Equal(3, combo);
-        Assert.Equal(3000, score);
+        Assert.Equal(3, shown.combo);
+        Assert.Equal(3000, shown.score);
         Assert.Equal("perfect", panel.m_Result.spriteName);
         Assert.DoesNotContain(KeysOnBar(panel), k => k.name == "key_0_1");
         // The long key: pressed on time and held past its beat, then let go.
@@ -121,7 +129,7 @@ public class NoteModeTests : IDisposable
         UICamera.SimulateDrag(panel.LeftBtn, Vector2.zero);
         Assert.True(EngineLoop.RunUntil(() => MusicTime.time * 1000 >= 5600, 30f));
         UICamera.SimulateRelease();
-        Assert.Equal(4, combo);
+        Assert.Equal(4, shown.combo);
         Assert.Equal("4", panel.ComboLabel.text);
 
         GASCommitOperationReq commit = DanceMatchTests.Commit(server, 1);
@@ -146,5 +154,37 @@ public class NoteModeTests : IDisposable
         Assert.Equal(4, commit.arrKeyCommit.Count);
         Assert.All(commit.arrKeyCommit, k => Assert.Equal((int)KeyInfo.enmKeyInfo_Miss, k.nKeyInfo & (int)KeyInfo.enmKeyInfo_AccuracyMask));
         Assert.Equal(0, TaikoWayManager.instance.Combo);
+    }
+    [Fact]
+    public void MoveCKeysOfTheTouchPlayTypeAreJudgedFromTapsAndEachRoundCommittedByTheCore()
+    {
+        MoveCPanel panel = DanceMatchTests.StartMatch(server, PlayType.OSUpiapia, OSUGamePlayManager.instance.UIName, "tapper").GetComponent<MoveCPanel>();
+        Shown shown = new Shown();
+
+        // The chart DJ51007 (120 bpm): keys to tap on beats 8, 10, 12 and 14 (4 s to 7 s), each a round of its own
+        // that starts (and shows its key) a beat before the key's time.
+        Assert.True(EngineLoop.RunUntil(() => MusicTime.time * 1000 >= 3600, 30f));
+        Assert.True(panel.m_Key.gameObject.activeSelf);
+        At(4000, () => Input.Tap(Vector2.zero));
+        Assert.False(panel.m_Key.gameObject.activeSelf);
+        At(5000, () => Input.Tap(Vector2.zero));
+        At(6000, () => Input.Tap(Vector2.zero));
+        Assert.Equal(3, shown.combo);
+        Assert.Equal(3000, shown.score);
+        Assert.Equal("3", panel.ComboLabel.text);
+        Assert.Equal("perfect", panel.m_Result.spriteName);
+        GASCommitOperationReq commit = DanceMatchTests.Commit(server, 3);
+        Assert.Equal((int)(KeyInfo.enmKeyInfo_Left | KeyInfo.enmKeyInfo_Perfect), commit.arrKeyCommit[0].nKeyInfo);
+        Assert.Equal(3, commit.arrKeyCommit[0].arrOption[0]);
+
+        // A tap long before the last key is not judged; the key let go is missed by the check after its time.
+        At(6600, () => Input.Tap(Vector2.zero));
+        Assert.Equal(3, shown.combo);
+        commit = DanceMatchTests.Commit(server, 4);
+        Assert.Equal((int)KeyInfo.enmKeyInfo_Miss, commit.arrKeyCommit[0].nKeyInfo & (int)KeyInfo.enmKeyInfo_AccuracyMask);
+        Assert.Equal(0, shown.combo);
+        Assert.Equal("miss", panel.m_Result.spriteName);
+        Assert.True(ZoneListener.Pump(() => ((NormalModeControl)GamePlayManager.instance.modeControl).myScore == 3));
+        Assert.True(ZoneListener.Pump(() => server.Frame<GASMatchEndNoti>((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_MATCHEND) != null));
     }
 }
