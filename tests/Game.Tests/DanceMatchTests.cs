@@ -155,23 +155,23 @@ public class DanceMatchTests : IDisposable
         Assert.True(ZoneListener.Pump(() => team.redScore.Score == 1));
     }
 
-    [Fact]
-    public void GuestInTheOwnersRoomPlaysTheOwnersStartThroughToHisResultAndBackToTheRoom()
+    /// <summary>
+    /// The owner, another client, makes an LW room of his name; I join it from the hall's list; the owner starts: I load the
+    /// match too; it plays once both have loaded.
+    /// </summary>
+    private GameServer.Session GuestInTheOwnersMatch(string owners, string mine, List<byte[]> heard)
     {
-        // The owner, another client, makes an LW room; I join it from the hall's list.
-        List<byte[]> heard = new List<byte[]>();
-        GameServer.Session owner = ZoneListener.OtherPlayer("duetowner", heard);
+        GameServer.Session owner = ZoneListener.OtherPlayer(owners, heard);
         ZoneListener.Send(owner, (ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_ENTERCHANNEL, new COSEnterChannelReq { realm = RealmType.RT_Free });
-        ZoneListener.Send(owner, (ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_CREATEROOM, new COSCreateRoomReq { szRoomName = "Duet", roomtype = RoomType.Game });
+        ZoneListener.Send(owner, (ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_CREATEROOM, new COSCreateRoomReq { szRoomName = owners, roomtype = RoomType.Game });
         ZoneListener.Send(owner, (ushort)MSGID_GAMESERVER.MSGID_CGAS_REQ_SETROOMPARAM, new GASSetRoomParamReq { arrParamType = { ParamType.enmParamType_Music, ParamType.enmParamType_GamePlay }, arrParams = { 1, (int)GamePlay.enmGamePlay_LW } });
-        LobbyTests.EnterWorldMap("duetguest");
+        LobbyTests.EnterWorldMap(mine);
         Transform grid = LobbyTests.OpenHall().transform.Find("HallBox/RoomList/RoomGrid");
         UILabel row = null;
-        Assert.True(ZoneListener.Pump(() => (row = Array.Find(grid.GetComponentsInChildren<UILabel>(), l => l.name == "RoomName" && l.text == "Duet")) != null));
+        Assert.True(ZoneListener.Pump(() => (row = Array.Find(grid.GetComponentsInChildren<UILabel>(), l => l.name == "RoomName" && l.text == owners)) != null));
         UICamera.SimulateClick(row.transform.parent.parent.gameObject);
         Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.WaitingRoom && !GameManager.instance.statePending));
 
-        // The owner starts: I load the match too; it plays once both have loaded.
         ZoneListener.Send(owner, (ushort)MSGID_GAMESERVER.MSGID_CGAS_REQ_START, new GASStartReq { nRoleID = owner.RoleId });
         Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.GamePlay && !GameManager.instance.statePending && UIManager.instance.GetExistPanel(UIPath.LwBelroraPanel) != null));
         Assert.Equal(2, server.Frame<GASStartLoadingNoti>((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_STARTLOADING).stMatchStartInfo.arrRoleMatchStatus.Count);
@@ -179,6 +179,14 @@ public class DanceMatchTests : IDisposable
         Assert.Null(server.Frame<GASStartPlayNoti>((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_STARTPLAY));
         ZoneListener.Send(owner, (ushort)MSGID_GAMESERVER.MSGID_CGAS_REQ_LOADPERCENT, new GASLoadPercentReq { nPercent = 100 });
         Assert.True(ZoneListener.Pump(() => AudioManager.instance.IsBGPlaying()));
+        return owner;
+    }
+
+    [Fact]
+    public void GuestInTheOwnersRoomPlaysTheOwnersStartThroughToHisResultAndBackToTheRoom()
+    {
+        List<byte[]> heard = new List<byte[]>();
+        GameServer.Session owner = GuestInTheOwnersMatch("duetowner", "duetguest", heard);
 
         // I let my keys go; the owner hits one key a round. Each round ends once both have committed it.
         for (uint round = 0; round <= 2; round++)
@@ -209,6 +217,34 @@ public class DanceMatchTests : IDisposable
         LobbyTests.Click(result.gameObject, "OKButton");
         Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.WaitingRoom && !GameManager.instance.statePending && UIManager.instance.GetExistPanel(UIPath.WaitingRoomPanel) != null));
         Assert.Equal(new[] { owner.RoleId, RoleManager.instance.RoleId }, WaitingRoomManager.instance.roomInfo.nRoomPlayers.ConvertAll(d => d.player.roleKey.roleId));
+    }
+
+    [Fact]
+    public void GuestWhoQuitsGoesBackToTheRoomAndTheOwnerPlaysTheMatchToItsEndAlone()
+    {
+        List<byte[]> heard = new List<byte[]>();
+        GameServer.Session owner = GuestInTheOwnersMatch("soloowner", "quitguest", heard);
+        LobbyTests.Click(UIManager.instance.GetExistPanel("UI/GamePlayPanel"), "QuitBth");
+        GameObject box = null;
+        Assert.True(ZoneListener.Pump(() => (box = GameObject.Find("UIRoot/MessageBoxPanel")) != null && box.activeInHierarchy));
+        EngineLoop.Run(0.5f);
+        LobbyTests.Click(box, "OKBtn");
+        Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.WaitingRoom && !GameManager.instance.statePending && UIManager.instance.GetExistPanel(UIPath.WaitingRoomPanel) != null));
+
+        // The owner's rounds end on his commits alone, and the match with them.
+        for (uint round = 0; round <= 2; round++)
+        {
+            GASCommitOperationReq his = new GASCommitOperationReq { nRoleID = owner.RoleId, nRoundIndex = round };
+            if (round > 0)
+            {
+                his.arrKeyCommit.Add(new KeyCommit { nKeyInfo = (int)(KeyInfo.enmKeyInfo_Perfect | KeyInfo.eFlip_1) });
+            }
+            ZoneListener.Send(owner, (ushort)MSGID_GAMESERVER.MSGID_CGAS_REQ_COMMITOPERATION, his);
+        }
+        GASMatchEndNoti end = null;
+        Assert.True(ZoneListener.Pump(() => (end = ZoneListener.Frame<GASMatchEndNoti>(heard, (ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_MATCHEND)) != null));
+        Assert.Equal(new[] { owner.RoleId }, end.stMatchEndInfo.arrBalanceResult.ConvertAll(b => b.nRoleID));
+        Assert.Null(server.Frame<GASMatchEndNoti>((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_MATCHEND));
     }
 
     [Fact]

@@ -183,7 +183,10 @@ public class LobbyTests : IDisposable
         owner.Send(new GASStartReq { nRoleID = owner.Session.RoleId });
         Assert.True(ZoneListener.Pump(() => row.Find("Object/Ingame").gameObject.activeSelf));
         UICamera.SimulateClick(row.gameObject);
-        EngineLoop.Run(1f);
+        MessagePanel message = null;
+        Assert.True(ZoneListener.Pump(() => (message = UIManager.instance.GetPanelComp<MessagePanel>(UIPath.MessagePanel, false)) != null));
+        EngineLoop.Run(0.5f);
+        Assert.Equal(Singleton<StringTableReader>.instance.GetItem("room_dancing"), message.MessageLabel.text);
         Assert.Null(server.Frame<COSJoinRoomReq>((ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_JOINROOM));
         Assert.Equal(GameState.WorldMap, GameManager.instance.state);
     }
