@@ -510,7 +510,7 @@ public class GamePlayManager : NetSingletonMonoBehaviour<GamePlayManager>, IGame
     {
     }
 
-    /// <summary>The room's game is starting: its song, scene, play type and mode are loaded and the game state entered.</summary>
+    /// <summary>The room's game is starting: its song, scene, play type, mode and dancers are loaded and the game state entered.</summary>
     private void GASStartLoadingNoti(GASStartLoadingNoti noti)
     {
         GameInfo info = new GameInfo();
@@ -520,6 +520,21 @@ public class GamePlayManager : NetSingletonMonoBehaviour<GamePlayManager>, IGame
         info.nSceneID = noti.nSceneID;
         info.round = noti.arrRoundGoal;
         info.startInfo = noti.stMatchStartInfo;
+        // The match's dancers: the start's roles, as the room shows them.
+        RoomInfo room = SingletonMonoBehaviour<WaitingRoomManager>.instance.roomInfo;
+        if (room != null && noti.stMatchStartInfo != null)
+        {
+            List<PlayerPublicInfo> players = new List<PlayerPublicInfo>();
+            foreach (RoleMatchStatus status in noti.stMatchStartInfo.arrRoleMatchStatus)
+            {
+                RoleRoomDetail detail = room.nRoomPlayers.Find(d => d.player.roleKey.roleId == status.nRoleID);
+                if (detail != null)
+                {
+                    players.Add(detail.player);
+                }
+            }
+            info.playerInfos = players.ToArray();
+        }
         SingletonMonoBehaviour<WaitingRoomManager>.instance.StartGame(info, false);
     }
 

@@ -179,6 +179,9 @@ public class DanceMatchTests : IDisposable
         Assert.Null(server.Frame<GASStartPlayNoti>((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_STARTPLAY));
         ZoneListener.Send(owner, (ushort)MSGID_GAMESERVER.MSGID_CGAS_REQ_LOADPERCENT, new GASLoadPercentReq { nPercent = 100 });
         Assert.True(ZoneListener.Pump(() => AudioManager.instance.IsBGPlaying()));
+        // Both dance on my stage.
+        Assert.NotNull(StageManager.instance.GetPlayer(owner.RoleId));
+        Assert.NotNull(StageManager.instance.MyPlayer);
         return owner;
     }
 
@@ -200,6 +203,9 @@ public class DanceMatchTests : IDisposable
             ZoneListener.Send(owner, (ushort)MSGID_GAMESERVER.MSGID_CGAS_REQ_COMMITOPERATION, his);
             Assert.True(ZoneListener.Pump(() => server.Frame<GASRoundEndNoti>((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_ROUNDEND)?.stRoundEndInfo.arrRoundResult.Exists(r => r.nRoundIndex == round && r.nRoleID == owner.RoleId) == true));
         }
+
+        // My client keeps the owner's score too.
+        Assert.True(ZoneListener.Pump(() => ((NormalModeControl)GamePlayManager.instance.modeControl).GetScore(owner.RoleId).score == 2));
 
         // The match ends for both; my result is my own (second, behind the owner), then I am back in his room.
         TurnAroundCardPanel cards = null;
