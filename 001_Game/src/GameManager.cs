@@ -142,6 +142,7 @@ public class GameManager : SingletonBehaviour<GameManager>
 		Singleton<ActivityVIPWeekBuyProxy>.instance.RegisterEvent();
 		Singleton<SpritePetSmashEggProxy>.instance.RegisterEvent();
 		SingletonMonoBehaviour<PhysicalBuyProxy>.instance.RegisterEvent();
+		Singleton<TransactionProxy>.instance.TransRegister();
 		SingletonMonoBehaviour<ChatManager>.instance.RegisterEvent();
 		AnchorProxy.instance.RegisterEvent();
 		SingletonBehaviour<GVoiceManager>.instance.RegisterEvent();

@@ -23,7 +23,7 @@ public class TransactionItem : WrapItem
         {
             if (m_Vo != null && !m_Vo.isConfirmGray && Action_TapItem != null)
             {
-                Action_TapItem(m_Vo.insId, m_Vo.index);
+                Action_TapItem(m_Vo.insId, index);
             }
         };
     }

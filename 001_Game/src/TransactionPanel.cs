@@ -46,7 +46,8 @@ public class TransactionPanel : BaseDialogPanel
     protected override void Awake()
     {
         base.Awake();
-        UIEventListener.Get(m_CloseBtn).onClick = (GameObject go) => { if (Action_Close != null) Action_Close(); DistoryPanel(); };
+        // The trade's result notice closes the panel once the server has ended the trade.
+        UIEventListener.Get(m_CloseBtn).onClick = (GameObject go) => { if (Action_Close != null) Action_Close(); else DistoryPanel(); };
         UIEventListener.Get(m_CancelBtn).onClick = (GameObject go) => { if (Action_CloseTransfer != null) Action_CloseTransfer(); };
         UIEventListener.Get(m_ConfirmBtn).onClick = (GameObject go) => { if (Action_ConfirmProduct != null) Action_ConfirmProduct(); };
         for (int i = 0; i < ProductCount; ++i)

@@ -167,7 +167,7 @@ namespace UnityEngine
             bool more;
             try { more = co.m_Routine.MoveNext(); }
             catch (Exception e) { Debug.LogException(e, co.m_Owner); more = false; }
-            if (!more || co.m_Done) { Finish(co); return; }
+            if (!more || co.m_Done) { Finish(co); ResumeWaiting(co); return; }
             object y = co.m_Routine.Current;
             co.m_Wait = y;
             co.m_Frame = Time.frameCount;
@@ -178,6 +178,13 @@ namespace UnityEngine
                 case IEnumerator nested: co.m_Child = StartCoroutine(co.m_Owner, nested, co); break;
                 case Coroutine other: co.m_Child = other; break;
             }
+        }
+
+        // As in Unity, a coroutine that waits on another goes on as soon as that one ends, in the same frame.
+        static void ResumeWaiting(Coroutine co)
+        {
+            foreach (var waiting in Coroutines.Where(c => c.m_Child == co && !c.m_Done).ToList())
+                if (waiting.m_Owner != null && !waiting.m_Owner.m_Destroyed) Step(waiting);
         }
 
         static bool Ready(Coroutine co, bool endOfFrame)

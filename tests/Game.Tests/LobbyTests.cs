@@ -105,6 +105,7 @@ public class LobbyTests : IDisposable
     public void SocialBuildingOpensTheFateScreen()
     {
         EnterWorldMap("fated");
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetExistPanel(UIPath.WorldMapView) != null));
         Click(UIManager.instance.GetExistPanel(UIPath.WorldMapView), "Container/social");
         Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanelComp<FatePanel>(UIPath.FatePanel, false) != null));
     }

@@ -33,7 +33,7 @@ public class LoginTests : IDisposable
         Assert.True(server.Frame<COSLoginResp>((ushort)MSGID_CONTROLSERVER.MSGID_COSC_RESP_LOGIN).bHasRole);
         Assert.Null(server.Frame<COSCreateRoleReq>((ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_CREATEROLE));
         Assert.Equal("returning", RoleManager.instance.myPlayerData.publicInfo.Nick);
-        Assert.NotNull(UIManager.instance.GetExistPanel(UIPath.WorldMapPanel));
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetExistPanel(UIPath.WorldMapPanel) != null));
     }
 
     [Fact]

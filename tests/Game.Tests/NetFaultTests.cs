@@ -91,7 +91,7 @@ public class NetFaultTests : IDisposable
         Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.WorldMap && !GameManager.instance.statePending));
         Assert.Equal("Dancer", server.Frame<COSCreateRoleReq>((ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_CREATEROLE).szRoleName);
         Assert.Equal("Dancer", RoleManager.instance.myPlayerData.publicInfo.Nick);
-        Assert.NotNull(UIManager.instance.GetExistPanel(UIPath.WorldMapPanel));
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetExistPanel(UIPath.WorldMapPanel) != null));
     }
 
     /// <summary>An account the server stand-in has not seen create a role.</summary>

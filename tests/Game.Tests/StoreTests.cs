@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using RALSAVO;
 using UnityEngine;
 using Xunit;
@@ -9,6 +10,7 @@ using Xunit;
 /// The goods bought are in the bag opened from the world map, to wear and to sell (a count up to what the bag holds, after a confirm box).
 /// Goods put in the cart stay there (kept by the server stand-in) and are bought from it in one purchase.
 /// A unit of the bag is levelled up from its tips' refining panel with the role's game coin, and ranked up with its materials.
+/// A trade asked from another player's card swaps both offers once both sides have confirmed them; one asked of the role is agreed in its box and cancelled.
 /// </summary>
 public class StoreTests : IDisposable
 {
@@ -192,5 +194,103 @@ public class StoreTests : IDisposable
         UICamera.SimulateClick(page.m_RankUp);
         Assert.True(ZoneListener.Pump(() => page.m_CurrentRank.text == "2"));
         Assert.Equal("0/2", count.text);
+    }
+
+    /// <summary>Dora, on a connection of her own, holds a Big speaker (300); the role buys an Exp card (228, 0 game coin) in the store and lists its bag.</summary>
+    private GameServer.Session TraderWithCardAndDora(List<byte[]> heard, string account)
+    {
+        GameServer.Session dora = ZoneListener.OtherPlayer("dora", heard);
+        ZoneListener.Send(dora, (ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_BUY, new PDBBuyReq { nRoleID = dora.RoleId, arrGoodsInfo = { new ItemExtra { nItemID = 300, nQuantity = 1 } } });
+        Assert.True(server.EnterWorldMap(account));
+        StorePanel store = OpenStore();
+        UICamera.SimulateClick(store.transform.Find("m_TopTypes/type5").gameObject);
+        EngineLoop.Run(0.5f);
+        UICamera.SimulateClick(store.m_Goods.GetItem(0).root);
+        UICamera.SimulateClick(store.m_PayGoodsBtn);
+        PayGoodsPanel pay = null;
+        Assert.True(ZoneListener.Pump(() => (pay = UIManager.instance.GetPanelComp<PayGoodsPanel>(UIPath.PayGoodsPanel, false)) != null));
+        EngineLoop.Run(0.2f);
+        UICamera.SimulateClick(pay.transform.Find("root/bottom/buy").gameObject);
+        Assert.True(ZoneListener.Pump(() => server.Frame<PDBBuyResp>((ushort)MSGID_PLAYERDBSERVER.MSGID_PDBC_RESP_BUY) != null));
+        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").BagBtn.gameObject);
+        Assert.True(ZoneListener.Pump(() => Singleton<ItemProxy>.instance.GetItemCountByItemID(228) == 1));
+        return dora;
+    }
+
+    private static TransactionPanel TradePanel()
+    {
+        TransactionPanel trade = null;
+        Assert.True(ZoneListener.Pump(() => (trade = UIManager.instance.GetPanelComp<TransactionPanel>(UIPath.TransactionPanel, false)) != null && trade.m_YourName.text == "dora"));
+        EngineLoop.Run(0.2f);
+        return trade;
+    }
+
+    [Fact]
+    public void TradeAskedFromAPlayersCardSwapsTheOffersOnceBothConfirm()
+    {
+        var heard = new List<byte[]>();
+        GameServer.Session dora = TraderWithCardAndDora(heard, "asker");
+        try
+        {
+            UICamera.SimulateClick(server.MenuBar("UI/LeftMenuComp/LeftMenuComp").FriendBtn.gameObject);
+            FriendPanel friends = null;
+            Assert.True(ZoneListener.Pump(() => (friends = UIManager.instance.GetPanelComp<FriendPanel>(UIPath.FriendPanel, false)) != null));
+            EngineLoop.Run(0.5f);
+            FriendTests.ClickAction(FriendTests.SearchAndOpenCard(friends, "dora"), "Trade");
+            COSTransferAskNoti ask = null;
+            Assert.True(ZoneListener.Pump(() => (ask = ZoneListener.Frame<COSTransferAskNoti>(heard, (ushort)MSGID_CONTROLSERVER.MSGID_COSC_NOTI_TRANSFERASK)) != null));
+            Assert.Equal(RoleManager.instance.RoleId, ask.stAskRoleInfo.nRoleID);
+            ZoneListener.Send(dora, (ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_TRANSFERANSWER, new COSTransferAnswerReq { answer = Answer.ANSWER_AGREE, nAskID = ask.stAskRoleInfo.nRoleID, nAnswerID = dora.RoleId });
+            TransactionPanel trade = TradePanel();
+
+            UICamera.SimulateClick(trade.m_TransferImpl.GetItem(0).btn);
+            ulong speaker = ZoneListener.Frame<PDBBuyResp>(heard, (ushort)MSGID_PLAYERDBSERVER.MSGID_PDBC_RESP_BUY).arrItemUnit[0].nItemInsID;
+            ZoneListener.Send(dora, (ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_TRANSFERADDITEM, new COSTransferAddItemReq { nRoleID = dora.RoleId, stTransferItem = new ItemExtra { nItemInsID = speaker, nItemID = 300, nQuantity = 2 } });
+            Assert.Equal(-1, ZoneListener.Frame<COSTransferAddItemResp>(heard, (ushort)MSGID_CONTROLSERVER.MSGID_COSC_RESP_TRANSFERADDITEM).nErrorCode);
+            ZoneListener.Send(dora, (ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_TRANSFERADDITEM, new COSTransferAddItemReq { nRoleID = dora.RoleId, stTransferItem = new ItemExtra { nItemInsID = speaker, nItemID = 300, nQuantity = 1 } });
+            ZoneListener.Send(dora, (ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_TRANSFERCONFIRMITEM, new COSTransferConfirmItemReq { nRoleID = dora.RoleId });
+            Assert.True(ZoneListener.Pump(() => trade.m_YourGrid.Find("item0/icon").GetComponent<UISprite>().spriteName == StoreProxy.GetItemIconPath(300) && trade.m_YourConfirmbk.activeSelf));
+            Assert.Equal(StoreProxy.GetItemIconPath(228), trade.m_MineGrid.Find("item0/icon").GetComponent<UISprite>().spriteName);
+
+            UICamera.SimulateClick(trade.m_ConfirmBtn);
+            Assert.True(ZoneListener.Pump(() => trade.m_ConfirmLabel.text == "Trade"));
+            UICamera.SimulateClick(trade.m_ConfirmBtn);
+            Assert.True(ZoneListener.Pump(() => trade.m_ConfirmLabel.text == "Trade confirmed"));
+            ZoneListener.Send(dora, (ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_TRANSFERCONFIRM, new COSTransferConfirmReq { nRoleID = dora.RoleId, bConfirm = true });
+            Assert.True(ZoneListener.Pump(() => UIManager.instance.GetExistPanel(UIPath.TransactionPanel) == null));
+            Assert.Equal(TransResult.TRANSFER_SUCCESS, ZoneListener.Frame<COSTransferResultNoti>(heard, (ushort)MSGID_CONTROLSERVER.MSGID_COSC_NOTI_TRANSFERRESULT).result);
+
+            UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").BagBtn.gameObject);
+            Assert.True(ZoneListener.Pump(() => Singleton<ItemProxy>.instance.GetItemCountByItemID(300) == 1 && Singleton<ItemProxy>.instance.GetItemCountByItemID(228) == 0));
+        }
+        finally
+        {
+            dora.Leave();
+        }
+    }
+
+    [Fact]
+    public void TradeAskedOfTheRoleIsAgreedInItsBoxAndCancelledOnBothSides()
+    {
+        var heard = new List<byte[]>();
+        GameServer.Session dora = TraderWithCardAndDora(heard, "answerer");
+        try
+        {
+            ZoneListener.Send(dora, (ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_TRANSFERASK, new COSTransferAskReq { nAskID = dora.RoleId, nAnswerID = RoleManager.instance.RoleId });
+            ConfirmBox();
+            Assert.True(ZoneListener.Pump(() => server.Frame<COSTransferAnswerReq>((ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_TRANSFERANSWER) != null));
+            Assert.Equal(dora.RoleId, server.Frame<COSTransferAnswerReq>((ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_TRANSFERANSWER).nAskID);
+            TransactionPanel trade = TradePanel();
+            Assert.False(UIManager.instance.IsPanelActive(UIPath.MessageBox));
+
+            UICamera.SimulateClick(trade.m_CloseBtn);
+            Assert.True(ZoneListener.Pump(() => UIManager.instance.GetExistPanel(UIPath.TransactionPanel) == null));
+            Assert.Equal(TransResult.TRANSFER_CANCEL, ZoneListener.Frame<COSTransferResultNoti>(heard, (ushort)MSGID_CONTROLSERVER.MSGID_COSC_NOTI_TRANSFERRESULT).result);
+            Assert.Equal(1, Singleton<ItemProxy>.instance.GetItemCountByItemID(228));
+        }
+        finally
+        {
+            dora.Leave();
+        }
     }
 }
