@@ -196,11 +196,11 @@ public class StoreTests : IDisposable
         Assert.Equal("0/2", count.text);
     }
 
-    /// <summary>Dora, on a connection of her own, holds a Big speaker (300); the role buys an Exp card (228, 0 game coin) in the store and lists its bag.</summary>
-    private GameServer.Session TraderWithCardAndDora(List<byte[]> heard, string account)
+    /// <summary>Tess, on a connection of her own, holds a Big speaker (300); the role buys an Exp card (228, 0 game coin) in the store and lists its bag.</summary>
+    private GameServer.Session TraderWithCardAndTess(List<byte[]> heard, string account)
     {
-        GameServer.Session dora = ZoneListener.OtherPlayer("dora", heard);
-        ZoneListener.Send(dora, (ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_BUY, new PDBBuyReq { nRoleID = dora.RoleId, arrGoodsInfo = { new ItemExtra { nItemID = 300, nQuantity = 1 } } });
+        GameServer.Session tess = ZoneListener.OtherPlayer("tess", heard);
+        ZoneListener.Send(tess, (ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_BUY, new PDBBuyReq { nRoleID = tess.RoleId, arrGoodsInfo = { new ItemExtra { nItemID = 300, nQuantity = 1 } } });
         Assert.True(server.EnterWorldMap(account));
         StorePanel store = OpenStore();
         UICamera.SimulateClick(store.transform.Find("m_TopTypes/type5").gameObject);
@@ -214,13 +214,13 @@ public class StoreTests : IDisposable
         Assert.True(ZoneListener.Pump(() => server.Frame<PDBBuyResp>((ushort)MSGID_PLAYERDBSERVER.MSGID_PDBC_RESP_BUY) != null));
         UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").BagBtn.gameObject);
         Assert.True(ZoneListener.Pump(() => Singleton<ItemProxy>.instance.GetItemCountByItemID(228) == 1));
-        return dora;
+        return tess;
     }
 
     private static TransactionPanel TradePanel()
     {
         TransactionPanel trade = null;
-        Assert.True(ZoneListener.Pump(() => (trade = UIManager.instance.GetPanelComp<TransactionPanel>(UIPath.TransactionPanel, false)) != null && trade.m_YourName.text == "dora"));
+        Assert.True(ZoneListener.Pump(() => (trade = UIManager.instance.GetPanelComp<TransactionPanel>(UIPath.TransactionPanel, false)) != null && trade.m_YourName.text == "tess"));
         EngineLoop.Run(0.2f);
         return trade;
     }
@@ -229,26 +229,26 @@ public class StoreTests : IDisposable
     public void TradeAskedFromAPlayersCardSwapsTheOffersOnceBothConfirm()
     {
         var heard = new List<byte[]>();
-        GameServer.Session dora = TraderWithCardAndDora(heard, "asker");
+        GameServer.Session tess = TraderWithCardAndTess(heard, "tradeasker");
         try
         {
             UICamera.SimulateClick(server.MenuBar("UI/LeftMenuComp/LeftMenuComp").FriendBtn.gameObject);
             FriendPanel friends = null;
             Assert.True(ZoneListener.Pump(() => (friends = UIManager.instance.GetPanelComp<FriendPanel>(UIPath.FriendPanel, false)) != null));
             EngineLoop.Run(0.5f);
-            FriendTests.ClickAction(FriendTests.SearchAndOpenCard(friends, "dora"), "Trade");
+            FriendTests.ClickAction(FriendTests.SearchAndOpenCard(friends, "tess"), "Trade");
             COSTransferAskNoti ask = null;
             Assert.True(ZoneListener.Pump(() => (ask = ZoneListener.Frame<COSTransferAskNoti>(heard, (ushort)MSGID_CONTROLSERVER.MSGID_COSC_NOTI_TRANSFERASK)) != null));
             Assert.Equal(RoleManager.instance.RoleId, ask.stAskRoleInfo.nRoleID);
-            ZoneListener.Send(dora, (ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_TRANSFERANSWER, new COSTransferAnswerReq { answer = Answer.ANSWER_AGREE, nAskID = ask.stAskRoleInfo.nRoleID, nAnswerID = dora.RoleId });
+            ZoneListener.Send(tess, (ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_TRANSFERANSWER, new COSTransferAnswerReq { answer = Answer.ANSWER_AGREE, nAskID = ask.stAskRoleInfo.nRoleID, nAnswerID = tess.RoleId });
             TransactionPanel trade = TradePanel();
 
             UICamera.SimulateClick(trade.m_TransferImpl.GetItem(0).btn);
             ulong speaker = ZoneListener.Frame<PDBBuyResp>(heard, (ushort)MSGID_PLAYERDBSERVER.MSGID_PDBC_RESP_BUY).arrItemUnit[0].nItemInsID;
-            ZoneListener.Send(dora, (ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_TRANSFERADDITEM, new COSTransferAddItemReq { nRoleID = dora.RoleId, stTransferItem = new ItemExtra { nItemInsID = speaker, nItemID = 300, nQuantity = 2 } });
+            ZoneListener.Send(tess, (ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_TRANSFERADDITEM, new COSTransferAddItemReq { nRoleID = tess.RoleId, stTransferItem = new ItemExtra { nItemInsID = speaker, nItemID = 300, nQuantity = 2 } });
             Assert.Equal(-1, ZoneListener.Frame<COSTransferAddItemResp>(heard, (ushort)MSGID_CONTROLSERVER.MSGID_COSC_RESP_TRANSFERADDITEM).nErrorCode);
-            ZoneListener.Send(dora, (ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_TRANSFERADDITEM, new COSTransferAddItemReq { nRoleID = dora.RoleId, stTransferItem = new ItemExtra { nItemInsID = speaker, nItemID = 300, nQuantity = 1 } });
-            ZoneListener.Send(dora, (ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_TRANSFERCONFIRMITEM, new COSTransferConfirmItemReq { nRoleID = dora.RoleId });
+            ZoneListener.Send(tess, (ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_TRANSFERADDITEM, new COSTransferAddItemReq { nRoleID = tess.RoleId, stTransferItem = new ItemExtra { nItemInsID = speaker, nItemID = 300, nQuantity = 1 } });
+            ZoneListener.Send(tess, (ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_TRANSFERCONFIRMITEM, new COSTransferConfirmItemReq { nRoleID = tess.RoleId });
             Assert.True(ZoneListener.Pump(() => trade.m_YourGrid.Find("item0/icon").GetComponent<UISprite>().spriteName == StoreProxy.GetItemIconPath(300) && trade.m_YourConfirmbk.activeSelf));
             Assert.Equal(StoreProxy.GetItemIconPath(228), trade.m_MineGrid.Find("item0/icon").GetComponent<UISprite>().spriteName);
 
@@ -256,7 +256,7 @@ public class StoreTests : IDisposable
             Assert.True(ZoneListener.Pump(() => trade.m_ConfirmLabel.text == "Trade"));
             UICamera.SimulateClick(trade.m_ConfirmBtn);
             Assert.True(ZoneListener.Pump(() => trade.m_ConfirmLabel.text == "Trade confirmed"));
-            ZoneListener.Send(dora, (ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_TRANSFERCONFIRM, new COSTransferConfirmReq { nRoleID = dora.RoleId, bConfirm = true });
+            ZoneListener.Send(tess, (ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_TRANSFERCONFIRM, new COSTransferConfirmReq { nRoleID = tess.RoleId, bConfirm = true });
             Assert.True(ZoneListener.Pump(() => UIManager.instance.GetExistPanel(UIPath.TransactionPanel) == null));
             Assert.Equal(TransResult.TRANSFER_SUCCESS, ZoneListener.Frame<COSTransferResultNoti>(heard, (ushort)MSGID_CONTROLSERVER.MSGID_COSC_NOTI_TRANSFERRESULT).result);
 
@@ -265,7 +265,7 @@ public class StoreTests : IDisposable
         }
         finally
         {
-            dora.Leave();
+            tess.Leave();
         }
     }
 
@@ -273,13 +273,13 @@ public class StoreTests : IDisposable
     public void TradeAskedOfTheRoleIsAgreedInItsBoxAndCancelledOnBothSides()
     {
         var heard = new List<byte[]>();
-        GameServer.Session dora = TraderWithCardAndDora(heard, "answerer");
+        GameServer.Session tess = TraderWithCardAndTess(heard, "tradeanswerer");
         try
         {
-            ZoneListener.Send(dora, (ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_TRANSFERASK, new COSTransferAskReq { nAskID = dora.RoleId, nAnswerID = RoleManager.instance.RoleId });
+            ZoneListener.Send(tess, (ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_TRANSFERASK, new COSTransferAskReq { nAskID = tess.RoleId, nAnswerID = RoleManager.instance.RoleId });
             ConfirmBox();
             Assert.True(ZoneListener.Pump(() => server.Frame<COSTransferAnswerReq>((ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_TRANSFERANSWER) != null));
-            Assert.Equal(dora.RoleId, server.Frame<COSTransferAnswerReq>((ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_TRANSFERANSWER).nAskID);
+            Assert.Equal(tess.RoleId, server.Frame<COSTransferAnswerReq>((ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_TRANSFERANSWER).nAskID);
             TransactionPanel trade = TradePanel();
             Assert.False(UIManager.instance.IsPanelActive(UIPath.MessageBox));
 
@@ -290,7 +290,7 @@ public class StoreTests : IDisposable
         }
         finally
         {
-            dora.Leave();
+            tess.Leave();
         }
     }
 }
