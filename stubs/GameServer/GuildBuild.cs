@@ -4,7 +4,6 @@
 // whose time is over stands at the next level.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Xml;
 using RALSAVO;
 
@@ -15,9 +14,7 @@ public static partial class GameServer
 
     static XmlElement BuildLevelRow(GuildBuildType type, int level)
     {
-        XmlDocument doc = new XmlDocument();
-        doc.Load(Path.Combine(DataPath ?? string.Empty, "ResXML", "cn", "guild.xml"));
-        return (XmlElement)doc.SelectSingleNode("root/" + buildSections[(int)type - 1] + "/RECORD[@Level='" + level + "']");
+        return (XmlElement)SheetDocument("guild").SelectSingleNode("root/" + buildSections[(int)type - 1] + "/RECORD[@Level='" + level + "']");
     }
 
     /// <summary>The guild's buildings, made at level 1 the first time; an upgrade whose time is over is done.</summary>

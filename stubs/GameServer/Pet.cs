@@ -18,10 +18,8 @@ public static partial class GameServer
     /// <summary>The rows of a part of the pet sheet (egg, spritePet, jobList ...) whose attribute has that value (any row when value is null).</summary>
     static List<XmlElement> PetSheet(string part, string attribute = null, string value = null)
     {
-        XmlDocument doc = new XmlDocument();
-        doc.Load(System.IO.Path.Combine(DataPath ?? string.Empty, "ResXML", "cn", "petConfig.xml"));
         List<XmlElement> rows = new List<XmlElement>();
-        foreach (XmlElement row in doc.SelectNodes("/root/" + part + "/*"))
+        foreach (XmlElement row in SheetDocument("petConfig").SelectNodes("/root/" + part + "/*"))
         {
             if (attribute == null || row.GetAttribute(attribute) == value)
             {
