@@ -49,11 +49,6 @@ public class TaikoWayManager : BasePlayTypeManager<TaikoWayManager>, ITaikoPlayC
         return data.key == TaikoKeyType.LeftLong || data.key == TaikoKeyType.RightLong || data.key == TaikoKeyType.LAndRLong;
     }
 
-    public int Combo
-    {
-        get { return m_Combo; }
-    }
-
     public override void LoadGame(GameInfo game)
     {
         SongInfo song = Singleton<MusicInfoManager>.instance.GetSongInfo(game.nSongID);

@@ -153,7 +153,6 @@ public class NoteModeTests : IDisposable
         GASCommitOperationReq commit = DanceMatchTests.Commit(server, 1);
         Assert.Equal(4, commit.arrKeyCommit.Count);
         Assert.All(commit.arrKeyCommit, k => Assert.Equal((int)KeyInfo.enmKeyInfo_Miss, k.nKeyInfo & (int)KeyInfo.enmKeyInfo_AccuracyMask));
-        Assert.Equal(0, TaikoWayManager.instance.Combo);
     }
     [Fact]
     public void MoveCKeysOfTheTouchPlayTypeAreJudgedFromTapsAndEachRoundCommittedByTheCore()
