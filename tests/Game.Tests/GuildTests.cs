@@ -89,19 +89,25 @@ public class GuildTests : IDisposable
         }
     }
 
-    [Fact]
-    public void TheLeaderEditsTheDeclarationFromTheGuildInfo()
+    /// <summary>The leader made his guild in an earlier session; he logs in to it and opens the guild panel from the menu bar.</summary>
+    private GuildPanel LeaderOpensHisGuild(string account, string guildName, string declaration)
     {
-        // The leader made his guild in an earlier session; he logs in to it.
-        GameServer.Session before = ZoneListener.OtherPlayer("tideslead", new List<byte[]>());
-        ZoneListener.Send(before, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_CREATEGUILD, new RLSCreateGuildReq { guildName = "Tides", decalaration = "Old words" });
+        GameServer.Session before = ZoneListener.OtherPlayer(account, new List<byte[]>());
+        ZoneListener.Send(before, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_CREATEGUILD, new RLSCreateGuildReq { guildName = guildName, decalaration = declaration });
         before.Leave();
-        RoleManager.instance.Login("tideslead", string.Empty, (int)ZoneListener.ZoneId);
+        RoleManager.instance.Login(account, string.Empty, (int)ZoneListener.ZoneId);
         Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.WorldMap && !GameManager.instance.statePending));
         EngineLoop.Run(0.5f);
         UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").GuildBtn.gameObject);
         GuildPanel guild = null;
-        Assert.True(ZoneListener.Pump(() => (guild = UIManager.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel)) != null && guild.m_Decl.text == "Old words"));
+        Assert.True(ZoneListener.Pump(() => (guild = UIManager.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel)) != null && guild.m_NameX.text == guildName && guild.m_Decl.text == declaration));
+        return guild;
+    }
+
+    [Fact]
+    public void TheLeaderEditsTheDeclarationFromTheGuildInfo()
+    {
+        GuildPanel guild = LeaderOpensHisGuild("tideslead", "Tides", "Old words");
         // A guild member's login shows his guild tasks (as the login's data load does).
         Assert.NotNull(UIManager.instance.GetExistPanel(UIPath.GuildTaskPanel));
 
@@ -117,15 +123,7 @@ public class GuildTests : IDisposable
     [Fact]
     public void TheLeaderUpgradesABuildingFromTheFacilityTabAndSpeedsItUp()
     {
-        GameServer.Session before = ZoneListener.OtherPlayer("towerlead", new List<byte[]>());
-        ZoneListener.Send(before, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_CREATEGUILD, new RLSCreateGuildReq { guildName = "Towers", decalaration = "Build high" });
-        before.Leave();
-        RoleManager.instance.Login("towerlead", string.Empty, (int)ZoneListener.ZoneId);
-        Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.WorldMap && !GameManager.instance.statePending));
-        EngineLoop.Run(0.5f);
-        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").GuildBtn.gameObject);
-        GuildPanel guild = null;
-        Assert.True(ZoneListener.Pump(() => (guild = UIManager.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel)) != null && guild.m_NameX.text == "Towers"));
+        GuildPanel guild = LeaderOpensHisGuild("towerlead", "Towers", "Build high");
 
         // The panel's own tab bar opens the facility page, with the buildings of the guild sheet.
         UICamera.SimulateClick(guild.transform.Find("root/page_tab/Facility").gameObject);
