@@ -25,6 +25,8 @@ public class GuildProxy : Singleton<GuildProxy>
     private List<GuildMemberInfo> m_Members = new List<GuildMemberInfo>();
     private List<RoleGeneralInfo> m_Applies = new List<RoleGeneralInfo>();
     private List<uint> m_ApplyTimes = new List<uint>();
+    // The member whose menu is open.
+    private GuildMemberInfo m_SelectedMember;
 
     public GuildProxy()
     {
@@ -51,6 +53,10 @@ public class GuildProxy : Singleton<GuildProxy>
         // The facility page's level-up and speed-up (its buttons and its level-up bars) open their panels.
         GuildFacilityPage.Action_Up += type => ShowBuildPanel<GuildLevelUp>(UIPath.GuildLevelUp, type, panel => panel.Init(type));
         GuildFacilityPage.Action_Speed += type => ShowBuildPanel<GuildLevelSpeed>(UIPath.GuildLevelSpeed, type, panel => panel.Init(type));
+        // A member's row opens the member menu; its choices act on that member.
+        GuildMemberList.Action_SelectMember += ShowMemberMenu;
+        MemberMenu.Action_Exit += () => SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.MemberMenu);
+        MemberMenu.Action_Interactive += (type, position) => SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_MemberInteractive(type));
         // The server tells the guild's members when its info changes (a building's level-up).
         if (NetworkManager.instance != null)
         {
@@ -103,7 +109,8 @@ public class GuildProxy : Singleton<GuildProxy>
         GuildMemberInfo member = m_Members[index];
         PostInfo post = m_PostInfoList.Find(p => p.postIndex == member.postIndex);
         string joined = DateTimeUtils.TimeFormat((int)member.joinTime, Singleton<StringTableReader>.instance.GetItem("yyyy-MM-dd"));
-        panel.memberList.SetMemberItem(index, new RolePublicInfo() { nRoleID = member.roleID }, string.Empty, post == null ? string.Empty : post.postName,
+        RolePublicInfo role = member.genInfo != null ? member.genInfo.stRolePublicInfo : new RolePublicInfo() { nRoleID = member.roleID };
+        panel.memberList.SetMemberItem(index, role, role.nLevel.ToString(), post == null ? string.Empty : post.postName,
             member.weekWealth.ToString(), member.currWealth.ToString(), member.totalActive.ToString(), joined, string.Empty, Color.white);
     }
 
@@ -120,6 +127,66 @@ public class GuildProxy : Singleton<GuildProxy>
         {
             ShowTab(GuildTab.Facility);
         }
+    }
+
+    /// <summary>
+    /// The member menu of another member: his card; for a member with the post power a plain member's
+    /// promotion to a post and a post holder's demotion; for one with the fire power, expelling.
+    /// </summary>
+    private void ShowMemberMenu(int index, Vector3 screenPos)
+    {
+        if (index < 0 || index >= m_Members.Count)
+        {
+            return;
+        }
+        GuildMemberInfo member = m_SelectedMember = m_Members[index];
+        var interactives = new Dictionary<MemberInteractiveType, string>();
+        interactives.Add(MemberInteractiveType.ViewInfo, Singleton<StringTableReader>.instance.GetItem("guildproxy_5"));
+        bool post = member.postIndex != GuildPostType.GUILD_POST_LEADER && member.postIndex != GuildPostType.GUILDPOST_CHAIRMAN;
+        if (post && IsHavePower(GuildPowerType.enmGuildPowerType_SetPost))
+        {
+            MemberInteractiveType change = member.postIndex == GuildPostType.enmGuildPostType_None ? MemberInteractiveType.Promotion : MemberInteractiveType.Demotion;
+            interactives.Add(change, Singleton<StringTableReader>.instance.GetItem("MemberInteractive_" + change));
+        }
+        if (post && IsHavePower(GuildPowerType.enmGuildPowerType_Fire))
+        {
+            interactives.Add(MemberInteractiveType.Expel, Singleton<StringTableReader>.instance.GetItem("MemberInteractive_Expel"));
+        }
+        SingletonBehaviour<UIManager>.instance.AddPanelStartAsync<MemberMenu>(UIPath.MemberMenu, menu => menu.AdjustTargetPosition(interactives, screenPos, Vector3.zero, member));
+    }
+
+    /// <summary>
+    /// Shows the chosen member's card, gives him the first post or takes his post (RLSSetPostMemberReq),
+    /// or expels him (RLSExitGuildReq by force); then the members (or the whole guild) are loaded again.
+    /// </summary>
+    private IEnumerator Req_MemberInteractive(MemberInteractiveType type)
+    {
+        GuildMemberInfo member = m_SelectedMember;
+        if (member == null || myGuildInfo == null)
+        {
+            yield break;
+        }
+        if (type == MemberInteractiveType.ViewInfo)
+        {
+            SingletonMonoBehaviour<RoleManager>.instance.ShowPlayerInfo(member.roleID);
+            yield break;
+        }
+        if (type == MemberInteractiveType.Promotion || type == MemberInteractiveType.Demotion)
+        {
+            GuildPostType post = type == MemberInteractiveType.Promotion ? GuildPostType.enmGuildPostType_Two : GuildPostType.enmGuildPostType_None;
+            var req = new RLSSetPostMemberReq() { roleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId, guildID = myGuildInfo.guildID, postIndex = (uint)post };
+            req.roleList.Add(member.roleID);
+            yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(new WaitForResp<RLSSetPostMemberReq, RLSSetPostMemberResp>(req));
+        }
+        else if (type == MemberInteractiveType.Expel)
+        {
+            var exit = new RLSExitGuildReq() { roleID = member.roleID, exitType = ExitType.enmExitType_ByForce };
+            yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(new WaitForResp<RLSExitGuildReq, RLSExitGuildResp>(exit));
+            // The guild is shown again with one member less.
+            yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetRoleGuildInfo(0, true));
+            yield break;
+        }
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetMemberList());
     }
 
     /// <summary>

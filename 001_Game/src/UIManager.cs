@@ -40,7 +40,9 @@ public class UIManager : SingletonBehaviour<UIManager>
 		base.Awake();
 		if (root2d == null)
 		{
+			// The 2D UI's root, as the scene's NGUI root: panels below it find its UIRoot (its virtual screen).
 			root2d = new GameObject("UIRoot");
+			root2d.AddComponent<UIRoot>();
 			DontDestroyOnLoad(root2d);
 		}
 		if (backgroud == null)

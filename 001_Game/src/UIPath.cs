@@ -97,6 +97,7 @@ public static class UIPath
 	public const string ItemDropPanel = "UI/ItemDropPanel";
 	public const string ItemTipsPanel = "UI/ItemTipsPanel";
 	public const string JoinGuildPanel = "UI/JoinGuildPanel";
+	public const string MemberMenu = "UI/MemberMenu";
 	public const string KKlevelup = "UI/KKlevelup";
 	public const string LabelReadPanel = "UI/LabelReadPanel";
 	public const string LeisureAreaPanel = "UI/LeisureAreaPanel";

@@ -204,7 +204,25 @@ public static partial class GameServer
             {
                 if (member.guildID == req.guildID)
                 {
+                    member.genInfo = new RoleGeneralInfo { stRolePublicInfo = KnownRole(member.roleID), onlineState = Online(member.roleID) != null ? OnlineState.enmOnlineState_Normal : OnlineState.enmOnlineState_Offline };
                     resp.memberInfoList.Add(member);
+                }
+            }
+        }
+    }
+
+    /// <summary>The roles of the list, members of the asker's guild, take the post.</summary>
+    static void SetPostMember(Session session, RLSSetPostMemberReq req, RLSSetPostMemberResp resp)
+    {
+        lock (guilds)
+        {
+            GuildMemberInfo member;
+            foreach (long roleId in req.roleList)
+            {
+                if (guildMembers.TryGetValue(roleId, out member) && member.guildID == req.guildID && guildMembers.ContainsKey(session.RoleId) && guildMembers[session.RoleId].guildID == req.guildID)
+                {
+                    member.postIndex = (GuildPostType)req.postIndex;
+                    Log(string.Format("  guild {0}: role {1} takes post {2}", req.guildID, roleId, member.postIndex));
                 }
             }
         }

@@ -93,8 +93,10 @@ namespace UnityEngine
                 parents[depth].gameObject.m_Described = true;
                 foreach (string word in names.Skip(1)) (word.Contains('=') ? settings : components).Add((parents[depth].gameObject, word));
             }
-            // The components come once the whole tree stands, so their references find the children described below them.
-            foreach (var (go, component) in components) go.AddComponent(FindType(component));
+            // The components come once the whole tree stands, so their references find the children described below them;
+            // one that a reference of a component above has already made on its object is that described component.
+            foreach (var (go, component) in components)
+                if (!go.m_Components.Exists(c => c.GetType() == FindType(component))) go.AddComponent(FindType(component));
             foreach (var (go, setting) in settings)
             {
                 string field = setting.Substring(0, setting.IndexOf('=')), call = setting.Substring(field.Length + 1);
@@ -105,11 +107,12 @@ namespace UnityEngine
                     typeof(Transform).GetProperty(field).SetValue(go.transform, new Vector3(v[0], v[1], v[2]));
                     continue;
                 }
-                // A plain value (group=1) is set on the field of that name, as a prefab saves a script's settings.
+                // A plain value (group=1) is set on the field of that name, as a prefab saves a script's settings;
+                // a number for an array of saved entries (styles=3) gives it that many entries of their defaults.
                 var plain = go.m_Components.Select(c => (c, f: c.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)))
-                    .Where(p => p.f != null && (p.f.FieldType.IsPrimitive || p.f.FieldType.IsEnum || p.f.FieldType == typeof(string))).ToList();
+                    .Where(p => p.f != null && (p.f.FieldType.IsPrimitive || p.f.FieldType.IsEnum || p.f.FieldType == typeof(string) || p.f.FieldType.IsArray && call.All(char.IsDigit))).ToList();
                 foreach (var (c, f) in plain)
-                    f.SetValue(c, f.FieldType.IsEnum ? Enum.Parse(f.FieldType, call) : Convert.ChangeType(call, f.FieldType, System.Globalization.CultureInfo.InvariantCulture));
+                    f.SetValue(c, f.FieldType.IsArray ? Entries(f.FieldType.GetElementType(), int.Parse(call)) : f.FieldType.IsEnum ? Enum.Parse(f.FieldType, call) : Convert.ChangeType(call, f.FieldType, System.Globalization.CultureInfo.InvariantCulture));
                 if (plain.Count > 0) continue;
                 Type type = FindType(call.Substring(0, call.LastIndexOf('.')));
                 Component target = null;
@@ -120,6 +123,13 @@ namespace UnityEngine
                         list.Add(Activator.CreateInstance(f.FieldType.GetGenericArguments()[0], target, call.Substring(call.LastIndexOf('.') + 1)));
             }
             return root;
+        }
+
+        static Array Entries(Type type, int count)
+        {
+            var entries = Array.CreateInstance(type, count);
+            if (!type.IsValueType) for (int i = 0; i < count; i++) entries.SetValue(Activator.CreateInstance(type), i);
+            return entries;
         }
 
         static Type FindType(string name) => AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(name)).First(t => t != null);

@@ -158,4 +158,93 @@ public class GuildTests : IDisposable
         EngineLoop.Run(2.5f);
         Assert.False(page.StarTowerTime.transform.parent.gameObject.activeSelf);
     }
+
+    [Fact]
+    public void TheLeaderPromotesAndExpelsAMemberFromTheMemberMenu()
+    {
+        // The leader made his guild and took the mate in, in an earlier session.
+        var heard = new List<byte[]>();
+        GameServer.Session before = ZoneListener.OtherPlayer("crewlead", heard);
+        ZoneListener.Send(before, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_CREATEGUILD, new RLSCreateGuildReq { guildName = "Crew", decalaration = "Together" });
+        ZoneListener.Send(before, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GETROLEGUILDINFO, new RLSGetRoleGuildInfoReq { roleid = before.RoleId });
+        uint crew = ZoneListener.Frame<RLSGetRoleGuildInfoResp>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_RESP_GETROLEGUILDINFO).guildInfo.guildID;
+        GameServer.Session mate = ZoneListener.OtherPlayer("crewmate", new List<byte[]>());
+        ZoneListener.Send(before, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_JOINGUILD, new RLSJoinGuildReq { roleID = mate.RoleId, joinType = JoinType.Directly, guildID = crew });
+        before.Leave();
+        try
+        {
+            RoleManager.instance.Login("crewlead", string.Empty, (int)ZoneListener.ZoneId);
+            Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.WorldMap && !GameManager.instance.statePending));
+            EngineLoop.Run(0.5f);
+            UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").GuildBtn.gameObject);
+            GuildPanel guild = null;
+            Assert.True(ZoneListener.Pump(() => (guild = UIManager.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel)) != null && guild.m_Member.text == "2/30"));
+            // The member list's rows: the leader's own and the mate's.
+            Transform rows = guild.memberList.m_MemberList.transform;
+            Transform mateRow = null;
+            Assert.True(ZoneListener.Pump(() => (mateRow = FindRow(rows, "crewmate")) != null));
+
+            MemberMenu menu = OpenMemberMenu(mateRow);
+            Assert.Equal(new[] { "Profile", "Promote", "Expel" }, MenuChoices(menu));
+            UICamera.SimulateClick(FindRow(menu.m_InteractiveRoot.transform, "Promote").gameObject);
+            RLSSetPostMemberReq post = null;
+            Assert.True(ZoneListener.Pump(() => (post = server.Frame<RLSSetPostMemberReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_SETPOSTMEMBER)) != null));
+            Assert.Equal(new List<long> { mate.RoleId }, post.roleList);
+            // The member list is loaded again (his row is no longer the chosen one).
+            Assert.True(ZoneListener.Pump(() => mateRow.GetComponent<UISprite>().spriteName == "leftbg"));
+
+            // Once promoted, the mate's menu offers his demotion; expelling him leaves the leader alone.
+            menu = OpenMemberMenu(mateRow);
+            Assert.Equal(new[] { "Profile", "Demote", "Expel" }, MenuChoices(menu));
+            UICamera.SimulateClick(FindRow(menu.m_InteractiveRoot.transform, "Expel").gameObject);
+            Assert.True(ZoneListener.Pump(() => guild.m_Member.text == "1/30"));
+            RLSExitGuildReq expel = server.Frame<RLSExitGuildReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_EXITGUILD);
+            Assert.Equal(mate.RoleId, expel.roleID);
+            Assert.Equal(ExitType.enmExitType_ByForce, expel.exitType);
+        }
+        finally
+        {
+            mate.Leave();
+        }
+    }
+
+    private static MemberMenu OpenMemberMenu(Transform row)
+    {
+        UIManager.instance.DestroyPanel(UIPath.MemberMenu);
+        UICamera.SimulateClick(row.gameObject);
+        MemberMenu menu = null;
+        Assert.True(ZoneListener.Pump(() => (menu = UIManager.instance.GetPanelComp<MemberMenu>(UIPath.MemberMenu)) != null && MenuChoices(menu).Count > 0));
+        return menu;
+    }
+
+    private static List<string> MenuChoices(MemberMenu menu)
+    {
+        var choices = new List<string>();
+        foreach (Transform row in menu.m_InteractiveRoot.transform)
+        {
+            if (row.gameObject.activeSelf)
+            {
+                choices.Add(row.Find("value").GetComponent<UILabel>().text);
+            }
+        }
+        return choices;
+    }
+
+    // The active row whose label (or role name) reads so.
+    private static Transform FindRow(Transform list, string text)
+    {
+        foreach (UILabel label in list.GetComponentsInChildren<UILabel>())
+        {
+            if (label.text == text)
+            {
+                Transform row = label.transform;
+                while (row.parent != list)
+                {
+                    row = row.parent;
+                }
+                return row.gameObject.activeSelf ? row : null;
+            }
+        }
+        return null;
+    }
 }

@@ -420,8 +420,9 @@ namespace RALSAVO {
     GUILD_POWER_CHANGE = 65,
     [global::ProtoBuf.ProtoEnum(Name = @"GUILD_POWER_SHOUHUFASHENG", Value = 66)]
     GUILD_POWER_SHOUHUFASHENG = 66,
-    [global::ProtoBuf.ProtoEnum(Name = @"GPT_UP_BUILDING", Value = 67)]
-    GPT_UP_BUILDING = 67,
+    /// <summary>The facility page's name of UpdateBuilding.</summary>
+    [global::ProtoBuf.ProtoEnum(Name = @"GPT_UP_BUILDING", Value = 16)]
+    GPT_UP_BUILDING = 16,
   }
 
   [global::ProtoBuf.ProtoContract(Name = @"GuildPrizeType")]
