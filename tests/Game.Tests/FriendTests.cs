@@ -121,6 +121,9 @@ public class FriendTests : IDisposable
             Assert.True(ZoneListener.Pump(() => FriendManager.instance.isFriend(bobby.RoleId)));
             Transform listed = null;
             Assert.True(ZoneListener.Pump(() => (listed = Child(panel.m_FriendGrid.transform, bobby.RoleId.ToString())) != null && listed.Find("name").GetComponent<UILabel>().text == "bobby"));
+            // The system channel tells of it: a line in the world map's chat box.
+            ChatBoxControl box = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel).transform.Find("UI/ChatBox").GetComponent<ChatBoxControl>();
+            Assert.Contains("bobby has become your friend.", string.Concat(Array.ConvertAll(box.chatText.GetComponentsInChildren<UILabel>(true), l => l.text)));
         }
         finally
         {
