@@ -1,7 +1,10 @@
 // Stand-in for the game server's relation part (friends, black list): the relations and the friend
 // requests made while the program runs, kept per role. A request is relayed to the addee's client;
 // an answer tells both clients. Roles are found among those created in this run (by id or name).
+// A gift leaves the sender's bag and is told to the friend with the relation sheet's animation.
 using System.Collections.Generic;
+using System.IO;
+using System.Xml;
 using RALSAVO;
 
 public static partial class GameServer
@@ -248,5 +251,47 @@ public static partial class GameServer
     {
         resp.removeeID = req.removeeID;
         SetRelation(session.RoleId, req.removeeID, FriendType.enmFriendType_None);
+    }
+
+    /// <summary>The gift is taken from the sender's bag (refused when it holds less) and told to the friend if online.</summary>
+    static void SendGiftToFriend(Session session, RLSSendGiftToFriendReq req, RLSSendGiftToFriendResp resp)
+    {
+        resp.nErrorCode = TakeItems(session.RoleId, "gift to " + req.friendID, req.arrGiftList.ConvertAll(g => new ItemExtra { nItemID = g.nItemID, nQuantity = g.nQuantity }));
+        Session friend = Online(req.friendID);
+        if (resp.nErrorCode != 0 || friend == null)
+        {
+            return;
+        }
+        foreach (RALSAVO.ItemBase gift in req.arrGiftList)
+        {
+            friend.Push((ushort)MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_SENDGIFTTOFRIEND, new RLSSendGiftToFriendNoti
+            {
+                senderID = session.RoleId,
+                senderName = NameOf(session.RoleId),
+                receiverID = req.friendID,
+                receiverName = NameOf(req.friendID),
+                arrGiftList = gift,
+                nAnimationType = GiftAnimation(gift.nItemID),
+            });
+        }
+    }
+
+    /// <summary>The gift's animation in the relation sheet (root/friendGift), or none.</summary>
+    static int GiftAnimation(int itemId)
+    {
+        string file = Path.Combine(DataPath ?? string.Empty, "ResXML", "cn", "relation.xml");
+        if (File.Exists(file))
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.Load(file);
+            foreach (XmlElement row in doc.SelectNodes("root/friendGift/*"))
+            {
+                if (row.GetAttribute("ItemID") == itemId.ToString())
+                {
+                    return int.Parse(row.GetAttribute("Animation"));
+                }
+            }
+        }
+        return RoleAnimation.None;
     }
 }

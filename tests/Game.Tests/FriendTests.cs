@@ -193,4 +193,56 @@ public class FriendTests : IDisposable
             dora.Leave();
         }
     }
+
+    /// <summary>A finger held on the object for the seconds given, then lifted.</summary>
+    private static void Hold(GameObject go, float seconds)
+    {
+        UICamera.SimulateDrag(go, Vector2.zero);
+        EngineLoop.Run(seconds);
+        UICamera.SimulateRelease();
+    }
+
+    [Fact]
+    public void GiftPickedForTheSelectedFriendIsBoughtThenSentToThem()
+    {
+        var heard = new List<byte[]>();
+        GameServer.Session gina = ZoneListener.OtherPlayer("gina", heard);
+        try
+        {
+            FriendPanel panel = OpenFriendPanel("giver");
+            ZoneListener.Send(gina, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_ADDFRIEND, new RLSAddFriendReq { addDestType = AddDestType.SingleAdd, addeeID = RoleManager.instance.RoleId });
+            ConfirmBox();
+            Transform listed = null;
+            Assert.True(ZoneListener.Pump(() => FriendManager.instance.isFriend(gina.RoleId) && (listed = Child(panel.m_FriendGrid.transform, gina.RoleId.ToString())) != null));
+            UICamera.SimulateClick(listed.gameObject);
+            UICamera.SimulateClick(panel.m_IntimacyBtn);
+            SelectItemsPanel picker = null;
+            Assert.True(ZoneListener.Pump(() => (picker = UIManager.instance.GetPanelComp<SelectItemsPanel>(UIPath.SelectItemsPanel, false)) != null));
+            EngineLoop.Run(0.5f);
+            Transform row = picker.m_DonateList.transform.Find("row0");
+            Assert.Equal("Rose", row.Find("nameLabel").GetComponent<UILabel>().text);
+
+            // None in the bag: the add button offers to buy one.
+            Hold(row.Find("addBtn").gameObject, 0.55f);
+            ItemTipsPanel tips = null;
+            Assert.True(ZoneListener.Pump(() => (tips = UIManager.instance.GetPanelComp<ItemTipsPanel>(UIPath.ItemTipsPanel, false)) != null));
+            EngineLoop.Run(0.5f);
+            UICamera.SimulateClick(tips.m_BuyBtn);
+            Assert.True(ZoneListener.Pump(() => row.Find("totalCount").GetComponent<UILabel>().text == "1"));
+            UICamera.SimulateClick(tips.m_Close);
+            Hold(row.Find("addBtn").gameObject, 0.55f);
+            Assert.Equal("1", row.Find("selectCount").GetComponent<UILabel>().text);
+            UICamera.SimulateClick(picker.OKBtn.gameObject);
+
+            RLSSendGiftToFriendNoti gift = null;
+            Assert.True(ZoneListener.Pump(() => (gift = ZoneListener.Frame<RLSSendGiftToFriendNoti>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_SENDGIFTTOFRIEND)) != null));
+            Assert.Equal("giver", gift.senderName);
+            Assert.Equal(400, gift.arrGiftList.nItemID);
+            Assert.Equal(1u, gift.arrGiftList.nQuantity);
+        }
+        finally
+        {
+            gina.Leave();
+        }
+    }
 }
