@@ -331,8 +331,8 @@ public class ChatManager : SingletonMonoBehaviour<ChatManager>
         }
         else
         {
-            // A record made without GVoice carries its clip's bytes as its text.
-            SingletonBehaviour<MicroPhoneRecordManager>.instance.GetComponent<libSpeex.SpeexRecord>().PlayClipData(Convert.FromBase64String(record.message));
+            // A record made without GVoice carries its clip's bytes as its file.
+            SingletonBehaviour<MicroPhoneRecordManager>.instance.GetComponent<libSpeex.SpeexRecord>().PlayClipData(Convert.FromBase64String(record.guid));
         }
     }
 
@@ -735,8 +735,8 @@ public class ChatManager : SingletonMonoBehaviour<ChatManager>
     }
 
     /// <summary>
-    /// A voice clip recorded here (without GVoice): its bytes ride base64 as the text of a record
-    /// line, to the role; false when there is nothing to send.
+    /// A voice clip recorded here (without GVoice): its bytes ride base64 as the record's file (its
+    /// guid, where GVoice puts the uploaded file's id), to the role; false when there is nothing to send.
     /// </summary>
     public bool SendChatMessageToServer(byte[] data, int recordTime, long roleId)
     {
@@ -744,7 +744,7 @@ public class ChatManager : SingletonMonoBehaviour<ChatManager>
         {
             return false;
         }
-        SendChatMessageToServer_GVoice(string.Empty, Convert.ToBase64String(data), recordTime, ChatType.type_private, roleId);
+        SendChatMessageToServer_GVoice(Convert.ToBase64String(data), string.Empty, recordTime, ChatType.type_private, roleId);
         return true;
     }
 
@@ -755,7 +755,7 @@ public class ChatManager : SingletonMonoBehaviour<ChatManager>
         {
             return false;
         }
-        SendChatMessageToServer_GVoice(string.Empty, Convert.ToBase64String(data), recordTime, type, 0);
+        SendChatMessageToServer_GVoice(Convert.ToBase64String(data), string.Empty, recordTime, type, 0);
         return true;
     }
 
