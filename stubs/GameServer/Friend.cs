@@ -3,7 +3,6 @@
 // an answer tells both clients. Roles are found among those created in this run (by id or name).
 // A gift leaves the sender's bag and is told to the friend with the relation sheet's animation.
 using System.Collections.Generic;
-using System.IO;
 using System.Xml;
 using RALSAVO;
 
@@ -279,11 +278,9 @@ public static partial class GameServer
     /// <summary>The gift's animation in the relation sheet (root/friendGift), or none.</summary>
     static int GiftAnimation(int itemId)
     {
-        string file = Path.Combine(DataPath ?? string.Empty, "ResXML", "cn", "relation.xml");
-        if (File.Exists(file))
+        XmlDocument doc = SheetDocument("relation");
+        if (doc != null)
         {
-            XmlDocument doc = new XmlDocument();
-            doc.Load(file);
             foreach (XmlElement row in doc.SelectNodes("root/friendGift/*"))
             {
                 if (row.GetAttribute("ItemID") == itemId.ToString())
