@@ -3,7 +3,9 @@
 // names, at the egg's rarity and level 1, with no name until its owner gives one; the pets of a role
 // are listed to whoever asks. A pet goes to one of the sheet's jobs (jobList, in its order) as often a
 // day as its sprite's row allows (dayJobTimes), works for that row's dayJobCDTime seconds, and its
-// prize (the job's gain, item-count) then waits until it is taken into the bag. No other game rules.
+// prize (the job's gain, item-count) then waits until it is taken into the bag. A pet rises to the
+// next rarity of the sheet for the items that its rarity's row names (propItemID x consumeChip) out
+// of the bag. No other game rules.
 using System;
 using System.Collections.Generic;
 using System.Xml;
@@ -186,5 +188,30 @@ public static partial class GameServer
             Bag(session.RoleId).Add(new ItemUnit { nItemInsID = ++lastItemInsId, nItemID = prize.nItemID, nItemType = ItemSheetType(prize.nItemID), nQuantity = prize.nQuantity, nLevel = 1 });
         }
         Log("  role " + session.RoleId + " takes the work prize of pet " + req.uuid + ": item " + prize.nItemID + " x" + prize.nQuantity);
+    }
+
+    static void UpgradeRarity(Session session, PESUpgradeRarityReq req, PESUpgradeRarityResp resp)
+    {
+        lock (pets)
+        {
+            SpriteStatus pet = Pet(session.RoleId, req.uuid);
+            XmlElement rarity = pet == null ? null : PetSheet("rarity", "rarityID", pet.property.rarity.ToString()).Find(r => true);
+            bool taken = false;
+            if (rarity != null && PetSheet("rarity", "rarityID", (pet.property.rarity + 1).ToString()).Count > 0)
+            {
+                lock (bags)
+                {
+                    taken = TakeItem(Bag(session.RoleId), 0, int.Parse(rarity.GetAttribute("propItemID")), uint.Parse(rarity.GetAttribute("consumeChip")));
+                }
+            }
+            if (!taken)
+            {
+                resp.nErrorCode = ItemLacking;
+                return;
+            }
+            pet.property.rarity++;
+            resp.property = pet.property;
+            Log("  pet " + req.uuid + " of role " + session.RoleId + " rises to rarity " + pet.property.rarity);
+        }
     }
 }

@@ -49,7 +49,7 @@ public class PetTests : IDisposable
         Assert.Equal(RoleManager.instance.RoleId, server.Frame<RLSGardenAddMsgReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENADDMSG).nRoleID);
     }
     [Fact]
-    public void AnEggBoughtFromTheEggListHatchesIsNamedAndTheNewPetWorksAJobForItsPrize()
+    public void AnEggBoughtFromTheEggListHatchesIsNamedAndThePetWorksAJobAndRisesARarity()
     {
         Assert.True(server.EnterWorldMap("hatcher"));
         GameObject map = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel);
@@ -118,5 +118,20 @@ public class PetTests : IDisposable
         Assert.True(ZoneListener.Pump(() => server.Frame<PESGetWorkRewardResp>((ushort)MSGID_PETSERVER.MSGID_PESC_RESP_GETWORKREWARD) != null));
         Assert.Equal(228, server.Frame<PESGetWorkRewardResp>((ushort)MSGID_PETSERVER.MSGID_PESC_RESP_GETWORKREWARD).prize[0].nItemID);
         Assert.True(ZoneListener.Pump(() => UIManager.instance.IsPanelActive(UIPath.RewardGiftView)));
+
+        // Rarity: without the rarity's stone the button offers it to buy; with it, the pet rises.
+        UICamera.SimulateClick(pets.m_Table.transform.Find("btn2").gameObject);
+        SpritePetAdvanceView advance = null;
+        Assert.True(ZoneListener.Pump(() => (advance = UIManager.instance.GetPanelComp<SpritePetAdvanceView>(UIPath.SpritePetAdvanceView, false)) != null && advance.m_ItemCount.text == "0/1"));
+        Assert.Equal("Rare", advance.m_NextRarity.text);
+        UICamera.SimulateClick(advance.m_UpgradeBtn);
+        Assert.True(ZoneListener.Pump(() => (tips = UIManager.instance.GetPanelComp<ItemTipsPanel>(UIPath.ItemTipsPanel, false)) != null));
+        Assert.Null(server.Frame<PESUpgradeRarityReq>((ushort)MSGID_PETSERVER.MSGID_CPES_REQ_UPGRADERARITY));
+        UICamera.SimulateClick(tips.m_BuyBtn);
+        Assert.True(ZoneListener.Pump(() => advance.m_ItemCount.text == "1/1"));
+        UICamera.SimulateClick(tips.m_Close);
+        UICamera.SimulateClick(advance.m_UpgradeBtn);
+        Assert.True(ZoneListener.Pump(() => advance.m_CurRarity.text == "Rare"));
+        Assert.Equal(2, SpritePetProxy.instance.GetPet(RoleManager.instance.RoleId, server.Frame<PESUpgradeRarityResp>((ushort)MSGID_PETSERVER.MSGID_PESC_RESP_UPGRADERARITY).property.uuid).rarity);
     }
 }
