@@ -12,6 +12,20 @@ public class SpriteFeedItem : WrapItem
     /// <summary>The food item this slot shows.</summary>
     public uint itemID;
 
+    /// <summary>The row's food clicked (SpriteFeedProxy feeds it).</summary>
+    public static event System.Action<uint> Action_Feed;
+
+    void Start()
+    {
+        UIEventListener.Get(root).onClick = (GameObject go) =>
+        {
+            if (Action_Feed != null && itemID != 0)
+            {
+                Action_Feed(itemID);
+            }
+        };
+    }
+
     public void SetFeedItem(uint itemID)
     {
         this.itemID = itemID;

@@ -1,9 +1,11 @@
 using System.Collections;
+using System.Collections.Generic;
 using RALSAVO;
 
 /// <summary>
-/// Asks the feed state of the selected sprite pet, opens the feed view and keeps the day's feed
-/// count and the time left until the next feed for it.
+/// Asks the feed state of the selected sprite pet, opens the feed view with the pet sheet's growth
+/// foods and the pet's growth, feeds a food row clicked (offered to buy when the bag has none) and
+/// keeps the day's feed count and the time left until the next feed for it.
 /// </summary>
 public class SpriteFeedProxy : Singleton<SpriteFeedProxy>
 {
@@ -12,6 +14,12 @@ public class SpriteFeedProxy : Singleton<SpriteFeedProxy>
     public int nextFeedTime;
     public bool misUpdatePet;
     public SpriteProperty m_Pet;
+    private List<uint> m_Foods = new List<uint>();
+
+    public SpriteFeedProxy()
+    {
+        SpriteFeedItem.Action_Feed += Feed;
+    }
 
     public void ReqPetFeedState(SpriteProperty pet)
     {
@@ -33,13 +41,68 @@ public class SpriteFeedProxy : Singleton<SpriteFeedProxy>
         {
             foreach (FeedStatus status in net.resp.feedStatus)
             {
-                if (status.feedType == SpriteFeedWay.enmGrowthWay)
-                {
-                    feedNumberTimes = status.FeedTimes;
-                    nextFeedTime = status.nextFeedTime;
-                }
+                KeepStatus(status);
             }
-            SingletonBehaviour<UIManager>.instance.AddPanelStartAsync<SpritePetFeedView>(SpritePetFeedView, (panel) => { });
+            SingletonBehaviour<UIManager>.instance.AddPanelStartAsync<SpritePetFeedView>(SpritePetFeedView, (panel) =>
+            {
+                m_Foods = new List<uint>(Singleton<SpritePetTable>.instance.growthDatas.Keys);
+                panel.wrapImpl.Action_ShowItems = (impl, index, row) => panel.SetFeedItem(index, m_Foods[index], SpriteFeedWay.enmGrowthWay);
+                ShowFeed(panel);
+            });
+        }
+    }
+
+    void KeepStatus(FeedStatus status)
+    {
+        if (status != null && status.feedType == SpriteFeedWay.enmGrowthWay)
+        {
+            feedNumberTimes = status.FeedTimes;
+            nextFeedTime = status.nextFeedTime;
+        }
+    }
+
+    void ShowFeed(SpritePetFeedView panel)
+    {
+        panel.m_wrap.ResetContent(m_Foods.Count, false);
+        panel.SetProcess(global::PetFeedState.PetGrowValue, m_Pet.growth, m_Pet.curMaxGrowth);
+        panel.setNumberTime(feedNumberTimes);
+    }
+
+    /// <summary>A food row clicked: one of it is fed to the pet, or the food is offered to buy when the bag has none.</summary>
+    public void Feed(uint itemID)
+    {
+        if (Singleton<ItemProxy>.instance.GetItemCountByItemID((int)itemID) <= 0)
+        {
+            Singleton<ItemTipsProxy>.instance.ItemBuyItemPanel(itemID, null);
+            return;
+        }
+        CoroutineProvider.instance.StartCoroutine(FeedReq(itemID));
+    }
+
+    IEnumerator FeedReq(uint itemID)
+    {
+        var req = new PESFeedSpriteReq();
+        req.srcRoleId = NetSingletonMonoBehaviour<RoleManager>.instance.RoleId;
+        req.dstRoleId = m_Pet.roleID;
+        req.uuid = (long)m_Pet.uuid;
+        req.way = SpriteFeedWay.enmGrowthWay;
+        req.goodsId = (int)itemID;
+        req.goodsNumber = 1;
+        var net = new WaitForResp<PESFeedSpriteReq, PESFeedSpriteResp>(req, true);
+        yield return CoroutineProvider.instance.StartCoroutine(net);
+        if (net.error != null || net.resp.nErrorCode != 0 || net.resp.property == null)
+        {
+            yield break;
+        }
+        misUpdatePet = true;
+        m_Pet = net.resp.property;
+        KeepStatus(net.resp.feedStatus);
+        Singleton<SpritePetProxy>.instance.ModifyPetData(m_Pet);
+        yield return CoroutineProvider.instance.StartCoroutine(Singleton<ItemProxy>.instance.Req_GetItemList());
+        SpritePetFeedView panel = SingletonBehaviour<UIManager>.instance.GetPanelComp<SpritePetFeedView>(SpritePetFeedView, false);
+        if (panel != null)
+        {
+            ShowFeed(panel);
         }
     }
 

@@ -198,7 +198,7 @@ public class SpritePetFeedView : BaseDialogPanel {
 	{
 		// Normal feeding writes to the feed list; any other way writes to the mood list. The index
 		// refers to the slot inside that list.
-		if(way == RALSAVO.SpriteFeedWay.SPRITE_FEED_WAY_NORMAL)
+		if(way == RALSAVO.SpriteFeedWay.enmGrowthWay)
 		{
 			SpriteFeedItem item = wrapImpl.GetItem(index);
 			if(item == null)

@@ -5,7 +5,9 @@
 // day as its sprite's row allows (dayJobTimes), works for that row's dayJobCDTime seconds, and its
 // prize (the job's gain, item-count) then waits until it is taken into the bag. A pet rises to the
 // next rarity of the sheet for the items that its rarity's row names (propItemID x consumeChip) out
-// of the bag. No other game rules.
+// of the bag. A growth food of the sheet (growthFeed) fed out of the bag adds its addition to the
+// pet's growth, up to its level's most (growthUpgrade); the feeds of the run are counted. No other
+// game rules.
 using System;
 using System.Collections.Generic;
 using System.Xml;
@@ -16,6 +18,8 @@ public static partial class GameServer
     // role id -> its pets.
     static readonly Dictionary<long, List<SpriteStatus>> pets = new Dictionary<long, List<SpriteStatus>>();
     static ulong lastPetUuid;
+    // pet uuid -> the times it was fed in this run.
+    static readonly Dictionary<long, int> petFeeds = new Dictionary<long, int>();
 
     /// <summary>The rows of a part of the pet sheet (egg, spritePet, jobList ...) whose attribute has that value (any row when value is null).</summary>
     static List<XmlElement> PetSheet(string part, string attribute = null, string value = null)
@@ -84,6 +88,7 @@ public static partial class GameServer
             birthday = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds(),
             rarity = int.Parse(egg.GetAttribute("rarityType")),
             level = 1,
+            curMaxGrowth = int.Parse(PetSheet("growthUpgrade", "curLevel", "1")[0].GetAttribute("MaxGrowth")),
         };
         lock (pets)
         {
@@ -212,6 +217,53 @@ public static partial class GameServer
             pet.property.rarity++;
             resp.property = pet.property;
             Log("  pet " + req.uuid + " of role " + session.RoleId + " rises to rarity " + pet.property.rarity);
+        }
+    }
+
+    static FeedStatus PetFeed(Session session, long uuid, SpriteFeedWay way)
+    {
+        int times;
+        petFeeds.TryGetValue(uuid, out times);
+        return new FeedStatus { srcRoleId = session.RoleId, dstRoleId = session.RoleId, uuid = (ulong)uuid, feedType = way, FeedTimes = times };
+    }
+
+    static void GetFeedStatus(Session session, PESGetFeedStatusReq req, PESGetFeedStatusResp resp)
+    {
+        lock (pets)
+        {
+            resp.feedStatus.Add(PetFeed(session, req.uuid, req.way));
+        }
+    }
+
+    static void FeedSprite(Session session, PESFeedSpriteReq req, PESFeedSpriteResp resp)
+    {
+        XmlElement food = PetSheet("growthFeed", "itemId", req.goodsId.ToString()).Find(r => true);
+        lock (pets)
+        {
+            SpriteStatus pet = Pet(req.dstRoleId, req.uuid);
+            bool taken = false;
+            if (pet != null && food != null && req.way == SpriteFeedWay.enmGrowthWay)
+            {
+                lock (bags)
+                {
+                    taken = TakeItem(Bag(session.RoleId), 0, req.goodsId, (uint)Math.Max(req.goodsNumber, 1));
+                }
+            }
+            if (!taken)
+            {
+                resp.nErrorCode = ItemLacking;
+                return;
+            }
+            SpriteProperty property = pet.property;
+            property.growth = Math.Min(property.growth + int.Parse(food.GetAttribute("addtion")) * Math.Max(req.goodsNumber, 1), property.curMaxGrowth);
+            petFeeds[req.uuid] = (petFeeds.TryGetValue(req.uuid, out int times) ? times : 0) + 1;
+            resp.srcRoleId = req.srcRoleId;
+            resp.dstRoleId = req.dstRoleId;
+            resp.goodsId = req.goodsId;
+            resp.goodsNumber = req.goodsNumber;
+            resp.property = property;
+            resp.feedStatus = PetFeed(session, req.uuid, req.way);
+            Log("  pet " + req.uuid + " eats item " + req.goodsId + ": growth " + property.growth + "/" + property.curMaxGrowth);
         }
     }
 }

@@ -49,7 +49,7 @@ public class PetTests : IDisposable
         Assert.Equal(RoleManager.instance.RoleId, server.Frame<RLSGardenAddMsgReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENADDMSG).nRoleID);
     }
     [Fact]
-    public void AnEggBoughtFromTheEggListHatchesIsNamedAndThePetWorksAJobAndRisesARarity()
+    public void AnEggBoughtFromTheEggListHatchesIsNamedAndThePetWorksRisesARarityAndIsFed()
     {
         Assert.True(server.EnterWorldMap("hatcher"));
         GameObject map = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel);
@@ -133,5 +133,21 @@ public class PetTests : IDisposable
         UICamera.SimulateClick(advance.m_UpgradeBtn);
         Assert.True(ZoneListener.Pump(() => advance.m_CurRarity.text == "Rare"));
         Assert.Equal(2, SpritePetProxy.instance.GetPet(RoleManager.instance.RoleId, server.Frame<PESUpgradeRarityResp>((ushort)MSGID_PETSERVER.MSGID_PESC_RESP_UPGRADERARITY).property.uuid).rarity);
+
+        // Feed: the sheet's growth food, bought where the bag has none, adds its growth.
+        UICamera.SimulateClick(pets.m_Table.transform.Find("btn1").gameObject);
+        SpritePetFeedView feed = null;
+        Assert.True(ZoneListener.Pump(() => (feed = UIManager.instance.GetPanelComp<SpritePetFeedView>(SpriteFeedProxy.SpritePetFeedView, false)) != null && feed.wrapImpl.GetItem(0) != null));
+        Assert.Equal("Sprite candy", feed.wrapImpl.GetItem(0).m_name.text);
+        Assert.Equal("0/100", feed.m_growlabel.text);
+        EngineLoop.Run(0.2f);
+        UICamera.SimulateClick(feed.wrapImpl.GetItem(0).gameObject);
+        Assert.True(ZoneListener.Pump(() => (tips = UIManager.instance.GetPanelComp<ItemTipsPanel>(UIPath.ItemTipsPanel, false)) != null));
+        UICamera.SimulateClick(tips.m_BuyBtn);
+        Assert.True(ZoneListener.Pump(() => Singleton<ItemProxy>.instance.GetItemCountByItemID(5201) == 1));
+        UICamera.SimulateClick(tips.m_Close);
+        UICamera.SimulateClick(feed.wrapImpl.GetItem(0).gameObject);
+        Assert.True(ZoneListener.Pump(() => feed.m_growlabel.text == "10/100"));
+        Assert.Equal(5201, server.Frame<PESFeedSpriteReq>((ushort)MSGID_PETSERVER.MSGID_CPES_REQ_FEEDSPRITE).goodsId);
     }
 }

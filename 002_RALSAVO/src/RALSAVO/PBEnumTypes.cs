@@ -109,8 +109,6 @@ namespace RALSAVO
 		/// </summary>
 		[global::ProtoBuf.ProtoEnum(Name=@"enmFeedWay_Count", Value=3)]
 		enmFeedWay_Count = 3,
-		[global::ProtoBuf.ProtoEnum(Name=@"SPRITE_FEED_WAY_NORMAL", Value=4)]
-		SPRITE_FEED_WAY_NORMAL = 4,
 		[global::ProtoBuf.ProtoEnum(Name=@"ByPet", Value=5)]
 		ByPet = 5,
 	}
