@@ -6,8 +6,9 @@
 // prize (the job's gain, item-count) then waits until it is taken into the bag. A pet rises to the
 // next rarity of the sheet for the items that its rarity's row names (propItemID x consumeChip) out
 // of the bag. A growth food of the sheet (growthFeed) fed out of the bag adds its addition to the
-// pet's growth, up to its level's most (growthUpgrade); the feeds of the run are counted. No other
-// game rules.
+// pet's growth, up to its level's most (growthUpgrade); the feeds of the run are counted. A
+// composite of the sheet (Composite) makes its item out of its shards (Debris, id-count) of the bag.
+// No other game rules.
 using System;
 using System.Collections.Generic;
 using System.Xml;
@@ -190,7 +191,7 @@ public static partial class GameServer
         resp.prize.Add(prize);
         lock (bags)
         {
-            Bag(session.RoleId).Add(new ItemUnit { nItemInsID = ++lastItemInsId, nItemID = prize.nItemID, nItemType = ItemSheetType(prize.nItemID), nQuantity = prize.nQuantity, nLevel = 1 });
+            Bag(session.RoleId).Add(new ItemUnit { nItemInsID = ++lastItemInsId, nItemID = prize.nItemID, nItemType = ItemSheetType(prize.nItemID), nQuantity = prize.nQuantity });
         }
         Log("  role " + session.RoleId + " takes the work prize of pet " + req.uuid + ": item " + prize.nItemID + " x" + prize.nQuantity);
     }
@@ -264,6 +265,31 @@ public static partial class GameServer
             resp.property = property;
             resp.feedStatus = PetFeed(session, req.uuid, req.way);
             Log("  pet " + req.uuid + " eats item " + req.goodsId + ": growth " + property.growth + "/" + property.curMaxGrowth);
+        }
+    }
+
+    static void Composite(Session session, PESCompositeReq req, PESCompositeResp resp)
+    {
+        XmlElement row = PetSheet("Composite", "id", req.compositeId.ToString()).Find(r => true);
+        resp.compositeId = req.compositeId;
+        lock (bags)
+        {
+            List<ItemUnit> bag = Bag(session.RoleId);
+            bool taken = row != null;
+            foreach (string shard in row == null ? new string[0] : row.GetAttribute("Debris").Split(','))
+            {
+                string[] idCount = shard.Split('-');
+                taken = taken && TakeItem(bag, 0, int.Parse(idCount[0]), uint.Parse(idCount[1]));
+            }
+            if (!taken)
+            {
+                resp.nErrorCode = ItemLacking;
+                return;
+            }
+            RALSAVO.ItemBase made = new RALSAVO.ItemBase { nItemID = int.Parse(row.GetAttribute("itemId").Split(',')[0]), nQuantity = 1 };
+            bag.Add(new ItemUnit { nItemInsID = ++lastItemInsId, nItemID = made.nItemID, nItemType = ItemSheetType(made.nItemID), nQuantity = 1 });
+            resp.stPrizeItem.Add(made);
+            Log("  role " + session.RoleId + " makes item " + made.nItemID + " of composite " + req.compositeId);
         }
     }
 }

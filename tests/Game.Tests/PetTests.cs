@@ -49,7 +49,7 @@ public class PetTests : IDisposable
         Assert.Equal(RoleManager.instance.RoleId, server.Frame<RLSGardenAddMsgReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENADDMSG).nRoleID);
     }
     [Fact]
-    public void AnEggBoughtFromTheEggListHatchesIsNamedAndThePetWorksRisesARarityAndIsFed()
+    public void AnEggBoughtFromTheEggListHatchesIsNamedAndThePetWorksRisesARarityIsFedAndItsShardsMakeAnEgg()
     {
         Assert.True(server.EnterWorldMap("hatcher"));
         GameObject map = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel);
@@ -116,7 +116,7 @@ public class PetTests : IDisposable
         EngineLoop.Run(0.2f);
         UICamera.SimulateClick(work.wrapImpl.GetItem(0).m_btn);
         Assert.True(ZoneListener.Pump(() => server.Frame<PESGetWorkRewardResp>((ushort)MSGID_PETSERVER.MSGID_PESC_RESP_GETWORKREWARD) != null));
-        Assert.Equal(228, server.Frame<PESGetWorkRewardResp>((ushort)MSGID_PETSERVER.MSGID_PESC_RESP_GETWORKREWARD).prize[0].nItemID);
+        Assert.Equal(5301, server.Frame<PESGetWorkRewardResp>((ushort)MSGID_PETSERVER.MSGID_PESC_RESP_GETWORKREWARD).prize[0].nItemID);
         Assert.True(ZoneListener.Pump(() => UIManager.instance.IsPanelActive(UIPath.RewardGiftView)));
 
         // Rarity: without the rarity's stone the button offers it to buy; with it, the pet rises.
@@ -149,5 +149,20 @@ public class PetTests : IDisposable
         UICamera.SimulateClick(feed.wrapImpl.GetItem(0).gameObject);
         Assert.True(ZoneListener.Pump(() => feed.m_growlabel.text == "10/100"));
         Assert.Equal(5201, server.Frame<PESFeedSpriteReq>((ushort)MSGID_PETSERVER.MSGID_CPES_REQ_FEEDSPRITE).goodsId);
+
+        // Composite: the job's three shards (seen once the bag is fetched again, from the menu's bag) make an egg.
+        UICamera.SimulateClick(map.transform.Find("UI/Btns1/panel/MenuBtn").gameObject);
+        Assert.True(ZoneListener.Pump(() => (menu = UIManager.instance.GetExistPanel(UIPath.RightMenuPanel)) != null));
+        UICamera.SimulateClick(menu.transform.Find("root/box1/List/Item1/Bag").gameObject);
+        Assert.True(ZoneListener.Pump(() => Singleton<ItemProxy>.instance.GetItemCountByItemID(5301) == 3));
+        UICamera.SimulateClick(pets.m_Table.transform.Find("btn4").gameObject);
+        SpritePetCompositePanel composite = null;
+        Assert.True(ZoneListener.Pump(() => (composite = UIManager.instance.GetPanelComp<SpritePetCompositePanel>(UIPath.SpritePetCompositePanel, false)) != null && composite.m_DebrisItems.GetItem(0) != null));
+        Assert.Equal("Kitten egg", composite.m_GainName.text);
+        Assert.Equal("3/3", composite.m_DebrisItems.GetItem(0).m_count.text);
+        UICamera.SimulateClick(composite.m_MakeBtn);
+        ushort made = (ushort)MSGID_PETSERVER.MSGID_PESC_RESP_COMPOSITE;
+        Assert.True(ZoneListener.Pump(() => server.Frame<PESCompositeResp>(made) != null));
+        Assert.Equal(5001, server.Frame<PESCompositeResp>(made).stPrizeItem[0].nItemID);
     }
 }
