@@ -17,7 +17,7 @@ public class PetTests : IDisposable
     }
 
     [Fact]
-    public void MyGardenOpensWithItsNameAndItsBoardListsAndLeavesAMessage()
+    public void MyGardenOpensWithItsNameAndItsBoardListsLeavesAndDeletesAMessage()
     {
         Assert.True(server.EnterWorldMap("gardener"));
         GameObject map = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel);
@@ -47,6 +47,13 @@ public class PetTests : IDisposable
         GardenMessage row = null;
         Assert.True(ZoneListener.Pump(() => (row = board.m_Srcs.GetItem(0)) != null && row.content.text == "Thanks for visiting"));
         Assert.Equal(RoleManager.instance.RoleId, server.Frame<RLSGardenAddMsgReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENADDMSG).nRoleID);
+
+        // Its writer deletes it from its row: the board is asked again without it.
+        int serial = (int)UserData.Get(row.root).obj;
+        EngineLoop.Run(0.2f);
+        UICamera.SimulateClick(row.m_deleteBtn);
+        Assert.True(ZoneListener.Pump(() => server.Frame<RLSGardenDelMsgReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENDELMSG) != null && !row.gameObject.activeInHierarchy));
+        Assert.Equal(serial, server.Frame<RLSGardenDelMsgReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENDELMSG).serialNum);
     }
     [Fact]
     public void AnEggBoughtFromTheEggListHatchesIsNamedAndThePetWorksRisesARarityIsFedAndItsShardsMakeAnEgg()
