@@ -37,13 +37,13 @@ public class ItemProxy : Singleton<ItemProxy>
         }
     }
 
-    /// <summary>How many of the item the bag holds, counting only units of at least minLevel (every caller asks 0: all of them).</summary>
-    public int GetItemCountByItemID(int itemId, uint minLevel = 0)
+    /// <summary>How many of the item the bag holds, counting only units up to maxLevel; 0, as most callers ask, counts them all (the pet composite asks int.MaxValue: all too).</summary>
+    public int GetItemCountByItemID(int itemId, uint maxLevel = 0)
     {
         int count = 0;
         foreach (ItemUnit unit in m_Items.Values)
         {
-            if (unit.nItemID == itemId && unit.nLevel >= minLevel)
+            if (unit.nItemID == itemId && (maxLevel == 0 || unit.nLevel <= maxLevel))
                 count += (int)unit.nQuantity;
         }
         return count;
