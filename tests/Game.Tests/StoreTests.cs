@@ -10,7 +10,7 @@ using Xunit;
 /// The goods bought are in the bag opened from the world map, to wear and to sell (a count up to what the bag holds, after a confirm box).
 /// Goods put in the cart stay there (kept by the server stand-in) and are bought from it in one purchase.
 /// A unit of the bag is levelled up from its tips' refining panel with the role's game coin, and ranked up with its materials.
-/// A trade asked from another player's card swaps both offers once both sides have confirmed them; one asked of the role is agreed in its box and cancelled.
+/// A trade asked from another player's card swaps both offers once both sides have confirmed them; one asked of the role is agreed in its box and cancelled, which a short message tells.
 /// </summary>
 public class StoreTests : IDisposable
 {
@@ -244,13 +244,13 @@ public class StoreTests : IDisposable
             TransactionPanel trade = TradePanel();
 
             UICamera.SimulateClick(trade.m_TransferImpl.GetItem(0).btn);
+            Assert.True(ZoneListener.Pump(() => trade.m_MineGrid.Find("item0/icon").GetComponent<UISprite>().spriteName == StoreProxy.GetItemIconPath(228)));
             ulong speaker = ZoneListener.Frame<PDBBuyResp>(heard, (ushort)MSGID_PLAYERDBSERVER.MSGID_PDBC_RESP_BUY).arrItemUnit[0].nItemInsID;
             ZoneListener.Send(tess, (ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_TRANSFERADDITEM, new COSTransferAddItemReq { nRoleID = tess.RoleId, stTransferItem = new ItemExtra { nItemInsID = speaker, nItemID = 300, nQuantity = 2 } });
             Assert.Equal(-1, ZoneListener.Frame<COSTransferAddItemResp>(heard, (ushort)MSGID_CONTROLSERVER.MSGID_COSC_RESP_TRANSFERADDITEM).nErrorCode);
             ZoneListener.Send(tess, (ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_TRANSFERADDITEM, new COSTransferAddItemReq { nRoleID = tess.RoleId, stTransferItem = new ItemExtra { nItemInsID = speaker, nItemID = 300, nQuantity = 1 } });
             ZoneListener.Send(tess, (ushort)MSGID_CONTROLSERVER.MSGID_CCOS_REQ_TRANSFERCONFIRMITEM, new COSTransferConfirmItemReq { nRoleID = tess.RoleId });
             Assert.True(ZoneListener.Pump(() => trade.m_YourGrid.Find("item0/icon").GetComponent<UISprite>().spriteName == StoreProxy.GetItemIconPath(300) && trade.m_YourConfirmbk.activeSelf));
-            Assert.Equal(StoreProxy.GetItemIconPath(228), trade.m_MineGrid.Find("item0/icon").GetComponent<UISprite>().spriteName);
 
             UICamera.SimulateClick(trade.m_ConfirmBtn);
             Assert.True(ZoneListener.Pump(() => trade.m_ConfirmLabel.text == "Trade"));
@@ -286,6 +286,9 @@ public class StoreTests : IDisposable
             UICamera.SimulateClick(trade.m_CloseBtn);
             Assert.True(ZoneListener.Pump(() => UIManager.instance.GetExistPanel(UIPath.TransactionPanel) == null));
             Assert.Equal(TransResult.TRANSFER_CANCEL, ZoneListener.Frame<COSTransferResultNoti>(heard, (ushort)MSGID_CONTROLSERVER.MSGID_COSC_NOTI_TRANSFERRESULT).result);
+            MessagePanel notice = null;
+            Assert.True(ZoneListener.Pump(() => (notice = UIManager.instance.GetPanelComp<MessagePanel>(UIPath.MessagePanel, false)) != null && notice.MessageLabel.gameObject.activeSelf));
+            Assert.Equal("The trade was cancelled.", notice.MessageLabel.text);
             Assert.Equal(1, Singleton<ItemProxy>.instance.GetItemCountByItemID(228));
         }
         finally
