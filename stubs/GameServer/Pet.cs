@@ -3,7 +3,12 @@
 // names, at the egg's rarity and level 1, with no name until its owner gives one; the pets of a role
 // are listed to whoever asks. A pet goes to one of the sheet's jobs (jobList, in its order) as often a
 // day as its sprite's row allows (dayJobTimes), works for that row's dayJobCDTime seconds, and its
-// prize (the job's gain, item-count) then waits until it is taken into the bag. No other game rules.
+// prize (the job's gain, item-count) then waits until it is taken into the bag. A pet rises to the
+// next rarity of the sheet for the items that its rarity's row names (propItemID x consumeChip) out
+// of the bag. A growth food of the sheet (growthFeed) fed out of the bag adds its addition to the
+// pet's growth, up to its level's most (growthUpgrade); the feeds of the run are counted. A
+// composite of the sheet (Composite) makes its item out of its shards (Debris, id-count) of the bag.
+// No other game rules.
 using System;
 using System.Collections.Generic;
 using System.Xml;
@@ -14,6 +19,8 @@ public static partial class GameServer
     // role id -> its pets.
     static readonly Dictionary<long, List<SpriteStatus>> pets = new Dictionary<long, List<SpriteStatus>>();
     static ulong lastPetUuid;
+    // pet uuid -> the times it was fed in this run.
+    static readonly Dictionary<long, int> petFeeds = new Dictionary<long, int>();
 
     /// <summary>The rows of a part of the pet sheet (egg, spritePet, jobList ...) whose attribute has that value (any row when value is null).</summary>
     static List<XmlElement> PetSheet(string part, string attribute = null, string value = null)
@@ -80,6 +87,7 @@ public static partial class GameServer
             birthday = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds(),
             rarity = int.Parse(egg.GetAttribute("rarityType")),
             level = 1,
+            curMaxGrowth = int.Parse(PetSheet("growthUpgrade", "curLevel", "1")[0].GetAttribute("MaxGrowth")),
         };
         lock (pets)
         {
@@ -181,8 +189,105 @@ public static partial class GameServer
         resp.prize.Add(prize);
         lock (bags)
         {
-            Bag(session.RoleId).Add(new ItemUnit { nItemInsID = ++lastItemInsId, nItemID = prize.nItemID, nItemType = ItemSheetType(prize.nItemID), nQuantity = prize.nQuantity, nLevel = 1 });
+            Bag(session.RoleId).Add(new ItemUnit { nItemInsID = ++lastItemInsId, nItemID = prize.nItemID, nItemType = ItemSheetType(prize.nItemID), nQuantity = prize.nQuantity });
         }
         Log("  role " + session.RoleId + " takes the work prize of pet " + req.uuid + ": item " + prize.nItemID + " x" + prize.nQuantity);
+    }
+
+    static void UpgradeRarity(Session session, PESUpgradeRarityReq req, PESUpgradeRarityResp resp)
+    {
+        lock (pets)
+        {
+            SpriteStatus pet = Pet(session.RoleId, req.uuid);
+            XmlElement rarity = pet == null ? null : PetSheet("rarity", "rarityID", pet.property.rarity.ToString()).Find(r => true);
+            bool taken = false;
+            if (rarity != null && PetSheet("rarity", "rarityID", (pet.property.rarity + 1).ToString()).Count > 0)
+            {
+                lock (bags)
+                {
+                    taken = TakeItem(Bag(session.RoleId), 0, int.Parse(rarity.GetAttribute("propItemID")), uint.Parse(rarity.GetAttribute("consumeChip")));
+                }
+            }
+            if (!taken)
+            {
+                resp.nErrorCode = ItemLacking;
+                return;
+            }
+            pet.property.rarity++;
+            resp.property = pet.property;
+            Log("  pet " + req.uuid + " of role " + session.RoleId + " rises to rarity " + pet.property.rarity);
+        }
+    }
+
+    static FeedStatus PetFeed(Session session, long uuid, SpriteFeedWay way)
+    {
+        int times;
+        petFeeds.TryGetValue(uuid, out times);
+        return new FeedStatus { srcRoleId = session.RoleId, dstRoleId = session.RoleId, uuid = (ulong)uuid, feedType = way, FeedTimes = times };
+    }
+
+    static void GetFeedStatus(Session session, PESGetFeedStatusReq req, PESGetFeedStatusResp resp)
+    {
+        lock (pets)
+        {
+            resp.feedStatus.Add(PetFeed(session, req.uuid, req.way));
+        }
+    }
+
+    static void FeedSprite(Session session, PESFeedSpriteReq req, PESFeedSpriteResp resp)
+    {
+        XmlElement food = PetSheet("growthFeed", "itemId", req.goodsId.ToString()).Find(r => true);
+        lock (pets)
+        {
+            SpriteStatus pet = Pet(req.dstRoleId, req.uuid);
+            bool taken = false;
+            if (pet != null && food != null && req.way == SpriteFeedWay.enmGrowthWay)
+            {
+                lock (bags)
+                {
+                    taken = TakeItem(Bag(session.RoleId), 0, req.goodsId, (uint)Math.Max(req.goodsNumber, 1));
+                }
+            }
+            if (!taken)
+            {
+                resp.nErrorCode = ItemLacking;
+                return;
+            }
+            SpriteProperty property = pet.property;
+            property.growth = Math.Min(property.growth + int.Parse(food.GetAttribute("addtion")) * Math.Max(req.goodsNumber, 1), property.curMaxGrowth);
+            petFeeds[req.uuid] = (petFeeds.TryGetValue(req.uuid, out int times) ? times : 0) + 1;
+            resp.srcRoleId = req.srcRoleId;
+            resp.dstRoleId = req.dstRoleId;
+            resp.goodsId = req.goodsId;
+            resp.goodsNumber = req.goodsNumber;
+            resp.property = property;
+            resp.feedStatus = PetFeed(session, req.uuid, req.way);
+            Log("  pet " + req.uuid + " eats item " + req.goodsId + ": growth " + property.growth + "/" + property.curMaxGrowth);
+        }
+    }
+
+    static void Composite(Session session, PESCompositeReq req, PESCompositeResp resp)
+    {
+        XmlElement row = PetSheet("Composite", "id", req.compositeId.ToString()).Find(r => true);
+        resp.compositeId = req.compositeId;
+        lock (bags)
+        {
+            List<ItemUnit> bag = Bag(session.RoleId);
+            bool taken = row != null;
+            foreach (string shard in row == null ? new string[0] : row.GetAttribute("Debris").Split(','))
+            {
+                string[] idCount = shard.Split('-');
+                taken = taken && TakeItem(bag, 0, int.Parse(idCount[0]), uint.Parse(idCount[1]));
+            }
+            if (!taken)
+            {
+                resp.nErrorCode = ItemLacking;
+                return;
+            }
+            RALSAVO.ItemBase made = new RALSAVO.ItemBase { nItemID = int.Parse(row.GetAttribute("itemId").Split(',')[0]), nQuantity = 1 };
+            bag.Add(new ItemUnit { nItemInsID = ++lastItemInsId, nItemID = made.nItemID, nItemType = ItemSheetType(made.nItemID), nQuantity = 1 });
+            resp.stPrizeItem.Add(made);
+            Log("  role " + session.RoleId + " makes item " + made.nItemID + " of composite " + req.compositeId);
+        }
     }
 }

@@ -17,7 +17,7 @@ public class PetTests : IDisposable
     }
 
     [Fact]
-    public void MyGardenOpensWithItsNameAndItsBoardListsAndLeavesAMessage()
+    public void MyGardenOpensWithItsNameAndItsBoardListsLeavesAndDeletesAMessage()
     {
         Assert.True(server.EnterWorldMap("gardener"));
         GameObject map = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel);
@@ -47,9 +47,16 @@ public class PetTests : IDisposable
         GardenMessage row = null;
         Assert.True(ZoneListener.Pump(() => (row = board.m_Srcs.GetItem(0)) != null && row.content.text == "Thanks for visiting"));
         Assert.Equal(RoleManager.instance.RoleId, server.Frame<RLSGardenAddMsgReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENADDMSG).nRoleID);
+
+        // Its writer deletes it from its row: the board is asked again without it.
+        int serial = (int)UserData.Get(row.root).obj;
+        EngineLoop.Run(0.2f);
+        UICamera.SimulateClick(row.m_deleteBtn);
+        Assert.True(ZoneListener.Pump(() => server.Frame<RLSGardenDelMsgReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENDELMSG) != null && !row.gameObject.activeInHierarchy));
+        Assert.Equal(serial, server.Frame<RLSGardenDelMsgReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENDELMSG).serialNum);
     }
     [Fact]
-    public void AnEggBoughtFromTheEggListHatchesIsNamedAndTheNewPetWorksAJobForItsPrize()
+    public void AnEggBoughtFromTheEggListHatchesIsNamedAndThePetWorksRisesARarityIsFedAndItsShardsMakeAnEgg()
     {
         Assert.True(server.EnterWorldMap("hatcher"));
         GameObject map = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel);
@@ -116,7 +123,53 @@ public class PetTests : IDisposable
         EngineLoop.Run(0.2f);
         UICamera.SimulateClick(work.wrapImpl.GetItem(0).m_btn);
         Assert.True(ZoneListener.Pump(() => server.Frame<PESGetWorkRewardResp>((ushort)MSGID_PETSERVER.MSGID_PESC_RESP_GETWORKREWARD) != null));
-        Assert.Equal(228, server.Frame<PESGetWorkRewardResp>((ushort)MSGID_PETSERVER.MSGID_PESC_RESP_GETWORKREWARD).prize[0].nItemID);
+        Assert.Equal(5301, server.Frame<PESGetWorkRewardResp>((ushort)MSGID_PETSERVER.MSGID_PESC_RESP_GETWORKREWARD).prize[0].nItemID);
         Assert.True(ZoneListener.Pump(() => UIManager.instance.IsPanelActive(UIPath.RewardGiftView)));
+
+        // Rarity: without the rarity's stone the button offers it to buy; with it, the pet rises.
+        UICamera.SimulateClick(pets.m_Table.transform.Find("btn2").gameObject);
+        SpritePetAdvanceView advance = null;
+        Assert.True(ZoneListener.Pump(() => (advance = UIManager.instance.GetPanelComp<SpritePetAdvanceView>(UIPath.SpritePetAdvanceView, false)) != null && advance.m_ItemCount.text == "0/1"));
+        Assert.Equal("Rare", advance.m_NextRarity.text);
+        UICamera.SimulateClick(advance.m_UpgradeBtn);
+        Assert.True(ZoneListener.Pump(() => (tips = UIManager.instance.GetPanelComp<ItemTipsPanel>(UIPath.ItemTipsPanel, false)) != null));
+        Assert.Null(server.Frame<PESUpgradeRarityReq>((ushort)MSGID_PETSERVER.MSGID_CPES_REQ_UPGRADERARITY));
+        UICamera.SimulateClick(tips.m_BuyBtn);
+        Assert.True(ZoneListener.Pump(() => advance.m_ItemCount.text == "1/1"));
+        UICamera.SimulateClick(tips.m_Close);
+        UICamera.SimulateClick(advance.m_UpgradeBtn);
+        Assert.True(ZoneListener.Pump(() => advance.m_CurRarity.text == "Rare"));
+        Assert.Equal(2, SpritePetProxy.instance.GetPet(RoleManager.instance.RoleId, server.Frame<PESUpgradeRarityResp>((ushort)MSGID_PETSERVER.MSGID_PESC_RESP_UPGRADERARITY).property.uuid).rarity);
+
+        // Feed: the sheet's growth food, bought where the bag has none, adds its growth.
+        UICamera.SimulateClick(pets.m_Table.transform.Find("btn1").gameObject);
+        SpritePetFeedView feed = null;
+        Assert.True(ZoneListener.Pump(() => (feed = UIManager.instance.GetPanelComp<SpritePetFeedView>(SpriteFeedProxy.SpritePetFeedView, false)) != null && feed.wrapImpl.GetItem(0) != null));
+        Assert.Equal("Sprite candy", feed.wrapImpl.GetItem(0).m_name.text);
+        Assert.Equal("0/100", feed.m_growlabel.text);
+        EngineLoop.Run(0.2f);
+        UICamera.SimulateClick(feed.wrapImpl.GetItem(0).gameObject);
+        Assert.True(ZoneListener.Pump(() => (tips = UIManager.instance.GetPanelComp<ItemTipsPanel>(UIPath.ItemTipsPanel, false)) != null));
+        UICamera.SimulateClick(tips.m_BuyBtn);
+        Assert.True(ZoneListener.Pump(() => Singleton<ItemProxy>.instance.GetItemCountByItemID(5201) == 1));
+        UICamera.SimulateClick(tips.m_Close);
+        UICamera.SimulateClick(feed.wrapImpl.GetItem(0).gameObject);
+        Assert.True(ZoneListener.Pump(() => feed.m_growlabel.text == "10/100"));
+        Assert.Equal(5201, server.Frame<PESFeedSpriteReq>((ushort)MSGID_PETSERVER.MSGID_CPES_REQ_FEEDSPRITE).goodsId);
+
+        // Composite: the job's three shards (seen once the bag is fetched again, from the menu's bag) make an egg.
+        UICamera.SimulateClick(map.transform.Find("UI/Btns1/panel/MenuBtn").gameObject);
+        Assert.True(ZoneListener.Pump(() => (menu = UIManager.instance.GetExistPanel(UIPath.RightMenuPanel)) != null));
+        UICamera.SimulateClick(menu.transform.Find("root/box1/List/Item1/Bag").gameObject);
+        Assert.True(ZoneListener.Pump(() => Singleton<ItemProxy>.instance.GetItemCountByItemID(5301) == 3));
+        UICamera.SimulateClick(pets.m_Table.transform.Find("btn4").gameObject);
+        SpritePetCompositePanel composite = null;
+        Assert.True(ZoneListener.Pump(() => (composite = UIManager.instance.GetPanelComp<SpritePetCompositePanel>(UIPath.SpritePetCompositePanel, false)) != null && composite.m_DebrisItems.GetItem(0) != null));
+        Assert.Equal("Kitten egg", composite.m_GainName.text);
+        Assert.Equal("3/3", composite.m_DebrisItems.GetItem(0).m_count.text);
+        UICamera.SimulateClick(composite.m_MakeBtn);
+        ushort made = (ushort)MSGID_PETSERVER.MSGID_PESC_RESP_COMPOSITE;
+        Assert.True(ZoneListener.Pump(() => server.Frame<PESCompositeResp>(made) != null));
+        Assert.Equal(5001, server.Frame<PESCompositeResp>(made).stPrizeItem[0].nItemID);
     }
 }
