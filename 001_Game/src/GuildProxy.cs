@@ -57,10 +57,14 @@ public class GuildProxy : Singleton<GuildProxy>
         GuildMemberList.Action_SelectMember += ShowMemberMenu;
         MemberMenu.Action_Exit += () => SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.MemberMenu);
         MemberMenu.Action_Interactive += (type, position) => SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_MemberInteractive(type));
-        // The server tells the guild's members when its info changes (a building's level-up).
+        // The server tells the guild's members when its info changes (a building's level-up), and a player
+        // when he is taken into a guild or expelled.
         if (NetworkManager.instance != null)
         {
             NetworkManager.instance.Register(Convert.ToUInt16(MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_GUILDINFOUPDATED), Noti_GuildInfoUpdated);
+            // A player taken into a guild or expelled from his loads his guild again.
+            NetworkManager.instance.Register(Convert.ToUInt16(MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_JOINGUILD), noti => SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetRoleGuildInfo(0, true)));
+            NetworkManager.instance.Register(Convert.ToUInt16(MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_BEKICKEDOUT), noti => SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetRoleGuildInfo(0, true)));
         }
         // The menu bar's guild button fires showGuild; the guild list's my-guild button showMyGuild.
         Singleton<EventManager>.instance.showGuild = PendingShowGuildPanel;

@@ -143,6 +143,12 @@ public static partial class GameServer
                     return;
                 }
                 AddMember(guilds[guildId], req.roleID, GuildPostType.enmGuildPostType_None);
+                // The one taken in hears of it, if he is online.
+                Session joiner = Online(req.roleID);
+                if (joiner != null && req.roleID != session.RoleId)
+                {
+                    joiner.Push((ushort)MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_JOINGUILD, new RLSJoinGuildNoti { stInviterInfo = KnownRole(session.RoleId), stGuildInfo = guilds[guildId] });
+                }
                 if (guildApplies.TryGetValue(guildId, out applies))
                 {
                     applies.Remove(req.roleID);
@@ -264,6 +270,12 @@ public static partial class GameServer
             {
                 guildMembers.Remove(req.roleID);
                 guilds[member.guildID].memberNum--;
+                // An expelled member hears of it, if he is online.
+                Session expelled = req.exitType == ExitType.enmExitType_ByForce ? Online(req.roleID) : null;
+                if (expelled != null)
+                {
+                    expelled.Push((ushort)MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_BEKICKEDOUT, new RLSBeKickedOutNoti { kickerName = KnownRole(session.RoleId).szRoleName });
+                }
             }
         }
     }

@@ -208,6 +208,31 @@ public class GuildTests : IDisposable
         }
     }
 
+    [Fact]
+    public void APlayerHearsAtOnceThatHeIsTakenIntoAGuildAndExpelled()
+    {
+        var heard = new List<byte[]>();
+        GameServer.Session leader = ZoneListener.OtherPlayer("hearlead", heard);
+        ZoneListener.Send(leader, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_CREATEGUILD, new RLSCreateGuildReq { guildName = "Echo", decalaration = "Listen" });
+        try
+        {
+            Assert.True(server.EnterWorldMap("hearer"));
+            UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").GuildBtn.gameObject);
+            GuildPanel guild = null;
+            Assert.True(ZoneListener.Pump(() => (guild = UIManager.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel)) != null && guild.joinGuildPanel.gameObject.activeInHierarchy));
+            // The leader takes him in: his open guild panel turns to the guild.
+            ZoneListener.Send(leader, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_JOINGUILD, new RLSJoinGuildReq { roleID = RoleManager.instance.RoleId, joinType = JoinType.Directly });
+            Assert.True(ZoneListener.Pump(() => guild.m_NameX.text == "Echo" && guild.m_Member.text == "2/30"));
+            // The leader expels him: he is back on the join page.
+            ZoneListener.Send(leader, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_EXITGUILD, new RLSExitGuildReq { roleID = RoleManager.instance.RoleId, exitType = ExitType.enmExitType_ByForce });
+            Assert.True(ZoneListener.Pump(() => GuildProxy.instance.myGuildInfo == null && guild.joinGuildPanel.gameObject.activeInHierarchy));
+        }
+        finally
+        {
+            leader.Leave();
+        }
+    }
+
     private static MemberMenu OpenMemberMenu(Transform row)
     {
         UIManager.instance.DestroyPanel(UIPath.MemberMenu);
