@@ -47,6 +47,8 @@ public class LuckyActivityPanel : BaseDialogPanel
     private void AddTab(ActKey key, string title)
     {
         GameObject tab = NGUITools.AddChild(m_TabGrid.gameObject, m_TabTemplate);
+        // Each tab is named after its activity's sub type (the lucky draw's: LuckyDraw), so each can be told apart.
+        tab.name = key == null ? "LuckyDraw" : key._actSubType.ToString();
         tab.SetActive(true);
         UILabel label = tab.GetComponentInChildren<UILabel>();
         if (label != null)

@@ -217,5 +217,6 @@ public class ActRafflesTable : Singleton<ActRafflesTable>, TableInterface
                 utility.bw.Write(value);
             }
         }
+        utility.End();
 	}
 }

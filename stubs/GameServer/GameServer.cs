@@ -133,8 +133,8 @@ public static partial class GameServer
         }
     }
 
-    /// <summary>The rows (attributes by name) of a sheet data/ResXML/cn/name.xml; empty if it is absent.</summary>
-    public static List<Dictionary<string, string>> Sheet(string name)
+    /// <summary>The rows (attributes by name) of a sheet data/ResXML/cn/name.xml, or of its section (root/section) where it holds several; empty if it is absent.</summary>
+    public static List<Dictionary<string, string>> Sheet(string name, string section = null)
     {
         List<Dictionary<string, string>> rows = new List<Dictionary<string, string>>();
         string file = Path.Combine(DataPath ?? string.Empty, "ResXML", "cn", name + ".xml");
@@ -149,6 +149,10 @@ public static partial class GameServer
         if (holder.ChildNodes.Count > 0 && holder.SelectNodes("*").Count == 1 && ((XmlElement)holder.SelectSingleNode("*")).Attributes.Count == 0)
         {
             holder = (XmlElement)holder.SelectSingleNode("*");
+        }
+        if (section != null)
+        {
+            holder = doc.DocumentElement[section];
         }
         foreach (XmlNode node in holder.ChildNodes)
         {

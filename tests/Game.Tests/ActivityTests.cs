@@ -188,4 +188,31 @@ public class ActivityTests : IDisposable
         UICamera.SimulateClick(wheel.m_DrawBtn);
         Assert.True(ZoneListener.Pump(() => server.Frame<ACSRaffleOperateResp>((ushort)MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_RAFFLEOPERATE).nErrorCode != 0));
     }
+    [Fact]
+    public void AMoleStruckWithABoughtTicketTurnsUpThePrizeTheServerPicked()
+    {
+        OpenLuckyDraw("striker");
+        // The whack-a-mole runs (the frame sheet lists it), so the lucky window has its tab.
+        LuckyActivityPanel window = UIManager.instance.GetPanelComp<LuckyActivityPanel>(UIPath.LuckyActivityPanel, false);
+        UICamera.SimulateClick(window.m_TabGrid.transform.Find("enmActSubType_RaffleMouse").gameObject);
+        MouseHitForActivePanel page = window.m_MouseHitPanel;
+        Assert.True(ZoneListener.Pump(() => page.gameObject.activeSelf && page.costNumLabel.text == "1"));
+        Assert.Equal(9, server.Frame<ACTGetRaffleInfoResp>((ushort)MSGID_ACTSERVER.MSGID_ACTC_RESP_GETRAFFLEINFO).prizeList.Count);
+        // Without a ticket a strike offers the ticket instead.
+        GameObject hole = page.transform.Find("normalMouseGrids/m_4").gameObject;
+        UICamera.SimulateClick(hole);
+        ItemTipsPanel tips = null;
+        Assert.True(ZoneListener.Pump(() => (tips = UIManager.instance.GetPanelComp<ItemTipsPanel>(UIPath.ItemTipsPanel, false)) != null));
+        Assert.Null(server.Frame<ACTRaffleReq>((ushort)MSGID_ACTSERVER.MSGID_CACT_REQ_RAFFLE));
+        UICamera.SimulateClick(tips.m_BuyBtn);
+        Assert.True(ZoneListener.Pump(() => page.itemNumLabel.text == "1"));
+        EngineLoop.Run(1f);
+        UICamera.SimulateClick(hole);
+        ACTRaffleResp struck = null;
+        Assert.True(ZoneListener.Pump(() => (struck = server.Frame<ACTRaffleResp>((ushort)MSGID_ACTSERVER.MSGID_ACTC_RESP_RAFFLE)) != null));
+        Assert.Equal(5, struck.rafflePrize.id);
+        // The mole is gone and the prize shows at its hole.
+        Assert.True(ZoneListener.Pump(() => page.transform.Find("rewardsGrids/m_4").gameObject.activeSelf));
+        Assert.False(hole.activeSelf);
+    }
 }
