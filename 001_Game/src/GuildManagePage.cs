@@ -55,7 +55,7 @@ public class GuildManagePage : MonoBehaviour
 
 		m_Toggle.Init(ToggleMemberDelegate);
 		// Without the change permission the tabs stay visible but cannot be selected.
-		if (!Singleton<GuildProxy>.instance.IsHavePower(RALSAVO.GuildPowerType.GUILD_POWER_CHANGE))
+		if (!Singleton<GuildProxy>.instance.IsHavePower(RALSAVO.GuildPowerType.enmGuildPowerType_SetInfo))
 			m_Toggle.m_bSelectable = false;//先禁用 不让点
 		m_Toggle.onToggleDisableEvent += delegate(GameObject go)
 		{
@@ -64,7 +64,7 @@ public class GuildManagePage : MonoBehaviour
 			{
 				// The true argument appears to request feedback on a failed check; the handler
 				// returns either way.
-				if (!Singleton<GuildProxy>.instance.IsHavePower(RALSAVO.GuildPowerType.GUILD_POWER_CHANGE, true))
+				if (!Singleton<GuildProxy>.instance.IsHavePower(RALSAVO.GuildPowerType.enmGuildPowerType_SetInfo, true))
 				{
 					return;
 				}
@@ -158,14 +158,14 @@ public class GuildManagePage : MonoBehaviour
 
 	void OnClickEdit(GameObject go)
 	{
-		if (!Singleton<GuildProxy>.instance.IsHavePower(RALSAVO.GuildPowerType.GUILD_POWER_CHANGE, true))
+		if (!Singleton<GuildProxy>.instance.IsHavePower(RALSAVO.GuildPowerType.enmGuildPowerType_SetInfo, true))
 			return;
 
 		Action_Edit();
 	}
 	void OnClickEditContent(GameObject go)
 	{
-		if (!Singleton<GuildProxy>.instance.IsHavePower(RALSAVO.GuildPowerType.GUILD_POWER_CHANGE, true))
+		if (!Singleton<GuildProxy>.instance.IsHavePower(RALSAVO.GuildPowerType.enmGuildPowerType_SetInfo, true))
 			return;
 
 		Action_EditContent();
@@ -173,7 +173,7 @@ public class GuildManagePage : MonoBehaviour
 	void OnClickEditName(GameObject go)
 	{
 		//添加改名处理
-		if (Singleton<GuildProxy>.instance.m_MemberInfo.postIndex == RALSAVO.GuildPostType.GUILD_POST_LEADER)
+		if (Singleton<GuildProxy>.instance.m_MemberInfo.postIndex == RALSAVO.GuildPostType.enmGuildPostType_Master)
 		{
 			Action_EditName();
 		}

@@ -218,7 +218,7 @@ public class GuildMemberList : BaseDialogPanel
     {
         base.OnEnable();
         // With no member info, the disband button stays visible, just as it does for the chairman.
-        if ((GuildProxy.instance.m_MemberInfo == null) || (GuildProxy.instance.m_MemberInfo.postIndex == RALSAVO.GuildPostType.GUILDPOST_CHAIRMAN))
+        if ((GuildProxy.instance.m_MemberInfo == null) || (GuildProxy.instance.m_MemberInfo.postIndex == RALSAVO.GuildPostType.enmGuildPostType_Master))
         {
             this.m_Disband.SetActive(true);
         }

@@ -146,7 +146,7 @@ public class GuildProxy : Singleton<GuildProxy>
         GuildMemberInfo member = m_SelectedMember = m_Members[index];
         var interactives = new Dictionary<MemberInteractiveType, string>();
         interactives.Add(MemberInteractiveType.ViewInfo, Singleton<StringTableReader>.instance.GetItem("guildproxy_5"));
-        bool post = member.postIndex != GuildPostType.GUILD_POST_LEADER && member.postIndex != GuildPostType.GUILDPOST_CHAIRMAN;
+        bool post = member.postIndex != GuildPostType.enmGuildPostType_Master;
         if (post && IsHavePower(GuildPowerType.enmGuildPowerType_SetPost))
         {
             MemberInteractiveType change = member.postIndex == GuildPostType.enmGuildPostType_None ? MemberInteractiveType.Promotion : MemberInteractiveType.Demotion;
@@ -210,7 +210,7 @@ public class GuildProxy : Singleton<GuildProxy>
     /// </summary>
     private void ShowDeclarationPanel()
     {
-        if (myGuildInfo == null || !IsHavePower(GuildPowerType.GUILD_POWER_CHANGE, true))
+        if (myGuildInfo == null || !IsHavePower(GuildPowerType.enmGuildPowerType_SetInfo, true))
         {
             return;
         }
@@ -309,15 +309,14 @@ public class GuildProxy : Singleton<GuildProxy>
     }
 
     /// <summary>
-    /// The leader and the chairman hold every power; another post holds the powers set in its
-    /// postPower.
+    /// The master holds every power; another post holds the powers set in its postPower.
     /// </summary>
     public bool IsHavePower(GuildPowerType type, bool showMessage = false)
     {
         bool has = false;
         if (m_MemberInfo != null)
         {
-            if (m_MemberInfo.postIndex == GuildPostType.GUILD_POST_LEADER || m_MemberInfo.postIndex == GuildPostType.GUILDPOST_CHAIRMAN)
+            if (m_MemberInfo.postIndex == GuildPostType.enmGuildPostType_Master)
             {
                 has = true;
             }

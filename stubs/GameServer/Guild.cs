@@ -48,7 +48,7 @@ public static partial class GameServer
                 createTime = Now(), guildLevel = 1, memContain = GuildCapacity(1), nZoneID = master.nZoneID, rank = guilds.Count + 1
             };
             guilds.Add(guild.guildID, guild);
-            AddMember(guild, session.RoleId, GuildPostType.GUILD_POST_LEADER);
+            AddMember(guild, session.RoleId, GuildPostType.enmGuildPostType_Master);
         }
     }
 

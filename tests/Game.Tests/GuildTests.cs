@@ -177,6 +177,8 @@ public class GuildTests : IDisposable
             UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").GuildBtn.gameObject);
             GuildPanel guild = null;
             Assert.True(ZoneListener.Pump(() => (guild = UIManager.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel)) != null && guild.m_Member.text == "2/30"));
+            // The master may disband his guild: the member list shows him its disband button.
+            Assert.True(guild.memberList.m_Disband.activeSelf);
             // The member list's rows: the leader's own and the mate's.
             Transform rows = guild.memberList.m_MemberList.transform;
             Transform mateRow = null;
@@ -221,6 +223,8 @@ public class GuildTests : IDisposable
             // The leader takes him in: his open guild panel turns to the guild.
             ZoneListener.Send(leader, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_JOINGUILD, new RLSJoinGuildReq { roleID = RoleManager.instance.RoleId, joinType = JoinType.Directly });
             Assert.True(ZoneListener.Pump(() => guild.m_NameX.text == "Echo" && guild.m_Member.text == "2/30"));
+            // A plain member has no disband button.
+            Assert.False(guild.memberList.m_Disband.activeSelf);
             // The leader expels him: he is back on the join page.
             ZoneListener.Send(leader, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_EXITGUILD, new RLSExitGuildReq { roleID = RoleManager.instance.RoleId, exitType = ExitType.enmExitType_ByForce });
             Assert.True(ZoneListener.Pump(() => GuildProxy.instance.myGuildInfo == null && guild.joinGuildPanel.gameObject.activeInHierarchy));

@@ -366,10 +366,6 @@ namespace RALSAVO {
     enmGuildPostType_Shame = 102,
     [global::ProtoBuf.ProtoEnum(Name = @"enmMaxGuildPostTypeCount", Value = 18)]
     enmMaxGuildPostTypeCount = 18,
-    [global::ProtoBuf.ProtoEnum(Name = @"GUILD_POST_LEADER", Value = 103)]
-    GUILD_POST_LEADER = 103,
-    [global::ProtoBuf.ProtoEnum(Name = @"GUILDPOST_CHAIRMAN", Value = 104)]
-    GUILDPOST_CHAIRMAN = 104,
   }
 
   [global::ProtoBuf.ProtoContract(Name = @"GuildPowerType")]
@@ -416,8 +412,6 @@ namespace RALSAVO {
     enmGuildPowerType_SendVoiceMsg = 64,
     [global::ProtoBuf.ProtoEnum(Name = @"enmGuildPowerType_PowerCnt", Value = 7)]
     enmGuildPowerType_PowerCnt = 7,
-    [global::ProtoBuf.ProtoEnum(Name = @"GUILD_POWER_CHANGE", Value = 65)]
-    GUILD_POWER_CHANGE = 65,
     [global::ProtoBuf.ProtoEnum(Name = @"GUILD_POWER_SHOUHUFASHENG", Value = 66)]
     GUILD_POWER_SHOUHUFASHENG = 66,
     /// <summary>The facility page's name of UpdateBuilding.</summary>
