@@ -245,4 +245,46 @@ public class FriendTests : IDisposable
             gina.Leave();
         }
     }
+
+    [Fact]
+    public void LotHungOnTheFateTreeIsReadByAnotherWhoAsksItsWriterToBeAFriend()
+    {
+        var heard = new List<byte[]>();
+        GameServer.Session wanda = ZoneListener.OtherPlayer("wanda", heard);
+        try
+        {
+            ZoneListener.Send(wanda, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_TLSENDLOT, new RLSTLSendLotReq { info = new TLInfo { type = 1, level = 1, content = "Who dances the tango with me?" } });
+            Assert.True(server.EnterWorldMap("fatereader"));
+            LobbyTests.Click(UIManager.instance.GetExistPanel(UIPath.WorldMapView), "Container/social");
+            FatePanel fate = null;
+            Assert.True(ZoneListener.Pump(() => (fate = UIManager.instance.GetPanelComp<FatePanel>(UIPath.FatePanel, false)) != null));
+            FateLabel lot = null;
+            Assert.True(ZoneListener.Pump(() => (lot = fate.transform.Find("root/treeSP/FateLabel_1").GetComponent<FateLabel>()).Id != 0));
+            UICamera.SimulateClick(lot.gameObject);
+            LabelReadPanel read = null;
+            Assert.True(ZoneListener.Pump(() => (read = UIManager.instance.GetPanelComp<LabelReadPanel>(UIPath.LabelReadPanel, false)) != null && read.roleName != null && read.roleName.text == "wanda"));
+            Assert.Equal("Who dances the tango with me?", read.transform.Find("root/infoTxt").GetComponent<UILabel>().text);
+            LobbyTests.Click(read.gameObject, "root/Grid/addFriendBtn");
+            Assert.True(ZoneListener.Pump(() => ZoneListener.Frame<RLSAddFriendNoti>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_ADDFRIEND) != null));
+
+            // The reader hangs a friend lot of his own, whose text the sheet offers; the writer's list holds it.
+            read.Close();
+            LobbyTests.Click(fate.gameObject, "root/requestBtn");
+            Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanelComp<RequestLabelPanel>(UIPath.RequestLabelPanel, false) != null));
+            EngineLoop.Run(0.5f);
+            LobbyTests.Click(UIManager.instance.GetExistPanel(UIPath.RequestLabelPanel), "root/friendBtn");
+            FriendLabelPanel write = null;
+            Assert.True(ZoneListener.Pump(() => (write = UIManager.instance.GetPanelComp<FriendLabelPanel>(UIPath.FriendLabelPanel, false)) != null && write.infoTxt != null && write.infoTxt.value != ""));
+            UICamera.SimulateClick(write.m_Send);
+            Assert.True(ZoneListener.Pump(() => server.Frame<RLSTLSendLotReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_TLSENDLOT) != null));
+            ZoneListener.Send(wanda, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_TLGETLOT, new RLSTLGetLotReq());
+            TLInfo hung = ZoneListener.Frame<RLSTLGetLotResp>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_RESP_TLGETLOT).infos[0];
+            Assert.Equal("fatereader", hung.sourcePlayer.name);
+            Assert.Equal("Looking for friends to dance with every night.", hung.content);
+        }
+        finally
+        {
+            wanda.Leave();
+        }
+    }
 }
