@@ -1,9 +1,9 @@
 // Stand-in server behaviour of the new activities' raffles (the lucky window's raffle tabs): the
 // activity frames are the rows of the frame sheet (data/ResXML/cn/act_frames.xml); a raffle's board
-// is the first batch of its pool in the raffle sheet (act_raffles.xml, root/pool); a strike at a hole
-// costs the board's ticket from the role's bag and turns up one of the prizes not yet turned up,
-// picked with a Random seeded from the role, the raffle and the hole, and logged; the prize goes to
-// the bag. What is kept lives in this run only.
+// is the first batch of its pool in the raffle sheet (act_raffles.xml, root/pool); a strike at a
+// place (a mole's hole, a card) costs the board's ticket from the role's bag and turns up one of the
+// prizes not yet turned up, picked with a Random seeded from the role, the raffle and the place, and
+// logged; the prize goes to the bag. What is kept lives in this run only.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -68,8 +68,8 @@ public static partial class GameServer
     }
 
     /// <summary>
-    /// A strike at hole nIndex: refused at a hole already struck, after the bomb, or without a ticket;
-    /// else a prize not turned up yet is picked for the hole.
+    /// A strike at place nIndex: refused at a place already struck, after the bomb, or without a ticket;
+    /// else a prize not turned up yet is picked for the place.
     /// </summary>
     static void ActRaffle(Session session, ACTRaffleReq req, ACTRaffleResp resp)
     {
@@ -96,7 +96,7 @@ public static partial class GameServer
             prize.id = req.nIndex;
             prize.received = 1;
             resp.rafflePrize = prize;
-            Log(string.Format(CultureInfo.InvariantCulture, "  raffle {0} of role {1}, hole {2} (seeded): item {3} x{4}", req.actSubType, session.RoleId, req.nIndex, prize.itemID, prize.quantity));
+            Log(string.Format(CultureInfo.InvariantCulture, "  raffle {0} of role {1}, place {2} (seeded): item {3} x{4}", req.actSubType, session.RoleId, req.nIndex, prize.itemID, prize.quantity));
             if (prize.itemID != 0)
             {
                 lock (bags)

@@ -188,14 +188,43 @@ public class ActivityTests : IDisposable
         UICamera.SimulateClick(wheel.m_DrawBtn);
         Assert.True(ZoneListener.Pump(() => server.Frame<ACSRaffleOperateResp>((ushort)MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_RAFFLEOPERATE).nErrorCode != 0));
     }
+    /// <summary>Opens the lucky window from the world map and the tab of a raffle activity that runs.</summary>
+    private LuckyActivityPanel OpenRaffleTab(string account, ActSubType raffle)
+    {
+        OpenLuckyDraw(account);
+        LuckyActivityPanel window = UIManager.instance.GetPanelComp<LuckyActivityPanel>(UIPath.LuckyActivityPanel, false);
+        UICamera.SimulateClick(window.m_TabGrid.transform.Find(raffle.ToString()).gameObject);
+        return window;
+    }
+
+    [Fact]
+    public void ACardTurnedOverAfterTheShuffleShowsThePrizeTheServerPicked()
+    {
+        DrawCardShow cards = OpenRaffleTab("flipper", ActSubType.enmActSubType_RaffleCard_9).m_LuckDrawCardPanel.drawCardShow;
+        // The nine cards are shown face up, then shuffled face down.
+        Assert.True(ZoneListener.Pump(() => cards.renderRoot.transform.childCount == 9));
+        Assert.True(ZoneListener.Pump(() => !LuckDrawCardProxy.instance.doingAnimation));
+        Transform card = cards.renderRoot.transform.GetChild(0);
+        Assert.True(card.Find("mask").gameObject.activeSelf);
+        // Turning it over asks to pay a ticket (bought on the way), then the server picks its prize.
+        UICamera.SimulateClick(card.Find("mask").gameObject);
+        HappyActCardTips tips = null;
+        Assert.True(ZoneListener.Pump(() => (tips = UIManager.instance.GetPanelComp<HappyActCardTips>(UIPath.HappyActCardTips, false)) != null));
+        EngineLoop.Run(0.2f);
+        UICamera.SimulateClick(tips.okBtn.gameObject);
+        ACTRaffleResp turned = null;
+        Assert.True(ZoneListener.Pump(() => (turned = server.Frame<ACTRaffleResp>((ushort)MSGID_ACTSERVER.MSGID_ACTC_RESP_RAFFLE)) != null));
+        Assert.Equal(1, turned.rafflePrize.id);
+        // After the flop the card lies face up with the prize.
+        Assert.True(ZoneListener.Pump(() => !card.Find("mask").gameObject.activeSelf));
+        Assert.Equal(StoreProxy.GetItemQuantityString(ItemReader.instance.GetItem((uint)turned.rafflePrize.itemID), (uint)turned.rafflePrize.quantity), card.Find("num").GetComponent<UILabel>().text);
+    }
+
     [Fact]
     public void AMoleStruckWithABoughtTicketTurnsUpThePrizeTheServerPicked()
     {
-        OpenLuckyDraw("striker");
         // The whack-a-mole runs (the frame sheet lists it), so the lucky window has its tab.
-        LuckyActivityPanel window = UIManager.instance.GetPanelComp<LuckyActivityPanel>(UIPath.LuckyActivityPanel, false);
-        UICamera.SimulateClick(window.m_TabGrid.transform.Find("enmActSubType_RaffleMouse").gameObject);
-        MouseHitForActivePanel page = window.m_MouseHitPanel;
+        MouseHitForActivePanel page = OpenRaffleTab("striker", ActSubType.enmActSubType_RaffleMouse).m_MouseHitPanel;
         Assert.True(ZoneListener.Pump(() => page.gameObject.activeSelf && page.costNumLabel.text == "1"));
         Assert.Equal(9, server.Frame<ACTGetRaffleInfoResp>((ushort)MSGID_ACTSERVER.MSGID_ACTC_RESP_GETRAFFLEINFO).prizeList.Count);
         // Without a ticket a strike offers the ticket instead.
