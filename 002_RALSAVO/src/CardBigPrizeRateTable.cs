@@ -101,5 +101,6 @@ public class CardBigPrizeRateTable : Singleton<CardBigPrizeRateTable>, TableInte
             string strTips = element.GetAttribute("WarmTips");
             goUtility.bw.Write(strTips);
         }
+        goUtility.End();
     }
 }
