@@ -45,8 +45,9 @@ public class ActProxy : ActPageHost<ActProxy>
             m_PagesRole = role;
             RegisterPages();
         }
-        // The recharge wheel's world map entry follows its activity's times each time they arrive.
+        // The recharge wheel's and the theme activity's world map entries follow their activities' times each time they arrive.
         Singleton<RechargeTurntableProxy>.instance.RegisterInfoEvent();
+        Singleton<AutumnFestivityProxy>.instance.RegisterInfoEvent();
         foreach (ActivityAllInfokey key in m_AllInfo.Keys)
         {
             if (activeUpdate != null)

@@ -99,10 +99,7 @@ public static partial class GameServer
             Log(string.Format(CultureInfo.InvariantCulture, "  raffle {0} of role {1}, place {2} (seeded): item {3} x{4}", req.actSubType, session.RoleId, req.nIndex, prize.itemID, prize.quantity));
             if (prize.itemID != 0)
             {
-                lock (bags)
-                {
-                    Bag(session.RoleId).Add(new ItemUnit { nItemInsID = ++lastItemInsId, nItemID = prize.itemID, nItemType = ItemSheetType(prize.itemID), nQuantity = (uint)prize.quantity });
-                }
+                GiveItem(session.RoleId, prize.itemID, (uint)prize.quantity);
             }
         }
     }

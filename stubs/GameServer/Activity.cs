@@ -121,7 +121,7 @@ public static partial class GameServer
         }
     }
 
-    /// <summary>Claims the prize of an activity row the role has reached: the sheet's prize list.</summary>
+    /// <summary>Claims the prize of an activity row the role has reached: the sheet's prize list, put in the role's bag.</summary>
     static void GetPrize(Session session, ACSGetPrizeReq req, ACSGetPrizeResp resp)
     {
         Dictionary<string, string> row = Sheet("ActConfig").Find(r => SheetInt(r, "ID") == req.nID);
@@ -140,6 +140,11 @@ public static partial class GameServer
             ids.Add(req.nID);
         }
         resp.arrPrizeList.AddRange(SheetItems(row["PrizeList"]));
+        // The prize is the role's: its items go to the bag.
+        foreach (RALSAVO.ItemBase item in resp.arrPrizeList)
+        {
+            GiveItem(session.RoleId, item.nItemID, item.nQuantity);
+        }
     }
 }
 

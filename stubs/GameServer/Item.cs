@@ -25,6 +25,15 @@ public static partial class GameServer
         return Kept(bags, roleId);
     }
 
+    /// <summary>Puts a unit of the item in the role's bag (a prize the role is given).</summary>
+    static void GiveItem(long roleId, int itemId, uint quantity)
+    {
+        lock (bags)
+        {
+            Bag(roleId).Add(new ItemUnit { nItemInsID = ++lastItemInsId, nItemID = itemId, nItemType = ItemSheetType(itemId), nQuantity = quantity });
+        }
+    }
+
     /// <summary>The item's Type in the item sheet (hexadecimal there), 0 when the sheet lacks it.</summary>
     static int ItemSheetType(int itemId)
     {

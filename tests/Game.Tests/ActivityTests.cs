@@ -244,4 +244,49 @@ public class ActivityTests : IDisposable
         Assert.True(ZoneListener.Pump(() => page.transform.Find("rewardsGrids/m_4").gameObject.activeSelf));
         Assert.False(hole.activeSelf);
     }
+    /// <summary>Opens the theme activity from its world map button (it shows while its activity runs), once its items have come.</summary>
+    private AutumnFestivityPanel OpenTheme()
+    {
+        Assert.True(ZoneListener.Pump(() => server.Frame<ACSGetDreamAutumnRewardInfoResp>((ushort)MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_GETDREAMAUTUMNREWARDINFO) != null));
+        DateTime read = DateTime.UtcNow.AddSeconds(0.5);
+        ZoneListener.Pump(() => DateTime.UtcNow > read);
+        GameObject button = ZoneListener.MenuGridButton("ThemeActivityBtn");
+        Assert.NotNull(button);
+        UICamera.SimulateClick(button);
+        AutumnFestivityPanel page = null;
+        Assert.True(ZoneListener.Pump(() => (page = UIManager.instance.GetPanelComp<AutumnFestivityPanel>(UIPath.AutumnFestivityPanel, false)) != null && page.m_Items2.GetItem(0) != null));
+        EngineLoop.Run(0.2f);
+        return page;
+    }
+
+    [Fact]
+    public void TheThemeActivitysTierIsTakenOnceTheRoleHoldsItsItem()
+    {
+        Assert.True(server.EnterWorldMap("themer"));
+        AutumnFestivityPanel page = OpenTheme();
+        Assert.Equal("Long hair", page.m_Items1.GetItem(0).Name.text);
+        Assert.False(page.m_Items1.GetItem(0).Sign.activeSelf);
+        Assert.True(UIGrayWidget.Get(page.m_Items2.GetItem(0).Btn).Gray);
+        UICamera.SimulateClick(page.m_CloseBtn);
+
+        // The carnival's first-day gift holds the theme's item; the bag opened from the world map fetches it.
+        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").CarnivalBtn.gameObject);
+        ActiveHappy7DayPanel carnival = null;
+        Assert.True(ZoneListener.Pump(() => (carnival = UIManager.instance.GetPanelComp<ActiveHappy7DayPanel>(UIPath.ActiveHappy7DayPanel, false)) != null && carnival.m_Grid.transform.childCount == 1));
+        UICamera.SimulateClick(carnival.m_Grid.transform.GetChild(0).Find("receive").gameObject);
+        RewardGiftView gift = null;
+        Assert.True(ZoneListener.Pump(() => (gift = UIManager.instance.GetPanelComp<RewardGiftView>(UIPath.RewardGiftView, false)) != null));
+        UICamera.SimulateClick(gift.transform.Find("root/bg/Sprite").gameObject);
+        UICamera.SimulateClick(carnival.m_CloseBtn);
+        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").BagBtn.gameObject);
+        Assert.True(ZoneListener.Pump(() => ItemProxy.instance.GetItemCountByItemID(2001, 0) == 1 && !UIManager.instance.IsPanelActive(UIPath.RewardGiftView)));
+
+        page = OpenTheme();
+        Assert.True(page.m_Items1.GetItem(0).Sign.activeSelf);
+        UICamera.SimulateClick(page.m_Items2.GetItem(0).Btn);
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.IsPanelActive(UIPath.RewardGiftView)));
+        Assert.Equal(0, server.Frame<ACSReceiveDreamAutumnRewardResp>((ushort)MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_RECEIVEDREAMAUTUMNREWARD).nErrorCode);
+        gift = UIManager.instance.GetPanelComp<RewardGiftView>(UIPath.RewardGiftView, false);
+        Assert.Equal("Exp card", gift.transform.Find("root/Scroll View/Grid/0/name").GetComponent<UILabel>().text);
+    }
 }
