@@ -25,6 +25,8 @@ public class GuildProxy : Singleton<GuildProxy>
     private List<GuildMemberInfo> m_Members = new List<GuildMemberInfo>();
     private List<RoleGeneralInfo> m_Applies = new List<RoleGeneralInfo>();
     private List<uint> m_ApplyTimes = new List<uint>();
+    // The guild's event log, newest first.
+    private List<GuildEvent> m_Events = new List<GuildEvent>();
     // The member whose menu is open.
     private GuildMemberInfo m_SelectedMember;
 
@@ -37,7 +39,15 @@ public class GuildProxy : Singleton<GuildProxy>
             {
                 SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetGuildApplyList());
             }
+            else if (tab == MemberPage.events)
+            {
+                SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetGuildEvents());
+            }
         };
+        GuildEventList.Action_ShowEventItem += ShowEventItem;
+        // The whole log is loaded at once: reaching its top or bottom loads nothing more.
+        GuildEventList.Action_EventTop += top => { };
+        GuildEventList.Action_EventBottom += bottom => { };
         GuildMemberList.Action_ShowMemberItem += ShowMemberItem;
         GuildMemberList.Action_Leave += () => SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_ExitGuild());
         GuildApplyList.Action_ShowApplyItem += ShowApplyItem;
@@ -272,6 +282,38 @@ public class GuildProxy : Singleton<GuildProxy>
         RolePublicInfo role = m_Applies[index].stRolePublicInfo;
         string applied = index < m_ApplyTimes.Count ? DateTimeUtils.TimeFormat((int)m_ApplyTimes[index], Singleton<StringTableReader>.instance.GetItem("yyyy-MM-dd")) : string.Empty;
         panel.applyList.SetApplyItem(index, role, role.nLevel.ToString(), applied, role.szRoleName, string.Empty);
+    }
+
+    /// <summary>
+    /// The event log of the player's guild, for the member page's events tab.
+    /// </summary>
+    private IEnumerator Req_GetGuildEvents()
+    {
+        var net = new WaitForResp<RLSGetGuildEventReq, RLSGetGuildEventResp>(new RLSGetGuildEventReq() { fromID = 0, toID = uint.MaxValue });
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+        GuildPanel panel = SingletonBehaviour<UIManager>.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel);
+        if (net.error == null && panel != null)
+        {
+            m_Events = net.resp.guildEvent;
+            panel.eventList.SetEventsSize(m_Events.Count, true);
+        }
+    }
+
+    /// <summary>
+    /// An event's row: its time, and the text of its type (guild_event sheet) with the event's
+    /// names ('|' between them) in its places.
+    /// </summary>
+    private void ShowEventItem(int index, int lastIndex)
+    {
+        GuildPanel panel = SingletonBehaviour<UIManager>.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel);
+        if (panel == null || index < 0 || index >= m_Events.Count)
+        {
+            return;
+        }
+        GuildEvent guildEvent = m_Events[index];
+        GuildEventReader.TInfo info = Singleton<GuildEventReader>.instance.GetItem(new GuildEventReader.TKey((uint)guildEvent.eventType));
+        string content = info == null ? guildEvent.events : string.Format(info.desc, guildEvent.events.Split('|'));
+        panel.eventList.SetEventItem(index, DateTimeUtils.TimeFormat((int)guildEvent.time, Singleton<StringTableReader>.instance.GetItem("yyyy-MM-dd")), content);
     }
 
     /// <summary>

@@ -1,5 +1,5 @@
 // Stand-in for the game server's guilds (see GameServer.cs): the guilds created in this run, their
-// members and the applications to them, kept while the program runs. A guild holds as many members
+// members, the applications to them and their event logs, kept while the program runs. A guild holds as many members
 // as the guild-level sheet (data/ResXML/cn/guildLevel.xml) gives its level.
 using System;
 using System.Collections.Generic;
@@ -11,6 +11,8 @@ public static partial class GameServer
     static readonly Dictionary<long, GuildMemberInfo> guildMembers = new Dictionary<long, GuildMemberInfo>();
     // guild id -> applicant role -> when it applied
     static readonly Dictionary<uint, Dictionary<long, uint>> guildApplies = new Dictionary<uint, Dictionary<long, uint>>();
+    // guild id -> its event log, oldest first
+    static readonly Dictionary<uint, List<GuildEvent>> guildEvents = new Dictionary<uint, List<GuildEvent>>();
 
     static uint Now()
     {
@@ -29,11 +31,45 @@ public static partial class GameServer
         return 0;
     }
 
+    /// <summary>Logs an event of the guild with the names of the roles it concerns ('|' between them).</summary>
+    static void AddGuildEvent(uint guildId, GuildEventType type, params long[] roles)
+    {
+        List<GuildEvent> log;
+        if (!guildEvents.TryGetValue(guildId, out log))
+        {
+            guildEvents[guildId] = log = new List<GuildEvent>();
+        }
+        string[] names = Array.ConvertAll(roles, roleId => KnownRole(roleId).szRoleName);
+        log.Add(new GuildEvent { guildID = guildId, eventID = (uint)log.Count + 1, eventType = type, time = Now(), events = string.Join("|", names) });
+    }
+
+    /// <summary>The asker's guild's events from fromID to toID, newest first.</summary>
+    static void GuildEvents(Session session, RLSGetGuildEventReq req, RLSGetGuildEventResp resp)
+    {
+        lock (guilds)
+        {
+            GuildMemberInfo member;
+            List<GuildEvent> log;
+            if (!guildMembers.TryGetValue(session.RoleId, out member) || !guildEvents.TryGetValue(member.guildID, out log))
+            {
+                return;
+            }
+            for (int i = log.Count - 1; i >= 0; i--)
+            {
+                if (log[i].eventID >= req.fromID && log[i].eventID <= req.toID)
+                {
+                    resp.guildEvent.Add(log[i]);
+                }
+            }
+        }
+    }
+
     static void AddMember(GuildInfo guild, long roleId, GuildPostType post)
     {
         guildMembers[roleId] = new GuildMemberInfo { roleID = roleId, guildID = guild.guildID, joinTime = Now(), postIndex = post, szGuildName = guild.guildName };
         guild.memberNum++;
         Log(string.Format("  guild {0} '{1}' takes role {2} as {3} ({4}/{5})", guild.guildID, guild.guildName, roleId, post, guild.memberNum, guild.memContain));
+        AddGuildEvent(guild.guildID, post == GuildPostType.enmGuildPostType_Master ? GuildEventType.enmGuildEventType_Create : GuildEventType.enmGuildEventType_Join, roleId);
     }
 
     static void CreateGuild(Session session, RLSCreateGuildReq req, RLSCreateGuildResp resp)
@@ -228,6 +264,7 @@ public static partial class GameServer
                 if (guildMembers.TryGetValue(roleId, out member) && member.guildID == req.guildID && guildMembers.ContainsKey(session.RoleId) && guildMembers[session.RoleId].guildID == req.guildID)
                 {
                     member.postIndex = (GuildPostType)req.postIndex;
+                    AddGuildEvent(req.guildID, member.postIndex == GuildPostType.enmGuildPostType_None ? GuildEventType.enmGuildEventType_Demotion : GuildEventType.enmGuildEventType_Promotion, roleId);
                     Log(string.Format("  guild {0}: role {1} takes post {2}", req.guildID, roleId, member.postIndex));
                 }
             }
@@ -270,6 +307,14 @@ public static partial class GameServer
             {
                 guildMembers.Remove(req.roleID);
                 guilds[member.guildID].memberNum--;
+                if (req.exitType == ExitType.enmExitType_ByForce)
+                {
+                    AddGuildEvent(member.guildID, GuildEventType.enmGuildEventType_ExitForce, req.roleID, session.RoleId);
+                }
+                else
+                {
+                    AddGuildEvent(member.guildID, GuildEventType.enmGuildEventType_ExitOwn, req.roleID);
+                }
                 // An expelled member hears of it, if he is online.
                 Session expelled = req.exitType == ExitType.enmExitType_ByForce ? Online(req.roleID) : null;
                 if (expelled != null)

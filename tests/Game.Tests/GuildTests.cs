@@ -201,6 +201,23 @@ public class GuildTests : IDisposable
             RLSExitGuildReq expel = server.Frame<RLSExitGuildReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_EXITGUILD);
             Assert.Equal(mate.RoleId, expel.roleID);
             Assert.Equal(ExitType.enmExitType_ByForce, expel.exitType);
+
+            // The member page's events tab lists what happened in the guild, newest first.
+            UICamera.SimulateClick(guild.memberPage.transform.Find("page_tab2/events").gameObject);
+            var events = new List<string>();
+            Assert.True(ZoneListener.Pump(() =>
+            {
+                events.Clear();
+                foreach (Transform row in guild.eventList.m_EventList.transform)
+                {
+                    if (row.gameObject.activeSelf && row != guild.eventList.m_EventList.scrollBar.transform)
+                    {
+                        events.Add(row.Find("event").GetComponent<UILabel>().text);
+                    }
+                }
+                return events.Count == 4;
+            }));
+            Assert.Equal(new[] { "crewmate was expelled by crewlead", "crewmate was given a post", "crewmate joined the guild", "crewlead founded the guild" }, events);
         }
         finally
         {
