@@ -253,17 +253,8 @@ public class FriendTests : IDisposable
         GameServer.Session wanda = ZoneListener.OtherPlayer("wanda", heard);
         try
         {
-            ZoneListener.Send(wanda, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_TLSENDLOT, new RLSTLSendLotReq { info = new TLInfo { type = 1, level = 1, content = "Who dances the tango with me?" } });
-            Assert.True(server.EnterWorldMap("fatereader"));
-            LobbyTests.Click(UIManager.instance.GetExistPanel(UIPath.WorldMapView), "Container/social");
-            FatePanel fate = null;
-            Assert.True(ZoneListener.Pump(() => (fate = UIManager.instance.GetPanelComp<FatePanel>(UIPath.FatePanel, false)) != null));
-            FateLabel lot = null;
-            Assert.True(ZoneListener.Pump(() => (lot = fate.transform.Find("root/treeSP/FateLabel_1").GetComponent<FateLabel>()).Id != 0));
-            UICamera.SimulateClick(lot.gameObject);
-            LabelReadPanel read = null;
-            Assert.True(ZoneListener.Pump(() => (read = UIManager.instance.GetPanelComp<LabelReadPanel>(UIPath.LabelReadPanel, false)) != null && read.roleName != null && read.roleName.text == "wanda"));
-            Assert.Equal("Who dances the tango with me?", read.transform.Find("root/infoTxt").GetComponent<UILabel>().text);
+            FatePanel fate;
+            LabelReadPanel read = ReadLotOf(wanda, "wanda", 1, "Who dances the tango with me?", out fate);
             LobbyTests.Click(read.gameObject, "root/Grid/addFriendBtn");
             Assert.True(ZoneListener.Pump(() => ZoneListener.Frame<RLSAddFriendNoti>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_ADDFRIEND) != null));
 
@@ -279,12 +270,91 @@ public class FriendTests : IDisposable
             Assert.True(ZoneListener.Pump(() => server.Frame<RLSTLSendLotReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_TLSENDLOT) != null));
             ZoneListener.Send(wanda, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_TLGETLOT, new RLSTLGetLotReq());
             TLInfo hung = ZoneListener.Frame<RLSTLGetLotResp>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_RESP_TLGETLOT).infos[0];
-            Assert.Equal("fatereader", hung.sourcePlayer.name);
+            Assert.Equal(RoleManager.instance.RoleId, hung.sourcePlayer.roleid);
             Assert.Equal("Looking for friends to dance with every night.", hung.content);
         }
         finally
         {
             wanda.Leave();
+        }
+    }
+
+    /// <summary>The other player hangs a lot of that type; the role (logged in now) opens the fate screen and reads it.</summary>
+    private LabelReadPanel ReadLotOf(GameServer.Session writer, string writerName, uint type, string content, out FatePanel fate)
+    {
+        ZoneListener.Send(writer, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_TLSENDLOT, new RLSTLSendLotReq { info = new TLInfo { type = type, level = 1, content = content } });
+        Assert.True(server.EnterWorldMap("reader" + writer.RoleId));
+        LobbyTests.Click(UIManager.instance.GetExistPanel(UIPath.WorldMapView), "Container/social");
+        FatePanel panel = null;
+        Assert.True(ZoneListener.Pump(() => (panel = UIManager.instance.GetPanelComp<FatePanel>(UIPath.FatePanel, false)) != null));
+        FateLabel lot = null;
+        Assert.True(ZoneListener.Pump(() => (lot = panel.transform.Find("root/treeSP/FateLabel_1").GetComponent<FateLabel>()).Id != 0));
+        UICamera.SimulateClick(lot.gameObject);
+        LabelReadPanel read = null;
+        Assert.True(ZoneListener.Pump(() => (read = UIManager.instance.GetPanelComp<LabelReadPanel>(UIPath.LabelReadPanel, false)) != null && read.roleName != null && read.roleName.text == writerName));
+        Assert.Equal(content, read.transform.Find("root/infoTxt").GetComponent<UILabel>().text);
+        fate = panel;
+        return read;
+    }
+
+    [Fact]
+    public void ConfessionToTheWriterOfAMarriageLotSpendsABoughtCardAndTheAcceptMakesThemLovers()
+    {
+        var heard = new List<byte[]>();
+        GameServer.Session xena = ZoneListener.OtherPlayer("xena", heard);
+        try
+        {
+            FatePanel fate;
+            LobbyTests.Click(ReadLotOf(xena, "xena", 2, "xena is looking for a sweetheart.", out fate).gameObject, "root/Grid/confessionBtn");
+            LoverConfessionPanel confession = null;
+            Assert.True(ZoneListener.Pump(() => (confession = UIManager.instance.GetPanelComp<LoverConfessionPanel>(UIPath.LoverConfessionPanel, false)) != null));
+            EngineLoop.Run(0.5f);
+            // No card in the bag: the button offers to buy one; bought, it confesses.
+            LobbyTests.Click(confession.gameObject, "ConfessionBtn");
+            ItemTipsPanel tips = null;
+            Assert.True(ZoneListener.Pump(() => (tips = UIManager.instance.GetPanelComp<ItemTipsPanel>(UIPath.ItemTipsPanel, false)) != null));
+            EngineLoop.Run(0.5f);
+            UICamera.SimulateClick(tips.m_BuyBtn);
+            Assert.True(ZoneListener.Pump(() => Singleton<ItemProxy>.instance.GetItemCountByItemID(200, 0) == 1));
+            UICamera.SimulateClick(tips.m_Close);
+            LobbyTests.Click(confession.gameObject, "ConfessionBtn");
+            RLSConfessNoti confessed = null;
+            Assert.True(ZoneListener.Pump(() => (confessed = ZoneListener.Frame<RLSConfessNoti>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_CONFESS)) != null));
+            Assert.Equal("Will you be my sweetheart?", confessed.msg);
+            Assert.Equal(200u, confessed.confessIDCard);
+
+            ZoneListener.Send(xena, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_ANSWERCONFESS, new RLSAnswerConfessReq { confesseeID = xena.RoleId, confesserID = confessed.confesserID, confessResult = AnswerResultType.AnswerAccept });
+            Assert.True(ZoneListener.Pump(() => FriendManager.instance.lover != null && FriendManager.instance.lover.RoleId == xena.RoleId));
+            Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanelComp<LoverConfessionSucessPanel>(UIPath.LoverConfessionSucessPanel, false) != null));
+        }
+        finally
+        {
+            xena.Leave();
+        }
+    }
+
+    [Fact]
+    public void ConfessionReceivedIsAnsweredInItsPanelAndAcceptedMakesLovers()
+    {
+        var heard = new List<byte[]>();
+        GameServer.Session yves = ZoneListener.OtherPlayer("yves", heard);
+        try
+        {
+            Assert.True(server.EnterWorldMap("beloved"));
+            ZoneListener.Send(yves, (ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_BUY, new PDBBuyReq { nRoleID = yves.RoleId, arrGoodsInfo = { new ItemExtra { nItemID = 200, nQuantity = 1 } } });
+            ZoneListener.Send(yves, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_CONFESS, new RLSConfessReq { confesseeID = RoleManager.instance.RoleId, confessIDCard = 200, msg = "Be mine." });
+            LoverAnswerConfessionPanel answer = null;
+            Assert.True(ZoneListener.Pump(() => (answer = UIManager.instance.GetPanelComp<LoverAnswerConfessionPanel>(UIPath.LoverConfessionConfirmPanel, false)) != null && answer.MessageLabel.text == "Be mine."));
+            Assert.Equal("yves", answer.transform.Find("nameLabel").GetComponent<UILabel>().text);
+            LobbyTests.Click(answer.gameObject, "ConfessionBtn");
+            RLSConfessResultNoti result = null;
+            Assert.True(ZoneListener.Pump(() => (result = ZoneListener.Frame<RLSConfessResultNoti>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_CONFESSRESULT)) != null));
+            Assert.Equal(AnswerResultType.Agreed, result.confessResult);
+            Assert.True(ZoneListener.Pump(() => FriendManager.instance.lover != null && FriendManager.instance.lover.RoleId == yves.RoleId));
+        }
+        finally
+        {
+            yves.Leave();
         }
     }
 }
