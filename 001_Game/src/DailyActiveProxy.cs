@@ -33,7 +33,7 @@ public class DailyActiveProxy : Singleton<DailyActiveProxy>
     /// </summary>
     public void RegisterEvent()
     {
-        NetworkManager.instance.Register(Convert.ToUInt16(RALSAVO.MSGID_ACTIVITYSERVER.SSID_ACS_USUALACTNOTI), UsualActNoti_);
+        NetworkManager.instance.Register(Convert.ToUInt16(RALSAVO.MSGID_ACTIVITYSERVER.MSGID_ACSC_NOTI_USUALACT), UsualActNoti_);
         // The daily tasks and the activity-point chests are role activities: their states come to
         // the pages, a claim's answer shows the prize and asks for the states again.
         Singleton<ActivityProxy>.instance.RegisterPage(new PageInfo { eType = ActivityType.ACTIVITY_DAILY, path = UIPath.DailyActivePanel, activeCallBack = upDateActive });

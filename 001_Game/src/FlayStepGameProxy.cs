@@ -39,7 +39,7 @@ public class FlayStepGameProxy : Singleton<FlayStepGameProxy>
 
     public void RegisterEvent()
     {
-        SingletonBehaviour<NetworkManager>.instance.Register((ushort)RALSAVO.MSGID_ACTIVITYSERVER.MSGID_ACTIVITYSERVER_NOTI_KIKIMAP_OPERATE_NTF, KiKiOperateNoti);
+        SingletonBehaviour<NetworkManager>.instance.Register((ushort)RALSAVO.MSGID_ACTIVITYSERVER.MSGID_ACSC_NOTI_KIKIOPERATE, KiKiOperateNoti);
     }
 
     public void SetMaxMapMove(float MinPointX= 0, float MinPointY = 0, float MaxPointX = 0, float MaxPointY = 0)

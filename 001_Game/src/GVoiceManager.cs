@@ -133,7 +133,7 @@ public class GVoiceManager : SingletonBehaviour<GVoiceManager>
         NetworkManager network = SingletonBehaviour<NetworkManager>.instance;
         network.Register(Convert.ToUInt16(MSGID_CONTROLSERVER.MSGID_SWITCH_VOICE_NOTI), Noti_SwitchVoice);
         network.Register(Convert.ToUInt16(MSGID_CHATSERVER.MSGID_CHSANCHOR_INFO_NOTI), Noti_AnchorWork);
-        network.Register(Convert.ToUInt16(MSGID_GAMESERVER.MSGID_GASVOICE_ID_UPDATED_NOTI), Noti_VoiceIDUpdated);
+        network.Register(Convert.ToUInt16(MSGID_GAMESERVER.MSGID_GASC_NOTI_VOICEIDUPDATED), Noti_VoiceIDUpdated);
         network.Register(Convert.ToUInt16(MSGID_CHATSERVER.MSGID_CHSLISTENANCHOR_NOTI), Noti_ListenAnchor);
     }
 

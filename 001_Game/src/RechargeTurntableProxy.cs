@@ -30,7 +30,7 @@ public class RechargeTurntableProxy : Singleton<RechargeTurntableProxy>
     {
         // Server pushes of the remaining spin count arrive here for as long as the singleton
         // lives.
-        SingletonBehaviour<NetworkManager>.instance.Register(Convert.ToUInt16(MSGID_ACTIVITYSERVER.MSGID_ACTIVITYSERVER_RECHARGETURNTABLE_INFO_NOTI), Noti_TurntableCount);
+        SingletonBehaviour<NetworkManager>.instance.Register(Convert.ToUInt16(MSGID_ACTIVITYSERVER.MSGID_ACSC_NOTI_RECHARGETURNTABLEINFO), Noti_TurntableCount);
     }
 
     private void Noti_TurntableCount(object noti_)

@@ -390,7 +390,5 @@ namespace RALSAVO
             /// </summary>
             [global::ProtoBuf.ProtoEnum(Name = @"MSGID_GASC_RESP_ANALYTICCOMPLETE", Value = 35148)]
             MSGID_GASC_RESP_ANALYTICCOMPLETE = 35148,
-            [global::ProtoBuf.ProtoEnum(Name = @"MSGID_GASVOICE_ID_UPDATED_NOTI", Value = 35154)]
-            MSGID_GASVOICE_ID_UPDATED_NOTI = 35154,
     } 
 }
