@@ -1,6 +1,7 @@
 // Stand-in server behaviour of the new activities' raffles (the lucky window's raffle tabs): the
 // activity frames are the rows of the frame sheet (data/ResXML/cn/act_frames.xml); a raffle's board
-// is the first batch of its pool in the raffle sheet (act_raffles.xml, root/pool); a strike at a
+// is a batch of its pool in the raffle sheet (act_raffles.xml, root/pool: the first, or the one the
+// role switched to, which deals a new board); a strike at a
 // place (a mole's hole, a card) costs the board's ticket from the role's bag and turns up one of the
 // prizes not yet turned up, picked with a Random seeded from the role, the raffle and the place, and
 // logged; the prize goes to the bag. What is kept lives in this run only.
@@ -16,6 +17,20 @@ public static partial class GameServer
 
     // (role, sub type) -> the role's board of that raffle.
     static Dictionary<Tuple<long, ActSubType>, List<RALSAVO.RafflePrize>> raffleBoards = new Dictionary<Tuple<long, ActSubType>, List<RALSAVO.RafflePrize>>();
+    // (role, sub type) -> the pool's batch the role's board is dealt from (1 until switched).
+    static Dictionary<Tuple<long, ActSubType>, int> raffleBatches = new Dictionary<Tuple<long, ActSubType>, int>();
+
+    /// <summary>The rows of a raffle's pool in one batch.</summary>
+    static List<Dictionary<string, string>> RafflePool(ActSubType subType, int batch)
+    {
+        return Sheet("act_raffles", "pool").FindAll(row => Convert.ToInt32(row["SubType"], 16) == (int)subType && SheetInt(row, "Batch") == batch);
+    }
+
+    static int RaffleBatch(long roleId, ActSubType subType)
+    {
+        int batch;
+        return raffleBatches.TryGetValue(Tuple.Create(roleId, subType), out batch) ? batch : 1;
+    }
 
     static void GetActFrame(Session session, ACTGetActFrameReq req, ACTGetActFrameResp resp)
     {
@@ -34,7 +49,7 @@ public static partial class GameServer
         }
     }
 
-    /// <summary>The role's board of a raffle: the pool's first batch, each prize at no hole yet (itemID 0 is the bomb).</summary>
+    /// <summary>The role's board of a raffle: its batch of the pool, each prize at no place yet (itemID 0 is the bomb).</summary>
     static List<RALSAVO.RafflePrize> RaffleBoard(long roleId, ActSubType subType)
     {
         Tuple<long, ActSubType> key = Tuple.Create(roleId, subType);
@@ -42,13 +57,10 @@ public static partial class GameServer
         if (!raffleBoards.TryGetValue(key, out board))
         {
             board = raffleBoards[key] = new List<RALSAVO.RafflePrize>();
-            foreach (Dictionary<string, string> row in Sheet("act_raffles", "pool"))
+            foreach (Dictionary<string, string> row in RafflePool(subType, RaffleBatch(roleId, subType)))
             {
                 string[] prize = row["PrizeList"].Split('-');
-                if (Convert.ToInt32(row["SubType"], 16) == (int)subType && SheetInt(row, "Batch") == 1)
-                {
-                    board.Add(new RALSAVO.RafflePrize { itemID = int.Parse(prize[0]), quantity = int.Parse(prize[1]), topPrize = SheetInt(row, "ShowPrize") });
-                }
+                board.Add(new RALSAVO.RafflePrize { itemID = int.Parse(prize[0]), quantity = int.Parse(prize[1]), topPrize = SheetInt(row, "ShowPrize") });
             }
         }
         return board;
@@ -59,12 +71,33 @@ public static partial class GameServer
         resp.roleID = req.roleID;
         resp.actSubType = req.actSubType;
         resp.nStartTime = req.nStartTime;
-        resp.nPoolBatch = 1;
         resp.stItemCost = new RALSAVO.ItemBase { nItemID = RaffleTicket, nQuantity = 1 };
         lock (raffleBoards)
         {
+            resp.nPoolBatch = RaffleBatch(session.RoleId, req.actSubType);
             resp.prizeList.AddRange(RaffleBoard(session.RoleId, req.actSubType));
         }
+    }
+
+    /// <summary>Switches the role's raffle to another batch of its pool (refused for a batch the sheet lacks): a new board is dealt from it.</summary>
+    static void ActRaffleBatch(Session session, ACTRaffleBatchReq req, ACTRaffleBatchResp resp)
+    {
+        resp.roleID = req.roleID;
+        resp.actSubType = req.actSubType;
+        resp.nStartTime = req.nStartTime;
+        resp.nBatch = req.nBatch;
+        if (RafflePool(req.actSubType, req.nBatch).Count == 0)
+        {
+            resp.nErrorCode = 1;
+            return;
+        }
+        lock (raffleBoards)
+        {
+            Tuple<long, ActSubType> key = Tuple.Create(session.RoleId, req.actSubType);
+            raffleBatches[key] = req.nBatch;
+            raffleBoards.Remove(key);
+        }
+        Log("  raffle " + req.actSubType + " of role " + session.RoleId + " switches to batch " + req.nBatch);
     }
 
     /// <summary>

@@ -198,6 +198,38 @@ public class ActivityTests : IDisposable
     }
 
     [Fact]
+    public void APoolSwitchedFromARafflePageDealsTheNextBoardFromIt()
+    {
+        LuckyActivityPanel window = OpenRaffleTab("switcher", ActSubType.enmActSubType_RaffleMouse);
+        Assert.True(ZoneListener.Pump(() => window.m_MouseHitPanel.costNumLabel.text == "1"));
+        UICamera.SimulateClick(window.m_MouseHitPanel.changePrizeBtn);
+        ChangePrizePanel pools = null;
+        // A row a batch of the pool, named after its place (looked up among the rows: Find would make a blank one).
+        Func<string, GameObject> switchOf = name =>
+        {
+            foreach (Transform row in pools.m_renderGrid.transform)
+                if (row.name == name) return row.Find("selectedBtn").gameObject;
+            return null;
+        };
+        Assert.True(ZoneListener.Pump(() => (pools = UIManager.instance.GetPanelComp<ChangePrizePanel>(UIPath.ChangePrizePanel, false)) != null && switchOf("1") != null));
+        // The board's batch (the first) has no switch button; the second has.
+        Assert.False(switchOf("0").activeSelf);
+        GameObject second = switchOf("1");
+        UICamera.SimulateClick(second);
+        Assert.True(ZoneListener.Pump(() => !second.activeSelf && switchOf("0").activeSelf));
+        Assert.Equal(2, server.Frame<ACTRaffleBatchResp>((ushort)MSGID_ACTSERVER.MSGID_ACTC_RESP_RAFFLEBATCH).nBatch);
+        // The window opened again deals the board from the second batch.
+        UICamera.SimulateClick(pools.m_closeBtn);
+        UICamera.SimulateClick(window.m_Close);
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanelComp<LuckyActivityPanel>(UIPath.LuckyActivityPanel, false) == null));
+        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").RaffleBtn.gameObject);
+        Assert.True(ZoneListener.Pump(() => (window = UIManager.instance.GetPanelComp<LuckyActivityPanel>(UIPath.LuckyActivityPanel, false)) != null));
+        EngineLoop.Run(0.2f);
+        UICamera.SimulateClick(window.m_TabGrid.transform.Find("enmActSubType_RaffleMouse").gameObject);
+        Assert.True(ZoneListener.Pump(() => server.Frame<ACTGetRaffleInfoResp>((ushort)MSGID_ACTSERVER.MSGID_ACTC_RESP_GETRAFFLEINFO).nPoolBatch == 2));
+    }
+
+    [Fact]
     public void ACardTurnedOverAfterTheShuffleShowsThePrizeTheServerPicked()
     {
         DrawCardShow cards = OpenRaffleTab("flipper", ActSubType.enmActSubType_RaffleCard_9).m_LuckDrawCardPanel.drawCardShow;
