@@ -125,9 +125,10 @@ public class ActProxy : ActPageHost<ActProxy>
             if (activeUpdateRaff != null)
                 activeUpdateRaff(info.actType);
         }
-        // The lucky draw and the login-day gift read the special activities, so they register once they are here.
+        // The lucky draw, the login-day gift and the gift wheel read the special activities, so they register once they are here.
         SingletonMonoBehaviour<LuckyDrawGiftProxy>.instance.RegisterEvent();
         Singleton<ActivityCumulativeLoginProxy>.instance.RegisterEvent();
+        Singleton<RandGiftProxy>.instance.RegisterEvent();
     }
 
     /// <summary>Takes part in a special activity (a raffle spin ...) and keeps its new state.</summary>

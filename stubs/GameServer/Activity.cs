@@ -177,6 +177,12 @@ public static partial class GameServer
                 acts[type] = new SpecialActInfo { actType = type, ifOpen = 1, freeTimes = free ? 1 : 0, itemsToUse = ten ? 10 : 1, luckyScoreLimit = 100, timesToBigPrize = 10 };
             }
             acts[SpecialActType.activity_lucky] = new SpecialActInfo { actType = SpecialActType.activity_lucky, ifOpen = 1 };
+            // The gift wheel: its slots the prize sheet's items, one free spin.
+            SpecialActInfo wheel = acts[SpecialActType.SPECIAL_ACT_TYPE_CUSTOM_2] = new SpecialActInfo { actType = SpecialActType.SPECIAL_ACT_TYPE_CUSTOM_2, ifOpen = 1, freeTimes = 1 };
+            foreach (Dictionary<string, string> row in Sheet("randomGain"))
+            {
+                wheel.itemsToGet.Add(new RALSAVO.ItemBase { nItemID = SheetInt(row, "ItemID"), nQuantity = 1 });
+            }
         }
         return acts;
     }
@@ -238,6 +244,11 @@ public static partial class GameServer
                 return;
             }
             Random random = new Random((int)session.RoleId ^ ((int)req.nActType << 16) ^ info.TotalGet);
+            if (req.nActType == SpecialActType.SPECIAL_ACT_TYPE_CUSTOM_2)
+            {
+                SpinGiftWheel(session.RoleId, info, random, resp);
+                return;
+            }
             info.itemsToGet.Clear();
             int count = req.nActType.ToString().EndsWith("_10") ? 10 : 1;
             for (int i = 0; i < count; i++)
@@ -252,6 +263,24 @@ public static partial class GameServer
             resp.stSpecialActInfo = info;
             resp.itemList.AddRange(info.itemsToGet);
         }
+    }
+
+    /// <summary>A spin of the gift wheel (its free spins only): the slot picked, its item to the bag.</summary>
+    static void SpinGiftWheel(long roleId, SpecialActInfo wheel, Random random, ACSSpecialActionResp resp)
+    {
+        if (wheel.freeTimes <= 0 || wheel.itemsToGet.Count == 0)
+        {
+            resp.nErrorCode = 1;
+            return;
+        }
+        wheel.freeTimes--;
+        wheel.TotalGet++;
+        wheel.nRaffleResult = random.Next(wheel.itemsToGet.Count);
+        RALSAVO.ItemBase prize = wheel.itemsToGet[wheel.nRaffleResult];
+        GiveItem(roleId, prize.nItemID, prize.nQuantity);
+        Log(string.Format("  gift wheel of {0} (seeded): slot {1}, item {2}", roleId, wheel.nRaffleResult, prize.nItemID));
+        resp.stSpecialActInfo = wheel;
+        resp.itemList.Add(prize);
     }
 
     /// <summary>Takes the gift of the login day the client names, when that day is open: its items.</summary>

@@ -321,4 +321,27 @@ public class ActivityTests : IDisposable
         gift = UIManager.instance.GetPanelComp<RewardGiftView>(UIPath.RewardGiftView, false);
         Assert.Equal("Exp card", gift.transform.Find("root/Scroll View/Grid/0/name").GetComponent<UILabel>().text);
     }
+    [Fact]
+    public void TheGiftWheelsFreeSpinShowsThePrizeTheServerPickedAndASecondIsRefused()
+    {
+        Assert.True(server.EnterWorldMap("spinner"));
+        // The gift wheel is open (a special activity), so its menu button shows.
+        GameObject button = ZoneListener.MenuGridButton("CustomActivity3Btn");
+        Assert.NotNull(button);
+        UICamera.SimulateClick(button);
+        RandGift wheel = null;
+        Assert.True(ZoneListener.Pump(() => (wheel = UIManager.instance.GetPanelComp<RandGift>(UIPath.RandGift_prefabName, false)) != null && wheel.m_FreeTimes.text == "1"));
+        UICamera.SimulateClick(wheel.m_SpinBtn);
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.IsPanelActive(UIPath.RewardGiftView)));
+        ACSSpecialActionResp spun = server.Frame<ACSSpecialActionResp>((ushort)MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_SPECIALACTION);
+        RewardGiftView gift = UIManager.instance.GetPanelComp<RewardGiftView>(UIPath.RewardGiftView, false);
+        Assert.Equal(ItemReader.instance.GetItem((uint)spun.itemList[0].nItemID).Name, gift.transform.Find("root/Scroll View/Grid/0/name").GetComponent<UILabel>().text);
+        // The free spin is used: another is refused by the wheel before any request.
+        UICamera.SimulateClick(gift.transform.Find("root/bg/Sprite").gameObject);
+        UICamera.SimulateClick(wheel.m_SpinBtn);
+        MessagePanel message = null;
+        Assert.True(ZoneListener.Pump(() => (message = UIManager.instance.GetPanelComp<MessagePanel>(UIPath.MessagePanel, false)) != null));
+        EngineLoop.Run(0.5f);
+        Assert.Equal(Singleton<StringTableReader>.instance.GetItem("RanfGiftBuy_1"), message.MessageLabel.text);
+    }
 }
