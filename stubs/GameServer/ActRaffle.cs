@@ -1,7 +1,8 @@
 // Stand-in server behaviour of the new activities' raffles (the lucky window's raffle tabs): the
 // activity frames are the rows of the frame sheet (data/ResXML/cn/act_frames.xml); a raffle's board
 // is a batch of its pool in the raffle sheet (act_raffles.xml, root/pool: the first, or the one the
-// role switched to, which deals a new board); a strike at a
+// role switched to); a new board is dealt when the role resets the raffle or switches its batch, and
+// told by a refresh notice; a strike at a
 // place (a mole's hole, a card) costs the board's ticket from the role's bag and turns up one of the
 // prizes not yet turned up, picked with a Random seeded from the role, the raffle and the place, and
 // logged; the prize goes to the bag. What is kept lives in this run only.
@@ -93,11 +94,32 @@ public static partial class GameServer
         }
         lock (raffleBoards)
         {
-            Tuple<long, ActSubType> key = Tuple.Create(session.RoleId, req.actSubType);
-            raffleBatches[key] = req.nBatch;
-            raffleBoards.Remove(key);
+            raffleBatches[Tuple.Create(session.RoleId, req.actSubType)] = req.nBatch;
         }
         Log("  raffle " + req.actSubType + " of role " + session.RoleId + " switches to batch " + req.nBatch);
+        DealAgain(session, req.actSubType, req.nStartTime);
+    }
+
+    /// <summary>Resets the role's raffle: a new board from its batch.</summary>
+    static void ActRaffleRefresh(Session session, ACTRaffleRefreshReq req, ACTRaffleRefreshResp resp)
+    {
+        resp.roleID = req.roleID;
+        resp.actSubType = req.actSubType;
+        resp.nStartTime = req.nStartTime;
+        Log("  raffle " + req.actSubType + " of role " + session.RoleId + " is reset");
+        DealAgain(session, req.actSubType, req.nStartTime);
+    }
+
+    /// <summary>Deals the role a new board of its raffle and tells the client by the refresh notice.</summary>
+    static void DealAgain(Session session, ActSubType subType, int startTime)
+    {
+        ACTRaffleRefreshNoti noti = new ACTRaffleRefreshNoti { roleID = session.RoleId, actSubType = subType, nStartTime = startTime, reason = RALSAVO.RefreshReason.enmRefreshReason_Normal, stItemCost = new RALSAVO.ItemBase { nItemID = RaffleTicket, nQuantity = 1 } };
+        lock (raffleBoards)
+        {
+            raffleBoards.Remove(Tuple.Create(session.RoleId, subType));
+            noti.prizeList.AddRange(RaffleBoard(session.RoleId, subType));
+        }
+        session.Push((ushort)MSGID_ACTSERVER.MSGID_ACTC_NOTI_RAFFLEREFRESH, noti);
     }
 
     /// <summary>

@@ -253,7 +253,7 @@ public class ActivityTests : IDisposable
     }
 
     [Fact]
-    public void AMoleStruckWithABoughtTicketTurnsUpThePrizeTheServerPicked()
+    public void AMoleStruckWithABoughtTicketTurnsUpThePrizeTheServerPickedAndAResetDealsANewBoard()
     {
         // The whack-a-mole runs (the frame sheet lists it), so the lucky window has its tab.
         MouseHitForActivePanel page = OpenRaffleTab("striker", ActSubType.enmActSubType_RaffleMouse).m_MouseHitPanel;
@@ -275,6 +275,10 @@ public class ActivityTests : IDisposable
         // The mole is gone and the prize shows at its hole.
         Assert.True(ZoneListener.Pump(() => page.transform.Find("rewardsGrids/m_4").gameObject.activeSelf));
         Assert.False(hole.activeSelf);
+        // A reset (confirmed) deals a new board, told by the refresh notice: the mole is back at the hole.
+        UICamera.SimulateClick(page.reflushBtn);
+        StoreTests.ConfirmBox();
+        Assert.True(ZoneListener.Pump(() => hole.activeSelf && !page.transform.Find("rewardsGrids/m_4").gameObject.activeSelf));
     }
     /// <summary>Opens the theme activity from its world map button (it shows while its activity runs), once its items have come.</summary>
     private AutumnFestivityPanel OpenTheme()

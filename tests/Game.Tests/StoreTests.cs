@@ -86,7 +86,7 @@ public class StoreTests : IDisposable
     }
 
     /// <summary>Clicks the OK button of the confirm box that shows.</summary>
-    private static void ConfirmBox()
+    internal static void ConfirmBox()
     {
         MessageBoxPanel box = null;
         Assert.True(ZoneListener.Pump(() => (box = UIManager.instance.GetPanelComp<MessageBoxPanel>(UIPath.MessageBox, false)) != null && box.gameObject.activeSelf));
