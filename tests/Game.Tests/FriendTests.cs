@@ -357,4 +357,53 @@ public class FriendTests : IDisposable
             yves.Leave();
         }
     }
+
+    [Fact]
+    public void BlessingLotToAFriendPickedInThePickerIsHungForThatFriend()
+    {
+        var heard = new List<byte[]>();
+        GameServer.Session zora = ZoneListener.OtherPlayer("zora", heard);
+        try
+        {
+            Assert.True(server.EnterWorldMap("blesser"));
+            ZoneListener.Send(zora, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_ADDFRIEND, new RLSAddFriendReq { addDestType = AddDestType.SingleAdd, addeeID = RoleManager.instance.RoleId });
+            ConfirmBox();
+            Assert.True(ZoneListener.Pump(() => FriendManager.instance.isFriend(zora.RoleId) && FriendManager.instance.GetFriendVO(zora.RoleId).friendShip != null));
+
+            LobbyTests.Click(UIManager.instance.GetExistPanel(UIPath.WorldMapView), "Container/social");
+            FatePanel fate = null;
+            Assert.True(ZoneListener.Pump(() => (fate = UIManager.instance.GetPanelComp<FatePanel>(UIPath.FatePanel, false)) != null));
+            EngineLoop.Run(0.5f);
+            LobbyTests.Click(fate.gameObject, "root/requestBtn");
+            Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanelComp<RequestLabelPanel>(UIPath.RequestLabelPanel, false) != null));
+            EngineLoop.Run(0.5f);
+            LobbyTests.Click(UIManager.instance.GetExistPanel(UIPath.RequestLabelPanel), "root/bleesingBtn");
+            BlessingLabelPanel blessing = null;
+            Assert.True(ZoneListener.Pump(() => (blessing = UIManager.instance.GetPanelComp<BlessingLabelPanel>(UIPath.BlessingLabelPanel, false)) != null && blessing.infoTxt != null));
+            EngineLoop.Run(0.5f);
+            // A lot without a friend is not sent.
+            UICamera.SimulateClick(blessing.sendBtn);
+            EngineLoop.Run(0.5f);
+            Assert.Null(server.Frame<RLSTLSendLotReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_TLSENDLOT));
+
+            LobbyTests.Click(blessing.gameObject, "root/choseBtn");
+            FateSelectFriendPanel picker = null;
+            Assert.True(ZoneListener.Pump(() => (picker = UIManager.instance.GetPanelComp<FateSelectFriendPanel>(UIPath.FateSelectFriendPanel, false)) != null));
+            Transform row = null;
+            Assert.True(ZoneListener.Pump(() => (row = Child(picker.transform.Find("root/ScrollView/UIGrid"), "cellPrefab(Clone)")) != null));
+            UICamera.SimulateClick(row.gameObject);
+            LobbyTests.Click(picker.gameObject, "root/okBtn");
+            Assert.Equal("May zora dance happily every day.", blessing.infoTxt.value);
+            UICamera.SimulateClick(blessing.sendBtn);
+            Assert.True(ZoneListener.Pump(() => server.Frame<RLSTLSendLotReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_TLSENDLOT) != null));
+            ZoneListener.Send(zora, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_TLGETLOT, new RLSTLGetLotReq());
+            TLInfo hung = ZoneListener.Frame<RLSTLGetLotResp>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_RESP_TLGETLOT).infos[0];
+            Assert.Equal(4u, hung.type);
+            Assert.Equal(zora.RoleId, hung.targetRID);
+        }
+        finally
+        {
+            zora.Leave();
+        }
+    }
 }
