@@ -334,28 +334,39 @@ public class FriendTests : IDisposable
     }
 
     [Fact]
-    public void ConfessionReceivedIsAnsweredInItsPanelAndAcceptedMakesLovers()
+    public void ConfessionReceivedIsRefusedByClosingItsPanelAndAcceptedByItsButton()
     {
         var heard = new List<byte[]>();
         GameServer.Session yves = ZoneListener.OtherPlayer("yves", heard);
         try
         {
             Assert.True(server.EnterWorldMap("beloved"));
-            ZoneListener.Send(yves, (ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_BUY, new PDBBuyReq { nRoleID = yves.RoleId, arrGoodsInfo = { new ItemExtra { nItemID = 200, nQuantity = 1 } } });
-            ZoneListener.Send(yves, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_CONFESS, new RLSConfessReq { confesseeID = RoleManager.instance.RoleId, confessIDCard = 200, msg = "Be mine." });
-            LoverAnswerConfessionPanel answer = null;
-            Assert.True(ZoneListener.Pump(() => (answer = UIManager.instance.GetPanelComp<LoverAnswerConfessionPanel>(UIPath.LoverConfessionConfirmPanel, false)) != null && answer.MessageLabel.text == "Be mine."));
+            ZoneListener.Send(yves, (ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_BUY, new PDBBuyReq { nRoleID = yves.RoleId, arrGoodsInfo = { new ItemExtra { nItemID = 200, nQuantity = 2 } } });
+            LoverAnswerConfessionPanel answer = ConfessionFrom(yves, "Be mine.");
             Assert.Equal("yves", answer.transform.Find("nameLabel").GetComponent<UILabel>().text);
-            LobbyTests.Click(answer.gameObject, "ConfessionBtn");
+            LobbyTests.Click(answer.gameObject, "CloseBtn");
             RLSConfessResultNoti result = null;
             Assert.True(ZoneListener.Pump(() => (result = ZoneListener.Frame<RLSConfessResultNoti>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_CONFESSRESULT)) != null));
-            Assert.Equal(AnswerResultType.Agreed, result.confessResult);
+            Assert.Equal(AnswerResultType.AnswerRefuse, result.confessResult);
+            Assert.Null(FriendManager.instance.lover);
+
+            LobbyTests.Click(ConfessionFrom(yves, "Please?").gameObject, "ConfessionBtn");
+            Assert.True(ZoneListener.Pump(() => ZoneListener.Frame<RLSConfessResultNoti>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_CONFESSRESULT).confessResult == AnswerResultType.Agreed));
             Assert.True(ZoneListener.Pump(() => FriendManager.instance.lover != null && FriendManager.instance.lover.RoleId == yves.RoleId));
         }
         finally
         {
             yves.Leave();
         }
+    }
+
+    /// <summary>The other player confesses to the role with a card of his bag; the answer panel that shows it.</summary>
+    private static LoverAnswerConfessionPanel ConfessionFrom(GameServer.Session confesser, string message)
+    {
+        ZoneListener.Send(confesser, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_CONFESS, new RLSConfessReq { confesseeID = RoleManager.instance.RoleId, confessIDCard = 200, msg = message });
+        LoverAnswerConfessionPanel answer = null;
+        Assert.True(ZoneListener.Pump(() => (answer = UIManager.instance.GetPanelComp<LoverAnswerConfessionPanel>(UIPath.LoverConfessionConfirmPanel, false)) != null && answer.MessageLabel.text == message));
+        return answer;
     }
 
     [Fact]
