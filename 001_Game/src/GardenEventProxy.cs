@@ -108,11 +108,12 @@ public class GardenEventProxy : Singleton<GardenEventProxy>
     public void start()
     {
         RegisterEvent();
-        // The panel is fetched right after the async add, so it may still be null here; the Show
-        // handlers then return without loading.
-        SingletonBehaviour<UIManager>.instance.AddPanelStartAsync<GardenEventPanel>(UIPath.GardenEventPanel, (panel) => {});
-        m_panel = SingletonBehaviour<UIManager>.instance.GetPanelComp<GardenEventPanel>(UIPath.GardenEventPanel, false);
-        Action_Show(1);
+        // The panel is there once its Start has run: the interaction list is asked for then.
+        SingletonBehaviour<UIManager>.instance.AddPanelStartAsync<GardenEventPanel>(UIPath.GardenEventPanel, (panel) =>
+        {
+            m_panel = panel;
+            Action_Show(1);
+        });
     }
 
     public void Action_Exit()

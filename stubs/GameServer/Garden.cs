@@ -1,8 +1,16 @@
-// The garden's part of the stand-in: each garden's message board is kept while the program runs.
-// A message left or deleted is pushed (RLSGardenGetMsgNoti, flag 1 added, 0 deleted) to its
-// writer and to the board's owner when he is online, as the client updates an open board from it.
+// The garden's part of the stand-in: each garden's message board and pots are kept while the
+// program runs. A message left or deleted is pushed (RLSGardenGetMsgNoti, flag 1 added, 0 deleted)
+// to its writer and to the board's owner when he is online, as the client updates an open board from
+// it. A new garden has the pots of the garden sheet that cost nothing. A seed from the bag is sown
+// in an empty pot of the own garden; it is ripe after the two growth times of its row, wants water
+// first (watering brings ripeness forward by the row's water time) and is reaped, in any garden,
+// for the drops of its row (each at its chance, drawn with a Random seeded from the pot); the own
+// garden's pots are uprooted. A changed garden is pushed (RLSGardenInfoNoti) to the player and to
+// the garden's owner when he is online; another player's watering or reaping goes into the owner's
+// interaction events, each reap into the harvest events.
 using System;
 using System.Collections.Generic;
+using System.Xml;
 using RALSAVO;
 
 public static partial class GameServer
@@ -69,6 +77,219 @@ public static partial class GameServer
         if (host != null && host != session)
         {
             host.Push((ushort)MSGID_RELATIONSERVER.MSG_RLS_GARDEN_GET_MSG_NOTI, noti);
+        }
+    }
+
+    static readonly Dictionary<long, List<PotInfo>> gardens = new Dictionary<long, List<PotInfo>>();
+    // role id -> the other players' waterings and reaps in its garden; role id -> the reaps of its garden.
+    static readonly Dictionary<long, List<GardenEventInfo>> gardenInteractions = new Dictionary<long, List<GardenEventInfo>>();
+    static readonly Dictionary<long, List<GardenEventInfo>> gardenHarvests = new Dictionary<long, List<GardenEventInfo>>();
+    static int gardenEventSerial;
+
+    static int GardenNow => (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+
+    /// <summary>The rows of a part of the garden sheet (flowers, pots).</summary>
+    static XmlNodeList GardenSheet(string part)
+    {
+        return SheetDocument("garden").SelectNodes("/root/" + part + "/*");
+    }
+
+    /// <summary>The row of the seed in the garden sheet's flowers, null when it is none.</summary>
+    static XmlElement FlowerRow(uint seedId)
+    {
+        foreach (XmlElement row in GardenSheet("flowers"))
+        {
+            if (row.GetAttribute("id") == seedId.ToString())
+            {
+                return row;
+            }
+        }
+        return null;
+    }
+
+    /// <summary>The role's garden (callers hold the lock on gardens).</summary>
+    static List<PotInfo> Garden(long roleId)
+    {
+        if (!gardens.TryGetValue(roleId, out List<PotInfo> pots))
+        {
+            pots = gardens[roleId] = new List<PotInfo>();
+            foreach (XmlElement row in GardenSheet("pots"))
+            {
+                if (row.GetAttribute("viplevel") == "0" && row.GetAttribute("cost") == string.Empty)
+                {
+                    pots.Add(new PotInfo { nPotID = uint.Parse(row.GetAttribute("id")) - 1, nSeedID = 0 });
+                }
+            }
+        }
+        return pots;
+    }
+
+    /// <summary>The pot of the garden (the player's own for 0), null when the garden has none of that number.</summary>
+    static PotInfo GardenPot(Session session, long roleId, uint potId)
+    {
+        return Garden(roleId == 0 ? session.RoleId : roleId).Find(p => p.nPotID == potId);
+    }
+
+    static void EmptyPot(PotInfo pot)
+    {
+        pot.nSeedID = 0;
+        pot.nRipeTime = 0;
+        pot.bToWater = false;
+        pot.isTreasure = false;
+    }
+
+    /// <summary>Notes an event of the garden (callers hold the lock on gardens).</summary>
+    static void GardenEvent(Dictionary<long, List<GardenEventInfo>> events, long owner, GardenEventInfo info)
+    {
+        info.serialNum = ++gardenEventSerial;
+        info.eventTime = (uint)GardenNow;
+        Kept(events, owner).Add(info);
+    }
+
+    static void GardenInfo(Session session, RLSGardenInfoReq req, RLSGardenInfoResp resp)
+    {
+        resp.nRoleID = req.nRoleID == 0 ? session.RoleId : req.nRoleID;
+        lock (gardens)
+        {
+            resp.arrPotInfo.AddRange(Garden(resp.nRoleID).ConvertAll(ProtoBuf.Serializer.DeepClone));
+        }
+    }
+
+    static void GardenSow(Session session, RLSGardenSowReq req, RLSGardenSowResp resp)
+    {
+        XmlElement row = FlowerRow(req.nSeedID);
+        lock (gardens)
+        {
+            PotInfo pot = GardenPot(session, 0, req.nPotID);
+            if (pot == null || pot.nSeedID != 0 || row == null)
+            {
+                resp.nErrorCode = 1;
+                return;
+            }
+            lock (bags)
+            {
+                if (!TakeItem(Bag(session.RoleId), 0, (int)req.nSeedID, 1))
+                {
+                    resp.nErrorCode = ItemLacking;
+                    return;
+                }
+            }
+            pot.nSeedID = req.nSeedID;
+            pot.nRipeTime = GardenNow + int.Parse(row.GetAttribute("grow_time1")) + int.Parse(row.GetAttribute("grow_time2"));
+            pot.bToWater = true;
+        }
+        Log("  role " + session.RoleId + " sows seed " + req.nSeedID + " in pot " + req.nPotID);
+        GardenPotsNoti(session, session.RoleId);
+    }
+
+    static void GardenWater(Session session, RLSGardenWaterReq req, RLSGardenWaterResp resp)
+    {
+        long owner = req.nRoleID == 0 ? session.RoleId : req.nRoleID;
+        lock (gardens)
+        {
+            PotInfo pot = GardenPot(session, owner, req.nPotID);
+            if (pot == null || pot.nSeedID == 0 || !pot.bToWater)
+            {
+                resp.nErrorCode = 1;
+                return;
+            }
+            pot.bToWater = false;
+            pot.nRipeTime = Math.Max(GardenNow, pot.nRipeTime - int.Parse(FlowerRow(pot.nSeedID).GetAttribute("water_time")));
+            if (owner != session.RoleId)
+            {
+                GardenEvent(gardenInteractions, owner, new GardenEventInfo { nRoleID = session.RoleId, type = GardenEventType.WaterOne });
+            }
+        }
+        Log("  role " + session.RoleId + " waters pot " + req.nPotID + " of the garden of " + owner);
+        GardenPotsNoti(session, owner);
+    }
+
+    static void GardenReap(Session session, RLSGardenReapReq req, RLSGardenReapResp resp)
+    {
+        long owner = req.nRoleID == 0 ? session.RoleId : req.nRoleID;
+        List<ItemBase> fruits = new List<ItemBase>();
+        lock (gardens)
+        {
+            PotInfo pot = GardenPot(session, owner, req.nPotID);
+            if (pot == null || pot.nSeedID == 0 || pot.bToWater || pot.nRipeTime > GardenNow)
+            {
+                resp.nErrorCode = 1;
+                return;
+            }
+            Random random = new Random((int)owner ^ (int)pot.nPotID ^ pot.nRipeTime);
+            foreach (string drop in FlowerRow(pot.nSeedID).GetAttribute("drop").Split('|'))
+            {
+                string[] fields = drop.Split('-');
+                int roll = random.Next(100);
+                Log("  drop " + drop + " of seed " + pot.nSeedID + ": roll " + roll);
+                if (fields.Length == 3 && roll < int.Parse(fields[2]))
+                {
+                    fruits.Add(new ItemBase { nItemID = int.Parse(fields[0]), nQuantity = uint.Parse(fields[1]) });
+                    GardenEvent(gardenHarvests, owner, new GardenEventInfo { nRoleID = session.RoleId, seedId = pot.nSeedID, fruitId = uint.Parse(fields[0]), fruitNum = uint.Parse(fields[1]), isTreasure = pot.isTreasure });
+                }
+            }
+            if (owner != session.RoleId)
+            {
+                GardenEvent(gardenInteractions, owner, new GardenEventInfo { nRoleID = session.RoleId, type = GardenEventType.ReapOne });
+            }
+            EmptyPot(pot);
+        }
+        lock (bags)
+        {
+            foreach (ItemBase fruit in fruits)
+            {
+                Bag(session.RoleId).Add(new ItemUnit { nItemInsID = ++lastItemInsId, nItemID = fruit.nItemID, nItemType = ItemSheetType(fruit.nItemID), nQuantity = fruit.nQuantity });
+                Log("  role " + session.RoleId + " reaps item " + fruit.nItemID + " x" + fruit.nQuantity + " from pot " + req.nPotID + " of the garden of " + owner);
+            }
+        }
+        resp.nPotID = req.nPotID;
+        GardenPotsNoti(session, owner);
+    }
+
+    static void GardenGrubUp(Session session, RLSGardenGrubUpReq req, RLSGardenGrubUpResp resp)
+    {
+        lock (gardens)
+        {
+            PotInfo pot = GardenPot(session, 0, req.nPotID);
+            if (pot == null || pot.nSeedID == 0)
+            {
+                resp.nErrorCode = 1;
+                return;
+            }
+            EmptyPot(pot);
+        }
+        Log("  role " + session.RoleId + " uproots pot " + req.nPotID);
+        GardenPotsNoti(session, session.RoleId);
+    }
+
+    static void GardenInterEvent(Session session, RLSGardenInterEventReq req, RLSGardenInterEventResp resp)
+    {
+        lock (gardens)
+        {
+            resp.arrEventInfo.AddRange(Kept(gardenInteractions, session.RoleId).ConvertAll(ProtoBuf.Serializer.DeepClone));
+        }
+    }
+
+    static void GardenReapEvent(Session session, RLSGardenReapEventReq req, RLSGardenReapEventResp resp)
+    {
+        lock (gardens)
+        {
+            resp.arrEventInfo.AddRange(Kept(gardenHarvests, session.RoleId).ConvertAll(ProtoBuf.Serializer.DeepClone));
+        }
+    }
+
+    static void GardenPotsNoti(Session session, long owner)
+    {
+        RLSGardenInfoNoti noti = new RLSGardenInfoNoti { nRoleID = owner };
+        lock (gardens)
+        {
+            noti.arrPotInfo.AddRange(Garden(owner).ConvertAll(ProtoBuf.Serializer.DeepClone));
+        }
+        session.Push((ushort)MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_GARDENINFO, noti);
+        Session host = Online(owner);
+        if (host != null && host != session)
+        {
+            host.Push((ushort)MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_GARDENINFO, noti);
         }
     }
 }

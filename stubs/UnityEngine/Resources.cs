@@ -5,8 +5,8 @@
 // names of the components the prefab gives that child (as a prefab holds its scripts; a line "." gives the root's). A word
 // field=Type.Method after them adds to the list field of that name, on that child's components, a call of
 // Method on the nearest Type above it, else on the root (a saved prefab's event settings, e.g. a UIButton's onClick);
-// field=value sets a plain field of that name (a number, a flag, a name; e.g. a UIToggle's group), or an
-// array of references to the component on the object at that path below the root. A
+// field=value sets a plain field of that name (a number, a flag, a name; e.g. a UIToggle's group), or a
+// reference, or an array of references, to the object (its component) at that path below the root. A
 // script's reference field takes the described object of its name anywhere in the prefab (see
 // Placeholders.FillReferences). A word localPosition=x,y,z is the child's saved position. Bundle assets use
 // the description of their name too.
@@ -125,6 +125,15 @@ namespace UnityEngine
                     f.SetValue(c, saved);
                 }
                 if (refs.Count > 0) continue;
+                // A saved reference (m_Root=flowerroot/1/prefab): the object at that path below the root, or its component.
+                var single = go.m_Components.Select(c => (c, f: c.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)))
+                    .Where(p => p.f != null && !call.Contains('.') && (p.f.FieldType == typeof(GameObject) || typeof(Component).IsAssignableFrom(p.f.FieldType))).ToList();
+                foreach (var (c, f) in single)
+                {
+                    Transform at = root.transform.Find(call);
+                    f.SetValue(c, f.FieldType == typeof(GameObject) ? at.gameObject : at.GetComponent(f.FieldType));
+                }
+                if (single.Count > 0) continue;
                 Type type = FindType(call.Substring(0, call.LastIndexOf('.')));
                 Component target = null;
                 for (var t = go.transform; t != null && target == null; t = t.parent) target = t.gameObject.m_Components.FirstOrDefault(type.IsInstanceOfType);

@@ -172,4 +172,115 @@ public class PetTests : IDisposable
         Assert.True(ZoneListener.Pump(() => server.Frame<PESCompositeResp>(made) != null));
         Assert.Equal(5001, server.Frame<PESCompositeResp>(made).stPrizeItem[0].nItemID);
     }
+
+    /// <summary>
+    /// Buys a Rose seed (3522, for nothing) from the store's items, opens the own garden from the
+    /// world map and sows the seed in its first pot from the pot's seed picker.
+    /// </summary>
+    private GardenPanel SowARoseInMyGarden(string account)
+    {
+        Assert.True(server.EnterWorldMap(account));
+        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").StoreBtn.gameObject);
+        StorePanel store = null;
+        Assert.True(ZoneListener.Pump(() => (store = UIManager.instance.GetPanelComp<StorePanel>(UIPath.StorePanel, false)) != null));
+        EngineLoop.Run(0.5f);
+        UICamera.SimulateClick(store.transform.Find("m_TopTypes/type5").gameObject);
+        GoodsItem seed = null;
+        Assert.True(ZoneListener.Pump(() => (seed = Array.Find(store.GetComponentsInChildren<GoodsItem>(), g => g.namex.text == "Rose seed")) != null));
+        UICamera.SimulateClick(seed.root);
+        UICamera.SimulateClick(store.m_PayGoodsBtn);
+        PayGoodsPanel pay = null;
+        Assert.True(ZoneListener.Pump(() => (pay = UIManager.instance.GetPanelComp<PayGoodsPanel>(UIPath.PayGoodsPanel, false)) != null));
+        EngineLoop.Run(0.2f);
+        UICamera.SimulateClick(pay.transform.Find("root/bottom/buy").gameObject);
+        Assert.True(ZoneListener.Pump(() => server.Frame<PDBBuyResp>((ushort)MSGID_PLAYERDBSERVER.MSGID_PDBC_RESP_BUY) != null));
+        UICamera.SimulateClick(store.m_BackBtn);
+        EngineLoop.Run(0.5f);
+
+        UICamera.SimulateClick(ZoneListener.MenuGridButton("GardenBtn"));
+        GardenPanel garden = null;
+        Assert.True(ZoneListener.Pump(() => (garden = UIManager.instance.GetPanelComp<GardenPanel>(UIPath.GardenPanel, false)) != null
+            && garden.transform.Find("m_FlowerRoot/3/m_FlowerPrefab(Clone)").gameObject.activeSelf));
+        // The garden's three pots are drawn; the fourth waits for a VIP level.
+        Assert.Equal("VIP1", garden.transform.Find("m_FlowerRoot/4/m_FlowerPrefab(Clone)").GetComponent<PotItem>().potInfo.text);
+        EngineLoop.Run(0.2f);
+        UICamera.SimulateClick(Pot(garden).gameObject);
+        GameObject rose = garden.transform.Find("m_SeedRoot/bk/m_Grid/1/m_SeedPrefab").gameObject;
+        Assert.True(ZoneListener.Pump(() => rose.activeInHierarchy));
+        EngineLoop.Run(0.2f);
+        UICamera.SimulateClick(rose);
+        Assert.True(ZoneListener.Pump(() => server.Frame<RLSGardenSowResp>((ushort)MSGID_RELATIONSERVER.MSGID_RLSC_RESP_GARDENSOW) != null
+            && Singleton<GardenProxy>.instance.m_Pots[0].nSeedID == 3522));
+        Assert.Equal(0u, server.Frame<RLSGardenSowReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENSOW).nPotID);
+        Assert.True(Pot(garden).m_Water.gameObject.activeSelf);
+        return garden;
+    }
+
+    private static PotItem Pot(GardenPanel garden)
+    {
+        return garden.transform.Find("m_FlowerRoot/1/m_FlowerPrefab").GetComponent<PotItem>();
+    }
+
+    /// <summary>Clicks the first pot and then the operation of its menu.</summary>
+    private static void PotOperation(GardenPanel garden, GameObject operation)
+    {
+        UICamera.SimulateClick(Pot(garden).gameObject);
+        Assert.True(ZoneListener.Pump(() => garden.m_OpRoot.activeSelf));
+        UICamera.SimulateClick(operation);
+    }
+
+    [Fact]
+    public void ARoseSownInMyGardenIsWateredReapedWhenRipeAndItsHarvestIsInTheGardensEvents()
+    {
+        GardenPanel garden = SowARoseInMyGarden("sower");
+        // Not ripe, and thirsty: the reap is refused.
+        PotOperation(garden, garden.m_OpReap);
+        Assert.True(ZoneListener.Pump(() => server.Frame<RLSGardenReapResp>((ushort)MSGID_RELATIONSERVER.MSGID_RLSC_RESP_GARDENREAP) != null));
+        Assert.NotEqual(0, server.Frame<RLSGardenReapResp>((ushort)MSGID_RELATIONSERVER.MSGID_RLSC_RESP_GARDENREAP).nErrorCode);
+
+        PotOperation(garden, garden.m_OpWater);
+        Assert.True(ZoneListener.Pump(() => !Singleton<GardenProxy>.instance.m_Pots[0].bToWater && !Pot(garden).m_Water.gameObject.activeSelf));
+        // Ripe by the server's clock (the test's frames run faster than it).
+        Assert.True(ZoneListener.Pump(() => Singleton<GardenProxy>.instance.m_Pots[0].nRipeTime < DateTimeOffset.UtcNow.ToUnixTimeSeconds()));
+        PotOperation(garden, garden.m_OpReap);
+        Assert.True(ZoneListener.Pump(() => Singleton<GardenProxy>.instance.m_Pots[0].nSeedID == 0 && !Pot(garden).m_Flower.gameObject.activeSelf));
+        Assert.Equal(0, server.Frame<RLSGardenReapResp>((ushort)MSGID_RELATIONSERVER.MSGID_RLSC_RESP_GARDENREAP).nErrorCode);
+
+        UICamera.SimulateClick(garden.m_GardenEvent);
+        GardenEventPanel events = null;
+        Assert.True(ZoneListener.Pump(() => (events = UIManager.instance.GetPanelComp<GardenEventPanel>(UIPath.GardenEventPanel, false)) != null
+            && server.Frame<RLSGardenInterEventResp>((ushort)MSGID_RELATIONSERVER.MSGID_RLSC_RESP_GARDENINTEREVENT) != null));
+        UICamera.SimulateClick(events.m_GatherBtn);
+        Assert.True(ZoneListener.Pump(() => events.n_imp.GetItem(0) != null && events.n_imp.GetItem(0).thing_label.text.StartsWith("Rose harvested: Rose")));
+    }
+
+    [Fact]
+    public void AVisitorsWateringIsInMyGardensEventsWhereHisNameOpensHisGardenToWater()
+    {
+        var heard = new System.Collections.Generic.List<byte[]>();
+        GameServer.Session tess = ZoneListener.OtherPlayer("tess", heard);
+        ZoneListener.Send(tess, (ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_BUY, new PDBBuyReq { nRoleID = tess.RoleId, arrGoodsInfo = { new ItemExtra { nItemID = 3522, nQuantity = 1 } } });
+        ZoneListener.Send(tess, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENSOW, new RLSGardenSowReq { nPotID = 1, nSeedID = 3522 });
+        GardenPanel garden = SowARoseInMyGarden("visited");
+
+        // tess waters my rose: my garden is drawn again, and her watering is in its events.
+        ZoneListener.Send(tess, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENWATER, new RLSGardenWaterReq { nRoleID = RoleManager.instance.RoleId, nPotID = 0 });
+        Assert.True(ZoneListener.Pump(() => !Pot(garden).m_Water.gameObject.activeSelf));
+        UICamera.SimulateClick(garden.m_GardenEvent);
+        InteractItem row = null;
+        Assert.True(ZoneListener.Pump(() => (row = UIManager.instance.GetPanelComp<GardenEventPanel>(UIPath.GardenEventPanel, false)?.m_imp.GetItem(0)) != null
+            && row.role_name.text.Contains("tess")));
+        Assert.Equal("watered a flower in your garden", row.interact_thing.text);
+
+        UICamera.SimulateClick(row.role_name.gameObject);
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanelComp<GardenEventPanel>(UIPath.GardenEventPanel, false) == null
+            && Singleton<GardenProxy>.instance.m_Pots.Count > 1 && Singleton<GardenProxy>.instance.m_Pots[1].nSeedID == 3522));
+        Assert.Equal(tess.RoleId, server.Frame<RLSGardenInfoReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENINFO).nRoleID);
+        Assert.True(ZoneListener.Pump(() => garden.GetComponentInChildren<TopMenuTigger>().GetDialogNameLabel().text == "tess's garden"));
+        UICamera.SimulateClick(garden.transform.Find("m_FlowerRoot/2/m_FlowerPrefab(Clone)").gameObject);
+        Assert.True(ZoneListener.Pump(() => garden.m_OpRoot.activeSelf));
+        UICamera.SimulateClick(garden.m_OpWater);
+        Assert.True(ZoneListener.Pump(() => !Singleton<GardenProxy>.instance.m_Pots[1].bToWater));
+        Assert.Equal(tess.RoleId, server.Frame<RLSGardenWaterReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENWATER).nRoleID);
+    }
 }
