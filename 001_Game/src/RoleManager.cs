@@ -2431,6 +2431,8 @@ public class RoleManager : NetSingletonMonoBehaviour<RoleManager>
         base.Awake();
         // The menus' MyInfo buttons open the player's own profile card through this event.
         Singleton<EventManager>.instance.showMyInfo = () => ShowPlayerInfo(RoleId);
+        // RankProxy.ShowRankPanel opens the leaderboards through this one.
+        Singleton<EventManager>.instance.showRankPanel = () => SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.RankPanel);
     }
 
     protected override void OnDestroy()

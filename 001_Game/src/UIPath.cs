@@ -156,6 +156,7 @@ public static class UIPath
 	public const string RandDailyPanel = "UI/RandDailyPanel";
 	public const string RandDailyShowGift = "UI/RandDailyShowGift";
 	public const string RandGift_prefabName = "UI/RandGift";
+	public const string RankPanel = "UI/RankPanel";
 	public const string RankTheDancePanel = "UI/RankTheDancePanel";
 	public const string RechargeTurntablePanel = "UI/RechargeTurntablePanel";
 	public const string RedPacketPanel = "UI/RedPacketPanel";
