@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using RALSAVO;
 using UnityEngine;
 using Xunit;
@@ -104,36 +105,30 @@ public class ProfileTests : IDisposable
     [Fact]
     public void LeaderboardOpensFromTheTakenMainTaskAndRanksTheRolesOfThisRun()
     {
-        var heard = new List<byte[]>();
-        GameServer.Session other = ZoneListener.OtherPlayer("climber", heard);
-        try
-        {
-            // The first main task's place (its sheet's gu 21) is the leaderboards: once its prize is taken, its button goes there.
-            Assert.True(server.EnterWorldMap("ranker"));
-            UICamera.SimulateClick(server.MenuBar("UI/LeftMenuComp/LeftMenuComp").TaskBtn.gameObject);
-            DailyActivePanel tasks = null;
-            Assert.True(ZoneListener.Pump(() => (tasks = UIManager.instance.GetPanelComp<DailyActivePanel>(UIPath.DailyActivePanel)) != null));
-            Transform grid = tasks.transform.Find("mainTask/list/grid");
-            Assert.True(ZoneListener.Pump(() => grid.childCount > 1 && grid.GetChild(1).gameObject.activeSelf));
-            GameObject go = grid.GetChild(1).Find("getBtn").gameObject;
-            UICamera.SimulateClick(go);
-            Assert.True(ZoneListener.Pump(() => MissionProxy.instance.GetMainTaskState(20100001) == (int)TaskState.TASK_STATE_DONE));
-            UICamera.SimulateClick(go);
-            RankPanel rank = null;
-            Assert.True(ZoneListener.Pump(() => (rank = UIManager.instance.GetPanelComp<RankPanel>(UIPath.RankPanel)) != null));
-            // The level rank lists the roles of the run (all at level 1), the one made first first; my place is under the list.
-            Func<List<string>> names = () => new List<string>(Array.ConvertAll(rank.m_Grid.GetComponentsInChildren<RankPanelItem>(), r => r.transform.Find("RoleName").GetComponent<UILabel>().text));
-            Assert.True(ZoneListener.Pump(() => names().Contains("ranker") && rank.m_MyRank.text == (names().IndexOf("ranker") + 1).ToString()));
-            Assert.True(names().IndexOf("climber") < names().IndexOf("ranker"));
-            Assert.Equal("Level", rank.m_Title.text);
-            // The friends tab ranks my friends and me: no friends, so only me.
-            UICamera.SimulateClick(rank.m_Tabs.transform.Find("tab_3").gameObject);
-            Assert.True(ZoneListener.Pump(() => string.Join(",", names()) == "ranker"));
-            Assert.Equal(RoleManager.instance.RoleId, server.Frame<PDBGetRoleRankInfoReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_GETROLERANKINFO).arrRoleID[0]);
-        }
-        finally
-        {
-            other.Leave();
-        }
+        // The first main task's place (its sheet's gu 21) is the leaderboards: once its prize is taken, its button goes there.
+        Assert.True(server.EnterWorldMap("ranker"));
+        UICamera.SimulateClick(server.MenuBar("UI/LeftMenuComp/LeftMenuComp").TaskBtn.gameObject);
+        DailyActivePanel tasks = null;
+        Assert.True(ZoneListener.Pump(() => (tasks = UIManager.instance.GetPanelComp<DailyActivePanel>(UIPath.DailyActivePanel)) != null));
+        Transform grid = tasks.transform.Find("mainTask/list/grid");
+        Assert.True(ZoneListener.Pump(() => grid.childCount > 1 && grid.GetChild(1).gameObject.activeSelf));
+        GameObject go = grid.GetChild(1).Find("getBtn").gameObject;
+        UICamera.SimulateClick(go);
+        Assert.True(ZoneListener.Pump(() => MissionProxy.instance.GetMainTaskState(20100001) == (int)TaskState.TASK_STATE_DONE));
+        UICamera.SimulateClick(go);
+        RankPanel rank = null;
+        Assert.True(ZoneListener.Pump(() => (rank = UIManager.instance.GetPanelComp<RankPanel>(UIPath.RankPanel)) != null));
+        // The level rank's first page: the roles of the run (all at level 1; 10 a page), placed 1, 2, ... in the rows; my level under them.
+        Func<List<string>> names = () => new List<string>(Array.ConvertAll(rank.m_Grid.GetComponentsInChildren<RankPanelItem>(), r => r.transform.Find("RoleName").GetComponent<UILabel>().text));
+        RASGetRankResp page = null;
+        // (A row's name comes with the role's info, which the client asks for.)
+        Assert.True(ZoneListener.Pump(() => (page = server.Frame<RASGetRankResp>((ushort)MSGID_RANKSERVER.MSGID_RASC_RESP_GETRANK)) != null && names().SequenceEqual(page.rankInfoList.ConvertAll(u => u.roleInfo.name)) && rank.m_MyValue.text == "1"));
+        Assert.InRange(page.rankInfoList.Count, 1, 10);
+        Assert.Equal(Enumerable.Range(1, page.rankInfoList.Count), page.rankInfoList.ConvertAll(u => u.currRank));
+        Assert.Equal("Level", rank.m_Title.text);
+        // The friends tab ranks my friends and me: no friends, so only me.
+        UICamera.SimulateClick(rank.m_Tabs.transform.Find("tab_3").gameObject);
+        Assert.True(ZoneListener.Pump(() => string.Join(",", names()) == "ranker"));
+        Assert.Equal(RoleManager.instance.RoleId, server.Frame<PDBGetRoleRankInfoReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_GETROLERANKINFO).arrRoleID[0]);
     }
 }
