@@ -106,7 +106,7 @@ public class ProfileTests : IDisposable
     public void LeaderboardOpensFromTheTakenMainTaskAndRanksTheRolesOfThisRun()
     {
         // The first main task's place (its sheet's gu 21) is the leaderboards: once its prize is taken, its button goes there.
-        Assert.True(server.EnterWorldMap("ranker"));
+        Assert.True(server.EnterWorldMap("boarder"));
         UICamera.SimulateClick(server.MenuBar("UI/LeftMenuComp/LeftMenuComp").TaskBtn.gameObject);
         DailyActivePanel tasks = null;
         Assert.True(ZoneListener.Pump(() => (tasks = UIManager.instance.GetPanelComp<DailyActivePanel>(UIPath.DailyActivePanel)) != null));
@@ -128,7 +128,7 @@ public class ProfileTests : IDisposable
         Assert.Equal("Level", rank.m_Title.text);
         // The friends tab ranks my friends and me: no friends, so only me.
         UICamera.SimulateClick(rank.m_Tabs.transform.Find("tab_3").gameObject);
-        Assert.True(ZoneListener.Pump(() => string.Join(",", names()) == "ranker"));
+        Assert.True(ZoneListener.Pump(() => string.Join(",", names()) == "boarder"));
         Assert.Equal(RoleManager.instance.RoleId, server.Frame<PDBGetRoleRankInfoReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_GETROLERANKINFO).arrRoleID[0]);
     }
 }
