@@ -7,7 +7,8 @@ using RALSAVO;
 /// The leaderboards (UIPath.RankPanel), view of RankProxy on the same object: the tabs
 /// (RankProxy.RankTabIndex: tab_1 single, tab_2 all, tab_3 friends), the menu of rank types
 /// (menu_1 .. menu_8, RankProxy.getRankTypeByMenuIndex), the rows of each answer (RankPanelItem,
-/// RankPanelGuildItem for the guild rank, RankPanelLoveItem for the couple rank) and my own place.
+/// RankPanelGuildItem for the guild rank, RankPanelLoveItem for the couple rank) and my own place
+/// (on the guild rank, my guild's).
 /// A player row's photo opens that player's card.
 /// </summary>
 public class RankPanel : BaseDialogPanel, IRankProxy
@@ -84,6 +85,7 @@ public class RankPanel : BaseDialogPanel, IRankProxy
         units = list;
         GameObject template = type == RankType.RANK_TYPE_GUILD ? m_GuildItem : type == RankType.RANK_TYPE_LOVE ? m_LoveItem : m_RoleItem;
         long me = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
+        GuildInfo myGuild = Singleton<GuildProxy>.instance.myGuildInfo;
         for (int i = 0; i < list.Count; i++)
         {
             GameObject go = NGUITools.AddChild(m_Grid.gameObject, template);
@@ -93,7 +95,7 @@ public class RankPanel : BaseDialogPanel, IRankProxy
             item.index = i;
             item.InitX();
             item.SetItem(new RankPanelItemVo { index = i, unit = list[i], rankType = type, tab = tab });
-            if (list[i].roleInfo != null && list[i].roleInfo.entityID == me)
+            if (list[i].roleInfo != null ? list[i].roleInfo.entityID == me : type == RankType.RANK_TYPE_GUILD && myGuild != null && list[i].ohterInfo != null && list[i].ohterInfo.entityID == myGuild.guildID)
             {
                 m_MyRank.text = list[i].currRank.ToString();
                 m_MyValue.text = list[i].showRankValue.ToString();

@@ -27,7 +27,7 @@ public static partial class GameServer
             {
                 foreach (GuildInfo guild in guilds.Values.OrderByDescending(g => g.memberNum))
                 {
-                    units.Add(new RankInfoUnit { rankType = type, rankValue = guild.memberNum, showRankValue = guild.memberNum, ohterInfo = new RankRoleUnit { entityID = guild.guildID, name = guild.guildName } });
+                    units.Add(new RankInfoUnit { rankType = type, rankValue = guild.memberNum, showRankValue = guild.memberNum, ohterInfo = new RankRoleUnit { entityID = guild.guildID, name = guild.guildName, headID = (int)guild.guildMedal, zoneID = (uint)guild.nZoneID, level = (int)guild.guildLevel } });
                 }
             }
         }
