@@ -267,7 +267,7 @@ public class FriendTests : IDisposable
             FriendLabelPanel write = null;
             Assert.True(ZoneListener.Pump(() => (write = UIManager.instance.GetPanelComp<FriendLabelPanel>(UIPath.FriendLabelPanel, false)) != null && write.infoTxt != null && write.infoTxt.value != ""));
             UICamera.SimulateClick(write.m_Send);
-            Assert.True(ZoneListener.Pump(() => server.Frame<RLSTLSendLotReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_TLSENDLOT) != null));
+            Assert.True(ZoneListener.Pump(() => server.Frame<RLSTLSendLotResp>((ushort)MSGID_RELATIONSERVER.MSGID_RLSC_RESP_TLSENDLOT) != null));
             ZoneListener.Send(wanda, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_TLGETLOT, new RLSTLGetLotReq());
             TLInfo hung = ZoneListener.Frame<RLSTLGetLotResp>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_RESP_TLGETLOT).infos[0];
             Assert.Equal(RoleManager.instance.RoleId, hung.sourcePlayer.roleid);
