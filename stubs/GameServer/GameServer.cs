@@ -568,12 +568,12 @@ public static partial class GameServer
 
     static RolePublicInfo PublicInfo(long roleId, string account, int zoneId, string name, Gender gender)
     {
-        return new RolePublicInfo { nRoleID = roleId, szAccountID = account, nZoneID = zoneId, szRoleName = name, gender = gender, nLevel = 1 };
+        return new RolePublicInfo { nRoleID = roleId, szAccountID = account, nZoneID = zoneId, szRoleName = name, gender = gender, nLevel = RoleLevel(roleId) };
     }
 
     static RolePrivateInfo PrivateInfo(long roleId)
     {
-        return KeptBirthday(new RolePrivateInfo { nRoleID = roleId, nStamina = 100 });
+        return KeptBirthday(new RolePrivateInfo { nRoleID = roleId, nStamina = 100, nExperience = RoleExperience(roleId) });
     }
 
     /// <summary>

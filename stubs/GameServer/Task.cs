@@ -118,6 +118,7 @@ public static partial class GameServer
         task.state = 2;
         resp.arrTaskList.Add(task);
         Log(string.Format("  role {0} takes the prize of task {1}", session.RoleId, req.nTaskID));
+        GainExperience(session, resp.arrPrizeList);
     }
 
     static void RoleActivities(Session session, ACSGetActInfoReq req, ACSGetActInfoResp resp)

@@ -118,11 +118,12 @@ public class ProfileTests : IDisposable
         UICamera.SimulateClick(go);
         RankPanel rank = null;
         Assert.True(ZoneListener.Pump(() => (rank = UIManager.instance.GetPanelComp<RankPanel>(UIPath.RankPanel)) != null));
-        // The level rank's first page: the roles of the run (all at level 1; 10 a page), placed 1, 2, ... in the rows; my level under them.
+        // The level rank's first page: the roles of the run (10 a page), placed 1, 2, ... in the rows; my level under them
+        // (2: the task's prize held the experience of level 1).
         Func<List<string>> names = () => new List<string>(Array.ConvertAll(rank.m_Grid.GetComponentsInChildren<RankPanelItem>(), r => r.transform.Find("RoleName").GetComponent<UILabel>().text));
         RASGetRankResp page = null;
         // (A row's name comes with the role's info, which the client asks for.)
-        Assert.True(ZoneListener.Pump(() => (page = server.Frame<RASGetRankResp>((ushort)MSGID_RANKSERVER.MSGID_RASC_RESP_GETRANK)) != null && names().SequenceEqual(page.rankInfoList.ConvertAll(u => u.roleInfo.name)) && rank.m_MyValue.text == "1"));
+        Assert.True(ZoneListener.Pump(() => (page = server.Frame<RASGetRankResp>((ushort)MSGID_RANKSERVER.MSGID_RASC_RESP_GETRANK)) != null && names().SequenceEqual(page.rankInfoList.ConvertAll(u => u.roleInfo.name)) && rank.m_MyValue.text == "2"));
         Assert.InRange(page.rankInfoList.Count, 1, 10);
         Assert.Equal(Enumerable.Range(1, page.rankInfoList.Count), page.rankInfoList.ConvertAll(u => u.currRank));
         Assert.Equal("Level", rank.m_Title.text);

@@ -73,6 +73,27 @@ public class TaskTests : IDisposable
     }
 
     [Fact]
+    public void ExperienceInAMainTasksPrizeRaisesTheLevelWithItsNoticeAndTheFeatureItUnlocks()
+    {
+        DailyActivePanel panel = OpenTaskPanel("climber");
+        Transform grid = panel.transform.Find("mainTask/list/grid");
+        Assert.True(ZoneListener.Pump(() => grid.childCount > 1 && grid.GetChild(1).gameObject.activeSelf));
+        Assert.Equal(1, RoleManager.instance.RoleLevel);
+        // The first main task's prize holds 100 experience (item 183), what level 1 needs (level sheet): the server
+        // raises the level and tells the client, which shows the level-up notice.
+        UICamera.SimulateClick(grid.GetChild(1).Find("getBtn").gameObject);
+        LevelUp levelUp = null;
+        Assert.True(ZoneListener.Pump(() => (levelUp = UIManager.instance.GetPanelComp<LevelUp>(UIPath.LevelUp_prefabName, false)) != null));
+        Assert.Equal("2", levelUp.transform.Find("levelnum/Label").GetComponent<UILabel>().text);
+        Assert.Equal(2, RoleManager.instance.RoleLevel);
+        // Once the reward view is closed, the feature that level 2 unlocks (the openModule sheet's arena) is told.
+        UICamera.SimulateClick(UIManager.instance.GetExistPanel(UIPath.RewardGiftView).transform.Find("root/bg/Sprite").gameObject);
+        UnLock unlock = null;
+        Assert.True(ZoneListener.Pump(() => (unlock = UIManager.instance.GetPanelComp<UnLock>(UIPath.UnLock_prefabName, false)) != null));
+        Assert.Equal("Arena", unlock.transform.Find("UICamera/lock/Label").GetComponent<UILabel>().text);
+    }
+
+    [Fact]
     public void ChainQuizAnsweredWrongThenRightAndTheDoneRoundsPrizeClaimed()
     {
         DailyActivePanel panel = OpenTaskPanel("quizzer");
