@@ -94,6 +94,33 @@ public class TaskTests : IDisposable
     }
 
     [Fact]
+    public void ANewRolesFateGuideRunsToItsEndWithTheClicksItAsksFor()
+    {
+        Assert.True(server.EnterWorldMap("guided"));
+        LobbyTests.Click(UIManager.instance.GetExistPanel(UIPath.WorldMapView), "Container/social");
+        // The first look at the fate screen starts its guide: the speaker's dialog (its lines are the game's Lua), two taps on.
+        DialogPanel dialog = null;
+        Assert.True(ZoneListener.Pump(() => (dialog = UIManager.instance.GetPanelComp<DialogPanel>("UI/DialogPanel", false)) != null));
+        Assert.Equal(GuideType.FateGuide, GuideProxy.instance.curType);
+        EngineLoop.Run(0.5f);
+        UICamera.SimulateClick(dialog.goButtonNext);
+        EngineLoop.Run(0.5f);
+        UICamera.SimulateClick(dialog.goButtonNext);
+        // It opens the label panel and points at its close button; closing it goes on to the closing dialog.
+        AddLabelPanel labels = null;
+        Assert.True(ZoneListener.Pump(() => (labels = UIManager.instance.GetPanelComp<AddLabelPanel>(UIPath.AddLabelPanel, false)) != null));
+        EngineLoop.Run(0.2f);
+        LobbyTests.Click(labels.gameObject, "root/bg/btnclose");
+        Assert.True(ZoneListener.Pump(() => GuideProxy.instance.step == 4 && (dialog = UIManager.instance.GetPanelComp<DialogPanel>("UI/DialogPanel", false)) != null));
+        EngineLoop.Run(0.5f);
+        UICamera.SimulateClick(dialog.goButtonNext);
+        // Its end: no guide runs and the server keeps the guide's flag.
+        Assert.True(ZoneListener.Pump(() => server.Frame<PDBDataFlagReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_DATAFLAG) != null));
+        Assert.Equal(GameDataFlag.FateGuide, server.Frame<PDBDataFlagReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_DATAFLAG).dataFlag);
+        Assert.Equal(GuideType.TypeNull, GuideProxy.instance.curType);
+    }
+
+    [Fact]
     public void ChainQuizAnsweredWrongThenRightAndTheDoneRoundsPrizeClaimed()
     {
         DailyActivePanel panel = OpenTaskPanel("quizzer");
