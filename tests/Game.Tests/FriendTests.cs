@@ -406,7 +406,7 @@ public class FriendTests : IDisposable
             LobbyTests.Click(picker.gameObject, "root/okBtn");
             Assert.Equal("May zora dance happily every day.", blessing.infoTxt.value);
             UICamera.SimulateClick(blessing.sendBtn);
-            Assert.True(ZoneListener.Pump(() => server.Frame<RLSTLSendLotReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_TLSENDLOT) != null));
+            Assert.True(ZoneListener.Pump(() => server.Frame<RLSTLSendLotResp>((ushort)MSGID_RELATIONSERVER.MSGID_RLSC_RESP_TLSENDLOT) != null));
             ZoneListener.Send(zora, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_TLGETLOT, new RLSTLGetLotReq());
             TLInfo hung = ZoneListener.Frame<RLSTLGetLotResp>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_RESP_TLGETLOT).infos[0];
             Assert.Equal(4u, hung.type);
