@@ -4,7 +4,7 @@
 //   type <path> <text>   sets the UIInput value of that object
 //   ui                   prints the active objects with label texts, sprite names, input values and toggle states
 //   key <KeyCode>        presses that key (Input reports it down for one frame, then up) and runs those frames
-//   touch <x> <y>        one finger touches the screen at that pixel (Input reports one touch for one frame)
+//   touch <x> <y> [s]    one finger touches the screen at that pixel (Input reports one touch for one frame, or held there for s seconds while play goes on)
 //   drag <path> <dx> <dy> <s>  a finger pressed on that object, dragged by dx, dy pixels and held there for s seconds, then lifted
 //   wait <s>             runs frames for s seconds of game time
 //   quit
@@ -54,7 +54,9 @@ public static class Host
                         Wait(2 * EngineLoop.FrameTime);
                         break;
                     case "touch":
-                        Input.Tap(new Vector2(float.Parse(parts[1], System.Globalization.CultureInfo.InvariantCulture), float.Parse(parts[2], System.Globalization.CultureInfo.InvariantCulture)));
+                        string[] at = parts[2].Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                        float held = at.Length > 1 ? float.Parse(at[1], System.Globalization.CultureInfo.InvariantCulture) : 0f;
+                        Input.Hold(new Vector2(float.Parse(parts[1], System.Globalization.CultureInfo.InvariantCulture), float.Parse(at[0], System.Globalization.CultureInfo.InvariantCulture)), held);
                         Wait(2 * EngineLoop.FrameTime);
                         break;
                     case "drag":

@@ -41,8 +41,6 @@ public class TaikoWayManager : BasePlayTypeManager<TaikoWayManager>, ITaikoPlayC
     private Dictionary<TaikoKeyData, float> m_HitTimes = new Dictionary<TaikoKeyData, float>();
     private Dictionary<uint, List<KeyResult>> m_RoundResults = new Dictionary<uint, List<KeyResult>>();
     private Dictionary<uint, int> m_RoundKeys = new Dictionary<uint, int>();
-    private int m_Combo;
-    private int m_Score;
 
     public static bool isLongKey(TaikoKeyData data)
     {
@@ -182,37 +180,17 @@ public class TaikoWayManager : BasePlayTypeManager<TaikoWayManager>, ITaikoPlayC
         m_Running.Remove(data);
         m_View.keyOn(data, true);
         CheckType type = CheckType.Miss;
-        int score = 0;
         KeyResult result = new KeyResult();
         // The drum buttons as the protocol's keys (Left 1, Right 2, both 3, as the short key codes are); a long key is held (Press).
         result.key = isLongKey(data) ? (RALSAVO.KeyInfo)(data.key - TaikoKeyType.LeftAndRight) | RALSAVO.KeyInfo.enmKeyInfo_Press : (RALSAVO.KeyInfo)data.key;
-        result.result = RALSAVO.KeyInfo.enmKeyInfo_Miss;
         switch (data.destroyType)
         {
-            case SoundEffectEnum.PERFECT_1: type = CheckType.Perfect; score = 1000; result.result = RALSAVO.KeyInfo.enmKeyInfo_Perfect; break;
-            case SoundEffectEnum.GREAT: type = CheckType.Great; score = 500; result.result = RALSAVO.KeyInfo.enmKeyInfo_Great; break;
-            case SoundEffectEnum.GOOD: type = CheckType.Good; score = 100; result.result = RALSAVO.KeyInfo.enmKeyInfo_Good; break;
+            case SoundEffectEnum.PERFECT_1: type = CheckType.Perfect; break;
+            case SoundEffectEnum.GREAT: type = CheckType.Great; break;
+            case SoundEffectEnum.GOOD: type = CheckType.Good; break;
         }
-        m_Combo = type == CheckType.Miss ? 0 : m_Combo + 1;
-        m_Score += score;
-        result.combo = m_Combo;
+        KeyDone(type, result, m_RoundResults[data.roundIndex], data.roundIndex, m_RoundKeys[data.roundIndex]);
         m_View.showComble(m_Combo, 0, false);
-        ComboChangeAction(m_Combo);
-        PlayerResultAction(type, score);
-        if (score > 0)
-        {
-            ScoreChangeAction(m_Score);
-        }
-
-        List<KeyResult> results = m_RoundResults[data.roundIndex];
-        results.Add(result);
-        if (results.Count == m_RoundKeys[data.roundIndex])
-        {
-            RoundResult round = new RoundResult();
-            round.index = data.roundIndex;
-            round.results = results.ToArray();
-            RoundEndAction(round);
-        }
     }
 
     public override string UIName

@@ -2,7 +2,8 @@
 // LocationServiceStatus, LocationInfo): there is no device here. A key is down only when the player
 // (host/) presses it with Input.Press: down for the next frame, up the frame after; a finger is on the
 // screen only when the player touches it with Input.Tap: one touch that begins in the next frame and
-// is gone the frame after; no mouse button is down and the location service is stopped.
+// is gone the frame after, or stays there (Stationary) as long as Input.Hold asks; no mouse button is
+// down and the location service is stopped.
 using System;
 
 namespace UnityEngine
@@ -47,7 +48,7 @@ namespace UnityEngine
 
         public static Vector3 mousePosition { get; set; }
         public static Vector3 acceleration => Vector3.zero;
-        public static int touchCount => Time.frameCount == s_TouchFrame ? 1 : 0;
+        public static int touchCount => Time.frameCount == s_TouchFrame || s_TouchFrame >= 0 && Time.frameCount > s_TouchFrame && Time.time < s_TouchUntil ? 1 : 0;
         public static LocationService location => s_Location;
 
         static KeyCode s_Pressed;
@@ -55,14 +56,19 @@ namespace UnityEngine
 
         static Touch s_Touch;
         static int s_TouchFrame = -1;
+        static float s_TouchUntil;
 
-        public static Touch GetTouch(int index) => index == 0 && touchCount == 1 ? s_Touch : throw new ArgumentException("Index out of bounds.");
+        public static Touch GetTouch(int index) => index == 0 && touchCount == 1 ? new Touch { position = s_Touch.position, phase = Time.frameCount == s_TouchFrame ? TouchPhase.Began : TouchPhase.Stationary } : throw new ArgumentException("Index out of bounds.");
 
         /// <summary>The player touches the screen at that pixel: one touch begins there during the next frame.</summary>
-        public static void Tap(Vector2 position)
+        public static void Tap(Vector2 position) => Hold(position, 0f);
+
+        /// <summary>The player touches the screen at that pixel and keeps the finger there for that many seconds from now.</summary>
+        public static void Hold(Vector2 position, float seconds)
         {
             s_Touch = new Touch { position = position, phase = TouchPhase.Began };
             s_TouchFrame = Time.frameCount + 1;
+            s_TouchUntil = Time.time + seconds;
         }
         public static bool GetKeyDown(KeyCode key) => key != KeyCode.None && key == Current(0);
         public static bool GetKeyDown(string name) => false;

@@ -5,7 +5,8 @@
 // names of the components the prefab gives that child (as a prefab holds its scripts; a line "." gives the root's). A word
 // field=Type.Method after them adds to the list field of that name, on that child's components, a call of
 // Method on the nearest Type above it, else on the root (a saved prefab's event settings, e.g. a UIButton's onClick);
-// field=value sets a plain field of that name (a number, a flag, a name; e.g. a UIToggle's group), or an
+// field=value sets a plain field of that name (a number, a flag, a name; e.g. a UIToggle's group) or an engine
+// component's property (a camera's orthographic), or an
 // array of references to the component on the object at that path below the root. A
 // script's reference field takes the described object of its name anywhere in the prefab (see
 // Placeholders.FillReferences). A word localPosition=x,y,z is the child's saved position. Bundle assets use
@@ -115,6 +116,11 @@ namespace UnityEngine
                 foreach (var (c, f) in plain)
                     f.SetValue(c, f.FieldType.IsArray ? Entries(f.FieldType.GetElementType(), int.Parse(call)) : f.FieldType.IsEnum ? Enum.Parse(f.FieldType, call) : Convert.ChangeType(call, f.FieldType, System.Globalization.CultureInfo.InvariantCulture));
                 if (plain.Count > 0) continue;
+                // An engine component's saved setting is its property of that name (a camera's orthographic=True).
+                var props = go.m_Components.Select(c => (c, p: c.GetType().GetProperty(field))).Where(x => x.p != null && x.p.CanWrite && (x.p.PropertyType.IsPrimitive || x.p.PropertyType.IsEnum)).ToList();
+                foreach (var (c, p) in props)
+                    p.SetValue(c, p.PropertyType.IsEnum ? Enum.Parse(p.PropertyType, call) : Convert.ChangeType(call, p.PropertyType, System.Globalization.CultureInfo.InvariantCulture));
+                if (props.Count > 0) continue;
                 // A saved array of references (extendSymbolDatas=Symbols/Question): the component of the object at that path below the root.
                 var refs = go.m_Components.Select(c => (c, f: c.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)))
                     .Where(p => p.f != null && p.f.FieldType.IsArray && typeof(Component).IsAssignableFrom(p.f.FieldType.GetElementType())).ToList();

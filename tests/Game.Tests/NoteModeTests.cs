@@ -186,4 +186,45 @@ public class NoteModeTests : IDisposable
         Assert.True(ZoneListener.Pump(() => ((NormalModeControl)GamePlayManager.instance.modeControl).myScore == 3));
         Assert.True(ZoneListener.Pump(() => server.Frame<GASMatchEndNoti>((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_MATCHEND) != null));
     }
+
+    /// <summary>Runs frames until the music clock is a frame before ms, then touches that pixel and holds it for s seconds (the touch begins at ms).</summary>
+    private static void TouchAt(float ms, float x, float y, float s)
+    {
+        Assert.True(ZoneListener.Pump(() => MusicTime.time * 1000 >= ms - 20 - EngineLoop.FrameTime * 1000));
+        Input.Hold(new Vector2(x, y), s);
+        EngineLoop.Run(2 * EngineLoop.FrameTime);
+    }
+
+    [Fact]
+    public void FourKeyNotesRunDownTheirLanesAreJudgedFromTouchesOnTheLaneTargetsAndCommittedByTheMode()
+    {
+        Note4KeyPanel panel = DanceMatchTests.StartMatch(server, PlayType.Note, Note4KeyManager.instance.UIName, "laner").GetComponent<Note4KeyPanel>();
+        Shown shown = new Shown();
+
+        // The chart DJ31001 (120 bpm, first beat at 3 s): L (3 s), R (4 s), D (5 s), then L1 held over half a beat
+        // from 6 s. A note runs two seconds down its lane to the lane's target (at the pixels the panel's layout gives).
+        Assert.True(EngineLoop.RunUntil(() => MusicTime.time * 1000 >= 2000, 30f));
+        Transform track = panel.transform.Find("note_L").GetComponent<LongNote4Key>().track.transform;
+        Assert.InRange(track.position.y, panel.Lane(Key4.KeyPos.L).position.y + 1, panel.m_Top.position.y - 1);
+        TouchAt(3000, 160, 120, 0.2f);
+        TouchAt(4000, 880, 120, 0.2f);
+        Assert.True(ZoneListener.Pump(() => shown.combo == 2));
+        Assert.Equal(2000, shown.score);
+        // A touch on another lane's target does not hit the D note, which is missed past its time.
+        TouchAt(5000, 880, 120, 0.2f);
+        Assert.True(ZoneListener.Pump(() => shown.combo == 0));
+        Assert.Equal("miss", panel.m_Result.spriteName);
+        // The long note: touched on time and held to its end.
+        TouchAt(6000, 400, 120, 0.5f);
+        Assert.True(ZoneListener.Pump(() => shown.combo == 1));
+        Assert.Equal("perfect", panel.m_Result.spriteName);
+        Assert.Equal("1", panel.ComboLabel.text);
+
+        GASCommitOperationReq commit = DanceMatchTests.Commit(server, 1);
+        Assert.Equal(new[] { 1, 2, 0, 1 }, commit.arrKeyCommit.ConvertAll(k => k.arrOption[0]));
+        Assert.Equal((int)Key4.KeyValue.enmKeyValue_L | (int)KeyInfo.enmKeyInfo_Perfect, commit.arrKeyCommit[0].nKeyInfo);
+        Assert.Equal((int)Key4.KeyValue.enmKeyValue_L1 | (int)(KeyInfo.enmKeyInfo_Normal_Long | KeyInfo.enmKeyInfo_Perfect), commit.arrKeyCommit[3].nKeyInfo);
+        Assert.True(ZoneListener.Pump(() => ((NormalModeControl)GamePlayManager.instance.modeControl).myScore == 3));
+        Assert.True(ZoneListener.Pump(() => server.Frame<GASMatchEndNoti>((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_MATCHEND) != null));
+    }
 }
