@@ -81,6 +81,7 @@ namespace UnityEngine
             PlayerPrefs.Unload();
             PlayerPrefs.s_Loaded = true;
             Time.Reset();
+            Input.Reset();
         }
     }
 }

@@ -70,6 +70,12 @@ namespace UnityEngine
             s_TouchFrame = Time.frameCount + 1;
             s_TouchUntil = Time.time + seconds;
         }
+        // No key or finger of an earlier run stays down.
+        internal static void Reset()
+        {
+            s_DownFrame = -1;
+            s_TouchFrame = -1;
+        }
         public static bool GetKeyDown(KeyCode key) => key != KeyCode.None && key == Current(0);
         public static bool GetKeyDown(string name) => false;
         public static bool GetKeyUp(KeyCode key) => key != KeyCode.None && key == Current(1);
