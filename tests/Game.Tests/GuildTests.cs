@@ -252,6 +252,51 @@ public class GuildTests : IDisposable
         }
     }
 
+    [Fact]
+    public void AMembersGuildTasksShowAtLoginAndAreTakenGivenUpFinishedAndClaimed()
+    {
+        GameServer.Session before = ZoneListener.OtherPlayer("tasklead", new List<byte[]>());
+        ZoneListener.Send(before, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_CREATEGUILD, new RLSCreateGuildReq { guildName = "Tasks", decalaration = "Work" });
+        before.Leave();
+        RoleManager.instance.Login("tasklead", string.Empty, (int)ZoneListener.ZoneId);
+        // The login shows the member his three tasks of the guild sheet.
+        GuildTaskPanel panel = null;
+        var cards = new List<Transform>();
+        Assert.True(ZoneListener.Pump(() =>
+        {
+            panel = UIManager.instance.GetPanelComp<GuildTaskPanel>(UIPath.GuildTaskPanel);
+            cards.Clear();
+            foreach (Transform card in panel == null ? new GameObject().transform : panel.m_Grid.transform)
+            {
+                if (card.gameObject.activeSelf)
+                {
+                    cards.Add(card);
+                }
+            }
+            return cards.Count == 3;
+        }));
+        Transform task = cards[0];
+        Assert.Contains(task.Find("name").GetComponent<UILabel>().text, new[] { "Coin donation", "Item donation", "Guild dance", "Guild call" });
+        Func<string, bool> shows = button => task.Find(button).gameObject.activeSelf;
+
+        UICamera.SimulateClick(task.Find("receive").gameObject);
+        Assert.True(ZoneListener.Pump(() => shows("giveup") && shows("complete") && !shows("receive")));
+        int id = server.Frame<RLSReceiveGuildTaskReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_RECEIVEGUILDTASK).nTaskID;
+        UICamera.SimulateClick(task.Find("giveup").gameObject);
+        Assert.True(ZoneListener.Pump(() => shows("receive") && !shows("giveup")));
+        Assert.Equal(id, server.Frame<RLSDropGuildTaskReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_DROPGUILDTASK).nTaskID);
+
+        // Taken again and finished at once, its prize is claimed: the task is done, one of today's three.
+        UICamera.SimulateClick(task.Find("receive").gameObject);
+        Assert.True(ZoneListener.Pump(() => shows("complete")));
+        UICamera.SimulateClick(task.Find("complete").gameObject);
+        Assert.True(ZoneListener.Pump(() => shows("prize") && !shows("complete")));
+        UICamera.SimulateClick(task.Find("prize").gameObject);
+        Assert.True(ZoneListener.Pump(() => shows("done") && !shows("prize")));
+        Assert.Equal(id, server.Frame<RLSGuildTaskGetPrizeReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GUILDTASKGETPRIZE).nTaskID);
+        Assert.True(ZoneListener.Pump(() => panel.m_Count.text == "1/3"));
+    }
+
     private static MemberMenu OpenMemberMenu(Transform row)
     {
         UIManager.instance.DestroyPanel(UIPath.MemberMenu);
