@@ -50,6 +50,7 @@ public class GuildProxy : Singleton<GuildProxy>
         GuildEventList.Action_EventBottom += bottom => { };
         GuildMemberList.Action_ShowMemberItem += ShowMemberItem;
         GuildMemberList.Action_Leave += () => SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_ExitGuild());
+        GuildMemberList.Action_Disband += () => SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_DisbandGuild());
         GuildApplyList.Action_ShowApplyItem += ShowApplyItem;
         GuildApplyList.Action_Refresh += () => SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetGuildApplyList());
         GuildApplyList.Action_PassApply += index => SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_PassApply(index));
@@ -238,6 +239,24 @@ public class GuildProxy : Singleton<GuildProxy>
         if (net.error == null)
         {
             SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.GuildDeclarationPanel);
+            yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetRoleGuildInfo(0, true));
+        }
+    }
+
+    /// <summary>
+    /// The master's disband button: asks to disband the guild (nOperate 1), or, while it waits to be
+    /// disbanded (guildState 1), to keep it (nOperate 0); the guild is then shown again.
+    /// </summary>
+    private IEnumerator Req_DisbandGuild()
+    {
+        if (myGuildInfo == null)
+        {
+            yield break;
+        }
+        var net = new WaitForResp<RLSDisbandGuildReq, RLSDisbandGuildResp>(new RLSDisbandGuildReq() { nOperate = myGuildInfo.guildState == 1 ? 0 : 1 });
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+        if (net.error == null)
+        {
             yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetRoleGuildInfo(0, true));
         }
     }

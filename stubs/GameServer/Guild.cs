@@ -297,6 +297,29 @@ public static partial class GameServer
         }
     }
 
+    /// <summary>
+    /// The master asks to disband his guild (nOperate 1): it waits a day to be disbanded (guildState 1
+    /// from nLastDisbandTime, as the member list counts it down); nOperate 0 keeps it.
+    /// </summary>
+    static void DisbandGuild(Session session, RLSDisbandGuildReq req, RLSDisbandGuildResp resp)
+    {
+        resp.nOperate = req.nOperate;
+        lock (guilds)
+        {
+            GuildMemberInfo member;
+            if (!guildMembers.TryGetValue(session.RoleId, out member) || member.postIndex != GuildPostType.enmGuildPostType_Master)
+            {
+                resp.nErrorCode = 1;
+                return;
+            }
+            GuildInfo guild = guilds[member.guildID];
+            guild.guildState = req.nOperate == 1 ? 1u : 0u;
+            guild.nLastDisbandTime = req.nOperate == 1 ? (int)Now() : 0;
+            resp.nDisbandTime = req.nOperate == 1 ? guild.nLastDisbandTime + 86400 : 0;
+            Log(string.Format("  guild {0} '{1}' {2}", guild.guildID, guild.guildName, req.nOperate == 1 ? "is disbanded at " + resp.nDisbandTime : "is kept"));
+        }
+    }
+
     static void ExitGuild(Session session, RLSExitGuildReq req, RLSExitGuildResp resp)
     {
         resp.roleID = req.roleID;

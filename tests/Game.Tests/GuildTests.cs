@@ -121,6 +121,20 @@ public class GuildTests : IDisposable
     }
 
     [Fact]
+    public void TheMasterAsksToDisbandHisGuildAndKeepsIt()
+    {
+        GuildPanel guild = LeaderOpensHisGuild("endlead", "Ends", "Last dance");
+        UILabel label = guild.memberList.m_Disband.transform.Find("value").GetComponent<UILabel>();
+        Assert.Equal("Disband", label.text);
+        // Asked to disband, the guild waits a day: the button counts it down and keeps the guild when clicked.
+        UICamera.SimulateClick(guild.memberList.m_Disband);
+        Assert.True(ZoneListener.Pump(() => GuildProxy.instance.myGuildInfo.guildState == 1 && label.text.StartsWith("Keep the guild (")));
+        Assert.Equal(1, server.Frame<RLSDisbandGuildReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_DISBANDGUILD).nOperate);
+        UICamera.SimulateClick(guild.memberList.m_Disband);
+        Assert.True(ZoneListener.Pump(() => GuildProxy.instance.myGuildInfo.guildState == 0 && label.text == "Disband"));
+    }
+
+    [Fact]
     public void TheLeaderUpgradesABuildingFromTheFacilityTabAndSpeedsItUp()
     {
         GuildPanel guild = LeaderOpensHisGuild("towerlead", "Towers", "Build high");
