@@ -53,7 +53,30 @@ public class DanceMatchTests : IDisposable
     /// <summary>Runs frames until the song's clock reaches ms, less a frame.</summary>
     private static void WaitForMusic(float ms)
     {
-        Assert.True(ZoneListener.Pump(() => MusicTime.time * 1000 >= ms - EngineLoop.FrameTime * 1000));
+        float frame = EngineLoop.FrameTime;
+        Assert.True(PumpAtNetworkPace(() => MusicTime.time * 1000 >= ms - frame * 1000));
+    }
+
+    /// <summary>
+    /// Runs frames until done(). In the game a round's commit is answered long before the next round's; here frames
+    /// can outrun the socket threads, so the clock stands still while a commit waits for its answer (the mode sends
+    /// no commit while the last one waits).
+    /// </summary>
+    internal static bool PumpAtNetworkPace(Func<bool> done)
+    {
+        float frame = EngineLoop.FrameTime;
+        try
+        {
+            return ZoneListener.Pump(() =>
+            {
+                EngineLoop.FrameTime = NetworkManager.instance.WaittingForReq((int)MSGID_GAMESERVER.MSGID_CGAS_REQ_COMMITOPERATION) ? 0f : frame;
+                return done();
+            });
+        }
+        finally
+        {
+            EngineLoop.FrameTime = frame;
+        }
     }
 
     /// <summary>Waits for the core's commit of that round.</summary>

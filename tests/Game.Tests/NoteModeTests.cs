@@ -26,7 +26,7 @@ public class NoteModeTests : IDisposable
     /// <summary>Runs frames at the network's pace until the music clock reaches ms, then does what the player does then, and runs two frames.</summary>
     private static void At(float ms, Action play)
     {
-        Assert.True(ZoneListener.Pump(() => MusicTime.time * 1000 >= ms - 20));
+        Assert.True(DanceMatchTests.PumpAtNetworkPace(() => MusicTime.time * 1000 >= ms - 20));
         play();
         EngineLoop.Run(2 * EngineLoop.FrameTime);
     }
