@@ -25,6 +25,8 @@ public class GuildProxy : Singleton<GuildProxy>
     private List<GuildMemberInfo> m_Members = new List<GuildMemberInfo>();
     private List<RoleGeneralInfo> m_Applies = new List<RoleGeneralInfo>();
     private List<uint> m_ApplyTimes = new List<uint>();
+    // The guild's event log, newest first.
+    private List<GuildEvent> m_Events = new List<GuildEvent>();
     // The member whose menu is open.
     private GuildMemberInfo m_SelectedMember;
 
@@ -37,7 +39,15 @@ public class GuildProxy : Singleton<GuildProxy>
             {
                 SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetGuildApplyList());
             }
+            else if (tab == MemberPage.events)
+            {
+                SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetGuildEvents());
+            }
         };
+        GuildEventList.Action_ShowEventItem += ShowEventItem;
+        // The whole log is loaded at once: reaching its top or bottom loads nothing more.
+        GuildEventList.Action_EventTop += top => { };
+        GuildEventList.Action_EventBottom += bottom => { };
         GuildMemberList.Action_ShowMemberItem += ShowMemberItem;
         GuildMemberList.Action_Leave += () => SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_ExitGuild());
         GuildApplyList.Action_ShowApplyItem += ShowApplyItem;
@@ -146,7 +156,7 @@ public class GuildProxy : Singleton<GuildProxy>
         GuildMemberInfo member = m_SelectedMember = m_Members[index];
         var interactives = new Dictionary<MemberInteractiveType, string>();
         interactives.Add(MemberInteractiveType.ViewInfo, Singleton<StringTableReader>.instance.GetItem("guildproxy_5"));
-        bool post = member.postIndex != GuildPostType.GUILD_POST_LEADER && member.postIndex != GuildPostType.GUILDPOST_CHAIRMAN;
+        bool post = member.postIndex != GuildPostType.enmGuildPostType_Master;
         if (post && IsHavePower(GuildPowerType.enmGuildPowerType_SetPost))
         {
             MemberInteractiveType change = member.postIndex == GuildPostType.enmGuildPostType_None ? MemberInteractiveType.Promotion : MemberInteractiveType.Demotion;
@@ -210,7 +220,7 @@ public class GuildProxy : Singleton<GuildProxy>
     /// </summary>
     private void ShowDeclarationPanel()
     {
-        if (myGuildInfo == null || !IsHavePower(GuildPowerType.GUILD_POWER_CHANGE, true))
+        if (myGuildInfo == null || !IsHavePower(GuildPowerType.enmGuildPowerType_SetInfo, true))
         {
             return;
         }
@@ -275,6 +285,38 @@ public class GuildProxy : Singleton<GuildProxy>
     }
 
     /// <summary>
+    /// The event log of the player's guild, for the member page's events tab.
+    /// </summary>
+    private IEnumerator Req_GetGuildEvents()
+    {
+        var net = new WaitForResp<RLSGetGuildEventReq, RLSGetGuildEventResp>(new RLSGetGuildEventReq() { fromID = 0, toID = uint.MaxValue });
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+        GuildPanel panel = SingletonBehaviour<UIManager>.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel);
+        if (net.error == null && panel != null)
+        {
+            m_Events = net.resp.guildEvent;
+            panel.eventList.SetEventsSize(m_Events.Count, true);
+        }
+    }
+
+    /// <summary>
+    /// An event's row: its time, and the text of its type (guild_event sheet) with the event's
+    /// names ('|' between them) in its places.
+    /// </summary>
+    private void ShowEventItem(int index, int lastIndex)
+    {
+        GuildPanel panel = SingletonBehaviour<UIManager>.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel);
+        if (panel == null || index < 0 || index >= m_Events.Count)
+        {
+            return;
+        }
+        GuildEvent guildEvent = m_Events[index];
+        GuildEventReader.TInfo info = Singleton<GuildEventReader>.instance.GetItem(new GuildEventReader.TKey((uint)guildEvent.eventType));
+        string content = info == null ? guildEvent.events : string.Format(info.desc, guildEvent.events.Split('|'));
+        panel.eventList.SetEventItem(index, DateTimeUtils.TimeFormat((int)guildEvent.time, Singleton<StringTableReader>.instance.GetItem("yyyy-MM-dd")), content);
+    }
+
+    /// <summary>
     /// Takes an applicant into the player's guild (-1: every applicant), then reloads the
     /// applications and the members.
     /// </summary>
@@ -309,15 +351,14 @@ public class GuildProxy : Singleton<GuildProxy>
     }
 
     /// <summary>
-    /// The leader and the chairman hold every power; another post holds the powers set in its
-    /// postPower.
+    /// The master holds every power; another post holds the powers set in its postPower.
     /// </summary>
     public bool IsHavePower(GuildPowerType type, bool showMessage = false)
     {
         bool has = false;
         if (m_MemberInfo != null)
         {
-            if (m_MemberInfo.postIndex == GuildPostType.GUILD_POST_LEADER || m_MemberInfo.postIndex == GuildPostType.GUILDPOST_CHAIRMAN)
+            if (m_MemberInfo.postIndex == GuildPostType.enmGuildPostType_Master)
             {
                 has = true;
             }
