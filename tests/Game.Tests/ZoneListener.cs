@@ -242,7 +242,6 @@ public sealed class ZoneListener : IDisposable
                 byte[] frame = new byte[BinaryPrimitives.ReadInt32BigEndian(len)];
                 len.CopyTo(frame, 0);
                 s.ReadExactly(frame, 4, frame.Length - 4);
-                lock (frames) frames.Add(frame);
                 CSHead head = new CSHead();
                 int offset = 0;
                 head.Decode(frame, ref offset);
@@ -250,13 +249,17 @@ public sealed class ZoneListener : IDisposable
                 lock (Answers) Answers.TryGetValue(head.nMsgID, out own);
                 if (Silent)
                 {
+                    lock (frames) frames.Add(frame);
                     continue;
                 }
                 if (own == null)
                 {
+                    // The request is kept once the server stand-in has handled it, so a test that waits for it sees what it did.
                     GameServer.Answer(session, frame);
+                    lock (frames) frames.Add(frame);
                     continue;
                 }
+                lock (frames) frames.Add(frame);
                 byte[] reply = Pack((ushort)(head.nMsgID | 0x8000), head.nSequence, own);
                 lock (frames) frames.Add(reply);
                 lock (s) s.Write(reply, 0, reply.Length);
