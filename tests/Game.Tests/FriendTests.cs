@@ -334,27 +334,87 @@ public class FriendTests : IDisposable
     }
 
     [Fact]
-    public void ConfessionReceivedIsAnsweredInItsPanelAndAcceptedMakesLovers()
+    public void ConfessionReceivedIsRefusedByClosingItsPanelAndAcceptedByItsButton()
     {
         var heard = new List<byte[]>();
         GameServer.Session yves = ZoneListener.OtherPlayer("yves", heard);
         try
         {
             Assert.True(server.EnterWorldMap("beloved"));
-            ZoneListener.Send(yves, (ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_BUY, new PDBBuyReq { nRoleID = yves.RoleId, arrGoodsInfo = { new ItemExtra { nItemID = 200, nQuantity = 1 } } });
-            ZoneListener.Send(yves, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_CONFESS, new RLSConfessReq { confesseeID = RoleManager.instance.RoleId, confessIDCard = 200, msg = "Be mine." });
-            LoverAnswerConfessionPanel answer = null;
-            Assert.True(ZoneListener.Pump(() => (answer = UIManager.instance.GetPanelComp<LoverAnswerConfessionPanel>(UIPath.LoverConfessionConfirmPanel, false)) != null && answer.MessageLabel.text == "Be mine."));
+            ZoneListener.Send(yves, (ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_BUY, new PDBBuyReq { nRoleID = yves.RoleId, arrGoodsInfo = { new ItemExtra { nItemID = 200, nQuantity = 2 } } });
+            LoverAnswerConfessionPanel answer = ConfessionFrom(yves, "Be mine.");
             Assert.Equal("yves", answer.transform.Find("nameLabel").GetComponent<UILabel>().text);
-            LobbyTests.Click(answer.gameObject, "ConfessionBtn");
+            LobbyTests.Click(answer.gameObject, "CloseBtn");
             RLSConfessResultNoti result = null;
             Assert.True(ZoneListener.Pump(() => (result = ZoneListener.Frame<RLSConfessResultNoti>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_CONFESSRESULT)) != null));
-            Assert.Equal(AnswerResultType.Agreed, result.confessResult);
+            Assert.Equal(AnswerResultType.AnswerRefuse, result.confessResult);
+            Assert.Null(FriendManager.instance.lover);
+
+            LobbyTests.Click(ConfessionFrom(yves, "Please?").gameObject, "ConfessionBtn");
+            Assert.True(ZoneListener.Pump(() => ZoneListener.Frame<RLSConfessResultNoti>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_CONFESSRESULT).confessResult == AnswerResultType.Agreed));
             Assert.True(ZoneListener.Pump(() => FriendManager.instance.lover != null && FriendManager.instance.lover.RoleId == yves.RoleId));
         }
         finally
         {
             yves.Leave();
+        }
+    }
+
+    /// <summary>The other player confesses to the role with a card of his bag; the answer panel that shows it.</summary>
+    private static LoverAnswerConfessionPanel ConfessionFrom(GameServer.Session confesser, string message)
+    {
+        ZoneListener.Send(confesser, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_CONFESS, new RLSConfessReq { confesseeID = RoleManager.instance.RoleId, confessIDCard = 200, msg = message });
+        LoverAnswerConfessionPanel answer = null;
+        Assert.True(ZoneListener.Pump(() => (answer = UIManager.instance.GetPanelComp<LoverAnswerConfessionPanel>(UIPath.LoverConfessionConfirmPanel, false)) != null && answer.MessageLabel.text == message));
+        return answer;
+    }
+
+    [Fact]
+    public void BlessingLotToAFriendPickedInThePickerIsHungForThatFriend()
+    {
+        var heard = new List<byte[]>();
+        GameServer.Session zora = ZoneListener.OtherPlayer("zora", heard);
+        try
+        {
+            Assert.True(server.EnterWorldMap("blesser"));
+            ZoneListener.Send(zora, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_ADDFRIEND, new RLSAddFriendReq { addDestType = AddDestType.SingleAdd, addeeID = RoleManager.instance.RoleId });
+            ConfirmBox();
+            Assert.True(ZoneListener.Pump(() => FriendManager.instance.isFriend(zora.RoleId) && FriendManager.instance.GetFriendVO(zora.RoleId).friendShip != null));
+
+            LobbyTests.Click(UIManager.instance.GetExistPanel(UIPath.WorldMapView), "Container/social");
+            FatePanel fate = null;
+            Assert.True(ZoneListener.Pump(() => (fate = UIManager.instance.GetPanelComp<FatePanel>(UIPath.FatePanel, false)) != null));
+            EngineLoop.Run(0.5f);
+            LobbyTests.Click(fate.gameObject, "root/requestBtn");
+            Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanelComp<RequestLabelPanel>(UIPath.RequestLabelPanel, false) != null));
+            EngineLoop.Run(0.5f);
+            LobbyTests.Click(UIManager.instance.GetExistPanel(UIPath.RequestLabelPanel), "root/bleesingBtn");
+            BlessingLabelPanel blessing = null;
+            Assert.True(ZoneListener.Pump(() => (blessing = UIManager.instance.GetPanelComp<BlessingLabelPanel>(UIPath.BlessingLabelPanel, false)) != null && blessing.infoTxt != null));
+            EngineLoop.Run(0.5f);
+            // A lot without a friend is not sent.
+            UICamera.SimulateClick(blessing.sendBtn);
+            EngineLoop.Run(0.5f);
+            Assert.Null(server.Frame<RLSTLSendLotReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_TLSENDLOT));
+
+            LobbyTests.Click(blessing.gameObject, "root/choseBtn");
+            FateSelectFriendPanel picker = null;
+            Assert.True(ZoneListener.Pump(() => (picker = UIManager.instance.GetPanelComp<FateSelectFriendPanel>(UIPath.FateSelectFriendPanel, false)) != null));
+            Transform row = null;
+            Assert.True(ZoneListener.Pump(() => (row = Child(picker.transform.Find("root/ScrollView/UIGrid"), "cellPrefab(Clone)")) != null));
+            UICamera.SimulateClick(row.gameObject);
+            LobbyTests.Click(picker.gameObject, "root/okBtn");
+            Assert.Equal("May zora dance happily every day.", blessing.infoTxt.value);
+            UICamera.SimulateClick(blessing.sendBtn);
+            Assert.True(ZoneListener.Pump(() => server.Frame<RLSTLSendLotReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_TLSENDLOT) != null));
+            ZoneListener.Send(zora, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_TLGETLOT, new RLSTLGetLotReq());
+            TLInfo hung = ZoneListener.Frame<RLSTLGetLotResp>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_RESP_TLGETLOT).infos[0];
+            Assert.Equal(4u, hung.type);
+            Assert.Equal(zora.RoleId, hung.targetRID);
+        }
+        finally
+        {
+            zora.Leave();
         }
     }
 }
