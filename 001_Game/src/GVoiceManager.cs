@@ -760,7 +760,7 @@ public class GVoiceManager : SingletonBehaviour<GVoiceManager>
         }
         else if (eNewType == VoiceRoomType.Guild)
         {
-            if (!Singleton<GuildProxy>.instance.IsHavePower(GuildPowerType.GUILD_POWER_SHOUHUFASHENG, false))
+            if (!Singleton<GuildProxy>.instance.IsHavePower(GuildPowerType.enmGuildPowerType_SendVoiceMsg, false))
             {
                 eVoiceRoleType = GCloudVoiceRole.AUDIENCE;
             }

@@ -436,7 +436,7 @@ public class GuildPanel : BasePanel
             // under the same condition.
             if (Singleton<GuildProxy>.instance.ifTodaySigned != 1)
             {
-                SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Singleton<GuildProxy>.instance.GuildActiveReq(RALSAVO.GuildActiveOpt.SIGN, 0, 0, 0));//签到
+                SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Singleton<GuildProxy>.instance.GuildActiveReq(RALSAVO.GuildActiveOpt.enmGuildActiveOpt_Sign, 0, 0, 0));//签到
             }
         };
         UIEventListener.Get(m_bindQQGroup).onClick += go =>

@@ -13,6 +13,8 @@ public static partial class GameServer
     static readonly Dictionary<uint, Dictionary<long, uint>> guildApplies = new Dictionary<uint, Dictionary<long, uint>>();
     // guild id -> its event log, oldest first
     static readonly Dictionary<uint, List<GuildEvent>> guildEvents = new Dictionary<uint, List<GuildEvent>>();
+    // role -> the day (days since 1970) he last signed in to his guild
+    static readonly Dictionary<long, uint> guildSignDays = new Dictionary<long, uint>();
 
     static uint Now()
     {
@@ -317,6 +319,28 @@ public static partial class GameServer
             guild.nLastDisbandTime = req.nOperate == 1 ? (int)Now() : 0;
             resp.nDisbandTime = req.nOperate == 1 ? guild.nLastDisbandTime + 86400 : 0;
             Log(string.Format("  guild {0} '{1}' {2}", guild.guildID, guild.guildName, req.nOperate == 1 ? "is disbanded at " + resp.nDisbandTime : "is kept"));
+        }
+    }
+
+    /// <summary>A member signs in to his guild once a day (logged in the guild's events); every answer tells whether he has today.</summary>
+    static void GuildActive(Session session, RLSGuildActiveReq req, RLSGuildActiveResp resp)
+    {
+        resp.opt = req.opt;
+        lock (guilds)
+        {
+            GuildMemberInfo member;
+            uint signed, today = Now() / 86400;
+            if (!guildMembers.TryGetValue(session.RoleId, out member))
+            {
+                resp.nErrorCode = 1;
+                return;
+            }
+            if (req.opt == GuildActiveOpt.enmGuildActiveOpt_Sign && !(guildSignDays.TryGetValue(session.RoleId, out signed) && signed == today))
+            {
+                guildSignDays[session.RoleId] = today;
+                AddGuildEvent(member.guildID, GuildEventType.enmGuildEventType_Sign, session.RoleId);
+            }
+            resp.ifTodaySigned = guildSignDays.TryGetValue(session.RoleId, out signed) && signed == today ? 1 : 0;
         }
     }
 

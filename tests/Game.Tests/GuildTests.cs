@@ -135,6 +135,17 @@ public class GuildTests : IDisposable
     }
 
     [Fact]
+    public void AMemberSignsInToHisGuildOnceADayFromTheGuildInfo()
+    {
+        GuildPanel guild = LeaderOpensHisGuild("signlead", "Signs", "Every day");
+        Assert.False(UIGrayWidget.Get(guild.m_Sign).Gray);
+        UICamera.SimulateClick(guild.m_Sign);
+        Assert.True(ZoneListener.Pump(() => UIGrayWidget.Get(guild.m_Sign).Gray));
+        Assert.Equal(GuildActiveOpt.enmGuildActiveOpt_Sign, server.Frame<RLSGuildActiveReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GUILDACTIVE).opt);
+        Assert.Equal(1, GuildProxy.instance.ifTodaySigned);
+    }
+
+    [Fact]
     public void TheLeaderUpgradesABuildingFromTheFacilityTabAndSpeedsItUp()
     {
         GuildPanel guild = LeaderOpensHisGuild("towerlead", "Towers", "Build high");

@@ -393,8 +393,6 @@ namespace RALSAVO
         enmGuildActiveOpt_GetWorshipPrize = 4,
         [ProtoBuf.ProtoEnum(Name = @"enmGuildActiveOpt_GetActiveTaskPrize", Value = 5)]
         enmGuildActiveOpt_GetActiveTaskPrize = 5,
-        [ProtoBuf.ProtoEnum(Name = @"SIGN", Value = 6)]
-        SIGN = 6,
     }
 
     [ProtoBuf.ProtoContract(Name = @"GuildActiveTaskType")]

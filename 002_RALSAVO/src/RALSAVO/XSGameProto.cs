@@ -412,8 +412,6 @@ namespace RALSAVO {
     enmGuildPowerType_SendVoiceMsg = 64,
     [global::ProtoBuf.ProtoEnum(Name = @"enmGuildPowerType_PowerCnt", Value = 7)]
     enmGuildPowerType_PowerCnt = 7,
-    [global::ProtoBuf.ProtoEnum(Name = @"GUILD_POWER_SHOUHUFASHENG", Value = 66)]
-    GUILD_POWER_SHOUHUFASHENG = 66,
     /// <summary>The facility page's name of UpdateBuilding.</summary>
     [global::ProtoBuf.ProtoEnum(Name = @"GPT_UP_BUILDING", Value = 16)]
     GPT_UP_BUILDING = 16,
