@@ -55,19 +55,27 @@ public class PetTests : IDisposable
         Assert.True(ZoneListener.Pump(() => server.Frame<RLSGardenDelMsgReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENDELMSG) != null && !row.gameObject.activeInHierarchy));
         Assert.Equal(serial, server.Frame<RLSGardenDelMsgReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENDELMSG).serialNum);
     }
-    [Fact]
-    public void AnEggBoughtFromTheEggListHatchesIsNamedAndThePetWorksRisesARarityIsFedAndItsShardsMakeAnEgg()
+    /// <summary>A new role's menu entry for pets: no pet yet, so the egg list, once its rows show.</summary>
+    internal static SpritePetSmashEggPanel OpenEggList(ZoneListener server, string account)
     {
-        Assert.True(server.EnterWorldMap("hatcher"));
+        Assert.True(server.EnterWorldMap(account));
         GameObject map = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel);
         UICamera.SimulateClick(map.transform.Find("UI/Btns1/panel/MenuBtn").gameObject);
         GameObject menu = null;
         Assert.True(ZoneListener.Pump(() => (menu = UIManager.instance.GetExistPanel(UIPath.RightMenuPanel)) != null));
         UICamera.SimulateClick(menu.transform.Find("root/box2/List (1)/Item6/spritepet").gameObject);
-
-        // No pet yet: the egg list, whose egg is bought (for nothing) and then offered to hatch.
         SpritePetSmashEggPanel eggs = null;
-        Assert.True(ZoneListener.Pump(() => (eggs = UIManager.instance.GetPanelComp<SpritePetSmashEggPanel>(UIPath.SpritePetSmashEggPanel, false)) != null && eggs.m_petEggs.GetItem(0) != null));
+        Assert.True(ZoneListener.Pump(() => (eggs = UIManager.instance.GetPanelComp<SpritePetSmashEggPanel>(UIPath.SpritePetSmashEggPanel, false)) != null && eggs.m_petEggs.GetItem(1) != null));
+        return eggs;
+    }
+
+    [Fact]
+    public void AnEggBoughtFromTheEggListHatchesIsNamedAndThePetWorksRisesARarityIsFedAndItsShardsMakeAnEgg()
+    {
+        // No pet yet: the egg list, whose egg is bought (for nothing) and then offered to hatch.
+        SpritePetSmashEggPanel eggs = OpenEggList(server, "hatcher");
+        GameObject map = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel);
+        GameObject menu = null;
         PetEggItem egg = eggs.m_petEggs.GetItem(0);
         Assert.Equal("Kitten egg", egg.m_name.text);
         EngineLoop.Run(0.2f);
@@ -75,7 +83,8 @@ public class PetTests : IDisposable
         ItemTipsPanel tips = null;
         Assert.True(ZoneListener.Pump(() => (tips = UIManager.instance.GetPanelComp<ItemTipsPanel>(UIPath.ItemTipsPanel, false)) != null));
         UICamera.SimulateClick(tips.m_BuyBtn);
-        Assert.True(ZoneListener.Pump(() => egg.m_name.text == "Kitten egg x 1"));
+        // An egg the role holds is listed after those it doesn't (the unsold star egg).
+        Assert.True(ZoneListener.Pump(() => (egg = eggs.m_petEggs.GetItem(1)) != null && egg.m_name.text == "Kitten egg x 1"));
         UICamera.SimulateClick(tips.m_Close);
         UICamera.SimulateClick(egg.m_btn);
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using RALSAVO;
 using UnityEngine;
 using Xunit;
@@ -11,6 +12,7 @@ using Xunit;
 /// Goods put in the cart stay there (kept by the server stand-in) and are bought from it in one purchase.
 /// A unit of the bag is levelled up from its tips' refining panel with the role's game coin, and ranked up with its materials.
 /// A trade asked from another player's card swaps both offers once both sides have confirmed them; one asked of the role is agreed in its box and cancelled, which a short message tells.
+/// An egg the store doesn't sell is found from the pets' egg list: its sources (the avatarGain sheet) are listed, and a source's row goes there.
 /// </summary>
 public class StoreTests : IDisposable
 {
@@ -295,5 +297,25 @@ public class StoreTests : IDisposable
         {
             tess.Leave();
         }
+    }
+
+    [Fact]
+    public void AnUnsoldEggsFindButtonListsWhereToGetItAndItsRowsGoThere()
+    {
+        SpritePetSmashEggPanel eggs = PetTests.OpenEggList(server, "finder");
+        PetEggItem egg = eggs.m_petEggs.GetItem(1);
+        Assert.Equal("Star kitten egg", egg.m_name.text);
+        EngineLoop.Run(0.2f);
+        UICamera.SimulateClick(egg.m_btn);
+
+        ItemDropPanel drops = null;
+        Assert.True(ZoneListener.Pump(() => (drops = UIManager.instance.GetPanelComp<ItemDropPanel>(UIPath.ItemDropPanel, false)) != null && drops.m_Drops.GetItem(2) != null));
+        Assert.Equal("Star kitten egg", drops.m_Name.text);
+        Assert.Equal("Owned:0", drops.m_Owned.text);
+        Assert.Equal(new[] { "Coin lucky draw", "Store", "Activities" }, new[] { 0, 1, 2 }.Select(i => drops.m_Drops.GetItem(i).otherFrom.text));
+
+        EngineLoop.Run(0.2f);
+        UICamera.SimulateClick(drops.m_Drops.GetItem(1).otherGo);
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanel(UIPath.StorePanel) != null));
     }
 }
