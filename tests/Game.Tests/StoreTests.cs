@@ -302,7 +302,7 @@ public class StoreTests : IDisposable
     [Fact]
     public void AnUnsoldEggsFindButtonListsWhereToGetItAndItsRowsGoThere()
     {
-        SpritePetSmashEggPanel eggs = PetTests.OpenEggList(server, "finder");
+        SpritePetSmashEggPanel eggs = PetTests.OpenEggList(server, "eggfinder");
         PetEggItem egg = eggs.m_petEggs.GetItem(1);
         Assert.Equal("Star kitten egg", egg.m_name.text);
         EngineLoop.Run(0.2f);
