@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using RALSAVO;
 using UnityEngine;
 using Xunit;
@@ -99,5 +100,46 @@ public class ProfileTests : IDisposable
         Assert.Single(Directory.GetFiles(TakeScreenShot.GetDirectory()));
         UICamera.SimulateClick(share.WXBtn);
         Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanel(UIPath.ShareScreenshotPanel) == null));
+    }
+
+    [Fact]
+    public void LeaderboardOpensFromTheTakenMainTaskAndRanksTheRolesOfThisRun()
+    {
+        // The first main task's place (its sheet's gu 21) is the leaderboards: once its prize is taken, its button goes there.
+        Assert.True(server.EnterWorldMap("boarder"));
+        UICamera.SimulateClick(server.MenuBar("UI/LeftMenuComp/LeftMenuComp").TaskBtn.gameObject);
+        DailyActivePanel tasks = null;
+        Assert.True(ZoneListener.Pump(() => (tasks = UIManager.instance.GetPanelComp<DailyActivePanel>(UIPath.DailyActivePanel)) != null));
+        Transform grid = tasks.transform.Find("mainTask/list/grid");
+        Assert.True(ZoneListener.Pump(() => grid.childCount > 1 && grid.GetChild(1).gameObject.activeSelf));
+        GameObject go = grid.GetChild(1).Find("getBtn").gameObject;
+        UICamera.SimulateClick(go);
+        Assert.True(ZoneListener.Pump(() => MissionProxy.instance.GetMainTaskState(20100001) == (int)TaskState.TASK_STATE_DONE));
+        UICamera.SimulateClick(go);
+        RankPanel rank = null;
+        Assert.True(ZoneListener.Pump(() => (rank = UIManager.instance.GetPanelComp<RankPanel>(UIPath.RankPanel)) != null));
+        // The level rank's first page: the roles of the run (10 a page), placed 1, 2, ... in the rows; my level under them
+        // (2: the task's prize held the experience of level 1).
+        Func<List<string>> names = () => new List<string>(Array.ConvertAll(rank.m_Grid.GetComponentsInChildren<RankPanelItem>(), r => r.transform.Find("RoleName").GetComponent<UILabel>().text));
+        RASGetRankResp page = null;
+        // (A row's name comes with the role's info, which the client asks for.)
+        Assert.True(ZoneListener.Pump(() => (page = server.Frame<RASGetRankResp>((ushort)MSGID_RANKSERVER.MSGID_RASC_RESP_GETRANK)) != null && names().SequenceEqual(page.rankInfoList.ConvertAll(u => u.roleInfo.name)) && rank.m_MyValue.text == "2"));
+        Assert.InRange(page.rankInfoList.Count, 1, 10);
+        Assert.Equal(Enumerable.Range(1, page.rankInfoList.Count), page.rankInfoList.ConvertAll(u => u.currRank));
+        Assert.Equal("Level", rank.m_Title.text);
+        // The friends tab ranks my friends and me: no friends, so only me.
+        UICamera.SimulateClick(rank.m_Tabs.transform.Find("tab_3").gameObject);
+        Assert.True(ZoneListener.Pump(() => string.Join(",", names()) == "boarder"));
+        Assert.Equal(RoleManager.instance.RoleId, server.Frame<PDBGetRoleRankInfoReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_GETROLERANKINFO).arrRoleID[0]);
+
+        // The guild rank of all zones: the guilds of the run by their members (another player's new one among them), each with its zone.
+        GameServer.Session crew = ZoneListener.OtherPlayer("boardcrew", new List<byte[]>());
+        ZoneListener.Send(crew, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_CREATEGUILD, new RLSCreateGuildReq { guildName = "Boards", decalaration = "Up we go" });
+        UICamera.SimulateClick(rank.m_Menu.transform.Find("menu_4").gameObject);
+        UICamera.SimulateClick(rank.m_Tabs.transform.Find("tab_2").gameObject);
+        Func<string, List<string>> guildRows = label => new List<string>(Array.ConvertAll(rank.m_Grid.GetComponentsInChildren<RankPanelGuildItem>(), r => r.transform.Find(label).GetComponent<UILabel>().text));
+        Assert.True(ZoneListener.Pump(() => guildRows("RoleName").Contains("Boards")));
+        Assert.Equal("Guilds", rank.m_Title.text);
+        Assert.All(guildRows("Zone"), zone => Assert.Equal(ZoneManager.instance.GetZone(ZoneListener.ZoneId).showName, zone));
     }
 }
