@@ -5,8 +5,10 @@
 // day as its sprite's row allows (dayJobTimes), works for that row's dayJobCDTime seconds, and its
 // prize (the job's gain, item-count) then waits until it is taken into the bag. A pet rises to the
 // next rarity of the sheet for the items that its rarity's row names (propItemID x consumeChip) out
-// of the bag. A growth food of the sheet (growthFeed) fed out of the bag adds its addition to the
-// pet's growth, up to its level's most (growthUpgrade); the feeds of the run are counted. A
+// of the bag. A food of the sheet fed out of the bag adds its addition to the pet's growth (growthFeed),
+// up to its level's most (growthUpgrade; a full growth raises the pet to the next level of the sheet),
+// or to its physical (physicalFeed) or mood (moodFeed), of which a pet has PetMostPhysicalOrMood at most
+// (the sheet names no most; a hatched pet starts with none); the feeds of the run are counted. A
 // composite of the sheet (Composite) makes its item out of its shards (Debris, id-count) of the bag.
 // No other game rules.
 using System;
@@ -21,6 +23,7 @@ public static partial class GameServer
     static ulong lastPetUuid;
     // pet uuid -> the times it was fed in this run.
     static readonly Dictionary<long, int> petFeeds = new Dictionary<long, int>();
+    const int PetMostPhysicalOrMood = 100;
 
     /// <summary>The rows of a part of the pet sheet (egg, spritePet, jobList ...) whose attribute has that value (any row when value is null).</summary>
     static List<XmlElement> PetSheet(string part, string attribute = null, string value = null)
@@ -88,6 +91,8 @@ public static partial class GameServer
             rarity = int.Parse(egg.GetAttribute("rarityType")),
             level = 1,
             curMaxGrowth = int.Parse(PetSheet("growthUpgrade", "curLevel", "1")[0].GetAttribute("MaxGrowth")),
+            curMaxPhysical = PetMostPhysicalOrMood,
+            curMaxMood = PetMostPhysicalOrMood,
         };
         lock (pets)
         {
@@ -236,12 +241,13 @@ public static partial class GameServer
 
     static void FeedSprite(Session session, PESFeedSpriteReq req, PESFeedSpriteResp resp)
     {
-        XmlElement food = PetSheet("growthFeed", "itemId", req.goodsId.ToString()).Find(r => true);
+        string part = req.way == SpriteFeedWay.enmPhysicalWay ? "physicalFeed" : req.way == SpriteFeedWay.enmMoodWay ? "moodFeed" : "growthFeed";
+        XmlElement food = PetSheet(part, "itemId", req.goodsId.ToString()).Find(r => true);
         lock (pets)
         {
             SpriteStatus pet = Pet(req.dstRoleId, req.uuid);
             bool taken = false;
-            if (pet != null && food != null && req.way == SpriteFeedWay.enmGrowthWay)
+            if (pet != null && food != null)
             {
                 lock (bags)
                 {
@@ -254,7 +260,26 @@ public static partial class GameServer
                 return;
             }
             SpriteProperty property = pet.property;
-            property.growth = Math.Min(property.growth + int.Parse(food.GetAttribute("addtion")) * Math.Max(req.goodsNumber, 1), property.curMaxGrowth);
+            int addition = int.Parse(food.GetAttribute("addtion")) * Math.Max(req.goodsNumber, 1);
+            if (req.way == SpriteFeedWay.enmPhysicalWay)
+            {
+                property.physical = Math.Min(property.physical + addition, property.curMaxPhysical);
+            }
+            else if (req.way == SpriteFeedWay.enmMoodWay)
+            {
+                property.mood = Math.Min(property.mood + addition, property.curMaxMood);
+            }
+            else
+            {
+                property.growth = Math.Min(property.growth + addition, property.curMaxGrowth);
+                List<XmlElement> next;
+                while (property.growth >= property.curMaxGrowth && (next = PetSheet("growthUpgrade", "curLevel", (property.level + 1).ToString())).Count > 0)
+                {
+                    property.level++;
+                    property.curMaxGrowth = int.Parse(next[0].GetAttribute("MaxGrowth"));
+                    Log("  pet " + req.uuid + " grows to level " + property.level);
+                }
+            }
             petFeeds[req.uuid] = (petFeeds.TryGetValue(req.uuid, out int times) ? times : 0) + 1;
             resp.srcRoleId = req.srcRoleId;
             resp.dstRoleId = req.dstRoleId;
@@ -262,7 +287,7 @@ public static partial class GameServer
             resp.goodsNumber = req.goodsNumber;
             resp.property = property;
             resp.feedStatus = PetFeed(session, req.uuid, req.way);
-            Log("  pet " + req.uuid + " eats item " + req.goodsId + ": growth " + property.growth + "/" + property.curMaxGrowth);
+            Log("  pet " + req.uuid + " eats item " + req.goodsId + ": growth " + property.growth + "/" + property.curMaxGrowth + ", physical " + property.physical + ", mood " + property.mood);
         }
     }
 

@@ -55,10 +55,11 @@ public class PetTests : IDisposable
         Assert.True(ZoneListener.Pump(() => server.Frame<RLSGardenDelMsgReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENDELMSG) != null && !row.gameObject.activeInHierarchy));
         Assert.Equal(serial, server.Frame<RLSGardenDelMsgReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENDELMSG).serialNum);
     }
-    [Fact]
-    public void AnEggBoughtFromTheEggListHatchesIsNamedAndThePetWorksRisesARarityIsFedAndItsShardsMakeAnEgg()
+
+    /// <summary>Buys the egg from the egg list that the menu's pet entry shows to a role without a pet, hatches it, names the pet Mimi and opens the pet panel on it.</summary>
+    private SpritePetMainPanel HatchMimi(string account)
     {
-        Assert.True(server.EnterWorldMap("hatcher"));
+        Assert.True(server.EnterWorldMap(account));
         GameObject map = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel);
         UICamera.SimulateClick(map.transform.Find("UI/Btns1/panel/MenuBtn").gameObject);
         GameObject menu = null;
@@ -99,6 +100,16 @@ public class PetTests : IDisposable
         SpritePetMainPanel pets = null;
         Assert.True(ZoneListener.Pump(() => (pets = UIManager.instance.GetPanelComp<SpritePetMainPanel>(UIPath.SpritePetMainPanel, false)) != null
             && GameUtils.GetComponentInChildrenByName<UILabel>(pets.m_PetMessage, "petname").text == "Mimi"));
+        return pets;
+    }
+
+    [Fact]
+    public void AnEggBoughtFromTheEggListHatchesIsNamedAndThePetWorksRisesARarityIsFedAndItsShardsMakeAnEgg()
+    {
+        SpritePetMainPanel pets = HatchMimi("hatcher");
+        GameObject map = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel);
+        GameObject menu = null;
+        ItemTipsPanel tips = null;
 
         // Work: the first job of the sheet, confirmed; once its time has run, its button takes the prize.
         UICamera.SimulateClick(pets.m_Table.transform.Find("btn3").gameObject);
@@ -146,7 +157,7 @@ public class PetTests : IDisposable
         SpritePetFeedView feed = null;
         Assert.True(ZoneListener.Pump(() => (feed = UIManager.instance.GetPanelComp<SpritePetFeedView>(SpriteFeedProxy.SpritePetFeedView, false)) != null && feed.wrapImpl.GetItem(0) != null));
         Assert.Equal("Sprite candy", feed.wrapImpl.GetItem(0).m_name.text);
-        Assert.Equal("0/100", feed.m_growlabel.text);
+        Assert.Equal("0/30", feed.m_growlabel.text);
         EngineLoop.Run(0.2f);
         UICamera.SimulateClick(feed.wrapImpl.GetItem(0).gameObject);
         Assert.True(ZoneListener.Pump(() => (tips = UIManager.instance.GetPanelComp<ItemTipsPanel>(UIPath.ItemTipsPanel, false)) != null));
@@ -154,7 +165,7 @@ public class PetTests : IDisposable
         Assert.True(ZoneListener.Pump(() => Singleton<ItemProxy>.instance.GetItemCountByItemID(5201) == 1));
         UICamera.SimulateClick(tips.m_Close);
         UICamera.SimulateClick(feed.wrapImpl.GetItem(0).gameObject);
-        Assert.True(ZoneListener.Pump(() => feed.m_growlabel.text == "10/100"));
+        Assert.True(ZoneListener.Pump(() => feed.m_growlabel.text == "10/30"));
         Assert.Equal(5201, server.Frame<PESFeedSpriteReq>((ushort)MSGID_PETSERVER.MSGID_CPES_REQ_FEEDSPRITE).goodsId);
 
         // Composite: the job's three shards (seen once the bag is fetched again, from the menu's bag) make an egg.
@@ -282,5 +293,49 @@ public class PetTests : IDisposable
         UICamera.SimulateClick(garden.m_OpWater);
         Assert.True(ZoneListener.Pump(() => !Singleton<GardenProxy>.instance.m_Pots[1].bToWater));
         Assert.Equal(tess.RoleId, server.Frame<RLSGardenWaterReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENWATER).nRoleID);
+    }
+
+    [Fact]
+    public void AFedPetRisesALevelOnceItsGrowthIsFullAndItsPhysicalAndMoodTabsFeedTheirFoods()
+    {
+        SpritePetMainPanel pets = HatchMimi("feeder");
+        UICamera.SimulateClick(pets.m_Table.transform.Find("btn1").gameObject);
+        SpritePetFeedView feed = null;
+        Assert.True(ZoneListener.Pump(() => (feed = UIManager.instance.GetPanelComp<SpritePetFeedView>(SpriteFeedProxy.SpritePetFeedView, false)) != null && feed.wrapImpl.GetItem(0) != null));
+        EngineLoop.Run(0.2f);
+        UICamera.SimulateClick(feed.wrapImpl.GetItem(0).gameObject);
+        ItemTipsPanel tips = null;
+        Assert.True(ZoneListener.Pump(() => (tips = UIManager.instance.GetPanelComp<ItemTipsPanel>(UIPath.ItemTipsPanel, false)) != null));
+        for (int i = 1; i <= 3; i++)
+        {
+            UICamera.SimulateClick(tips.m_BuyBtn);
+            Assert.True(ZoneListener.Pump(() => Singleton<ItemProxy>.instance.GetItemCountByItemID(5201) == i));
+        }
+        UICamera.SimulateClick(tips.m_Close);
+        // Three candies fill level 1's growth (30): the pet is at level 2, whose most is 100.
+        foreach (string growth in new[] { "10/30", "20/30", "30/100" })
+        {
+            UICamera.SimulateClick(feed.wrapImpl.GetItem(0).gameObject);
+            Assert.True(ZoneListener.Pump(() => feed.m_growlabel.text == growth));
+        }
+        Assert.Equal(2, SpritePetProxy.instance.GetPet(RoleManager.instance.RoleId, server.Frame<PESFeedSpriteResp>((ushort)MSGID_PETSERVER.MSGID_PESC_RESP_FEEDSPRITE).property.uuid).level);
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanelComp<SpriteUpgradeEffect>(UIPath.SpriteUpgradeEffect, false) != null));
+
+        // The physical tab lists the physical food, whose juice (bought) raises it.
+        UICamera.SimulateClick(feed.transform.Find("tabs/physical").gameObject);
+        Assert.True(ZoneListener.Pump(() => feed.wrapMoodImpl.GetItem(0) != null && feed.wrapMoodImpl.GetItem(0).m_name.text == "Sprite juice" && feed.m_otherlabel.text == "0/100"));
+        EngineLoop.Run(0.2f);
+        UICamera.SimulateClick(feed.wrapMoodImpl.GetItem(0).gameObject);
+        Assert.True(ZoneListener.Pump(() => (tips = UIManager.instance.GetPanelComp<ItemTipsPanel>(UIPath.ItemTipsPanel, false)) != null && tips.gameObject.activeSelf));
+        UICamera.SimulateClick(tips.m_BuyBtn);
+        Assert.True(ZoneListener.Pump(() => Singleton<ItemProxy>.instance.GetItemCountByItemID(5202) == 1));
+        UICamera.SimulateClick(tips.m_Close);
+        UICamera.SimulateClick(feed.wrapMoodImpl.GetItem(0).gameObject);
+        Assert.True(ZoneListener.Pump(() => feed.m_otherlabel.text == "20/100"));
+        Assert.Equal(SpriteFeedWay.enmPhysicalWay, server.Frame<PESFeedSpriteReq>((ushort)MSGID_PETSERVER.MSGID_CPES_REQ_FEEDSPRITE).way);
+
+        UICamera.SimulateClick(feed.transform.Find("tabs/mood").gameObject);
+        Assert.True(ZoneListener.Pump(() => feed.wrapMoodImpl.GetItem(0).m_name.text == "Sprite toy" && feed.m_otherlabel.text == "0/100"));
+        Assert.Equal(SpriteFeedWay.enmMoodWay, server.Frame<PESGetFeedStatusReq>((ushort)MSGID_PETSERVER.MSGID_CPES_REQ_GETFEEDSTATUS).way);
     }
 }
