@@ -104,7 +104,7 @@ public class ActivityTests : IDisposable
     }
 
     /// <summary>Whether a red dot (RedpointProxy's badge) shows on the button.</summary>
-    private static bool Badge(GameObject button)
+    internal static bool Badge(GameObject button)
     {
         foreach (Transform child in button.transform)
         {

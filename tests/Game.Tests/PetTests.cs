@@ -112,6 +112,9 @@ public class PetTests : IDisposable
         ItemTipsPanel tips = null;
 
         // Work: the first job of the sheet, confirmed; once its time has run, its button takes the prize.
+        // The work button's red dot shows while the free pet can work, not while it works.
+        GameObject workBtn = pets.m_Table.transform.Find("btn3").gameObject;
+        Assert.True(ZoneListener.Pump(() => ActivityTests.Badge(workBtn)));
         UICamera.SimulateClick(pets.m_Table.transform.Find("btn3").gameObject);
         SpritePetWorkView work = null;
         Assert.True(ZoneListener.Pump(() => (work = UIManager.instance.GetPanelComp<SpritePetWorkView>(UIPath.SpritePetWorkView, false)) != null && work.wrapImpl.GetItem(0) != null));
@@ -122,7 +125,7 @@ public class PetTests : IDisposable
         MessageBoxPanel box = null;
         Assert.True(ZoneListener.Pump(() => (box = UIManager.instance.GetPanelComp<MessageBoxPanel>(UIPath.MessageBox, false)) != null && box.gameObject.activeSelf));
         UICamera.SimulateClick(box.transform.Find("OKBtn").gameObject);
-        Assert.True(ZoneListener.Pump(() => work.m_NumberCount.text == "2/3"));
+        Assert.True(ZoneListener.Pump(() => work.m_NumberCount.text == "2/3" && !ActivityTests.Badge(workBtn)));
         Assert.Equal(SpriteWorkWay.enmWorkWay_Conductor, server.Frame<PESStartWorkReq>((ushort)MSGID_PETSERVER.MSGID_CPES_REQ_STARTWORK).way);
         DateTime done = DateTime.UtcNow.AddSeconds(3);
         Assert.True(ZoneListener.Pump(() => DateTime.UtcNow > done));
@@ -135,7 +138,7 @@ public class PetTests : IDisposable
         UICamera.SimulateClick(work.wrapImpl.GetItem(0).m_btn);
         Assert.True(ZoneListener.Pump(() => server.Frame<PESGetWorkRewardResp>((ushort)MSGID_PETSERVER.MSGID_PESC_RESP_GETWORKREWARD) != null));
         Assert.Equal(5301, server.Frame<PESGetWorkRewardResp>((ushort)MSGID_PETSERVER.MSGID_PESC_RESP_GETWORKREWARD).prize[0].nItemID);
-        Assert.True(ZoneListener.Pump(() => UIManager.instance.IsPanelActive(UIPath.RewardGiftView)));
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.IsPanelActive(UIPath.RewardGiftView) && ActivityTests.Badge(workBtn)));
 
         // Rarity: without the rarity's stone the button offers it to buy; with it, the pet rises.
         UICamera.SimulateClick(pets.m_Table.transform.Find("btn2").gameObject);
