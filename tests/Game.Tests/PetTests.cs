@@ -341,4 +341,32 @@ public class PetTests : IDisposable
         Assert.True(ZoneListener.Pump(() => feed.wrapMoodImpl.GetItem(0).m_name.text == "Sprite toy" && feed.m_otherlabel.text == "0/100"));
         Assert.Equal(SpriteFeedWay.enmMoodWay, server.Frame<PESGetFeedStatusReq>((ushort)MSGID_PETSERVER.MSGID_CPES_REQ_GETFEEDSTATUS).way);
     }
+
+    [Fact]
+    public void MyLoversPetShowsOnThePetPanelsLoverTab()
+    {
+        var heard = new System.Collections.Generic.List<byte[]>();
+        GameServer.Session yves = ZoneListener.OtherPlayer("yves", heard);
+        try
+        {
+            ZoneListener.Send(yves, (ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_BUY, new PDBBuyReq { nRoleID = yves.RoleId, arrGoodsInfo = { new ItemExtra { nItemID = 200, nQuantity = 1 }, new ItemExtra { nItemID = 5001, nQuantity = 1 } } });
+            ZoneListener.Send(yves, (ushort)MSGID_PETSERVER.MSGID_CPES_REQ_SMASHEGG, new PESSmashEggReq { eggid = 5001 });
+            ZoneListener.Send(yves, (ushort)MSGID_PETSERVER.MSGID_CPES_REQ_CHANGENAME, new PESChangeNameReq { uuid = (long)ZoneListener.Frame<PESSmashEggResp>(heard, (ushort)MSGID_PETSERVER.MSGID_PESC_RESP_SMASHEGG).status.property.uuid, name = "Rex" });
+            SpritePetMainPanel pets = HatchMimi("petlover");
+            ZoneListener.Send(yves, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_CONFESS, new RLSConfessReq { confesseeID = RoleManager.instance.RoleId, confessIDCard = 200, msg = "Be mine." });
+            LoverAnswerConfessionPanel answer = null;
+            Assert.True(ZoneListener.Pump(() => (answer = UIManager.instance.GetPanelComp<LoverAnswerConfessionPanel>(UIPath.LoverConfessionConfirmPanel, false)) != null));
+            EngineLoop.Run(0.2f);
+            LobbyTests.Click(answer.gameObject, "ConfessionBtn");
+            Assert.True(ZoneListener.Pump(() => FriendManager.instance.lover != null && FriendManager.instance.lover.RoleId == yves.RoleId));
+
+            UICamera.SimulateClick(pets.m_LoverAndMe.transform.Find("lover").gameObject);
+            Assert.True(ZoneListener.Pump(() => GameUtils.GetComponentInChildrenByName<UILabel>(pets.m_PetMessage, "petname").text == "Rex"));
+            Assert.Equal(yves.RoleId, server.Frame<PESGetSpriteInfoReq>((ushort)MSGID_PETSERVER.MSGID_CPES_REQ_GETSPRITEINFO).roleId);
+        }
+        finally
+        {
+            yves.Leave();
+        }
+    }
 }
