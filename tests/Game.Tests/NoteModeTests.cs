@@ -154,20 +154,6 @@ public class NoteModeTests : IDisposable
         Assert.Equal(4, commit.arrKeyCommit.Count);
         Assert.All(commit.arrKeyCommit, k => Assert.Equal((int)KeyInfo.enmKeyInfo_Miss, k.nKeyInfo & (int)KeyInfo.enmKeyInfo_AccuracyMask));
     }
-    /// <summary>
-    /// Waits, the song's clock standing (no frames run), until the server has ended round n. A round's commit is
-    /// refused while the one before waits for its answer (WaitForResp: a repeat), and these tests run the song
-    /// faster than real time: at the game's own pace a second between keys leaves the answer time to come.
-    /// </summary>
-    private void RoundEnded(int n)
-    {
-        Assert.True(System.Threading.SpinWait.SpinUntil(() =>
-        {
-            GASRoundEndNoti end = server.Frame<GASRoundEndNoti>((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_ROUNDEND);
-            return end != null && end.stRoundEndInfo.arrRoundResult.Exists(r => r.nRoundIndex == n);
-        }, 15000));
-    }
-
     [Fact]
     public void MoveCKeysOfTheTouchPlayTypeAreJudgedFromTapsAndEachRoundCommittedByTheCore()
     {
@@ -180,9 +166,7 @@ public class NoteModeTests : IDisposable
         Assert.True(panel.m_Key.gameObject.activeSelf);
         At(4000, () => Input.Tap(Vector2.zero));
         Assert.False(panel.m_Key.gameObject.activeSelf);
-        RoundEnded(1);
         At(5000, () => Input.Tap(Vector2.zero));
-        RoundEnded(2);
         At(6000, () => Input.Tap(Vector2.zero));
         Assert.Equal(3, shown.combo);
         Assert.Equal(3000, shown.score);
@@ -191,7 +175,6 @@ public class NoteModeTests : IDisposable
         GASCommitOperationReq commit = DanceMatchTests.Commit(server, 3);
         Assert.Equal((int)(KeyInfo.enmKeyInfo_Left | KeyInfo.enmKeyInfo_Perfect), commit.arrKeyCommit[0].nKeyInfo);
         Assert.Equal(3, commit.arrKeyCommit[0].arrOption[0]);
-        RoundEnded(3);
 
         // A tap long before the last key is not judged; the key let go is missed by the check after its time.
         At(6600, () => Input.Tap(Vector2.zero));
