@@ -268,4 +268,60 @@ public class ChatTests : IDisposable
             eve.Leave();
         }
     }
+
+    [Fact]
+    public void GuildCallTaskOpensTheHornPanelWhoseBigHornReachesTheOthers()
+    {
+        // The stand-in's pick of guild tasks for this role holds the guild sheet's call (task 4, type 5).
+        GameServer.Session before = ZoneListener.OtherPlayer("hornlead", new List<byte[]>());
+        ZoneListener.Send(before, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_CREATEGUILD, new RLSCreateGuildReq { guildName = "Callers" });
+        before.Leave();
+        List<byte[]> heard = new List<byte[]>();
+        GameServer.Session eve = ZoneListener.OtherPlayer("horneve", heard);
+        try
+        {
+            RoleManager.instance.Login("hornlead", string.Empty, (int)ZoneListener.ZoneId);
+            Transform call = null;
+            Assert.True(ZoneListener.Pump(() =>
+            {
+                GuildTaskPanel tasks = UIManager.instance.GetPanelComp<GuildTaskPanel>(UIPath.GuildTaskPanel, false);
+                foreach (Transform card in tasks == null ? new GameObject().transform : tasks.m_Grid.transform)
+                {
+                    call = card.gameObject.activeSelf && card.Find("name").GetComponent<UILabel>().text == "Guild call" ? card : call;
+                }
+                return call != null;
+            }));
+            UICamera.SimulateClick(call.Find("receive").gameObject);
+            Assert.True(ZoneListener.Pump(() => call.Find("goto").gameObject.activeSelf));
+            UICamera.SimulateClick(call.Find("goto").gameObject);
+            ChatHornPanel horn = null;
+            Assert.True(ZoneListener.Pump(() => (horn = UIManager.instance.GetPanelComp<ChatHornPanel>(UIPath.ChatHornPanel, false)) != null));
+            EngineLoop.Run(1f);
+            Assert.Equal("【Callers】", horn.transform.Find("InputTitleLabel").GetComponent<UILabel>().text);
+            string callLine = StringTableReader.instance.GetItem("GuildTaskSpeak");
+            Assert.Equal(callLine, horn.input.textInput.value);
+
+            // On the big horn's tab its card is picked; with none in the bag the send offers it to buy.
+            UICamera.SimulateClick(horn.toggleGroup.transform.Find("bigSpeaker").gameObject);
+            EngineLoop.Run(1f);
+            UICamera.SimulateClick(horn.input.sendMessageBtn.gameObject);
+            ItemTipsPanel tips = null;
+            Assert.True(ZoneListener.Pump(() => (tips = UIManager.instance.GetPanelComp<ItemTipsPanel>(UIPath.ItemTipsPanel, false)) != null));
+            EngineLoop.Run(0.5f);
+            UICamera.SimulateClick(tips.m_BuyBtn);
+            Assert.True(ZoneListener.Pump(() => Singleton<ItemProxy>.instance.GetItemCountByItemID(300) == 1));
+            UICamera.SimulateClick(tips.m_Close);
+            UICamera.SimulateClick(horn.input.sendMessageBtn.gameObject);
+            ushort noti = (ushort)MSGID_CHATSERVER.MSGID_CHSC_NOTI_BROADCASTCHAT;
+            Assert.True(ZoneListener.Pump(() => ZoneListener.Frame<CHSBroadCastChatNoti>(heard, noti) != null));
+            ChatMsgInfo line = ZoneListener.Frame<CHSBroadCastChatNoti>(heard, noti).chatMsgInfo;
+            Assert.Equal(ChatType.BIG_HORN, line.chatType);
+            Assert.Equal(callLine, line.content);
+            Assert.Equal(300, line.speakerCardID);
+        }
+        finally
+        {
+            eve.Leave();
+        }
+    }
 }

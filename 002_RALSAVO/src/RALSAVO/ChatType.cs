@@ -145,14 +145,15 @@ namespace RALSAVO
 		type_guild = 1007,
 		[ProtoEnum(Name = @"type_current", Value = 1008)]
 		type_current = 1008,
-		[ProtoEnum(Name = @"_SPEAKER_SMALL", Value = 1009)]
-		_SPEAKER_SMALL = 1009,
-		[ProtoEnum(Name = @"_SPEAKER_BIG", Value = 1010)]
-		_SPEAKER_BIG = 1010,
-		[ProtoEnum(Name = @"_SPEAKER_ZONE", Value = 1011)]
-		_SPEAKER_ZONE = 1011,
-		[ProtoEnum(Name = @"_SPEAKER_ALL", Value = 1012)]
-		_SPEAKER_ALL = 1012,
+		// The horn panel's tabs (ChatHornPanel) name the horn kinds that ChatHornProxy names *_HORN: the same values.
+		[ProtoEnum(Name = @"_SPEAKER_SMALL", Value = 1006)]
+		_SPEAKER_SMALL = SMALL_HORN,
+		[ProtoEnum(Name = @"_SPEAKER_BIG", Value = 1013)]
+		_SPEAKER_BIG = BIG_HORN,
+		[ProtoEnum(Name = @"_SPEAKER_ZONE", Value = 1014)]
+		_SPEAKER_ZONE = ZONE_HORN,
+		[ProtoEnum(Name = @"_SPEAKER_ALL", Value = 1001)]
+		_SPEAKER_ALL = CENTER_HORN,
 		[ProtoEnum(Name = @"BIG_HORN", Value = 1013)]
 		BIG_HORN = 1013,
 		[ProtoEnum(Name = @"ZONE_HORN", Value = 1014)]
