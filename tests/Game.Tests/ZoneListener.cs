@@ -53,6 +53,9 @@ public sealed class ZoneListener : IDisposable
                 typeof(sdolib.Singleton<>).MakeGenericType(type).GetField("s_instance", statics).SetValue(null, null);
             }
         }
+        // Nor any message that an earlier world's connection received and its game did not handle.
+        NetBuffer.Clear(false);
+        MessageDispatcher.Clear(false);
         EngineLoop.Configure(data, persistent, Path.Combine(persistent, "StreamingAssets"));
         new GameObject("GameManager").AddComponent<GameManager>();
         GameServer.DataPath = data;
