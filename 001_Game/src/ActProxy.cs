@@ -45,8 +45,9 @@ public class ActProxy : ActPageHost<ActProxy>
             m_PagesRole = role;
             RegisterPages();
         }
-        // The recharge wheel's world map entry follows its activity's times each time they arrive.
+        // The recharge wheel's and the theme activity's world map entries follow their activities' times each time they arrive.
         Singleton<RechargeTurntableProxy>.instance.RegisterInfoEvent();
+        Singleton<AutumnFestivityProxy>.instance.RegisterInfoEvent();
         foreach (ActivityAllInfokey key in m_AllInfo.Keys)
         {
             if (activeUpdate != null)
@@ -124,9 +125,10 @@ public class ActProxy : ActPageHost<ActProxy>
             if (activeUpdateRaff != null)
                 activeUpdateRaff(info.actType);
         }
-        // The lucky draw and the login-day gift read the special activities, so they register once they are here.
+        // The lucky draw, the login-day gift and the gift wheel read the special activities, so they register once they are here.
         SingletonMonoBehaviour<LuckyDrawGiftProxy>.instance.RegisterEvent();
         Singleton<ActivityCumulativeLoginProxy>.instance.RegisterEvent();
+        Singleton<RandGiftProxy>.instance.RegisterEvent();
     }
 
     /// <summary>Takes part in a special activity (a raffle spin ...) and keeps its new state.</summary>
