@@ -180,20 +180,11 @@ public class PetTests : IDisposable
     private GardenPanel SowARoseInMyGarden(string account)
     {
         Assert.True(server.EnterWorldMap(account));
-        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").StoreBtn.gameObject);
-        StorePanel store = null;
-        Assert.True(ZoneListener.Pump(() => (store = UIManager.instance.GetPanelComp<StorePanel>(UIPath.StorePanel, false)) != null));
-        EngineLoop.Run(0.5f);
+        StorePanel store = StoreTests.OpenStore();
         UICamera.SimulateClick(store.transform.Find("m_TopTypes/type5").gameObject);
         GoodsItem seed = null;
         Assert.True(ZoneListener.Pump(() => (seed = Array.Find(store.GetComponentsInChildren<GoodsItem>(), g => g.namex.text == "Rose seed")) != null));
-        UICamera.SimulateClick(seed.root);
-        UICamera.SimulateClick(store.m_PayGoodsBtn);
-        PayGoodsPanel pay = null;
-        Assert.True(ZoneListener.Pump(() => (pay = UIManager.instance.GetPanelComp<PayGoodsPanel>(UIPath.PayGoodsPanel, false)) != null));
-        EngineLoop.Run(0.2f);
-        UICamera.SimulateClick(pay.transform.Find("root/bottom/buy").gameObject);
-        Assert.True(ZoneListener.Pump(() => server.Frame<PDBBuyResp>((ushort)MSGID_PLAYERDBSERVER.MSGID_PDBC_RESP_BUY) != null));
+        StoreTests.Buy(server, store, seed);
         UICamera.SimulateClick(store.m_BackBtn);
         EngineLoop.Run(0.5f);
 

@@ -38,7 +38,7 @@ public class StoreTests : IDisposable
     }
 
     /// <summary>Opens the store from the world map's menu.</summary>
-    private StorePanel OpenStore()
+    internal static StorePanel OpenStore()
     {
         MenuBtnView bar = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel).transform.Find("UI/Btns1/panel").GetComponent<MenuBtnView>();
         UICamera.SimulateClick(bar.StoreBtn.gameObject);
@@ -205,16 +205,22 @@ public class StoreTests : IDisposable
         StorePanel store = OpenStore();
         UICamera.SimulateClick(store.transform.Find("m_TopTypes/type5").gameObject);
         EngineLoop.Run(0.5f);
-        UICamera.SimulateClick(store.m_Goods.GetItem(0).root);
+        Buy(server, store, store.m_Goods.GetItem(0));
+        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").BagBtn.gameObject);
+        Assert.True(ZoneListener.Pump(() => Singleton<ItemProxy>.instance.GetItemCountByItemID(228) == 1));
+        return tess;
+    }
+
+    /// <summary>Buys the goods of that row of the store: checked out and bought in the pay panel.</summary>
+    internal static void Buy(ZoneListener server, StorePanel store, GoodsItem row)
+    {
+        UICamera.SimulateClick(row.root);
         UICamera.SimulateClick(store.m_PayGoodsBtn);
         PayGoodsPanel pay = null;
         Assert.True(ZoneListener.Pump(() => (pay = UIManager.instance.GetPanelComp<PayGoodsPanel>(UIPath.PayGoodsPanel, false)) != null));
         EngineLoop.Run(0.2f);
         UICamera.SimulateClick(pay.transform.Find("root/bottom/buy").gameObject);
         Assert.True(ZoneListener.Pump(() => server.Frame<PDBBuyResp>((ushort)MSGID_PLAYERDBSERVER.MSGID_PDBC_RESP_BUY) != null));
-        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").BagBtn.gameObject);
-        Assert.True(ZoneListener.Pump(() => Singleton<ItemProxy>.instance.GetItemCountByItemID(228) == 1));
-        return tess;
     }
 
     private static TransactionPanel TradePanel()
