@@ -73,6 +73,54 @@ public class TaskTests : IDisposable
     }
 
     [Fact]
+    public void ExperienceInAMainTasksPrizeRaisesTheLevelWithItsNoticeAndTheFeatureItUnlocks()
+    {
+        DailyActivePanel panel = OpenTaskPanel("climber");
+        Transform grid = panel.transform.Find("mainTask/list/grid");
+        Assert.True(ZoneListener.Pump(() => grid.childCount > 1 && grid.GetChild(1).gameObject.activeSelf));
+        Assert.Equal(1, RoleManager.instance.RoleLevel);
+        // The first main task's prize holds 100 experience (item 183), what level 1 needs (level sheet): the server
+        // raises the level and tells the client, which shows the level-up notice.
+        UICamera.SimulateClick(grid.GetChild(1).Find("getBtn").gameObject);
+        LevelUp levelUp = null;
+        Assert.True(ZoneListener.Pump(() => (levelUp = UIManager.instance.GetPanelComp<LevelUp>(UIPath.LevelUp_prefabName, false)) != null));
+        Assert.Equal("2", levelUp.transform.Find("levelnum/Label").GetComponent<UILabel>().text);
+        Assert.Equal(2, RoleManager.instance.RoleLevel);
+        // Once the reward view is closed, the feature that level 2 unlocks (the openModule sheet's arena) is told.
+        UICamera.SimulateClick(UIManager.instance.GetExistPanel(UIPath.RewardGiftView).transform.Find("root/bg/Sprite").gameObject);
+        UnLock unlock = null;
+        Assert.True(ZoneListener.Pump(() => (unlock = UIManager.instance.GetPanelComp<UnLock>(UIPath.UnLock_prefabName, false)) != null));
+        Assert.Equal("Arena", unlock.transform.Find("UICamera/lock/Label").GetComponent<UILabel>().text);
+    }
+
+    [Fact]
+    public void ANewRolesFateGuideRunsToItsEndWithTheClicksItAsksFor()
+    {
+        Assert.True(server.EnterWorldMap("guided"));
+        LobbyTests.Click(UIManager.instance.GetExistPanel(UIPath.WorldMapView), "Container/social");
+        // The first look at the fate screen starts its guide: the speaker's dialog (its lines are the game's Lua), two taps on.
+        DialogPanel dialog = null;
+        Assert.True(ZoneListener.Pump(() => (dialog = UIManager.instance.GetPanelComp<DialogPanel>("UI/DialogPanel", false)) != null));
+        Assert.Equal(GuideType.FateGuide, GuideProxy.instance.curType);
+        EngineLoop.Run(0.5f);
+        UICamera.SimulateClick(dialog.goButtonNext);
+        EngineLoop.Run(0.5f);
+        UICamera.SimulateClick(dialog.goButtonNext);
+        // It opens the label panel and points at its close button; closing it goes on to the closing dialog.
+        AddLabelPanel labels = null;
+        Assert.True(ZoneListener.Pump(() => (labels = UIManager.instance.GetPanelComp<AddLabelPanel>(UIPath.AddLabelPanel, false)) != null));
+        EngineLoop.Run(0.2f);
+        LobbyTests.Click(labels.gameObject, "root/bg/btnclose");
+        Assert.True(ZoneListener.Pump(() => GuideProxy.instance.step == 4 && (dialog = UIManager.instance.GetPanelComp<DialogPanel>("UI/DialogPanel", false)) != null));
+        EngineLoop.Run(0.5f);
+        UICamera.SimulateClick(dialog.goButtonNext);
+        // Its end: no guide runs and the server keeps the guide's flag.
+        Assert.True(ZoneListener.Pump(() => server.Frame<PDBDataFlagReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_DATAFLAG) != null));
+        Assert.Equal(GameDataFlag.FateGuide, server.Frame<PDBDataFlagReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_DATAFLAG).dataFlag);
+        Assert.Equal(GuideType.TypeNull, GuideProxy.instance.curType);
+    }
+
+    [Fact]
     public void ChainQuizAnsweredWrongThenRightAndTheDoneRoundsPrizeClaimed()
     {
         DailyActivePanel panel = OpenTaskPanel("quizzer");
