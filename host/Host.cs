@@ -9,6 +9,7 @@
 //   wait <s>             runs frames for s seconds of game time
 //   quit
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using System.Threading;
@@ -104,12 +105,52 @@ public static class Host
 
     static GameObject Find(string path)
     {
-        GameObject go = GameObject.Find(path);
+        GameObject go = GameObject.Find(path) ?? FindNth(path);
         if (go == null || !go.activeInHierarchy)
         {
             throw new ArgumentException("no active object at " + path);
         }
         return go;
+    }
+
+    /// <summary>
+    /// A path whose steps may name the n-th active one of children of the same name, "row#1" (from 0),
+    /// as a player picks the second of a list's rows made from one template.
+    /// </summary>
+    static GameObject FindNth(string path)
+    {
+        Transform at = null;
+        foreach (string step in path.Split('/'))
+        {
+            int mark = step.LastIndexOf('#');
+            int n = 0;
+            string name = mark > 0 && int.TryParse(step.Substring(mark + 1), out n) ? step.Substring(0, mark) : step;
+            List<Transform> named = new List<Transform>();
+            if (at == null)
+            {
+                GameObject root = GameObject.Find(name);
+                if (root != null)
+                {
+                    named.Add(root.transform);
+                }
+            }
+            else
+            {
+                for (int i = 0; i < at.childCount; i++)
+                {
+                    if (at.GetChild(i).name == name && at.GetChild(i).gameObject.activeSelf)
+                    {
+                        named.Add(at.GetChild(i));
+                    }
+                }
+            }
+            if (n >= named.Count)
+            {
+                return null;
+            }
+            at = named[n];
+        }
+        return at == null ? null : at.gameObject;
     }
 
     /// <summary>

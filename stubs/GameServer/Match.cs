@@ -18,6 +18,8 @@ public static partial class GameServer
     {
         public Room room;
         public int rounds;
+        // What the match's kind does with the ranked results at its end (an arena challenge), or null.
+        public Action<List<BalanceResult>> ended;
         public readonly List<Session> players = new List<Session>();
         public readonly HashSet<Session> loaded = new HashSet<Session>();
         public readonly Dictionary<Session, BalanceResult> balances = new Dictionary<Session, BalanceResult>();
@@ -54,6 +56,16 @@ public static partial class GameServer
                 match.room.General.roomState = RoomState.Dancing;
             }
         }
+        BeginMatch(match, settings, song, random);
+        if (match.room != null)
+        {
+            RoomChanged(match.room, session);
+        }
+    }
+
+    /// <summary>The match's start-loading notice, of the settings' play type and mode and the song, to each of its players.</summary>
+    static void BeginMatch(Match match, RoomGeneralInfo settings, Dictionary<string, string> song, Random random)
+    {
         GASStartLoadingNoti noti = new GASStartLoadingNoti();
         noti.gamePlay = settings.gamePlay;
         noti.gameMode = settings.gameMode != GameMode.enmGameMode_Invalid ? settings.gameMode : GameMode.enmGameMode_Normal;
@@ -81,10 +93,6 @@ public static partial class GameServer
         foreach (Session player in match.players)
         {
             player.Push((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_STARTLOADING, noti);
-        }
-        if (match.room != null)
-        {
-            RoomChanged(match.room, session);
         }
     }
 
@@ -371,6 +379,10 @@ public static partial class GameServer
             ranked[i].nRank = i + 1;
         }
         end.arrBalanceResult.AddRange(ranked);
+        if (match.ended != null)
+        {
+            match.ended(ranked);
+        }
         end.arrRoleMatchStatus.AddRange(match.players.ConvertAll(p => match.statuses[p]));
         if (match.room != null)
         {

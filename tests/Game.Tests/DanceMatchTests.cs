@@ -64,6 +64,19 @@ public class DanceMatchTests : IDisposable
         return commit;
     }
 
+    /// <summary>Flips the first of the post-match cards, closes them and waits for the result screen.</summary>
+    internal static GameResultPanel FlipToTheResult(TurnAroundCardPanel cards)
+    {
+        EngineLoop.Run(0.5f);
+        UICamera.SimulateClick(cards.cards[0].gameObject);
+        EngineLoop.Run(2f);
+        UICamera.SimulateClick(cards.OKButton.gameObject);
+        GameResultPanel result = null;
+        Assert.True(ZoneListener.Pump(() => (result = UIManager.instance.GetPanelComp<GameResultPanel>("UI/GameResultPanel", false)) != null));
+        EngineLoop.Run(0.5f);
+        return result;
+    }
+
     [Fact]
     public void LwRoundsArePlayedOnTheSongsClockAndCommittedByTheCore()
     {
@@ -211,13 +224,7 @@ public class DanceMatchTests : IDisposable
         TurnAroundCardPanel cards = null;
         Assert.True(ZoneListener.Pump(() => (cards = UIManager.instance.GetPanelComp<TurnAroundCardPanel>(UIPath.TurnAroundCardPanel, false)) != null));
         Assert.Equal(2, ZoneListener.Frame<GASMatchEndNoti>(heard, (ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_MATCHEND).stMatchEndInfo.arrBalanceResult.Count);
-        EngineLoop.Run(0.5f);
-        UICamera.SimulateClick(cards.cards[0].gameObject);
-        EngineLoop.Run(2f);
-        UICamera.SimulateClick(cards.OKButton.gameObject);
-        GameResultPanel result = null;
-        Assert.True(ZoneListener.Pump(() => (result = UIManager.instance.GetPanelComp<GameResultPanel>("UI/GameResultPanel", false)) != null));
-        EngineLoop.Run(0.5f);
+        GameResultPanel result = FlipToTheResult(cards);
         Assert.Equal("2", result.RankLabel.text);
         Assert.Equal("0", result.ScoreLabel.text);
         LobbyTests.Click(result.gameObject, "OKButton");
