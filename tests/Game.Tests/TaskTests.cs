@@ -64,9 +64,8 @@ public class TaskTests : IDisposable
         DailyActivePanel panel = OpenTaskPanel("mainer");
         // Opening the task list is the condition of the sheet's first main task: the server tells it complete and the main tab lists it.
         Transform grid = panel.transform.Find("mainTask/list/grid");
-        Assert.True(ZoneListener.Pump(() => grid.childCount > 1 && grid.GetChild(1).gameObject.activeSelf));
-        DailyActiveItem row = grid.GetChild(1).GetComponent<DailyActiveItem>();
-        Assert.Equal("Your tasks", row.transform.Find("name").GetComponent<UILabel>().text);
+        DailyActiveItem row = null;
+        Assert.True(ZoneListener.Pump(() => (row = Array.Find(grid.GetComponentsInChildren<DailyActiveItem>(), r => r.gameObject.activeSelf && r.transform.Find("name").GetComponent<UILabel>().text == "Your tasks")) != null));
         UICamera.SimulateClick(row.transform.Find("getBtn").gameObject);
         Assert.True(ZoneListener.Pump(() => MissionProxy.instance.GetMainTaskState(20100001) == (int)TaskState.TASK_STATE_DONE));
         Assert.Equal(2001, server.Frame<TSKGetPrizeResp>((ushort)MSGID_TASKSERVER.MSGID_TSKC_RESP_GETPRIZE).arrPrizeList[0].nItemID);
