@@ -1,12 +1,14 @@
 using System;
+using System.Collections.Generic;
 using RALSAVO;
 using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The arena's job from the world map: the arena task's go button (DailyActiveItem, DailyGotoPanel 11) opens
-/// ArenaPanel on the server stand-in's ranking; a challenge of the dancer ranked above plays a match through the
-/// game's match flow to its result.
+/// The game centre's arena and ranked dance battle from the world map: the task's go button (DailyActiveItem,
+/// DailyGotoPanel 11 and 10) opens ArenaPanel or ThanDancePanel on the server stand-in's ranking or battle
+/// records; a challenge, or a battle matched with another player, plays a match through the game's match flow
+/// to its result.
 /// </summary>
 public class ArenaTests : IDisposable
 {
@@ -17,23 +19,30 @@ public class ArenaTests : IDisposable
         server.Dispose();
     }
 
-    /// <summary>The task button, then the arena task's row: its prize is taken first if it waits, then its go button.</summary>
-    private static ArenaPanel OpenArena(ZoneListener server)
+    /// <summary>The task button, then the task's row: its prize is taken first if it waits, then its go button opens the panel.</summary>
+    private static T OpenFromTaskRow<T>(ZoneListener server, string task, int taskId, string path) where T : Component
     {
         UICamera.SimulateClick(server.MenuBar("UI/LeftMenuComp/LeftMenuComp").TaskBtn.gameObject);
         DailyActivePanel tasks = null;
         Assert.True(ZoneListener.Pump(() => (tasks = UIManager.instance.GetPanelComp<DailyActivePanel>(UIPath.DailyActivePanel)) != null));
         Transform grid = tasks.transform.Find("mainTask/list/grid");
-        Func<DailyActiveItem> row = () => Array.Find(grid.GetComponentsInChildren<DailyActiveItem>(), r => r.gameObject.activeSelf && r.transform.Find("name").GetComponent<UILabel>().text == "The arena");
+        Func<DailyActiveItem> row = () => Array.Find(grid.GetComponentsInChildren<DailyActiveItem>(), r => r.gameObject.activeSelf && r.transform.Find("name").GetComponent<UILabel>().text == task);
         Assert.True(ZoneListener.Pump(() => row() != null));
-        if (MissionProxy.instance.GetMainTaskState(20400001) == 1)
+        if (MissionProxy.instance.GetMainTaskState(taskId) == 1)
         {
             UICamera.SimulateClick(row().transform.Find("getBtn").gameObject);
-            Assert.True(ZoneListener.Pump(() => MissionProxy.instance.GetMainTaskState(20400001) == (int)TaskState.TASK_STATE_DONE));
+            Assert.True(ZoneListener.Pump(() => MissionProxy.instance.GetMainTaskState(taskId) == (int)TaskState.TASK_STATE_DONE));
         }
         UICamera.SimulateClick(row().transform.Find("getBtn").gameObject);
-        ArenaPanel arena = null;
-        Assert.True(ZoneListener.Pump(() => (arena = UIManager.instance.GetPanelComp<ArenaPanel>(UIPath.ArenaPanel)) != null && arena.transform.Find("MyRankLabel").GetComponent<UILabel>().text != string.Empty));
+        T panel = null;
+        Assert.True(ZoneListener.Pump(() => (panel = UIManager.instance.GetPanelComp<T>(path)) != null));
+        return panel;
+    }
+
+    private static ArenaPanel OpenArena(ZoneListener server)
+    {
+        ArenaPanel arena = OpenFromTaskRow<ArenaPanel>(server, "The arena", 20400001, UIPath.ArenaPanel);
+        Assert.True(ZoneListener.Pump(() => arena.transform.Find("MyRankLabel").GetComponent<UILabel>().text != string.Empty));
         EngineLoop.Run(0.5f);
         return arena;
     }
@@ -102,5 +111,44 @@ public class ArenaTests : IDisposable
         Assert.Equal("1", arena.TodayVictoryCountLabel.text);
         Assert.True(arena.RankChangeView.activeSelf);
         Assert.Equal((myRank - 1).ToString(), arena.MyRankGo.transform.Find("RankLabel").GetComponent<UILabel>().text);
+    }
+
+    [Fact]
+    public void DanceBattleStartIsMatchedWithTheWaitingPlayerAndTheWonBattleIsRecorded()
+    {
+        List<byte[]> heard = new List<byte[]>();
+        GameServer.Session other = ZoneListener.OtherPlayer("waiter", heard);
+        ZoneListener.Send(other, (ushort)MSGID_SMALLGAMESERVER.MSGID_CSGS_REQ_GAMESTART, new SGSGameStartReq());
+        Assert.True(server.EnterWorldMap("battler"));
+        ThanDancePanel battle = OpenFromTaskRow<ThanDancePanel>(server, "The dance battle", 20400002, UIPath.ThanDancePanel);
+        Assert.True(ZoneListener.Pump(() => battle.PKCountLabel.text == "0"));
+        Assert.Equal(Singleton<StringTableReader>.instance.GetItem("ThanDanceGameTime", DateTimeUtils.TimeFormat((int)new DateTimeOffset(DateTime.UtcNow.Date.AddDays(1)).ToUnixTimeSeconds(), "yyyy-MM-dd HH:mm")), battle.GameInfoLabel.text);
+
+        // The start is matched with the waiting player: a PK match of both. He lets his keys go; I play mine.
+        UICamera.SimulateClick(battle.StartBtn.gameObject);
+        GameObject panel = null;
+        Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.GamePlay && (panel = UIManager.instance.GetExistPanel(UIPath.LwBelroraPanel)) != null));
+        Assert.Equal(GameMode.enmGameMode_PK, server.Frame<GASStartLoadingNoti>((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_STARTLOADING).gameMode);
+        ZoneListener.Send(other, (ushort)MSGID_GAMESERVER.MSGID_CGAS_REQ_LOADPERCENT, new GASLoadPercentReq { nPercent = 100 });
+        Assert.True(ZoneListener.Pump(() => AudioManager.instance.IsBGPlaying()));
+        for (uint round = 0; round <= 2; round++)
+        {
+            ZoneListener.Send(other, (ushort)MSGID_GAMESERVER.MSGID_CGAS_REQ_COMMITOPERATION, new GASCommitOperationReq { nRoleID = other.RoleId, nRoundIndex = round, arrKeyCommit = { new KeyCommit { nKeyInfo = (int)(KeyInfo.enmKeyInfo_Miss | KeyInfo.eFlip_1) } } });
+        }
+        PlayEveryKey(panel, 4);
+        TurnAroundCardPanel cards = null;
+        Assert.True(ZoneListener.Pump(() => (cards = UIManager.instance.GetPanelComp<TurnAroundCardPanel>(UIPath.TurnAroundCardPanel, false)) != null));
+        Assert.Equal("1", DanceMatchTests.FlipToTheResult(cards).RankLabel.text);
+        LobbyTests.Click(UIManager.instance.GetExistPanel("UI/GameResultPanel"), "OKButton");
+        Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.WorldMap && !GameManager.instance.statePending));
+        EngineLoop.Run(0.5f);
+
+        // Back at the battle: my win, the battle's report and the last opponent.
+        battle = OpenFromTaskRow<ThanDancePanel>(server, "The dance battle", 20400002, UIPath.ThanDancePanel);
+        Assert.True(ZoneListener.Pump(() => battle.transform.Find("LastRecord/Info/LastRecordRoleNaleLabel").GetComponent<UILabel>().text == "waiter"));
+        Assert.Equal("1", battle.WinCountLabel.text);
+        Assert.Equal("1", battle.WinStreakCountLabel.text);
+        Assert.Equal(Singleton<StringTableReader>.instance.GetItem("Win"), battle.transform.Find("LastRecord/LastResultLabel").GetComponent<UILabel>().text);
+        Assert.True(ZoneListener.Pump(() => battle.reportLabel.text.StartsWith(RoleManager.instance.myPlayerData.publicInfo.Nick + " beat waiter")));
     }
 }
