@@ -111,6 +111,17 @@ public class ArenaTests : IDisposable
         Assert.Equal("1", arena.TodayVictoryCountLabel.text);
         Assert.True(arena.RankChangeView.activeSelf);
         Assert.Equal((myRank - 1).ToString(), arena.MyRankGo.transform.Find("RankLabel").GetComponent<UILabel>().text);
+
+        // The day's victory opens the first chest; its prize is taken through the confirm dialog, once.
+        GameObject chest = arena.TreasureBox.Find("TreasureTemp(Clone)").gameObject;
+        Assert.True(chest.GetComponent<TweenRotation>().enabled);
+        UICamera.SimulateClick(chest);
+        DailyActiveConfirmPanel confirm = null;
+        Assert.True(ZoneListener.Pump(() => (confirm = UIManager.instance.GetPanelComp<DailyActiveConfirmPanel>(UIPath.DailyActiveConfirmPanel)) != null));
+        EngineLoop.Run(0.5f);
+        UICamera.SimulateClick(confirm.m_Ok);
+        Assert.True(ZoneListener.Pump(() => chest.transform.Find("gou").gameObject.activeSelf && !chest.GetComponent<TweenRotation>().enabled));
+        Assert.Equal(0, server.Frame<SGSArenaResp>((ushort)MSGID_SMALLGAMESERVER.MSGID_SGSC_RESP_ARENA).nErrorCode);
     }
 
     [Fact]
