@@ -188,14 +188,75 @@ public class ActivityTests : IDisposable
         UICamera.SimulateClick(wheel.m_DrawBtn);
         Assert.True(ZoneListener.Pump(() => server.Frame<ACSRaffleOperateResp>((ushort)MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_RAFFLEOPERATE).nErrorCode != 0));
     }
-    [Fact]
-    public void AMoleStruckWithABoughtTicketTurnsUpThePrizeTheServerPicked()
+    /// <summary>Opens the lucky window from the world map and the tab of a raffle activity that runs.</summary>
+    private LuckyActivityPanel OpenRaffleTab(string account, ActSubType raffle)
     {
-        OpenLuckyDraw("striker");
-        // The whack-a-mole runs (the frame sheet lists it), so the lucky window has its tab.
+        OpenLuckyDraw(account);
         LuckyActivityPanel window = UIManager.instance.GetPanelComp<LuckyActivityPanel>(UIPath.LuckyActivityPanel, false);
+        UICamera.SimulateClick(window.m_TabGrid.transform.Find(raffle.ToString()).gameObject);
+        return window;
+    }
+
+    [Fact]
+    public void APoolSwitchedFromARafflePageDealsTheNextBoardFromIt()
+    {
+        LuckyActivityPanel window = OpenRaffleTab("switcher", ActSubType.enmActSubType_RaffleMouse);
+        Assert.True(ZoneListener.Pump(() => window.m_MouseHitPanel.costNumLabel.text == "1"));
+        UICamera.SimulateClick(window.m_MouseHitPanel.changePrizeBtn);
+        ChangePrizePanel pools = null;
+        // A row a batch of the pool, named after its place (looked up among the rows: Find would make a blank one).
+        Func<string, GameObject> switchOf = name =>
+        {
+            foreach (Transform row in pools.m_renderGrid.transform)
+                if (row.name == name) return row.Find("selectedBtn").gameObject;
+            return null;
+        };
+        Assert.True(ZoneListener.Pump(() => (pools = UIManager.instance.GetPanelComp<ChangePrizePanel>(UIPath.ChangePrizePanel, false)) != null && switchOf("1") != null));
+        // The board's batch (the first) has no switch button; the second has.
+        Assert.False(switchOf("0").activeSelf);
+        GameObject second = switchOf("1");
+        UICamera.SimulateClick(second);
+        Assert.True(ZoneListener.Pump(() => !second.activeSelf && switchOf("0").activeSelf));
+        Assert.Equal(2, server.Frame<ACTRaffleBatchResp>((ushort)MSGID_ACTSERVER.MSGID_ACTC_RESP_RAFFLEBATCH).nBatch);
+        // The window opened again deals the board from the second batch.
+        UICamera.SimulateClick(pools.m_closeBtn);
+        UICamera.SimulateClick(window.m_Close);
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanelComp<LuckyActivityPanel>(UIPath.LuckyActivityPanel, false) == null));
+        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").RaffleBtn.gameObject);
+        Assert.True(ZoneListener.Pump(() => (window = UIManager.instance.GetPanelComp<LuckyActivityPanel>(UIPath.LuckyActivityPanel, false)) != null));
+        EngineLoop.Run(0.2f);
         UICamera.SimulateClick(window.m_TabGrid.transform.Find("enmActSubType_RaffleMouse").gameObject);
-        MouseHitForActivePanel page = window.m_MouseHitPanel;
+        Assert.True(ZoneListener.Pump(() => server.Frame<ACTGetRaffleInfoResp>((ushort)MSGID_ACTSERVER.MSGID_ACTC_RESP_GETRAFFLEINFO).nPoolBatch == 2));
+    }
+
+    [Fact]
+    public void ACardTurnedOverAfterTheShuffleShowsThePrizeTheServerPicked()
+    {
+        DrawCardShow cards = OpenRaffleTab("flipper", ActSubType.enmActSubType_RaffleCard_9).m_LuckDrawCardPanel.drawCardShow;
+        // The nine cards are shown face up, then shuffled face down.
+        Assert.True(ZoneListener.Pump(() => cards.renderRoot.transform.childCount == 9));
+        Assert.True(ZoneListener.Pump(() => !LuckDrawCardProxy.instance.doingAnimation));
+        Transform card = cards.renderRoot.transform.GetChild(0);
+        Assert.True(card.Find("mask").gameObject.activeSelf);
+        // Turning it over asks to pay a ticket (bought on the way), then the server picks its prize.
+        UICamera.SimulateClick(card.Find("mask").gameObject);
+        HappyActCardTips tips = null;
+        Assert.True(ZoneListener.Pump(() => (tips = UIManager.instance.GetPanelComp<HappyActCardTips>(UIPath.HappyActCardTips, false)) != null));
+        EngineLoop.Run(0.2f);
+        UICamera.SimulateClick(tips.okBtn.gameObject);
+        ACTRaffleResp turned = null;
+        Assert.True(ZoneListener.Pump(() => (turned = server.Frame<ACTRaffleResp>((ushort)MSGID_ACTSERVER.MSGID_ACTC_RESP_RAFFLE)) != null));
+        Assert.Equal(1, turned.rafflePrize.id);
+        // After the flop the card lies face up with the prize.
+        Assert.True(ZoneListener.Pump(() => !card.Find("mask").gameObject.activeSelf));
+        Assert.Equal(StoreProxy.GetItemQuantityString(ItemReader.instance.GetItem((uint)turned.rafflePrize.itemID), (uint)turned.rafflePrize.quantity), card.Find("num").GetComponent<UILabel>().text);
+    }
+
+    [Fact]
+    public void AMoleStruckWithABoughtTicketTurnsUpThePrizeTheServerPickedAndAResetDealsANewBoard()
+    {
+        // The whack-a-mole runs (the frame sheet lists it), so the lucky window has its tab.
+        MouseHitForActivePanel page = OpenRaffleTab("striker", ActSubType.enmActSubType_RaffleMouse).m_MouseHitPanel;
         Assert.True(ZoneListener.Pump(() => page.gameObject.activeSelf && page.costNumLabel.text == "1"));
         Assert.Equal(9, server.Frame<ACTGetRaffleInfoResp>((ushort)MSGID_ACTSERVER.MSGID_ACTC_RESP_GETRAFFLEINFO).prizeList.Count);
         // Without a ticket a strike offers the ticket instead.
@@ -214,5 +275,77 @@ public class ActivityTests : IDisposable
         // The mole is gone and the prize shows at its hole.
         Assert.True(ZoneListener.Pump(() => page.transform.Find("rewardsGrids/m_4").gameObject.activeSelf));
         Assert.False(hole.activeSelf);
+        // A reset (confirmed) deals a new board, told by the refresh notice: the mole is back at the hole.
+        UICamera.SimulateClick(page.reflushBtn);
+        StoreTests.ConfirmBox();
+        Assert.True(ZoneListener.Pump(() => hole.activeSelf && !page.transform.Find("rewardsGrids/m_4").gameObject.activeSelf));
+    }
+    /// <summary>Opens the theme activity from its world map button (it shows while its activity runs), once its items have come.</summary>
+    private AutumnFestivityPanel OpenTheme()
+    {
+        Assert.True(ZoneListener.Pump(() => server.Frame<ACSGetDreamAutumnRewardInfoResp>((ushort)MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_GETDREAMAUTUMNREWARDINFO) != null));
+        DateTime read = DateTime.UtcNow.AddSeconds(0.5);
+        ZoneListener.Pump(() => DateTime.UtcNow > read);
+        GameObject button = ZoneListener.MenuGridButton("ThemeActivityBtn");
+        Assert.NotNull(button);
+        UICamera.SimulateClick(button);
+        AutumnFestivityPanel page = null;
+        Assert.True(ZoneListener.Pump(() => (page = UIManager.instance.GetPanelComp<AutumnFestivityPanel>(UIPath.AutumnFestivityPanel, false)) != null && page.m_Items2.GetItem(0) != null));
+        EngineLoop.Run(0.2f);
+        return page;
+    }
+
+    [Fact]
+    public void TheThemeActivitysTierIsTakenOnceTheRoleHoldsItsItem()
+    {
+        Assert.True(server.EnterWorldMap("themer"));
+        AutumnFestivityPanel page = OpenTheme();
+        Assert.Equal("Long hair", page.m_Items1.GetItem(0).Name.text);
+        Assert.False(page.m_Items1.GetItem(0).Sign.activeSelf);
+        Assert.True(UIGrayWidget.Get(page.m_Items2.GetItem(0).Btn).Gray);
+        UICamera.SimulateClick(page.m_CloseBtn);
+
+        // The carnival's first-day gift holds the theme's item; the bag opened from the world map fetches it.
+        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").CarnivalBtn.gameObject);
+        ActiveHappy7DayPanel carnival = null;
+        Assert.True(ZoneListener.Pump(() => (carnival = UIManager.instance.GetPanelComp<ActiveHappy7DayPanel>(UIPath.ActiveHappy7DayPanel, false)) != null && carnival.m_Grid.transform.childCount == 1));
+        UICamera.SimulateClick(carnival.m_Grid.transform.GetChild(0).Find("receive").gameObject);
+        RewardGiftView gift = null;
+        Assert.True(ZoneListener.Pump(() => (gift = UIManager.instance.GetPanelComp<RewardGiftView>(UIPath.RewardGiftView, false)) != null));
+        UICamera.SimulateClick(gift.transform.Find("root/bg/Sprite").gameObject);
+        UICamera.SimulateClick(carnival.m_CloseBtn);
+        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").BagBtn.gameObject);
+        Assert.True(ZoneListener.Pump(() => ItemProxy.instance.GetItemCountByItemID(2001, 0) == 1 && !UIManager.instance.IsPanelActive(UIPath.RewardGiftView)));
+
+        page = OpenTheme();
+        Assert.True(page.m_Items1.GetItem(0).Sign.activeSelf);
+        UICamera.SimulateClick(page.m_Items2.GetItem(0).Btn);
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.IsPanelActive(UIPath.RewardGiftView)));
+        Assert.Equal(0, server.Frame<ACSReceiveDreamAutumnRewardResp>((ushort)MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_RECEIVEDREAMAUTUMNREWARD).nErrorCode);
+        gift = UIManager.instance.GetPanelComp<RewardGiftView>(UIPath.RewardGiftView, false);
+        Assert.Equal("Exp card", gift.transform.Find("root/Scroll View/Grid/0/name").GetComponent<UILabel>().text);
+    }
+    [Fact]
+    public void TheGiftWheelsFreeSpinShowsThePrizeTheServerPickedAndASecondIsRefused()
+    {
+        Assert.True(server.EnterWorldMap("olga"));
+        // The gift wheel is open (a special activity), so its menu button shows.
+        GameObject button = ZoneListener.MenuGridButton("CustomActivity3Btn");
+        Assert.NotNull(button);
+        UICamera.SimulateClick(button);
+        RandGift wheel = null;
+        Assert.True(ZoneListener.Pump(() => (wheel = UIManager.instance.GetPanelComp<RandGift>(UIPath.RandGift_prefabName, false)) != null && wheel.m_FreeTimes.text == "1"));
+        UICamera.SimulateClick(wheel.m_SpinBtn);
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.IsPanelActive(UIPath.RewardGiftView)));
+        ACSSpecialActionResp spun = server.Frame<ACSSpecialActionResp>((ushort)MSGID_ACTIVITYSERVER.MSGID_ACSC_RESP_SPECIALACTION);
+        RewardGiftView gift = UIManager.instance.GetPanelComp<RewardGiftView>(UIPath.RewardGiftView, false);
+        Assert.Equal(ItemReader.instance.GetItem((uint)spun.itemList[0].nItemID).Name, gift.transform.Find("root/Scroll View/Grid/0/name").GetComponent<UILabel>().text);
+        // The free spin is used: another is refused by the wheel before any request.
+        UICamera.SimulateClick(gift.transform.Find("root/bg/Sprite").gameObject);
+        UICamera.SimulateClick(wheel.m_SpinBtn);
+        MessagePanel message = null;
+        Assert.True(ZoneListener.Pump(() => (message = UIManager.instance.GetPanelComp<MessagePanel>(UIPath.MessagePanel, false)) != null));
+        EngineLoop.Run(0.5f);
+        Assert.Equal(Singleton<StringTableReader>.instance.GetItem("RanfGiftBuy_1"), message.MessageLabel.text);
     }
 }
