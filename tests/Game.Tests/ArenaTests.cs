@@ -19,29 +19,31 @@ public class ArenaTests : IDisposable
         server.Dispose();
     }
 
-    /// <summary>The task button, then the task's row: its prize is taken first if it waits, then its go button opens the panel.</summary>
-    private static T OpenFromTaskRow<T>(ZoneListener server, string task, int taskId, string path) where T : Component
+    /// <summary>The task button, then the tasks' rows: each one's prize is taken if it waits, then the last one's go button opens the panel.</summary>
+    private static T OpenFromTaskRow<T>(ZoneListener server, string path, params (string name, int id)[] rows) where T : Component
     {
         UICamera.SimulateClick(server.MenuBar("UI/LeftMenuComp/LeftMenuComp").TaskBtn.gameObject);
         DailyActivePanel tasks = null;
         Assert.True(ZoneListener.Pump(() => (tasks = UIManager.instance.GetPanelComp<DailyActivePanel>(UIPath.DailyActivePanel)) != null));
-        Transform grid = tasks.transform.Find("mainTask/list/grid");
-        Func<DailyActiveItem> row = () => Array.Find(grid.GetComponentsInChildren<DailyActiveItem>(), r => r.gameObject.activeSelf && r.transform.Find("name").GetComponent<UILabel>().text == task);
-        Assert.True(ZoneListener.Pump(() => row() != null));
-        if (MissionProxy.instance.GetMainTaskState(taskId) == 1)
+        foreach ((string name, int id) in rows)
         {
-            UICamera.SimulateClick(row().transform.Find("getBtn").gameObject);
-            Assert.True(ZoneListener.Pump(() => MissionProxy.instance.GetMainTaskState(taskId) == (int)TaskState.TASK_STATE_DONE));
+            Assert.True(ZoneListener.Pump(() => TaskTests.MainTaskRow(tasks, name) != null));
+            if (MissionProxy.instance.GetMainTaskState(id) == 1)
+            {
+                UICamera.SimulateClick(TaskTests.MainTaskRow(tasks, name).transform.Find("getBtn").gameObject);
+                Assert.True(ZoneListener.Pump(() => MissionProxy.instance.GetMainTaskState(id) == (int)TaskState.TASK_STATE_DONE));
+            }
         }
-        UICamera.SimulateClick(row().transform.Find("getBtn").gameObject);
+        UICamera.SimulateClick(TaskTests.MainTaskRow(tasks, rows[rows.Length - 1].name).transform.Find("getBtn").gameObject);
         T panel = null;
         Assert.True(ZoneListener.Pump(() => (panel = UIManager.instance.GetPanelComp<T>(path)) != null));
         return panel;
     }
 
+    /// <summary>The arena opens at level 2 (openModule sheet): the first main task's prize, its experience, comes first.</summary>
     private static ArenaPanel OpenArena(ZoneListener server)
     {
-        ArenaPanel arena = OpenFromTaskRow<ArenaPanel>(server, "The arena", 20400001, UIPath.ArenaPanel);
+        ArenaPanel arena = OpenFromTaskRow<ArenaPanel>(server, UIPath.ArenaPanel, ("Your tasks", 20100001), ("The arena", 20400001));
         Assert.True(ZoneListener.Pump(() => arena.transform.Find("MyRankLabel").GetComponent<UILabel>().text != string.Empty));
         EngineLoop.Run(0.5f);
         return arena;
@@ -131,7 +133,7 @@ public class ArenaTests : IDisposable
         GameServer.Session other = ZoneListener.OtherPlayer("waiter", heard);
         ZoneListener.Send(other, (ushort)MSGID_SMALLGAMESERVER.MSGID_CSGS_REQ_GAMESTART, new SGSGameStartReq());
         Assert.True(server.EnterWorldMap("battler"));
-        ThanDancePanel battle = OpenFromTaskRow<ThanDancePanel>(server, "The dance battle", 20400002, UIPath.ThanDancePanel);
+        ThanDancePanel battle = OpenFromTaskRow<ThanDancePanel>(server, UIPath.ThanDancePanel, ("The dance battle", 20400002));
         Assert.True(ZoneListener.Pump(() => battle.PKCountLabel.text == "0"));
         Assert.Equal(Singleton<StringTableReader>.instance.GetItem("ThanDanceGameTime", DateTimeUtils.TimeFormat((int)new DateTimeOffset(DateTime.UtcNow.Date.AddDays(1)).ToUnixTimeSeconds(), "yyyy-MM-dd HH:mm")), battle.GameInfoLabel.text);
 
@@ -155,7 +157,7 @@ public class ArenaTests : IDisposable
         EngineLoop.Run(0.5f);
 
         // Back at the battle: my win, the battle's report and the last opponent.
-        battle = OpenFromTaskRow<ThanDancePanel>(server, "The dance battle", 20400002, UIPath.ThanDancePanel);
+        battle = OpenFromTaskRow<ThanDancePanel>(server, UIPath.ThanDancePanel, ("The dance battle", 20400002));
         Assert.True(ZoneListener.Pump(() => battle.transform.Find("LastRecord/Info/LastRecordRoleNaleLabel").GetComponent<UILabel>().text == "waiter"));
         Assert.Equal("1", battle.WinCountLabel.text);
         Assert.Equal("1", battle.WinStreakCountLabel.text);

@@ -110,9 +110,9 @@ public class ProfileTests : IDisposable
         UICamera.SimulateClick(server.MenuBar("UI/LeftMenuComp/LeftMenuComp").TaskBtn.gameObject);
         DailyActivePanel tasks = null;
         Assert.True(ZoneListener.Pump(() => (tasks = UIManager.instance.GetPanelComp<DailyActivePanel>(UIPath.DailyActivePanel)) != null));
-        Transform grid = tasks.transform.Find("mainTask/list/grid");
-        Assert.True(ZoneListener.Pump(() => grid.childCount > 1 && grid.GetChild(1).gameObject.activeSelf));
-        GameObject go = grid.GetChild(1).Find("getBtn").gameObject;
+        DailyActiveItem row = null;
+        Assert.True(ZoneListener.Pump(() => (row = TaskTests.MainTaskRow(tasks, "Your tasks")) != null));
+        GameObject go = row.transform.Find("getBtn").gameObject;
         UICamera.SimulateClick(go);
         Assert.True(ZoneListener.Pump(() => MissionProxy.instance.GetMainTaskState(20100001) == (int)TaskState.TASK_STATE_DONE));
         UICamera.SimulateClick(go);

@@ -58,14 +58,19 @@ public class TaskTests : IDisposable
         Assert.Equal(ActivityType.ACTIVITY_SCORE_REWARD, server.Frame<ACSRecvPrizeResp>(recv).actType);
     }
 
+    /// <summary>The shown row of the main tab that has that task's name (the sheet's tasks are sorted, not in its order).</summary>
+    public static DailyActiveItem MainTaskRow(DailyActivePanel panel, string task)
+    {
+        return Array.Find(panel.transform.Find("mainTask/list/grid").GetComponentsInChildren<DailyActiveItem>(), r => r.gameObject.activeSelf && r.transform.Find("name").GetComponent<UILabel>().text == task);
+    }
+
     [Fact]
     public void MainTaskCompletedByItsActionIsClaimed()
     {
         DailyActivePanel panel = OpenTaskPanel("mainer");
         // Opening the task list is the condition of the sheet's first main task: the server tells it complete and the main tab lists it.
-        Transform grid = panel.transform.Find("mainTask/list/grid");
         DailyActiveItem row = null;
-        Assert.True(ZoneListener.Pump(() => (row = Array.Find(grid.GetComponentsInChildren<DailyActiveItem>(), r => r.gameObject.activeSelf && r.transform.Find("name").GetComponent<UILabel>().text == "Your tasks")) != null));
+        Assert.True(ZoneListener.Pump(() => (row = MainTaskRow(panel, "Your tasks")) != null));
         UICamera.SimulateClick(row.transform.Find("getBtn").gameObject);
         Assert.True(ZoneListener.Pump(() => MissionProxy.instance.GetMainTaskState(20100001) == (int)TaskState.TASK_STATE_DONE));
         Assert.Equal(2001, server.Frame<TSKGetPrizeResp>((ushort)MSGID_TASKSERVER.MSGID_TSKC_RESP_GETPRIZE).arrPrizeList[0].nItemID);
@@ -75,12 +80,12 @@ public class TaskTests : IDisposable
     public void ExperienceInAMainTasksPrizeRaisesTheLevelWithItsNoticeAndTheFeatureItUnlocks()
     {
         DailyActivePanel panel = OpenTaskPanel("climber");
-        Transform grid = panel.transform.Find("mainTask/list/grid");
-        Assert.True(ZoneListener.Pump(() => grid.childCount > 1 && grid.GetChild(1).gameObject.activeSelf));
+        DailyActiveItem row = null;
+        Assert.True(ZoneListener.Pump(() => (row = MainTaskRow(panel, "Your tasks")) != null));
         Assert.Equal(1, RoleManager.instance.RoleLevel);
         // The first main task's prize holds 100 experience (item 183), what level 1 needs (level sheet): the server
         // raises the level and tells the client, which shows the level-up notice.
-        UICamera.SimulateClick(grid.GetChild(1).Find("getBtn").gameObject);
+        UICamera.SimulateClick(row.transform.Find("getBtn").gameObject);
         LevelUp levelUp = null;
         Assert.True(ZoneListener.Pump(() => (levelUp = UIManager.instance.GetPanelComp<LevelUp>(UIPath.LevelUp_prefabName, false)) != null));
         Assert.Equal("2", levelUp.transform.Find("levelnum/Label").GetComponent<UILabel>().text);
