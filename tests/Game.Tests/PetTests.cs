@@ -69,11 +69,11 @@ public class PetTests : IDisposable
         return eggs;
     }
 
-    [Fact]
-    public void AnEggBoughtFromTheEggListHatchesIsNamedAndThePetWorksRisesARarityIsFedAndItsShardsMakeAnEgg()
+    /// <summary>Buys the egg from the egg list that the menu's pet entry shows to a role without a pet, hatches it, names the pet Mimi and opens the pet panel on it.</summary>
+    private SpritePetMainPanel HatchMimi(string account)
     {
         // No pet yet: the egg list, whose egg is bought (for nothing) and then offered to hatch.
-        SpritePetSmashEggPanel eggs = OpenEggList(server, "hatcher");
+        SpritePetSmashEggPanel eggs = OpenEggList(server, account);
         GameObject map = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel);
         GameObject menu = null;
         PetEggItem egg = eggs.m_petEggs.GetItem(0);
@@ -108,8 +108,21 @@ public class PetTests : IDisposable
         SpritePetMainPanel pets = null;
         Assert.True(ZoneListener.Pump(() => (pets = UIManager.instance.GetPanelComp<SpritePetMainPanel>(UIPath.SpritePetMainPanel, false)) != null
             && GameUtils.GetComponentInChildrenByName<UILabel>(pets.m_PetMessage, "petname").text == "Mimi"));
+        return pets;
+    }
+
+    [Fact]
+    public void AnEggBoughtFromTheEggListHatchesIsNamedAndThePetWorksRisesARarityIsFedAndItsShardsMakeAnEgg()
+    {
+        SpritePetMainPanel pets = HatchMimi("hatcher");
+        GameObject map = UIManager.instance.GetExistPanel(UIPath.WorldMapPanel);
+        GameObject menu = null;
+        ItemTipsPanel tips = null;
 
         // Work: the first job of the sheet, confirmed; once its time has run, its button takes the prize.
+        // The work button's red dot shows while the free pet can work, not while it works.
+        GameObject workBtn = pets.m_Table.transform.Find("btn3").gameObject;
+        Assert.True(ZoneListener.Pump(() => ActivityTests.Badge(workBtn)));
         UICamera.SimulateClick(pets.m_Table.transform.Find("btn3").gameObject);
         SpritePetWorkView work = null;
         Assert.True(ZoneListener.Pump(() => (work = UIManager.instance.GetPanelComp<SpritePetWorkView>(UIPath.SpritePetWorkView, false)) != null && work.wrapImpl.GetItem(0) != null));
@@ -120,7 +133,7 @@ public class PetTests : IDisposable
         MessageBoxPanel box = null;
         Assert.True(ZoneListener.Pump(() => (box = UIManager.instance.GetPanelComp<MessageBoxPanel>(UIPath.MessageBox, false)) != null && box.gameObject.activeSelf));
         UICamera.SimulateClick(box.transform.Find("OKBtn").gameObject);
-        Assert.True(ZoneListener.Pump(() => work.m_NumberCount.text == "2/3"));
+        Assert.True(ZoneListener.Pump(() => work.m_NumberCount.text == "2/3" && !ActivityTests.Badge(workBtn)));
         Assert.Equal(SpriteWorkWay.enmWorkWay_Conductor, server.Frame<PESStartWorkReq>((ushort)MSGID_PETSERVER.MSGID_CPES_REQ_STARTWORK).way);
         DateTime done = DateTime.UtcNow.AddSeconds(3);
         Assert.True(ZoneListener.Pump(() => DateTime.UtcNow > done));
@@ -133,7 +146,7 @@ public class PetTests : IDisposable
         UICamera.SimulateClick(work.wrapImpl.GetItem(0).m_btn);
         Assert.True(ZoneListener.Pump(() => server.Frame<PESGetWorkRewardResp>((ushort)MSGID_PETSERVER.MSGID_PESC_RESP_GETWORKREWARD) != null));
         Assert.Equal(5301, server.Frame<PESGetWorkRewardResp>((ushort)MSGID_PETSERVER.MSGID_PESC_RESP_GETWORKREWARD).prize[0].nItemID);
-        Assert.True(ZoneListener.Pump(() => UIManager.instance.IsPanelActive(UIPath.RewardGiftView)));
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.IsPanelActive(UIPath.RewardGiftView) && ActivityTests.Badge(workBtn)));
 
         // Rarity: without the rarity's stone the button offers it to buy; with it, the pet rises.
         UICamera.SimulateClick(pets.m_Table.transform.Find("btn2").gameObject);
@@ -155,7 +168,7 @@ public class PetTests : IDisposable
         SpritePetFeedView feed = null;
         Assert.True(ZoneListener.Pump(() => (feed = UIManager.instance.GetPanelComp<SpritePetFeedView>(SpriteFeedProxy.SpritePetFeedView, false)) != null && feed.wrapImpl.GetItem(0) != null));
         Assert.Equal("Sprite candy", feed.wrapImpl.GetItem(0).m_name.text);
-        Assert.Equal("0/100", feed.m_growlabel.text);
+        Assert.Equal("0/30", feed.m_growlabel.text);
         EngineLoop.Run(0.2f);
         UICamera.SimulateClick(feed.wrapImpl.GetItem(0).gameObject);
         Assert.True(ZoneListener.Pump(() => (tips = UIManager.instance.GetPanelComp<ItemTipsPanel>(UIPath.ItemTipsPanel, false)) != null));
@@ -163,7 +176,7 @@ public class PetTests : IDisposable
         Assert.True(ZoneListener.Pump(() => Singleton<ItemProxy>.instance.GetItemCountByItemID(5201) == 1));
         UICamera.SimulateClick(tips.m_Close);
         UICamera.SimulateClick(feed.wrapImpl.GetItem(0).gameObject);
-        Assert.True(ZoneListener.Pump(() => feed.m_growlabel.text == "10/100"));
+        Assert.True(ZoneListener.Pump(() => feed.m_growlabel.text == "10/30"));
         Assert.Equal(5201, server.Frame<PESFeedSpriteReq>((ushort)MSGID_PETSERVER.MSGID_CPES_REQ_FEEDSPRITE).goodsId);
 
         // Composite: the job's three shards (seen once the bag is fetched again, from the menu's bag) make an egg.
@@ -282,5 +295,77 @@ public class PetTests : IDisposable
         UICamera.SimulateClick(garden.m_OpWater);
         Assert.True(ZoneListener.Pump(() => !Singleton<GardenProxy>.instance.m_Pots[1].bToWater));
         Assert.Equal(tess.RoleId, server.Frame<RLSGardenWaterReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENWATER).nRoleID);
+    }
+
+    [Fact]
+    public void AFedPetRisesALevelOnceItsGrowthIsFullAndItsPhysicalAndMoodTabsFeedTheirFoods()
+    {
+        SpritePetMainPanel pets = HatchMimi("feeder");
+        UICamera.SimulateClick(pets.m_Table.transform.Find("btn1").gameObject);
+        SpritePetFeedView feed = null;
+        Assert.True(ZoneListener.Pump(() => (feed = UIManager.instance.GetPanelComp<SpritePetFeedView>(SpriteFeedProxy.SpritePetFeedView, false)) != null && feed.wrapImpl.GetItem(0) != null));
+        EngineLoop.Run(0.2f);
+        UICamera.SimulateClick(feed.wrapImpl.GetItem(0).gameObject);
+        ItemTipsPanel tips = null;
+        Assert.True(ZoneListener.Pump(() => (tips = UIManager.instance.GetPanelComp<ItemTipsPanel>(UIPath.ItemTipsPanel, false)) != null));
+        for (int i = 1; i <= 3; i++)
+        {
+            UICamera.SimulateClick(tips.m_BuyBtn);
+            Assert.True(ZoneListener.Pump(() => Singleton<ItemProxy>.instance.GetItemCountByItemID(5201) == i));
+        }
+        UICamera.SimulateClick(tips.m_Close);
+        // Three candies fill level 1's growth (30): the pet is at level 2, whose most is 100.
+        foreach (string growth in new[] { "10/30", "20/30", "30/100" })
+        {
+            UICamera.SimulateClick(feed.wrapImpl.GetItem(0).gameObject);
+            Assert.True(ZoneListener.Pump(() => feed.m_growlabel.text == growth));
+        }
+        Assert.Equal(2, SpritePetProxy.instance.GetPet(RoleManager.instance.RoleId, server.Frame<PESFeedSpriteResp>((ushort)MSGID_PETSERVER.MSGID_PESC_RESP_FEEDSPRITE).property.uuid).level);
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanelComp<SpriteUpgradeEffect>(UIPath.SpriteUpgradeEffect, false) != null));
+
+        // The physical tab lists the physical food, whose juice (bought) raises it.
+        UICamera.SimulateClick(feed.transform.Find("tabs/physical").gameObject);
+        Assert.True(ZoneListener.Pump(() => feed.wrapMoodImpl.GetItem(0) != null && feed.wrapMoodImpl.GetItem(0).m_name.text == "Sprite juice" && feed.m_otherlabel.text == "0/100"));
+        EngineLoop.Run(0.2f);
+        UICamera.SimulateClick(feed.wrapMoodImpl.GetItem(0).gameObject);
+        Assert.True(ZoneListener.Pump(() => (tips = UIManager.instance.GetPanelComp<ItemTipsPanel>(UIPath.ItemTipsPanel, false)) != null && tips.gameObject.activeSelf));
+        UICamera.SimulateClick(tips.m_BuyBtn);
+        Assert.True(ZoneListener.Pump(() => Singleton<ItemProxy>.instance.GetItemCountByItemID(5202) == 1));
+        UICamera.SimulateClick(tips.m_Close);
+        UICamera.SimulateClick(feed.wrapMoodImpl.GetItem(0).gameObject);
+        Assert.True(ZoneListener.Pump(() => feed.m_otherlabel.text == "20/100"));
+        Assert.Equal(SpriteFeedWay.enmPhysicalWay, server.Frame<PESFeedSpriteReq>((ushort)MSGID_PETSERVER.MSGID_CPES_REQ_FEEDSPRITE).way);
+
+        UICamera.SimulateClick(feed.transform.Find("tabs/mood").gameObject);
+        Assert.True(ZoneListener.Pump(() => feed.wrapMoodImpl.GetItem(0).m_name.text == "Sprite toy" && feed.m_otherlabel.text == "0/100"));
+        Assert.Equal(SpriteFeedWay.enmMoodWay, server.Frame<PESGetFeedStatusReq>((ushort)MSGID_PETSERVER.MSGID_CPES_REQ_GETFEEDSTATUS).way);
+    }
+
+    [Fact]
+    public void MyLoversPetShowsOnThePetPanelsLoverTab()
+    {
+        var heard = new System.Collections.Generic.List<byte[]>();
+        GameServer.Session yves = ZoneListener.OtherPlayer("yves", heard);
+        try
+        {
+            ZoneListener.Send(yves, (ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_BUY, new PDBBuyReq { nRoleID = yves.RoleId, arrGoodsInfo = { new ItemExtra { nItemID = 200, nQuantity = 1 }, new ItemExtra { nItemID = 5001, nQuantity = 1 } } });
+            ZoneListener.Send(yves, (ushort)MSGID_PETSERVER.MSGID_CPES_REQ_SMASHEGG, new PESSmashEggReq { eggid = 5001 });
+            ZoneListener.Send(yves, (ushort)MSGID_PETSERVER.MSGID_CPES_REQ_CHANGENAME, new PESChangeNameReq { uuid = (long)ZoneListener.Frame<PESSmashEggResp>(heard, (ushort)MSGID_PETSERVER.MSGID_PESC_RESP_SMASHEGG).status.property.uuid, name = "Rex" });
+            SpritePetMainPanel pets = HatchMimi("petlover");
+            ZoneListener.Send(yves, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_CONFESS, new RLSConfessReq { confesseeID = RoleManager.instance.RoleId, confessIDCard = 200, msg = "Be mine." });
+            LoverAnswerConfessionPanel answer = null;
+            Assert.True(ZoneListener.Pump(() => (answer = UIManager.instance.GetPanelComp<LoverAnswerConfessionPanel>(UIPath.LoverConfessionConfirmPanel, false)) != null));
+            EngineLoop.Run(0.2f);
+            LobbyTests.Click(answer.gameObject, "ConfessionBtn");
+            Assert.True(ZoneListener.Pump(() => FriendManager.instance.lover != null && FriendManager.instance.lover.RoleId == yves.RoleId));
+
+            UICamera.SimulateClick(pets.m_LoverAndMe.transform.Find("lover").gameObject);
+            Assert.True(ZoneListener.Pump(() => GameUtils.GetComponentInChildrenByName<UILabel>(pets.m_PetMessage, "petname").text == "Rex"));
+            Assert.Equal(yves.RoleId, server.Frame<PESGetSpriteInfoReq>((ushort)MSGID_PETSERVER.MSGID_CPES_REQ_GETSPRITEINFO).roleId);
+        }
+        finally
+        {
+            yves.Leave();
+        }
     }
 }
