@@ -373,6 +373,46 @@ public class LobbyTests : IDisposable
         Assert.Null(outsider.Heard<CHSChatNoti>(MSGID_CHATSERVER.MSGID_CHSC_NOTI_CHAT));
     }
 
+    [Fact]
+    public void RoomsVoiceIsJoinedFromItsChatBoxSpokenInWithAnEffectAndLeft()
+    {
+        // The voice service's module switched on (the shipped module sheet has GVoice off).
+        Singleton<ModuleToggleReader>.instance.datas[new ModuleToggleReader.TKey("Android", "GVoice")].toggle = true;
+        OtherClient roommate = RoomWithAGuest("speaker", "Voices", "hearer");
+        GVoiceUIContorl voice = UIManager.instance.GetExistPanel(UIPath.WaitingRoomPanel).transform.Find("ChatBox/m_ChatBtnTable").GetComponent<GVoiceUIContorl>();
+        Assert.True(ZoneListener.Pump(() => voice.gameObject.activeInHierarchy && voice.SpeakerBtn.activeSelf && !voice.MicBtn.activeSelf));
+
+        // Joined, the client tells the server its member id in the room's voice, and the server tells the roommate.
+        UICamera.SimulateClick(voice.SpeakerBtn);
+        Assert.True(ZoneListener.Pump(() => GVoiceManager.instance.curVoiceType == VoiceType.Room && voice.MicBtn.activeSelf));
+        GASVoiceIDUpdatedNoti told = null;
+        Assert.True(ZoneListener.Pump(() => (told = roommate.Heard<GASVoiceIDUpdatedNoti>(MSGID_GAMESERVER.MSGID_GASC_NOTI_VOICEIDUPDATED)) != null));
+        Assert.Equal(RoleManager.instance.RoleId, told.nRoleID);
+        Assert.True(told.nVoiceID > 0);
+        // (Its answer is waited for: a report sent again while one waits is dropped as a repeat.)
+        Assert.True(ZoneListener.Pump(() => !NetworkManager.instance.WaittingForReq((ushort)MSGID_GAMESERVER.MSGID_CGAS_REQ_SETVOICEID)));
+
+        // The mic is shut and opened again; the voice changer's robot is picked.
+        UICamera.SimulateClick(voice.MicBtn);
+        Assert.False(GVoiceManager.instance.micOpen);
+        Assert.True(voice.MicBtn.transform.Find("close").gameObject.activeSelf);
+        UICamera.SimulateClick(voice.MicBtn);
+        Assert.True(GVoiceManager.instance.micOpen);
+        UICamera.SimulateClick(voice.ChangeVoiceBtn);
+        ChangeVoicePanel changer = null;
+        Assert.True(ZoneListener.Pump(() => (changer = UIManager.instance.GetPanelComp<ChangeVoicePanel>(UIPath.ChangeVoicePanel, false)) != null));
+        EngineLoop.Run(0.5f);
+        UICamera.SimulateClick(changer.VoiceToggle.transform.Find("robot").gameObject);
+        UICamera.SimulateClick(changer.ConfirmBtn.gameObject);
+        Assert.Equal(gcloud_voice.SoundEffects.GVSE_ROBOT_1, GVoiceManager.instance.VoiceEffectType);
+        Assert.Equal("change-voice_robot", voice.ChangeVoiceBtn.transform.Find("close").GetComponent<UISprite>().spriteName);
+
+        // Left: the member id goes back to -1 for the roommate.
+        UICamera.SimulateClick(voice.SpeakerBtn);
+        Assert.True(ZoneListener.Pump(() => GVoiceManager.instance.curVoiceType == VoiceType.BackMusic && !voice.MicBtn.activeSelf));
+        Assert.True(ZoneListener.Pump(() => roommate.Heard<GASVoiceIDUpdatedNoti>(MSGID_GAMESERVER.MSGID_GASC_NOTI_VOICEIDUPDATED).nVoiceID == -1));
+    }
+
     /// <summary>A client of the server stand-in driven by the test: its requests and what it was sent.</summary>
     private sealed class OtherClient
     {
