@@ -4,7 +4,8 @@
 // the music sheet (picked, seeded by the two roles) in a PK match through Match.cs's flow. At its end the
 // higher score wins (equal scores draw): each one's record keeps its games, wins, losses and run of wins,
 // its dance score the sum of its match scores, and its last battle; the battle's report goes to the two.
-// The roles' general info (PDBGetRoleListInfoReq) answers from the roles made in this run.
+// The roles' general info (PDBGetRoleListInfoReq) answers from the roles made in this run. The ranking
+// (SGSGetRankListReq, SGSGetMyFeteRankReq) ranks the roles that battled in this run by dance score, then wins.
 using System;
 using System.Collections.Generic;
 using RALSAVO;
@@ -134,6 +135,41 @@ public static partial class GameServer
         {
             resp.arrRoleGeneralInfo.Add(new RoleGeneralInfo { stRolePublicInfo = KnownRole(roleId), onlineState = Online(roleId) != null ? OnlineState.enmOnlineState_Normal : OnlineState.enmOnlineState_Offline });
         }
+    }
+
+    /// <summary>The roles that battled, ranked 1, 2, ... by dance score, then wins; each with its role's info.</summary>
+    static List<FetePlayerInfo> FeteRanking()
+    {
+        List<FetePlayerInfo> ranked = new List<FetePlayerInfo>();
+        lock (feteRecords)
+        {
+            foreach (FetePlayerInfo record in feteRecords.Values)
+            {
+                if (record.gameCount > 0)
+                {
+                    ranked.Add(new FetePlayerInfo { roleid = record.roleid, score = record.score, grade = record.grade, gameCount = record.gameCount, winCount = record.winCount, lostCount = record.lostCount, continueWin = record.continueWin, genInfo = new RoleGeneralInfo { stRolePublicInfo = KnownRole(record.roleid) } });
+                }
+            }
+        }
+        ranked.Sort((a, b) => a.score != b.score ? b.score.CompareTo(a.score) : b.winCount.CompareTo(a.winCount));
+        for (int i = 0; i < ranked.Count; i++)
+        {
+            ranked[i].rank = i + 1;
+        }
+        return ranked;
+    }
+
+    /// <summary>The ranks asked for (fromRank to toRank).</summary>
+    static void FeteRankList(Session session, SGSGetRankListReq req, SGSGetRankListResp resp)
+    {
+        resp.fromIndex = req.fromRank;
+        resp.infoList.AddRange(FeteRanking().FindAll(r => r.rank >= req.fromRank && r.rank <= req.toRank));
+    }
+
+    /// <summary>The player's own place, rank -1 if he has not battled.</summary>
+    static void MyFeteRank(Session session, SGSGetMyFeteRankReq req, SGSGetMyFeteRankResp resp)
+    {
+        resp.info = FeteRanking().Find(r => r.roleid == session.RoleId) ?? new FetePlayerInfo { roleid = session.RoleId, rank = -1 };
     }
 
     /// <summary>One battle in the player's record: 1 won, -1 lost, 0 a draw.</summary>

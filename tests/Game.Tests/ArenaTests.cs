@@ -127,7 +127,7 @@ public class ArenaTests : IDisposable
     }
 
     [Fact]
-    public void DanceBattleStartIsMatchedWithTheWaitingPlayerAndTheWonBattleIsRecorded()
+    public void DanceBattleStartIsMatchedWithTheWaitingPlayerAndTheWonBattleIsRecordedAndRanked()
     {
         List<byte[]> heard = new List<byte[]>();
         GameServer.Session other = ZoneListener.OtherPlayer("waiter", heard);
@@ -162,6 +162,16 @@ public class ArenaTests : IDisposable
         Assert.Equal("1", battle.WinCountLabel.text);
         Assert.Equal("1", battle.WinStreakCountLabel.text);
         Assert.Equal(Singleton<StringTableReader>.instance.GetItem("Win"), battle.transform.Find("LastRecord/LastResultLabel").GetComponent<UILabel>().text);
-        Assert.True(ZoneListener.Pump(() => battle.reportLabel.text.StartsWith(RoleManager.instance.myPlayerData.publicInfo.Nick + " beat waiter")));
+        string me = RoleManager.instance.myPlayerData.publicInfo.Nick;
+        Assert.True(ZoneListener.Pump(() => battle.reportLabel.text.StartsWith(me + " beat waiter")));
+
+        // The rank button: the battle's ranking lists the two by dance score, the winner first, and my place.
+        UICamera.SimulateClick(battle.RankBtn.gameObject);
+        RankTheDancePanel ranking = null;
+        Func<List<string>> rows = () => new List<string>(Array.ConvertAll(Array.FindAll(ranking.GetComponentsInChildren<RankTheDanceItem>(), r => r.name == "cellPrefab(Clone)"), r => r.transform.Find("RoleName").GetComponent<UILabel>().text + ": " + r.transform.Find("RankValue").GetComponent<UILabel>().text));
+        Assert.True(ZoneListener.Pump(() => (ranking = UIManager.instance.GetPanelComp<RankTheDancePanel>(UIPath.RankTheDancePanel)) != null && rows().Count == 2));
+        Assert.Equal(new List<string> { me + ": 1 won, 0 lost", "waiter: 0 won, 1 lost" }, rows());
+        Assert.True(ZoneListener.Pump(() => ranking.transform.Find("MyTheDanceRank/RoleName").GetComponent<UILabel>().text == me));
+        Assert.Equal("level1", ranking.transform.Find("MyTheDanceRank/RankIcon").GetComponent<UISprite>().spriteName);
     }
 }
