@@ -127,6 +127,23 @@ public class ArenaTests : IDisposable
     }
 
     [Fact]
+    public void ArenaRowsOpenTheDancersAttributes()
+    {
+        Assert.True(server.EnterWorldMap("sizer"));
+        ArenaPanel arena = OpenArena(server);
+        // The last NPC's row (ranked just above the new players): its attributes, level and power from the npcAttr sheet.
+        Transform kai = Array.Find(arena.wrap.GetComponentsInChildren<UILabel>(), l => l.name == "RoleNameLabel" && l.text == "Kai").transform.parent;
+        UICamera.SimulateClick(kai.gameObject);
+        RoleAttrInfoPanel attributes = null;
+        Assert.True(ZoneListener.Pump(() => (attributes = UIManager.instance.GetPanelComp<RoleAttrInfoPanel>(UIPath.RoleAttrInfoPanel)) != null && attributes.RoleNameLabe.text == "Kai"));
+        Assert.Equal(new[] { "10", "10", "10", "10", "10", "LV.10", "300" }, Array.ConvertAll(new[] { attributes.IntLabel, attributes.DexLabel, attributes.PerLabel, attributes.ChaLabel, attributes.FeeLabel, attributes.LevelLabel, attributes.PowerLabel }, l => l.text));
+        // My own row: my role's public info, asked of the server (level 2 from the first main task's experience).
+        UICamera.SimulateClick(RankRow(arena, int.Parse(arena.transform.Find("MyRankLabel").GetComponent<UILabel>().text)).gameObject);
+        Assert.True(ZoneListener.Pump(() => attributes.RoleNameLabe.text == RoleManager.instance.myPlayerData.publicInfo.Nick));
+        Assert.Equal("LV.2", attributes.LevelLabel.text);
+    }
+
+    [Fact]
     public void DanceBattleStartIsMatchedWithTheWaitingPlayerAndTheWonBattleIsRecordedAndRanked()
     {
         List<byte[]> heard = new List<byte[]>();
