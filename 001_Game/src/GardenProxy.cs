@@ -6,7 +6,10 @@ using UnityEngine;
 /// Opens the garden panel for the player's own garden (id 0) or a friend's, loads and shows the
 /// pots of the garden shown, and keeps the garden selected in the friend garden list. A clicked
 /// pot offers the seeds (an empty pot of the own garden) or the pot's operations: water and reap
-/// (in any garden), uproot (in the own garden). The server's garden notice redraws the pots.
+/// (in any garden), uproot (in the own garden), and a speed-up card the bag holds on an unripe pot. The
+/// garden's all-buttons water and reap every pot that wants it, and sow a seed from the seed list in every
+/// empty pot of the own garden. The own garden's next pot (after those it has) is opened for its cost.
+/// The server's garden notice redraws the pots.
 /// </summary>
 public class GardenProxy : Singleton<GardenProxy>
 {
@@ -41,6 +44,11 @@ public class GardenProxy : Singleton<GardenProxy>
         GardenPanel.Action_Gather = Reap;
         GardenPanel.Action_Out = GrubUp;
         GardenPanel.Action_Page = NextSeedPage;
+        GardenPanel.Action_SpeedUp = SpeedUp;
+        GardenPanel.Action_SeedAll = ShowSeedList;
+        GardenPanel.Action_WaterAll = WaterAll;
+        GardenPanel.Action_ReapAll = ReapAll;
+        SeedItem.Action_SeedAll = SowAll;
         PotItem.Action_ClickPot = ClickPot;
         SeedItem.Action_SelectSeed = SelectSeed;
         SingletonBehaviour<UIManager>.instance.AddPanelStartAsync<GardenPanel>(UIPath.GardenPanel, (panel) =>
@@ -53,6 +61,8 @@ public class GardenProxy : Singleton<GardenProxy>
             m_panel.GardenChange(other);
             m_panel.SetGardenName(other ? m_GardenRoleId : NetSingletonMonoBehaviour<RoleManager>.instance.RoleId);
             CoroutineProvider.instance.StartCoroutine(GardenInfo(m_GardenRoleId));
+            // The seeds and cards the garden offers are counted in the bag, fetched again as it opens.
+            CoroutineProvider.instance.StartCoroutine(Singleton<ItemProxy>.instance.Req_GetItemList());
         });
     }
 
@@ -108,6 +118,13 @@ public class GardenProxy : Singleton<GardenProxy>
             m_panel.SetFlower((int)pot.nPotID, vo);
         }
         m_panel.ShowUnPlanted(m_Pots.Count);
+        m_panel.SetOneKeyWater(!m_Pots.Exists(p => p.nSeedID != 0 && p.bToWater));
+        m_panel.SetOneKeyReap(!m_Pots.Exists(p => Ripe(p, now)));
+    }
+
+    private static bool Ripe(RALSAVO.PotInfo pot, int now)
+    {
+        return pot.nSeedID != 0 && !pot.bToWater && pot.nRipeTime <= now;
     }
 
     private RALSAVO.PotInfo Pot(uint potId)
@@ -123,8 +140,16 @@ public class GardenProxy : Singleton<GardenProxy>
     private void ClickPot(uint potId, Vector3 pos)
     {
         RALSAVO.PotInfo pot = Pot(potId);
-        if (m_panel == null || pot == null)
+        if (m_panel == null)
         {
+            return;
+        }
+        if (pot == null)
+        {
+            if (IsMyGarden() && potId == m_Pots.Count)
+            {
+                AddPot(potId);
+            }
             return;
         }
         m_PotId = potId;
@@ -139,7 +164,156 @@ public class GardenProxy : Singleton<GardenProxy>
             return;
         }
         bool ripe = pot.nRipeTime <= Singleton<TimeManager>.instance.GetServerSeconds();
-        m_panel.ShowOpRoot(true, pos, pot.bToWater, ripe && !pot.bToWater, IsMyGarden(), false);
+        m_panel.SetSpeedContent(SpeedCardCount());
+        m_panel.ShowOpRoot(true, pos, pot.bToWater, ripe && !pot.bToWater, IsMyGarden(), !ripe && SpeedCard() != 0);
+    }
+
+    /// <summary>The first speed-up card of the garden sheet that the bag holds, 0 when none.</summary>
+    private uint SpeedCard()
+    {
+        foreach (GardenReader.Card card in Singleton<GardenReader>.instance.cards.Values)
+        {
+            if (Singleton<ItemProxy>.instance.GetItemCountByItemID((int)card.cardid) > 0)
+            {
+                return card.cardid;
+            }
+        }
+        return 0;
+    }
+
+    private int SpeedCardCount()
+    {
+        int count = 0;
+        foreach (GardenReader.Card card in Singleton<GardenReader>.instance.cards.Values)
+        {
+            count += Singleton<ItemProxy>.instance.GetItemCountByItemID((int)card.cardid);
+        }
+        return count;
+    }
+
+    /// <summary>Spends a card on the pot clicked last; the operations stay open with the cards left.</summary>
+    private void SpeedUp()
+    {
+        uint card = SpeedCard();
+        if (card != 0)
+        {
+            CoroutineProvider.instance.StartCoroutine(SpeedUpPot(m_PotId, card));
+        }
+    }
+
+    IEnumerator SpeedUpPot(uint potId, uint cardId)
+    {
+        var req = new RALSAVO.RLSGardenSpeedUpReq();
+        req.nRoleID = m_GardenRoleId;
+        req.nPotID = potId;
+        req.nCardID = cardId;
+        var net = new WaitForResp<RALSAVO.RLSGardenSpeedUpReq, RALSAVO.RLSGardenSpeedUpResp>(req, false);
+        yield return CoroutineProvider.instance.StartCoroutine(net);
+        if (net.error == null && net.resp.nErrorCode == 0)
+        {
+            yield return CoroutineProvider.instance.StartCoroutine(Singleton<ItemProxy>.instance.Req_GetItemList());
+            RALSAVO.PotInfo pot = Pot(potId);
+            if (m_panel != null && pot != null)
+            {
+                m_panel.SetSpeedContent(SpeedCardCount());
+                m_panel.SetSpeedCard(SpeedCard() == 0 || pot.nRipeTime <= Singleton<TimeManager>.instance.GetServerSeconds());
+            }
+        }
+    }
+
+    /// <summary>Asks to open the pot for the cost its row of the garden sheet names.</summary>
+    private void AddPot(uint potId)
+    {
+        GardenReader.PotCost row = Singleton<GardenReader>.instance.GetItem(potId + 1);
+        if (row == null)
+        {
+            return;
+        }
+        List<string> cost = row.cost.ConvertAll(c => Singleton<ItemReader>.instance.GetItem((uint)c.item).Name + " " + StoreProxy.GetItemQuantityString(null, c.quantity));
+        Singleton<MessageBoxManager>.instance.ShowConfirmBox(string.Format(Singleton<StringTableReader>.instance.GetItem("garden_add_pot"), string.Join(", ", cost)), (result) =>
+        {
+            if (result == MessageBoxManager.Result.OK)
+            {
+                CoroutineProvider.instance.StartCoroutine(AddPotReq(potId));
+            }
+        });
+    }
+
+    IEnumerator AddPotReq(uint potId)
+    {
+        var req = new RALSAVO.RLSGardenAddPotReq();
+        req.nPotID = potId;
+        var net = new WaitForResp<RALSAVO.RLSGardenAddPotReq, RALSAVO.RLSGardenAddPotResp>(req, false);
+        yield return CoroutineProvider.instance.StartCoroutine(net);
+        if (net.error == null && net.resp.nErrorCode == 0)
+        {
+            yield return CoroutineProvider.instance.StartCoroutine(Singleton<ItemProxy>.instance.Req_GetItemList());
+        }
+    }
+
+    /// <summary>The operation on each pot of the garden shown that matches, one after the other.</summary>
+    IEnumerator PotsInTurn(System.Predicate<RALSAVO.PotInfo> match, System.Func<RALSAVO.PotInfo, IEnumerator> operation)
+    {
+        foreach (RALSAVO.PotInfo pot in m_Pots.FindAll(match))
+        {
+            yield return CoroutineProvider.instance.StartCoroutine(operation(pot));
+        }
+    }
+
+    private void WaterAll()
+    {
+        CoroutineProvider.instance.StartCoroutine(PotsInTurn(p => p.nSeedID != 0 && p.bToWater, p => WaterPot(p.nPotID)));
+    }
+
+    private void ReapAll()
+    {
+        int now = Singleton<TimeManager>.instance.GetServerSeconds();
+        CoroutineProvider.instance.StartCoroutine(PotsInTurn(p => Ripe(p, now), p => ReapPot(p.nPotID, p.nSeedID)));
+    }
+
+    /// <summary>The seed list of sow-all: every seed of the garden, greyed while the bag holds none.</summary>
+    private void ShowSeedList()
+    {
+        if (m_panel == null || !IsMyGarden())
+        {
+            return;
+        }
+        List<SeedItemVo> seeds = new List<SeedItemVo>();
+        foreach (GardenReader.TInfo flower in Singleton<GardenReader>.instance.datas.Values)
+        {
+            SeedItemVo vo = SeedVo(flower);
+            vo.seedColor = Color.white;
+            vo.click = Singleton<ItemProxy>.instance.GetItemCountByItemID((int)vo.seedid) > 0;
+            seeds.Add(vo);
+        }
+        SeedPanel list = m_panel.m_SeedPanel;
+        list.m_Srcs.Action_ShowItems = (impl, index, row) =>
+        {
+            if (index >= 0 && index < seeds.Count)
+            {
+                impl.SetItem(index, seeds[index]);
+            }
+        };
+        m_panel.ShowSeedListPanel(true);
+        list.m_SrcList.ResetContent(seeds.Count, true, false);
+    }
+
+    private void SowAll(uint seedId)
+    {
+        if (m_panel == null || !IsMyGarden())
+        {
+            return;
+        }
+        m_panel.ShowSeedListPanel(false);
+        CoroutineProvider.instance.StartCoroutine(SowEmptyPots(seedId));
+    }
+
+    /// <summary>Sows the seed in the own garden's empty pots, as many as the bag (fetched again) holds seeds.</summary>
+    IEnumerator SowEmptyPots(uint seedId)
+    {
+        yield return CoroutineProvider.instance.StartCoroutine(Singleton<ItemProxy>.instance.Req_GetItemList());
+        int seeds = Singleton<ItemProxy>.instance.GetItemCountByItemID((int)seedId);
+        yield return CoroutineProvider.instance.StartCoroutine(PotsInTurn(p => p.nSeedID == 0 && seeds-- > 0, p => Sow(p.nPotID, seedId)));
     }
 
     /// <summary>One page of the garden's seeds (ms_SeedPageCount a page), each with the count the bag holds.</summary>
@@ -156,12 +330,17 @@ public class GardenProxy : Singleton<GardenProxy>
             {
                 break;
             }
-            SeedItemVo vo = new SeedItemVo();
-            vo.seedid = seeds[i].key.id;
-            vo.seedIcon = StoreProxy.GetItemIconPath(vo.seedid);
-            vo.seedname = seeds[i].flower_name;
-            m_panel.SetSeedInfo(k, m_SeedPage + 1, pages, vo, true);
+            m_panel.SetSeedInfo(k, m_SeedPage + 1, pages, SeedVo(seeds[i]), true);
         }
+    }
+
+    private static SeedItemVo SeedVo(GardenReader.TInfo flower)
+    {
+        SeedItemVo vo = new SeedItemVo();
+        vo.seedid = flower.key.id;
+        vo.seedIcon = StoreProxy.GetItemIconPath(vo.seedid);
+        vo.seedname = flower.flower_name;
+        return vo;
     }
 
     private void NextSeedPage()

@@ -6,8 +6,11 @@
 // first (watering brings ripeness forward by the row's water time) and is reaped, in any garden,
 // for the drops of its row (each at its chance, drawn with a Random seeded from the pot); the own
 // garden's pots are uprooted. A changed garden is pushed (RLSGardenInfoNoti) to the player and to
-// the garden's owner when he is online; another player's watering or reaping goes into the owner's
-// interaction events, each reap into the harvest events.
+// the garden's owner when he is online; another player's watering, speed-up or reaping goes into the
+// owner's interaction events, each reap into the harvest events. A speed-up card from the bag brings an
+// unripe pot's ripeness forward by the card's time (the sheet's speedupcards). The own garden's next
+// pot is opened for the cost of its row, taken from the bag; a pot that asks a VIP level stays shut
+// (the stand-in's roles have none).
 using System;
 using System.Collections.Generic;
 using System.Xml;
@@ -259,6 +262,77 @@ public static partial class GameServer
             EmptyPot(pot);
         }
         Log("  role " + session.RoleId + " uproots pot " + req.nPotID);
+        GardenPotsNoti(session, session.RoleId);
+    }
+
+    static void GardenSpeedUp(Session session, RLSGardenSpeedUpReq req, RLSGardenSpeedUpResp resp)
+    {
+        long owner = req.nRoleID == 0 ? session.RoleId : req.nRoleID;
+        XmlElement card = null;
+        foreach (XmlElement row in GardenSheet("speedupcards"))
+        {
+            card = row.GetAttribute("id") == req.nCardID.ToString() ? row : card;
+        }
+        lock (gardens)
+        {
+            PotInfo pot = GardenPot(session, owner, req.nPotID);
+            if (pot == null || pot.nSeedID == 0 || pot.nRipeTime <= GardenNow || card == null)
+            {
+                resp.nErrorCode = 1;
+                return;
+            }
+            lock (bags)
+            {
+                if (!TakeItem(Bag(session.RoleId), 0, (int)req.nCardID, 1))
+                {
+                    resp.nErrorCode = ItemLacking;
+                    return;
+                }
+            }
+            pot.nRipeTime = Math.Max(GardenNow, pot.nRipeTime - int.Parse(card.GetAttribute("time")));
+            if (owner != session.RoleId)
+            {
+                GardenEvent(gardenInteractions, owner, new GardenEventInfo { nRoleID = session.RoleId, type = GardenEventType.SpeedupOne });
+            }
+        }
+        Log("  role " + session.RoleId + " speeds up pot " + req.nPotID + " of the garden of " + owner + " with card " + req.nCardID);
+        GardenPotsNoti(session, owner);
+    }
+
+    static void GardenAddPot(Session session, RLSGardenAddPotReq req, RLSGardenAddPotResp resp)
+    {
+        XmlElement row = null;
+        foreach (XmlElement pot in GardenSheet("pots"))
+        {
+            row = pot.GetAttribute("id") == (req.nPotID + 1).ToString() ? pot : row;
+        }
+        lock (gardens)
+        {
+            List<PotInfo> pots = Garden(session.RoleId);
+            if (row == null || req.nPotID != pots.Count || row.GetAttribute("viplevel") != "0")
+            {
+                resp.nErrorCode = 1;
+                return;
+            }
+            lock (bags)
+            {
+                List<ItemUnit> bag = Bag(session.RoleId);
+                List<ItemUnit> kept = bag.ConvertAll(ProtoBuf.Serializer.DeepClone);
+                foreach (string cost in row.GetAttribute("cost").Split('|', StringSplitOptions.RemoveEmptyEntries))
+                {
+                    string[] fields = cost.Split('-');
+                    if (!TakeItem(bag, 0, int.Parse(fields[0]), uint.Parse(fields[1])))
+                    {
+                        bag.Clear();
+                        bag.AddRange(kept);
+                        resp.nErrorCode = ItemLacking;
+                        return;
+                    }
+                }
+            }
+            pots.Add(new PotInfo { nPotID = req.nPotID, nSeedID = 0 });
+        }
+        Log("  role " + session.RoleId + " opens pot " + req.nPotID + " for " + row.GetAttribute("cost"));
         GardenPotsNoti(session, session.RoleId);
     }
 

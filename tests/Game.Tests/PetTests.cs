@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using RALSAVO;
 using UnityEngine;
 using Xunit;
@@ -196,10 +197,11 @@ public class PetTests : IDisposable
     }
 
     /// <summary>
-    /// Buys a Rose seed (3522, for nothing) from the store's items, opens the own garden from the
-    /// world map and sows the seed in its first pot from the pot's seed picker.
+    /// Buys a Rose seed (3522, for nothing) and the goods named after it, one by one, from the
+    /// store's items, opens the own garden from the world map and sows the seed in its first pot
+    /// from the pot's seed picker.
     /// </summary>
-    private GardenPanel SowARoseInMyGarden(string account)
+    private GardenPanel SowARoseInMyGarden(string account, params string[] goods)
     {
         Assert.True(server.EnterWorldMap(account));
         UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").StoreBtn.gameObject);
@@ -207,15 +209,30 @@ public class PetTests : IDisposable
         Assert.True(ZoneListener.Pump(() => (store = UIManager.instance.GetPanelComp<StorePanel>(UIPath.StorePanel, false)) != null));
         EngineLoop.Run(0.5f);
         UICamera.SimulateClick(store.transform.Find("m_TopTypes/type5").gameObject);
-        GoodsItem seed = null;
-        Assert.True(ZoneListener.Pump(() => (seed = Array.Find(store.GetComponentsInChildren<GoodsItem>(), g => g.namex.text == "Rose seed")) != null));
-        UICamera.SimulateClick(seed.root);
-        UICamera.SimulateClick(store.m_PayGoodsBtn);
-        PayGoodsPanel pay = null;
-        Assert.True(ZoneListener.Pump(() => (pay = UIManager.instance.GetPanelComp<PayGoodsPanel>(UIPath.PayGoodsPanel, false)) != null));
-        EngineLoop.Run(0.2f);
-        UICamera.SimulateClick(pay.transform.Find("root/bottom/buy").gameObject);
-        Assert.True(ZoneListener.Pump(() => server.Frame<PDBBuyResp>((ushort)MSGID_PLAYERDBSERVER.MSGID_PDBC_RESP_BUY) != null));
+        GoodsItem tried = null;
+        foreach (string name in new[] { "Rose seed" }.Concat(goods))
+        {
+            GoodsItem row = null;
+            Assert.True(ZoneListener.Pump(() => (row = Array.Find(store.GetComponentsInChildren<GoodsItem>(), g => g.namex.text == name)) != null));
+            // A row clicked again is taken off: the goods tried on before are taken off for another.
+            if (row != tried)
+            {
+                if (tried != null)
+                {
+                    UICamera.SimulateClick(tried.root);
+                }
+                UICamera.SimulateClick(row.root);
+                tried = row;
+            }
+            PDBBuyResp bought = server.Frame<PDBBuyResp>((ushort)MSGID_PLAYERDBSERVER.MSGID_PDBC_RESP_BUY);
+            UICamera.SimulateClick(store.m_PayGoodsBtn);
+            PayGoodsPanel pay = null;
+            Assert.True(ZoneListener.Pump(() => (pay = UIManager.instance.GetPanelComp<PayGoodsPanel>(UIPath.PayGoodsPanel, false)) != null && pay.gameObject.activeSelf));
+            EngineLoop.Run(0.2f);
+            UICamera.SimulateClick(pay.transform.Find("root/bottom/buy").gameObject);
+            Assert.True(ZoneListener.Pump(() => server.Frame<PDBBuyResp>((ushort)MSGID_PLAYERDBSERVER.MSGID_PDBC_RESP_BUY) != bought));
+            EngineLoop.Run(0.2f);
+        }
         UICamera.SimulateClick(store.m_BackBtn);
         EngineLoop.Run(0.5f);
 
@@ -223,8 +240,8 @@ public class PetTests : IDisposable
         GardenPanel garden = null;
         Assert.True(ZoneListener.Pump(() => (garden = UIManager.instance.GetPanelComp<GardenPanel>(UIPath.GardenPanel, false)) != null
             && garden.transform.Find("m_FlowerRoot/3/m_FlowerPrefab(Clone)").gameObject.activeSelf));
-        // The garden's three pots are drawn; the fourth waits for a VIP level.
-        Assert.Equal("VIP1", garden.transform.Find("m_FlowerRoot/4/m_FlowerPrefab(Clone)").GetComponent<PotItem>().potInfo.text);
+        // The garden's three pots are drawn; the fifth waits for a VIP level.
+        Assert.Equal("VIP1", garden.transform.Find("m_FlowerRoot/5/m_FlowerPrefab(Clone)").GetComponent<PotItem>().potInfo.text);
         EngineLoop.Run(0.2f);
         UICamera.SimulateClick(Pot(garden).gameObject);
         GameObject rose = garden.transform.Find("m_SeedRoot/bk/m_Grid/1/m_SeedPrefab").gameObject;
@@ -304,6 +321,56 @@ public class PetTests : IDisposable
         UICamera.SimulateClick(garden.m_OpWater);
         Assert.True(ZoneListener.Pump(() => !Singleton<GardenProxy>.instance.m_Pots[1].bToWater));
         Assert.Equal(tess.RoleId, server.Frame<RLSGardenWaterReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENWATER).nRoleID);
+    }
+
+    [Fact]
+    public void ASpeedUpCardFromTheBagBringsMyUnripeRoseToRipeness()
+    {
+        GardenPanel garden = SowARoseInMyGarden("speeder", "Speed-up card");
+        PotOperation(garden, garden.m_OpSpeedUp);
+        Assert.True(ZoneListener.Pump(() => server.Frame<RLSGardenSpeedUpResp>((ushort)MSGID_RELATIONSERVER.MSGID_RLSC_RESP_GARDENSPEEDUP) != null
+            && garden.m_Speed.text == "Speed-up cards: 0"));
+        Assert.Equal(0, server.Frame<RLSGardenSpeedUpResp>((ushort)MSGID_RELATIONSERVER.MSGID_RLSC_RESP_GARDENSPEEDUP).nErrorCode);
+        Assert.Equal(3524u, server.Frame<RLSGardenSpeedUpReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENSPEEDUP).nCardID);
+        Assert.True(Singleton<GardenProxy>.instance.m_Pots[0].nRipeTime <= DateTimeOffset.UtcNow.ToUnixTimeSeconds());
+        Assert.True(garden.m_OpRoot.activeSelf);
+    }
+
+    [Fact]
+    public void SowAllWaterAllAndReapAllTendEveryPotAndTheHarvestOpensTheNextPot()
+    {
+        GardenPanel garden = SowARoseInMyGarden("tender", "Rose seed");
+        GameObject nextPot = garden.transform.Find("m_FlowerRoot/4/m_FlowerPrefab(Clone)").gameObject;
+        // The next pot costs two roses, which the bag does not hold yet: refused.
+        UICamera.SimulateClick(nextPot);
+        MessageBoxPanel confirm = null;
+        Assert.True(ZoneListener.Pump(() => (confirm = UIManager.instance.GetPanelComp<MessageBoxPanel>(UIPath.MessageBox, false)) != null && confirm.gameObject.activeSelf));
+        Assert.Equal("Open this pot for Rose x2?", confirm.transform.Find("Content").GetComponent<UILabel>().text);
+        UICamera.SimulateClick(confirm.transform.Find("OKBtn").gameObject);
+        Assert.True(ZoneListener.Pump(() => server.Frame<RLSGardenAddPotResp>((ushort)MSGID_RELATIONSERVER.MSGID_RLSC_RESP_GARDENADDPOT) != null));
+        Assert.NotEqual(0, server.Frame<RLSGardenAddPotResp>((ushort)MSGID_RELATIONSERVER.MSGID_RLSC_RESP_GARDENADDPOT).nErrorCode);
+
+        // The one seed left goes in the first empty pot (the second), not in the third.
+        UICamera.SimulateClick(garden.Seed_all);
+        SeedItem seed = null;
+        Assert.True(ZoneListener.Pump(() => (seed = garden.m_SeedPanel.m_Srcs.GetItem(0)) != null && seed.m_SeedSum.text == "Rose"));
+        EngineLoop.Run(0.2f);
+        UICamera.SimulateClick(seed.gameObject);
+        Assert.True(ZoneListener.Pump(() => Singleton<GardenProxy>.instance.m_Pots[1].nSeedID == 3522 && !garden.m_SeedPanel.gameObject.activeSelf));
+        EngineLoop.Run(0.5f);
+        Assert.Equal(0u, Singleton<GardenProxy>.instance.m_Pots[2].nSeedID);
+
+        UICamera.SimulateClick(garden.Water_all);
+        Assert.True(ZoneListener.Pump(() => !Singleton<GardenProxy>.instance.m_Pots.Exists(p => p.bToWater)));
+        Assert.True(ZoneListener.Pump(() => Singleton<GardenProxy>.instance.m_Pots[1].nRipeTime < DateTimeOffset.UtcNow.ToUnixTimeSeconds()));
+        UICamera.SimulateClick(garden.Gain_all);
+        Assert.True(ZoneListener.Pump(() => !Singleton<GardenProxy>.instance.m_Pots.Exists(p => p.nSeedID != 0)));
+
+        UICamera.SimulateClick(nextPot);
+        Assert.True(ZoneListener.Pump(() => (confirm = UIManager.instance.GetPanelComp<MessageBoxPanel>(UIPath.MessageBox, false)) != null && confirm.gameObject.activeSelf));
+        UICamera.SimulateClick(confirm.transform.Find("OKBtn").gameObject);
+        Assert.True(ZoneListener.Pump(() => Singleton<GardenProxy>.instance.m_Pots.Count == 4 && nextPot.GetComponent<PotItem>().m_Pot.spriteName == "flowerpot_1"));
+        Assert.Equal(3u, server.Frame<RLSGardenAddPotReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENADDPOT).nPotID);
     }
 
     [Fact]
