@@ -204,33 +204,20 @@ public class PetTests : IDisposable
     private GardenPanel SowARoseInMyGarden(string account, params string[] goods)
     {
         Assert.True(server.EnterWorldMap(account));
-        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").StoreBtn.gameObject);
-        StorePanel store = null;
-        Assert.True(ZoneListener.Pump(() => (store = UIManager.instance.GetPanelComp<StorePanel>(UIPath.StorePanel, false)) != null));
-        EngineLoop.Run(0.5f);
+        StorePanel store = StoreTests.OpenStore();
         UICamera.SimulateClick(store.transform.Find("m_TopTypes/type5").gameObject);
         GoodsItem tried = null;
         foreach (string name in new[] { "Rose seed" }.Concat(goods))
         {
             GoodsItem row = null;
             Assert.True(ZoneListener.Pump(() => (row = Array.Find(store.GetComponentsInChildren<GoodsItem>(), g => g.namex.text == name)) != null));
-            // A row clicked again is taken off: the goods tried on before are taken off for another.
-            if (row != tried)
+            // The goods tried on before are taken off (their row clicked again): each is bought alone.
+            if (tried != null)
             {
-                if (tried != null)
-                {
-                    UICamera.SimulateClick(tried.root);
-                }
-                UICamera.SimulateClick(row.root);
-                tried = row;
+                UICamera.SimulateClick(tried.root);
             }
-            PDBBuyResp bought = server.Frame<PDBBuyResp>((ushort)MSGID_PLAYERDBSERVER.MSGID_PDBC_RESP_BUY);
-            UICamera.SimulateClick(store.m_PayGoodsBtn);
-            PayGoodsPanel pay = null;
-            Assert.True(ZoneListener.Pump(() => (pay = UIManager.instance.GetPanelComp<PayGoodsPanel>(UIPath.PayGoodsPanel, false)) != null && pay.gameObject.activeSelf));
-            EngineLoop.Run(0.2f);
-            UICamera.SimulateClick(pay.transform.Find("root/bottom/buy").gameObject);
-            Assert.True(ZoneListener.Pump(() => server.Frame<PDBBuyResp>((ushort)MSGID_PLAYERDBSERVER.MSGID_PDBC_RESP_BUY) != bought));
+            StoreTests.Buy(server, store, row);
+            tried = row;
             EngineLoop.Run(0.2f);
         }
         UICamera.SimulateClick(store.m_BackBtn);
