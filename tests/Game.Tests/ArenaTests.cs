@@ -147,7 +147,7 @@ public class ArenaTests : IDisposable
     public void DanceBattleStartIsMatchedWithTheWaitingPlayerAndTheWonBattleIsRecordedAndRanked()
     {
         List<byte[]> heard = new List<byte[]>();
-        GameServer.Session other = ZoneListener.OtherPlayer("waiter", heard);
+        GameServer.Session other = ZoneListener.OtherPlayer("queuer", heard);
         ZoneListener.Send(other, (ushort)MSGID_SMALLGAMESERVER.MSGID_CSGS_REQ_GAMESTART, new SGSGameStartReq());
         Assert.True(server.EnterWorldMap("battler"));
         ThanDancePanel battle = OpenFromTaskRow<ThanDancePanel>(server, UIPath.ThanDancePanel, ("The dance battle", 20400002));
@@ -175,19 +175,19 @@ public class ArenaTests : IDisposable
 
         // Back at the battle: my win, the battle's report and the last opponent.
         battle = OpenFromTaskRow<ThanDancePanel>(server, UIPath.ThanDancePanel, ("The dance battle", 20400002));
-        Assert.True(ZoneListener.Pump(() => battle.transform.Find("LastRecord/Info/LastRecordRoleNaleLabel").GetComponent<UILabel>().text == "waiter"));
+        Assert.True(ZoneListener.Pump(() => battle.transform.Find("LastRecord/Info/LastRecordRoleNaleLabel").GetComponent<UILabel>().text == "queuer"));
         Assert.Equal("1", battle.WinCountLabel.text);
         Assert.Equal("1", battle.WinStreakCountLabel.text);
         Assert.Equal(Singleton<StringTableReader>.instance.GetItem("Win"), battle.transform.Find("LastRecord/LastResultLabel").GetComponent<UILabel>().text);
         string me = RoleManager.instance.myPlayerData.publicInfo.Nick;
-        Assert.True(ZoneListener.Pump(() => battle.reportLabel.text.StartsWith(me + " beat waiter")));
+        Assert.True(ZoneListener.Pump(() => battle.reportLabel.text.StartsWith(me + " beat queuer")));
 
         // The rank button: the battle's ranking lists the two by dance score, the winner first, and my place.
         UICamera.SimulateClick(battle.RankBtn.gameObject);
         RankTheDancePanel ranking = null;
         Func<List<string>> rows = () => new List<string>(Array.ConvertAll(Array.FindAll(ranking.GetComponentsInChildren<RankTheDanceItem>(), r => r.name == "cellPrefab(Clone)"), r => r.transform.Find("RoleName").GetComponent<UILabel>().text + ": " + r.transform.Find("RankValue").GetComponent<UILabel>().text));
         Assert.True(ZoneListener.Pump(() => (ranking = UIManager.instance.GetPanelComp<RankTheDancePanel>(UIPath.RankTheDancePanel)) != null && rows().Count == 2));
-        Assert.Equal(new List<string> { me + ": 1 won, 0 lost", "waiter: 0 won, 1 lost" }, rows());
+        Assert.Equal(new List<string> { me + ": 1 won, 0 lost", "queuer: 0 won, 1 lost" }, rows());
         Assert.True(ZoneListener.Pump(() => ranking.transform.Find("MyTheDanceRank/RoleName").GetComponent<UILabel>().text == me));
         Assert.Equal("level1", ranking.transform.Find("MyTheDanceRank/RankIcon").GetComponent<UISprite>().spriteName);
     }
