@@ -132,13 +132,16 @@ public class ProfileTests : IDisposable
         Assert.True(ZoneListener.Pump(() => string.Join(",", names()) == "boarder"));
         Assert.Equal(RoleManager.instance.RoleId, server.Frame<PDBGetRoleRankInfoReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_GETROLERANKINFO).arrRoleID[0]);
 
-        // The guild rank of all zones: the guilds of the run by their members (another player's new one among them), each with its zone.
+        // The guild rank of all zones: the first page of the guilds of the run by their members (another player's new
+        // one at least; the suite's earlier tests make more than a page), each with its zone.
         GameServer.Session crew = ZoneListener.OtherPlayer("boardcrew", new List<byte[]>());
         ZoneListener.Send(crew, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_CREATEGUILD, new RLSCreateGuildReq { guildName = "Boards", decalaration = "Up we go" });
         UICamera.SimulateClick(rank.m_Menu.transform.Find("menu_4").gameObject);
         UICamera.SimulateClick(rank.m_Tabs.transform.Find("tab_2").gameObject);
         Func<string, List<string>> guildRows = label => new List<string>(Array.ConvertAll(rank.m_Grid.GetComponentsInChildren<RankPanelGuildItem>(), r => r.transform.Find(label).GetComponent<UILabel>().text));
-        Assert.True(ZoneListener.Pump(() => guildRows("RoleName").Contains("Boards")));
+        RASGetAllRankResp guilds = null;
+        Assert.True(ZoneListener.Pump(() => (guilds = server.Frame<RASGetAllRankResp>((ushort)MSGID_RANKSERVER.MSGID_RASC_RESP_GETALLRANK)) != null && guilds.rankType == RankType.RANK_TYPE_GUILD
+            && guildRows("RoleName").Count > 0 && guildRows("RoleName").SequenceEqual(guilds.rankInfoList.ConvertAll(u => u.ohterInfo.name))));
         Assert.Equal("Guilds", rank.m_Title.text);
         Assert.All(guildRows("Zone"), zone => Assert.Equal(ZoneManager.instance.GetZone(ZoneListener.ZoneId).showName, zone));
     }
