@@ -284,7 +284,7 @@ public class PetTests : IDisposable
     public void AVisitorsWateringIsInMyGardensEventsWhereHisNameOpensHisGardenToWater()
     {
         var heard = new System.Collections.Generic.List<byte[]>();
-        GameServer.Session tess = ZoneListener.OtherPlayer("tess", heard);
+        GameServer.Session tess = ZoneListener.OtherPlayer("tessa", heard);
         ZoneListener.Send(tess, (ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_BUY, new PDBBuyReq { nRoleID = tess.RoleId, arrGoodsInfo = { new ItemExtra { nItemID = 3522, nQuantity = 1 } } });
         ZoneListener.Send(tess, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENSOW, new RLSGardenSowReq { nPotID = 1, nSeedID = 3522 });
         GardenPanel garden = SowARoseInMyGarden("visited");
@@ -295,14 +295,14 @@ public class PetTests : IDisposable
         UICamera.SimulateClick(garden.m_GardenEvent);
         InteractItem row = null;
         Assert.True(ZoneListener.Pump(() => (row = UIManager.instance.GetPanelComp<GardenEventPanel>(UIPath.GardenEventPanel, false)?.m_imp.GetItem(0)) != null
-            && row.role_name.text.Contains("tess")));
+            && row.role_name.text.Contains("tessa")));
         Assert.Equal("watered a flower in your garden", row.interact_thing.text);
 
         UICamera.SimulateClick(row.role_name.gameObject);
         Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanelComp<GardenEventPanel>(UIPath.GardenEventPanel, false) == null
             && Singleton<GardenProxy>.instance.m_Pots.Count > 1 && Singleton<GardenProxy>.instance.m_Pots[1].nSeedID == 3522));
         Assert.Equal(tess.RoleId, server.Frame<RLSGardenInfoReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENINFO).nRoleID);
-        Assert.True(ZoneListener.Pump(() => garden.GetComponentInChildren<TopMenuTigger>().GetDialogNameLabel().text == "tess's garden"));
+        Assert.True(ZoneListener.Pump(() => garden.GetComponentInChildren<TopMenuTigger>().GetDialogNameLabel().text == "tessa's garden"));
         UICamera.SimulateClick(garden.transform.Find("m_FlowerRoot/2/m_FlowerPrefab(Clone)").gameObject);
         Assert.True(ZoneListener.Pump(() => garden.m_OpRoot.activeSelf));
         UICamera.SimulateClick(garden.m_OpWater);
@@ -408,7 +408,7 @@ public class PetTests : IDisposable
     public void MyLoversPetShowsOnThePetPanelsLoverTab()
     {
         var heard = new System.Collections.Generic.List<byte[]>();
-        GameServer.Session yves = ZoneListener.OtherPlayer("yves", heard);
+        GameServer.Session yves = ZoneListener.OtherPlayer("yvon", heard);
         try
         {
             ZoneListener.Send(yves, (ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_BUY, new PDBBuyReq { nRoleID = yves.RoleId, arrGoodsInfo = { new ItemExtra { nItemID = 200, nQuantity = 1 }, new ItemExtra { nItemID = 5001, nQuantity = 1 } } });
