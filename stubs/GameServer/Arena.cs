@@ -4,8 +4,9 @@
 // song of the music sheet is played alone through the room's match flow (Match.cs); at its end the
 // opponent's score is picked with a Random seeded from the request (at most the keys played) and logged,
 // and a score not below it wins: the two swap ranks and the day's victories count one more. opt 8 takes the
-// daily victory prize of the arena sheet's row once its victories are reached. The other options (buying
-// challenges and clearing the cool-down spend the role's points, which this stand-in does not keep) are refused.
+// daily victory prize of the arena sheet's row once its victories are reached: its items go into the bag. The
+// other options (buying challenges and clearing the cool-down spend the role's points, which this stand-in does
+// not keep) are refused.
 using System;
 using System.Collections.Generic;
 using System.Xml;
@@ -115,7 +116,7 @@ public static partial class GameServer
         return 0;
     }
 
-    /// <summary>The daily victory prize of the arena sheet's row: refused (-1) unless its victories are reached and it is not taken.</summary>
+    /// <summary>The daily victory prize of the arena sheet's row, its items put in the bag: refused (-1) unless its victories are reached and it is not taken.</summary>
     static int ArenaPrize(Session session, SGSArenaReq req)
     {
         XmlElement row = (XmlElement)SheetDocument("arena")?.SelectSingleNode("root/todayvictory/*[@PrizeID='" + req.prizeID + "']");
@@ -129,7 +130,12 @@ public static partial class GameServer
             }
             info.todayVictoryPrizeRecord.Add(req.prizeID);
         }
-        Log("  arena: role " + session.RoleId + " takes the victory prize " + req.prizeID);
+        foreach (string prize in row.GetAttribute("Prize").Split('|', StringSplitOptions.RemoveEmptyEntries))
+        {
+            string[] fields = prize.Split('-');
+            GiveItem(session.RoleId, int.Parse(fields[0]), uint.Parse(fields[1]));
+        }
+        Log("  arena: role " + session.RoleId + " takes the victory prize " + req.prizeID + ": " + row.GetAttribute("Prize"));
         return 0;
     }
 }

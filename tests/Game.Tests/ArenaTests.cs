@@ -114,7 +114,8 @@ public class ArenaTests : IDisposable
         Assert.True(arena.RankChangeView.activeSelf);
         Assert.Equal((myRank - 1).ToString(), arena.MyRankGo.transform.Find("RankLabel").GetComponent<UILabel>().text);
 
-        // The day's victory opens the first chest; its prize is taken through the confirm dialog, once.
+        // The day's victory opens the first chest; its prize is taken through the confirm dialog, once, into the bag.
+        int hair = Singleton<ItemProxy>.instance.GetItemCountByItemID(2001);
         GameObject chest = arena.TreasureBox.Find("TreasureTemp(Clone)").gameObject;
         Assert.True(chest.GetComponent<TweenRotation>().enabled);
         UICamera.SimulateClick(chest);
@@ -124,6 +125,8 @@ public class ArenaTests : IDisposable
         UICamera.SimulateClick(confirm.m_Ok);
         Assert.True(ZoneListener.Pump(() => chest.transform.Find("gou").gameObject.activeSelf && !chest.GetComponent<TweenRotation>().enabled));
         Assert.Equal(0, server.Frame<SGSArenaResp>((ushort)MSGID_SMALLGAMESERVER.MSGID_SGSC_RESP_ARENA).nErrorCode);
+        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").BagBtn.gameObject);
+        Assert.True(ZoneListener.Pump(() => Singleton<ItemProxy>.instance.GetItemCountByItemID(2001) == hair + 1));
     }
 
     [Fact]
