@@ -10,7 +10,8 @@
 // or to its physical (physicalFeed) or mood (moodFeed), of which a pet has PetMostPhysicalOrMood at most
 // (the sheet names no most; a hatched pet starts with none); the feeds of the run are counted. A
 // composite of the sheet (Composite) makes its item out of its shards (Debris, id-count) of the bag.
-// No other game rules.
+// A role carries one pet at a time (carrying another takes the first off); a carried pet's ride and
+// medal are turned on and off, and a pet taken off has both off. No other game rules.
 using System;
 using System.Collections.Generic;
 using System.Xml;
@@ -116,6 +117,58 @@ public static partial class GameServer
             }
             pet.property.nickName = req.name;
         }
+    }
+
+    static void CarrySprite(Session session, PESCarrySpriteReq req, PESCarrySpriteResp resp)
+    {
+        lock (pets)
+        {
+            SpriteStatus pet = Pet(session.RoleId, req.uuid);
+            if (pet == null || pet.property.isCarried == req.isCarrySprite)
+            {
+                resp.nErrorCode = 1;
+                return;
+            }
+            // An empty property (uuid 0) tells the client that no pet was carried before or is now.
+            SpriteStatus carried = Kept(pets, session.RoleId).Find(p => p.property.isCarried);
+            resp.preCarriedSprite = new SpriteProperty();
+            if (carried != null)
+            {
+                carried.property.isCarried = carried.property.isOpenHorseStatus = carried.property.isOpenMedalStatus = false;
+                resp.preCarriedSprite = ProtoBuf.Serializer.DeepClone(carried.property);
+            }
+            pet.property.isCarried = req.isCarrySprite;
+            resp.curCarriedSprite = req.isCarrySprite ? ProtoBuf.Serializer.DeepClone(pet.property) : new SpriteProperty();
+        }
+        Log("  role " + session.RoleId + (req.isCarrySprite ? " carries pet " : " takes off pet ") + req.uuid);
+    }
+
+    /// <summary>Sets the ride or medal of the role's carried pet and gives its property, null when the pet is not carried.</summary>
+    static SpriteProperty SetCarriedPet(Session session, long uuid, Action<SpriteProperty> set, string what)
+    {
+        lock (pets)
+        {
+            SpriteStatus pet = Pet(session.RoleId, uuid);
+            if (pet == null || !pet.property.isCarried)
+            {
+                return null;
+            }
+            set(pet.property);
+            Log("  pet " + uuid + " " + what);
+            return ProtoBuf.Serializer.DeepClone(pet.property);
+        }
+    }
+
+    static void ChangeHorseStatus(Session session, PESChangeHorseStatusReq req, PESChangeHorseStatusResp resp)
+    {
+        resp.spriteinfo = SetCarriedPet(session, req.uuid, p => p.isOpenHorseStatus = req.isOpenHorseStatus, "ride " + (req.isOpenHorseStatus ? "on" : "off"));
+        resp.nErrorCode = resp.spriteinfo == null ? 1 : 0;
+    }
+
+    static void ChangeMedalStatus(Session session, PESChangeMedalStatusReq req, PESChangeMedalStatusResp resp)
+    {
+        resp.property = SetCarriedPet(session, req.uuid, p => p.isOpenMedalStatus = req.isOpenMedalStatus, "medal " + (req.isOpenMedalStatus ? "on" : "off"));
+        resp.nErrorCode = resp.property == null ? 1 : 0;
     }
 
     static void GetSpriteInfo(Session session, PESGetSpriteInfoReq req, PESGetSpriteInfoResp resp)

@@ -405,6 +405,29 @@ public class PetTests : IDisposable
     }
 
     [Fact]
+    public void ACarriedPetIsRiddenAndWornAsAMedalAndBothAreOffOnceItIsTakenOff()
+    {
+        SpritePetMainPanel pets = HatchMimi("carrier");
+        GameObject ridden = pets.m_RideBtn.transform.Find("select").gameObject, worn = pets.m_ModelBtn.transform.Find("select").gameObject;
+        // A pet left at home is not ridden: no request.
+        UICamera.SimulateClick(pets.m_RideBtn);
+        EngineLoop.Run(0.5f);
+        Assert.Null(server.Frame<PESChangeHorseStatusReq>((ushort)MSGID_PETSERVER.MSGID_CPES_REQ_CHANGEHORSESTATUS));
+
+        UICamera.SimulateClick(pets.m_PetCarry);
+        Assert.True(ZoneListener.Pump(() => pets.m_PetCarry.GetComponent<UISprite>().spriteName == "Btn_take_off"));
+        UICamera.SimulateClick(pets.m_RideBtn);
+        Assert.True(ZoneListener.Pump(() => ridden.activeSelf));
+        UICamera.SimulateClick(pets.m_ModelBtn);
+        Assert.True(ZoneListener.Pump(() => worn.activeSelf));
+        Assert.True(server.Frame<PESChangeMedalStatusResp>((ushort)MSGID_PETSERVER.MSGID_PESC_RESP_CHANGEMEDALSTATUS).property.isOpenMedalStatus);
+
+        UICamera.SimulateClick(pets.m_PetCarry);
+        Assert.True(ZoneListener.Pump(() => pets.m_PetCarry.GetComponent<UISprite>().spriteName == "Btn_bring" && !ridden.activeSelf && !worn.activeSelf));
+        Assert.False(server.Frame<PESCarrySpriteReq>((ushort)MSGID_PETSERVER.MSGID_CPES_REQ_CARRYSPRITE).isCarrySprite);
+    }
+
+    [Fact]
     public void MyLoversPetShowsOnThePetPanelsLoverTab()
     {
         var heard = new System.Collections.Generic.List<byte[]>();
