@@ -4,7 +4,8 @@ using UnityEngine;
 
 /// <summary>
 /// Opens the garden panel for the player's own garden (id 0) or a friend's, loads and shows the
-/// pots of the garden shown, and keeps the garden selected in the friend garden list. A clicked
+/// pots of the garden shown, and keeps the garden selected in the friend garden list (the garden panel's
+/// list of the friends' gardens, whose rows open them). A clicked
 /// pot offers the seeds (an empty pot of the own garden) or the pot's operations: water and reap
 /// (in any garden), uproot (in the own garden), and a speed-up card the bag holds on an unripe pot. The
 /// garden's all-buttons water and reap every pot that wants it, and sow a seed from the seed list in every
@@ -49,6 +50,7 @@ public class GardenProxy : Singleton<GardenProxy>
         GardenPanel.Action_WaterAll = WaterAll;
         GardenPanel.Action_ReapAll = ReapAll;
         SeedItem.Action_SeedAll = SowAll;
+        GardenListPanel.Action_GardenSelect = ShowGardenList;
         PotItem.Action_ClickPot = ClickPot;
         SeedItem.Action_SelectSeed = SelectSeed;
         SingletonBehaviour<UIManager>.instance.AddPanelStartAsync<GardenPanel>(UIPath.GardenPanel, (panel) =>
@@ -441,6 +443,36 @@ public class GardenProxy : Singleton<GardenProxy>
         {
             SingletonMonoBehaviour<WorldMapManager>.instance.AddMenu(WorldMapManager.MenuType.Garden);
         }
+    }
+
+    /// <summary>
+    /// The friend garden list's tab: the friends' gardens (1), the one shown selected; the free-time
+    /// tab (2) lists none, as neither the client nor a request knows such gardens.
+    /// </summary>
+    private void ShowGardenList(int tab, bool reposition)
+    {
+        GardenListPanel list = m_panel == null ? null : m_panel.GetComponentInChildren<GardenListPanel>();
+        if (list == null)
+        {
+            return;
+        }
+        list.SetTabOption(tab);
+        List<GardenItemVo> gardens = new List<GardenItemVo>();
+        foreach (FriendVO friend in tab == 1 ? FriendManager.instance.GetAllFriends() : new FriendVO[0])
+        {
+            GardenItemVo vo = new GardenItemVo();
+            vo.roleId = friend.RoleId;
+            vo.selected = friend.RoleId == m_SelectedRoleId;
+            gardens.Add(vo);
+        }
+        list.m_impl.Action_ShowItems = (impl, index, row) =>
+        {
+            if (index >= 0 && index < gardens.Count)
+            {
+                impl.SetItem(index, gardens[index]);
+            }
+        };
+        list.m_GardenList.ResetContent(gardens.Count, reposition, false);
     }
 
     public void SelectGardenList(long roleId)

@@ -311,6 +311,50 @@ public class PetTests : IDisposable
     }
 
     [Fact]
+    public void AFriendsGardenOpensFromMyGardensFriendListWhereIWaterHerRose()
+    {
+        var heard = new System.Collections.Generic.List<byte[]>();
+        GameServer.Session fern = ZoneListener.OtherPlayer("fern", heard);
+        try
+        {
+            ZoneListener.Send(fern, (ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_BUY, new PDBBuyReq { nRoleID = fern.RoleId, arrGoodsInfo = { new ItemExtra { nItemID = 3522, nQuantity = 1 } } });
+            ZoneListener.Send(fern, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENSOW, new RLSGardenSowReq { nPotID = 0, nSeedID = 3522 });
+            Assert.True(server.EnterWorldMap("fernsfriend"));
+            ZoneListener.Send(fern, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_ADDFRIEND, new RLSAddFriendReq { addDestType = AddDestType.SingleAdd, addeeID = RoleManager.instance.RoleId });
+            MessageBoxPanel box = null;
+            Assert.True(ZoneListener.Pump(() => (box = UIManager.instance.GetPanelComp<MessageBoxPanel>(UIPath.MessageBox, false)) != null && box.gameObject.activeSelf));
+            UICamera.SimulateClick(box.transform.Find("OKBtn").gameObject);
+            Assert.True(ZoneListener.Pump(() => FriendManager.instance.isFriend(fern.RoleId)));
+
+            UICamera.SimulateClick(ZoneListener.MenuGridButton("GardenBtn"));
+            GardenPanel garden = null;
+            Assert.True(ZoneListener.Pump(() => (garden = UIManager.instance.GetPanelComp<GardenPanel>(UIPath.GardenPanel, false)) != null
+                && garden.transform.Find("m_FlowerRoot/3/m_FlowerPrefab(Clone)").gameObject.activeSelf));
+            GardenListPanel list = garden.GetComponentInChildren<GardenListPanel>();
+            UICamera.SimulateClick(list.m_ListBtn);
+            GardenItem row = null;
+            Assert.True(ZoneListener.Pump(() => (row = list.m_impl.GetItem(0)) != null && row.m_Namex.text == "fern"));
+            EngineLoop.Run(0.2f);
+            UICamera.SimulateClick(row.gameObject);
+            Assert.True(ZoneListener.Pump(() => garden.GetComponentInChildren<TopMenuTigger>().GetDialogNameLabel().text == "fern's garden"
+                && Singleton<GardenProxy>.instance.m_Pots.Count > 0 && Singleton<GardenProxy>.instance.m_Pots[0].nSeedID == 3522));
+            Assert.Equal(fern.RoleId, server.Frame<RLSGardenInfoReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENINFO).nRoleID);
+
+            // My watering of her rose is in her garden's events.
+            PotOperation(garden, garden.m_OpWater);
+            Assert.True(ZoneListener.Pump(() => !Singleton<GardenProxy>.instance.m_Pots[0].bToWater));
+            ZoneListener.Send(fern, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENINTEREVENT, new RLSGardenInterEventReq());
+            GardenEventInfo watered = ZoneListener.Frame<RLSGardenInterEventResp>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_RESP_GARDENINTEREVENT).arrEventInfo[0];
+            Assert.Equal(RoleManager.instance.RoleId, watered.nRoleID);
+            Assert.Equal(GardenEventType.WaterOne, watered.type);
+        }
+        finally
+        {
+            fern.Leave();
+        }
+    }
+
+    [Fact]
     public void ASpeedUpCardFromTheBagBringsMyUnripeRoseToRipeness()
     {
         GardenPanel garden = SowARoseInMyGarden("speeder", "Speed-up card");
