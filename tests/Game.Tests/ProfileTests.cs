@@ -115,7 +115,9 @@ public class ProfileTests : IDisposable
         GameObject go = row.transform.Find("getBtn").gameObject;
         UICamera.SimulateClick(go);
         Assert.True(ZoneListener.Pump(() => MissionProxy.instance.GetMainTaskState(20100001) == (int)TaskState.TASK_STATE_DONE));
-        UICamera.SimulateClick(go);
+        // The claim re-sorts the tab (the level it brings completes the arena's task too): the task's row is found again.
+        Assert.True(ZoneListener.Pump(() => (row = TaskTests.MainTaskRow(tasks, "Your tasks")) != null));
+        UICamera.SimulateClick(row.transform.Find("getBtn").gameObject);
         RankPanel rank = null;
         Assert.True(ZoneListener.Pump(() => (rank = UIManager.instance.GetPanelComp<RankPanel>(UIPath.RankPanel)) != null));
         // The level rank's first page: the roles of the run (10 a page), placed 1, 2, ... in the rows; my level under them
