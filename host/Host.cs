@@ -2,10 +2,12 @@
 // GameManager object as the first scene holds it, runs the player loop, and takes typed lines:
 //   click <path>         an NGUI click on that active object (path from the root, e.g. UIRoot/LoginPanel/box/OnlineGame)
 //   type <path> <text>   sets the UIInput value of that object
-//   ui                   prints the active objects with label texts, sprite names, input values and toggle states
+//   ui                   prints the active objects with label texts, sprite names, input values, toggle states and slider values
 //   key <KeyCode>        presses that key (Input reports it down for one frame, then up) and runs those frames
 //   touch <x> <y> [s]    one finger touches the screen at that pixel (Input reports one touch for one frame, or held there for s seconds while play goes on)
 //   drag <path> <dx> <dy> <s>  a finger pressed on that object, dragged by dx, dy pixels and held there for s seconds, then lifted
+//   hover [<path>]       the mouse rests on that active object (NGUI's hover; its tooltip comes after the tooltip delay
+//                        as frames pass), or, with no path, leaves the UI
 //   wait <s>             runs frames for s seconds of game time
 //   quit
 using System;
@@ -64,6 +66,10 @@ public static class Host
                         UICamera.SimulateDrag(Find(parts[1]), new Vector2(float.Parse(drag[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(drag[1], System.Globalization.CultureInfo.InvariantCulture)));
                         Wait(float.Parse(drag[2], System.Globalization.CultureInfo.InvariantCulture));
                         UICamera.SimulateRelease();
+                        Wait(2 * EngineLoop.FrameTime);
+                        break;
+                    case "hover":
+                        UICamera.hoveredObject = parts.Length > 1 ? Find(parts.Length > 2 ? parts[1] + " " + parts[2] : parts[1]) : null;
                         Wait(2 * EngineLoop.FrameTime);
                         break;
                     case "wait":
@@ -161,6 +167,11 @@ public static class Host
         if (toggle != null)
         {
             sb.Append(" toggle=").Append(toggle.value ? "on" : "off");
+        }
+        UIProgressBar bar = Existing<UIProgressBar>(t);
+        if (bar != null)
+        {
+            sb.Append(" value=").Append(bar.value.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture));
         }
         Console.WriteLine(sb.ToString());
         for (int i = 0; i < t.childCount; i++)

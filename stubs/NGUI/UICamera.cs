@@ -1,6 +1,7 @@
 // Stands in for the NGUI UI plug-in: UICamera, the event system that delivers input to UI objects
-// by the messages OnPress/OnSelect/OnClick/OnDrag. No screen input here: the host and tests
-// deliver clicks with SimulateClick, and a finger held and dragged with SimulateDrag.
+// by the messages OnPress/OnSelect/OnClick/OnDrag/OnHover/OnTooltip. No screen input here: the host and tests
+// deliver clicks with SimulateClick, a finger held and dragged with SimulateDrag, and the mouse moved
+// over an object with hoveredObject (its tooltip follows as frames pass, in UICamera's Update).
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -22,6 +23,10 @@ public partial class UICamera : MonoBehaviour
     public static RaycastHit lastHit;
     static readonly Dictionary<int, MouseOrTouch> mTouches = new Dictionary<int, MouseOrTouch>();
     static GameObject mSelected;
+    static GameObject mHover, mTooltip;
+    static float mTooltipTime;
+    // Seconds the mouse rests on an object before its tooltip is asked for.
+    public float tooltipDelay = 1f;
 
     public static Camera mainCamera
     {
@@ -50,6 +55,48 @@ public partial class UICamera : MonoBehaviour
             if (old != null) Notify(old, "OnSelect", false);
             if (value != null) Notify(value, "OnSelect", true);
         }
+    }
+
+    // The object under the mouse: the one left gets OnHover(false) (its tooltip OnTooltip(false) first),
+    // the new one OnHover(true), and its OnTooltip(true) once the mouse has rested on it for tooltipDelay.
+    // NGUI's events need a UICamera in the scene: one is made if the scene has none.
+    public static GameObject hoveredObject
+    {
+        get { return mHover != null && mHover.activeInHierarchy ? mHover : null; }
+        set
+        {
+            if (mHover == value) return;
+            ShowTooltip(null);
+            GameObject old = mHover;
+            mHover = value;
+            mTooltipTime = 0f;
+            if (old != null) Notify(old, "OnHover", false);
+            if (value == null) return;
+            Notify(value, "OnHover", true);
+            UICamera events = list.Find(c => c != null && c.enabled);
+            if (events == null)
+            {
+                GameObject go = new GameObject("UICamera");
+                DontDestroyOnLoad(go);
+                events = go.AddComponent<UICamera>();
+            }
+            mTooltipTime = Time.unscaledTime + events.tooltipDelay;
+        }
+    }
+
+    static void ShowTooltip(GameObject go)
+    {
+        if (mTooltip == go) return;
+        if (mTooltip != null) Notify(mTooltip, "OnTooltip", false);
+        mTooltip = go;
+        if (go != null) Notify(go, "OnTooltip", true);
+    }
+
+    void Update()
+    {
+        if (list.Find(c => c != null && c.enabled) != this || mTooltipTime == 0f || Time.unscaledTime < mTooltipTime) return;
+        mTooltipTime = 0f;
+        ShowTooltip(hoveredObject);
     }
 
     public static MouseOrTouch GetTouch(int id)

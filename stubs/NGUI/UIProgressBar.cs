@@ -1,5 +1,5 @@
 // Stands in for the NGUI UI plug-in: UIProgressBar and its kinds UISlider and UIScrollBar. The
-// value (0..1) is held and a change runs onChange.
+// value (0..1) is held and a change runs onChange. A slider's thumb follows a dragging finger.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -25,6 +25,15 @@ public partial class UIProgressBar : UIWidgetContainer
     }
 }
 
-public class UISlider : UIProgressBar { }
+public class UISlider : UIProgressBar
+{
+    // The finger drags the thumb along the bar: the value moves by the dragged share of the bar's
+    // length, the width of the slider's own widget (its background).
+    void OnDrag(Vector2 delta)
+    {
+        UIWidget[] bar = GetComponents<UIWidget>();
+        if (bar.Length > 0) value += delta.x / bar[0].width;
+    }
+}
 
 public class UIScrollBar : UIProgressBar { }

@@ -7,7 +7,7 @@ using Xunit;
 
 /// <summary>
 /// The shared services that every part rests on, from the jobs that use them: the sounds that a
-/// panel plays through AudioManager; the settings panel's choices, kept for the next time it opens, and its
+/// panel plays through AudioManager; the settings panel's choices and volumes, kept for the next time it opens, and its
 /// cache clearing behind a confirm box; the loading screen's tips; an effect of the effects sheet.
 /// </summary>
 public class SettingsTests : IDisposable
@@ -86,6 +86,27 @@ public class SettingsTests : IDisposable
         {
             GameSetting.SetGraphicsLevel(level);
         }
+    }
+
+    [Fact]
+    public void VolumeSliderDraggedOnThePanelSetsTheMusicVolumeAndIsThereWhenItOpensAgain()
+    {
+        Assert.True(server.EnterWorldMap("mixer"));
+        GameSetNewPanel panel = OpenSettings();
+        Assert.Equal(1f, panel.musicBar.value);
+        // The thumb dragged half the bar's length to the left: half the music's volume.
+        UICamera.SimulateDrag(panel.musicBar.gameObject, new Vector2(-150, 0));
+        UICamera.SimulateRelease();
+        Assert.Equal(0.5f, panel.musicBar.value, 3);
+        Assert.Equal(0.5f, SingletonMonoBehaviour<AudioManager>.instance.BgVolume, 3);
+        EngineLoop.Run(3.5f);
+        UICamera.SimulateClick(panel.transform.Find("bg/btnclose").gameObject);
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanel(UIPath.GameSetNewPanel) == null));
+        EngineLoop.Run(0.5f);
+
+        panel = OpenSettings();
+        Assert.Equal(0.5f, panel.musicBar.value, 3);
+        Assert.Equal(1f, panel.soundBar.value);
     }
 
     [Fact]
