@@ -14,6 +14,20 @@ public class ToolTipPanel : BasePanel
     public ItemBufferTips m_ItemBufferTips;
     public RoomPlayerListTips m_RoomPlayerListTips;
 
+    /// <summary>Each tooltip shows only when it is asked for.</summary>
+    protected override void Awake()
+    {
+        base.Awake();
+        foreach (ToolTipType type in System.Enum.GetValues(typeof(ToolTipType)))
+        {
+            UIBaseTooltips tips = GetTips(type);
+            if (tips != null)
+            {
+                tips.gameObject.SetActive(false);
+            }
+        }
+    }
+
     /// <summary>The tooltip of the type (null for a type the panel has none of), without showing it.</summary>
     public UIBaseTooltips GetTips(ToolTipType type)
     {

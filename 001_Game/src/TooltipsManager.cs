@@ -76,8 +76,7 @@ public class TooltipsManager : SingletonMonoBehaviour<TooltipsManager>
 	}
 
     /// <summary>
-    /// The panel is added asynchronously, so on the first call GetPanelComp can still return null
-    /// and no tooltip is made.
+    /// The first call opens the tooltip panel, which stands at once.
     /// </summary>
     public UIBaseTooltips GetOrCreate(ToolTipType type)
     {

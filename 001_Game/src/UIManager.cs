@@ -160,10 +160,13 @@ public class UIManager : SingletonBehaviour<UIManager>
 		return y / resolutionScale;
 	}
 
+	/// <summary>
+	/// Runs up to its first yield at once, as Unity runs a coroutine: the panel stands when AddPanelAsync
+	/// returns (TooltipsManager and AUGuideProxy read it right after).
+	/// </summary>
 	private IEnumerator AddPanel(string name, object data, Action<GameObject> callBack, bool afterStart)
 	{
 		GameObject prefab = LoadPrefab(name);
-		yield return null;
 		GameObject go;
 		if (!mPanels.TryGetValue(name, out go) || go == null)
 		{

@@ -145,15 +145,20 @@ public class GuildTests : IDisposable
         Assert.Equal(1, GuildProxy.instance.ifTodaySigned);
     }
 
-    [Fact]
-    public void TheLeaderUpgradesABuildingFromTheFacilityTabAndSpeedsItUp()
+    /// <summary>The leader opens his guild, and the panel's own tab bar its facility page, with the buildings of the guild sheet.</summary>
+    private GuildFacilityPage LeaderOpensHisFacilities(string account, string guildName, string declaration)
     {
-        GuildPanel guild = LeaderOpensHisGuild("towerlead", "Towers", "Build high");
-
-        // The panel's own tab bar opens the facility page, with the buildings of the guild sheet.
+        GuildPanel guild = LeaderOpensHisGuild(account, guildName, declaration);
         UICamera.SimulateClick(guild.transform.Find("root/page_tab/Facility").gameObject);
         GuildFacilityPage page = null;
         Assert.True(ZoneListener.Pump(() => (page = guild.m_Rootx.GetComponentInChildren<GuildFacilityPage>()) != null && page.gameObject.activeInHierarchy));
+        return page;
+    }
+
+    [Fact]
+    public void TheLeaderUpgradesABuildingFromTheFacilityTabAndSpeedsItUp()
+    {
+        GuildFacilityPage page = LeaderOpensHisFacilities("towerlead", "Towers", "Build high");
         Assert.Equal("Star tower", page.StarTowerIcon.transform.parent.Find("Label").GetComponent<UILabel>().text);
         UICamera.SimulateClick(page.StarTower);
         EngineLoop.Run(1.5f);
@@ -180,6 +185,25 @@ public class GuildTests : IDisposable
         Assert.Equal(300, server.Frame<RLSSpeedUpGuildBuildReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_SPEEDUPGUILDBUILD).nMoney);
         EngineLoop.Run(2.5f);
         Assert.False(page.StarTowerTime.transform.parent.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void TheFacilityPagesUpkeepTipShowsWhileTheMouseRestsOnIt()
+    {
+        GuildFacilityPage page = LeaderOpensHisFacilities("tiplead", "Tips", "Hover here");
+
+        // NGUI asks for the tooltip once the mouse has rested on the upkeep for the tooltip delay; the tip lists each building's upkeep.
+        UICamera.hoveredObject = page.tipExpend;
+        EngineLoop.Run(0.5f);
+        Assert.Null(UIManager.instance.GetExistPanel(UIPath.ToolTipPanel));
+        EngineLoop.Run(1f);
+        UIBaseTooltips tip = UIManager.instance.GetPanelComp<ToolTipPanel>(UIPath.ToolTipPanel).m_TextTips;
+        Assert.True(tip.gameObject.activeInHierarchy);
+        Assert.StartsWith("Star tower20 funds an hour\n", tip.m_Label.text);
+
+        // Moving off hides it.
+        UICamera.hoveredObject = null;
+        Assert.False(tip.gameObject.activeSelf);
     }
 
     [Fact]
