@@ -133,8 +133,16 @@ public class ProfileTests : IDisposable
         Assert.Equal(RoleManager.instance.RoleId, server.Frame<PDBGetRoleRankInfoReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_GETROLERANKINFO).arrRoleID[0]);
 
         // The guild rank of all zones: the guilds of the run by their members (another player's new one among them), each with its zone.
-        GameServer.Session crew = ZoneListener.OtherPlayer("boardcrew", new List<byte[]>());
+        // (Two mates join it, so it ranks above the guilds that the run's other tests made.)
+        var heard = new List<byte[]>();
+        GameServer.Session crew = ZoneListener.OtherPlayer("boardcrew", heard);
         ZoneListener.Send(crew, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_CREATEGUILD, new RLSCreateGuildReq { guildName = "Boards", decalaration = "Up we go" });
+        ZoneListener.Send(crew, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GETROLEGUILDINFO, new RLSGetRoleGuildInfoReq { roleid = crew.RoleId });
+        uint boards = ZoneListener.Frame<RLSGetRoleGuildInfoResp>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_RESP_GETROLEGUILDINFO).guildInfo.guildID;
+        foreach (string mate in new[] { "boardmate1", "boardmate2" })
+        {
+            ZoneListener.Send(crew, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_JOINGUILD, new RLSJoinGuildReq { roleID = ZoneListener.OtherPlayer(mate, new List<byte[]>()).RoleId, joinType = JoinType.Directly, guildID = boards });
+        }
         UICamera.SimulateClick(rank.m_Menu.transform.Find("menu_4").gameObject);
         UICamera.SimulateClick(rank.m_Tabs.transform.Find("tab_2").gameObject);
         Func<string, List<string>> guildRows = label => new List<string>(Array.ConvertAll(rank.m_Grid.GetComponentsInChildren<RankPanelGuildItem>(), r => r.transform.Find(label).GetComponent<UILabel>().text));
