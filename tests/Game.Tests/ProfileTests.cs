@@ -133,7 +133,8 @@ public class ProfileTests : IDisposable
         Assert.Equal(RoleManager.instance.RoleId, server.Frame<PDBGetRoleRankInfoReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_GETROLERANKINFO).arrRoleID[0]);
 
         // The guild rank of all zones: the first page of the guilds of the run by their members (another player's new
-        // one at least; the suite's earlier tests make more than a page), each with its zone.
+        // one at least; the suite's earlier tests make more than a page), each with its zone. (RankPanel sorts the page by
+        // value with List.Sort, which may swap guilds of equal members.)
         GameServer.Session crew = ZoneListener.OtherPlayer("boardcrew", new List<byte[]>());
         ZoneListener.Send(crew, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_CREATEGUILD, new RLSCreateGuildReq { guildName = "Boards", decalaration = "Up we go" });
         UICamera.SimulateClick(rank.m_Menu.transform.Find("menu_4").gameObject);
@@ -141,7 +142,7 @@ public class ProfileTests : IDisposable
         Func<string, List<string>> guildRows = label => new List<string>(Array.ConvertAll(rank.m_Grid.GetComponentsInChildren<RankPanelGuildItem>(), r => r.transform.Find(label).GetComponent<UILabel>().text));
         RASGetAllRankResp guilds = null;
         Assert.True(ZoneListener.Pump(() => (guilds = server.Frame<RASGetAllRankResp>((ushort)MSGID_RANKSERVER.MSGID_RASC_RESP_GETALLRANK)) != null && guilds.rankType == RankType.RANK_TYPE_GUILD
-            && guildRows("RoleName").Count > 0 && guildRows("RoleName").SequenceEqual(guilds.rankInfoList.ConvertAll(u => u.ohterInfo.name))));
+            && guildRows("RoleName").Count > 0 && guildRows("RoleName").OrderBy(n => n).SequenceEqual(guilds.rankInfoList.ConvertAll(u => u.ohterInfo.name).OrderBy(n => n))));
         Assert.Equal("Guilds", rank.m_Title.text);
         Assert.All(guildRows("Zone"), zone => Assert.Equal(ZoneManager.instance.GetZone(ZoneListener.ZoneId).showName, zone));
     }
