@@ -57,10 +57,10 @@ public class ActivityCumulativeLoginPanel : BaseDialogPanel
     /// <summary>Takes the day's gift; once the server has given it, the gift shows in the reward popup.</summary>
     System.Collections.IEnumerator Get(int day)
     {
-        SpecialActInfo before = Singleton<ActProxy>.instance.GetSpecialActInfo(SpecialActType.SpecialActType_LoginDayGift);
+        SpecialActInfo before = Singleton<ActProxy>.instance.GetSpecialActInfo(SpecialActType.enmSpecialActType_TotalLogin);
         yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(
-            Singleton<ActProxy>.instance.SpecialActionReq(SpecialActType.SpecialActType_LoginDayGift, 0, day));
-        SpecialActInfo after = Singleton<ActProxy>.instance.GetSpecialActInfo(SpecialActType.SpecialActType_LoginDayGift);
+            Singleton<ActProxy>.instance.SpecialActionReq(SpecialActType.enmSpecialActType_TotalLogin, 0, day));
+        SpecialActInfo after = Singleton<ActProxy>.instance.GetSpecialActInfo(SpecialActType.enmSpecialActType_TotalLogin);
         if (after != before && after.itemsToGet.Count > 0)
         {
             yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(

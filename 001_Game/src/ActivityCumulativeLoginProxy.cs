@@ -19,26 +19,26 @@ public class ActivityCumulativeLoginProxy : Singleton<ActivityCumulativeLoginPro
         Singleton<ActProxy>.instance.activeUpdateRaff += new Action<SpecialActType>(upDateActInfo);
         // A missing entry or ifOpen of 0 both count as closed; the menu entry is removed and
         // D_info keeps whatever it held before.
-        if (!Singleton<ActProxy>.instance.m_SpecialInfo.ContainsKey(SpecialActType.SpecialActType_LoginDayGift) ||
-            Singleton<ActProxy>.instance.m_SpecialInfo[SpecialActType.SpecialActType_LoginDayGift].ifOpen == (byte)0)//活动未开启
+        if (!Singleton<ActProxy>.instance.m_SpecialInfo.ContainsKey(SpecialActType.enmSpecialActType_TotalLogin) ||
+            Singleton<ActProxy>.instance.m_SpecialInfo[SpecialActType.enmSpecialActType_TotalLogin].ifOpen == (byte)0)//活动未开启
         {
             SingletonMonoBehaviour<WorldMapManager>.instance.RemoveMenu(WorldMapManager.MenuType.CumulativeLogin);
             return;
         }
 
-        D_info = Singleton<ActProxy>.instance.m_SpecialInfo[SpecialActType.SpecialActType_LoginDayGift];
+        D_info = Singleton<ActProxy>.instance.m_SpecialInfo[SpecialActType.enmSpecialActType_TotalLogin];
         Set7dayPoint();
         SingletonMonoBehaviour<WorldMapManager>.instance.AddMenu(WorldMapManager.MenuType.CumulativeLogin);
     }
 
     public void ShowPanel()
     {
-        if (!Singleton<ActProxy>.instance.m_SpecialInfo.ContainsKey(SpecialActType.SpecialActType_LoginDayGift) ||
-            Singleton<ActProxy>.instance.m_SpecialInfo[SpecialActType.SpecialActType_LoginDayGift].ifOpen == (byte)0)//活动未开启
+        if (!Singleton<ActProxy>.instance.m_SpecialInfo.ContainsKey(SpecialActType.enmSpecialActType_TotalLogin) ||
+            Singleton<ActProxy>.instance.m_SpecialInfo[SpecialActType.enmSpecialActType_TotalLogin].ifOpen == (byte)0)//活动未开启
         {
             return;
         }
-        D_info = Singleton<ActProxy>.instance.m_SpecialInfo[SpecialActType.SpecialActType_LoginDayGift];
+        D_info = Singleton<ActProxy>.instance.m_SpecialInfo[SpecialActType.enmSpecialActType_TotalLogin];
 
         // The handler fires only after the panel finishes loading, so the panel must subscribe to
         // upDateActInfoHander while it is being created.
@@ -75,15 +75,15 @@ public class ActivityCumulativeLoginProxy : Singleton<ActivityCumulativeLoginPro
     private void upDateActInfo(SpecialActType key)
     {
         Set7dayPoint();
-        if (!Singleton<ActProxy>.instance.m_SpecialInfo.ContainsKey(SpecialActType.SpecialActType_LoginDayGift))
+        if (!Singleton<ActProxy>.instance.m_SpecialInfo.ContainsKey(SpecialActType.enmSpecialActType_TotalLogin))
         {
             return;
         }
-        if (key != SpecialActType.SpecialActType_LoginDayGift)
+        if (key != SpecialActType.enmSpecialActType_TotalLogin)
         {
             return;
         }
-        D_info = Singleton<ActProxy>.instance.m_SpecialInfo[SpecialActType.SpecialActType_LoginDayGift];
+        D_info = Singleton<ActProxy>.instance.m_SpecialInfo[SpecialActType.enmSpecialActType_TotalLogin];
         if (upDateActInfoHander != null)
         {
             upDateActInfoHander(D_info);

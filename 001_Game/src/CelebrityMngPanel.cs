@@ -162,7 +162,7 @@ public class CelebrityMngPanel: BaseDialogPanel
             List<long> roleIdList = new List<long>();
             roleIdList.Add(SingletonMonoBehaviour<RoleManager>.instance.RoleId);
             // The request only holds the local player's role id.
-            SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Singleton<CelebrityProxy>.instance.GetEnmVoteActOptGetMyProfileReq(Singleton<CelebrityProxy>.instance.ActIndex, roleIdList, VoteActOpt.curOpt));
+            SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Singleton<CelebrityProxy>.instance.GetEnmVoteActOptGetMyProfileReq(Singleton<CelebrityProxy>.instance.ActIndex, roleIdList, VoteActOpt.enmVoteActOpt_GetInfoByRoleID));
             // The panel is filled right away from the proxy's cached profiles, without waiting for
             // the coroutine started above.
             RefreshPanel(Singleton<CelebrityProxy>.instance.m_playerProfileArr);

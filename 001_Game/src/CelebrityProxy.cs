@@ -91,7 +91,7 @@ public class CelebrityProxy : Singleton<CelebrityProxy>
     {
         List<long> RoleIdArr = new List<long>();
         RoleIdArr.Add(RoleManager.instance.RoleId);
-        CoroutineProvider.instance.StartCoroutine(GetEnmVoteActOptGetMyProfileReq(index, RoleIdArr, RALSAVO.VoteActOpt.eVoteActOG_GetMyProfile));
+        CoroutineProvider.instance.StartCoroutine(GetEnmVoteActOptGetMyProfileReq(index, RoleIdArr, RALSAVO.VoteActOpt.enmVoteActOpt_GetMyProfile));
     }
     public RALSAVO.VoteActInfo GetVoteActInfo(int index)
     {
@@ -483,7 +483,7 @@ public class CelebrityProxy : Singleton<CelebrityProxy>
     {
         var net = new WaitForResp<RALSAVO.ACSVoteStarsReq, RALSAVO.ACSVoteStarsResp>(new RALSAVO.ACSVoteStarsReq
         {
-            opt = RALSAVO.VoteActOpt.eVoteActOG_GetOpenAct,
+            opt = RALSAVO.VoteActOpt.enmVoteActOpt_GetOpenAct,
             roleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId,
         
         });
@@ -527,7 +527,7 @@ public class CelebrityProxy : Singleton<CelebrityProxy>
     {
         var net = new WaitForResp<RALSAVO.ACSVoteStarsReq, RALSAVO.ACSVoteStarsResp>(new RALSAVO.ACSVoteStarsReq
         {
-            opt = RALSAVO.VoteActOpt.eVoteActOG_Sign,
+            opt = RALSAVO.VoteActOpt.enmVoteActOpt_Sign,
             roleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId,
             pictureURL = url,
            
@@ -541,13 +541,13 @@ public class CelebrityProxy : Singleton<CelebrityProxy>
             {
                 List<long> RoleIdArr = new List<long>();
                 RoleIdArr.Add(RoleManager.instance.RoleId);
-                CoroutineProvider.instance.StartCoroutine(GetEnmVoteActOptGetMyProfileReq(Index, RoleIdArr, RALSAVO.VoteActOpt.eVoteActOG_GetMyProfile));
+                CoroutineProvider.instance.StartCoroutine(GetEnmVoteActOptGetMyProfileReq(Index, RoleIdArr, RALSAVO.VoteActOpt.enmVoteActOpt_GetMyProfile));
                 string str = Singleton<StringTableReader>.instance.GetItem("CelebritySucess");
                 Singleton<MessageBoxManager>.instance.ShowMessage(str);
             }
         }
     }
-    public IEnumerator GetEnmVoteActOptGetMyProfileReq(int Index, List<long> RoleIdArr, RALSAVO.VoteActOpt opt = RALSAVO.VoteActOpt.eVoteActOG_GetMyProfile)
+    public IEnumerator GetEnmVoteActOptGetMyProfileReq(int Index, List<long> RoleIdArr, RALSAVO.VoteActOpt opt = RALSAVO.VoteActOpt.enmVoteActOpt_GetMyProfile)
     {
         var req = new RALSAVO.ACSVoteStarsReq();
         req.roleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
@@ -569,7 +569,7 @@ public class CelebrityProxy : Singleton<CelebrityProxy>
                 ActIndex = Index;
                 // Only the own-profile request opens the management panel; other options fill the
                 // entrant list and refresh the open panel.
-                if (opt == RALSAVO.VoteActOpt.eVoteActOG_GetMyProfile)
+                if (opt == RALSAVO.VoteActOpt.enmVoteActOpt_GetMyProfile)
                 {
                     // Reset first so that a response without the caller's role leaves no stale
                     // profile.
@@ -615,7 +615,7 @@ public class CelebrityProxy : Singleton<CelebrityProxy>
     {
         var net = new WaitForResp<RALSAVO.ACSVoteStarsReq, RALSAVO.ACSVoteStarsResp>(new RALSAVO.ACSVoteStarsReq
         {
-            opt = RALSAVO.VoteActOpt.eVoteActOG_ModifyPicture,
+            opt = RALSAVO.VoteActOpt.enmVoteActOpt_ModifyPicture,
             roleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId,
             pictureURL = url,
             pictureID = pictureID,
@@ -630,7 +630,7 @@ public class CelebrityProxy : Singleton<CelebrityProxy>
                 {//修改成功
                     List<long> RoleIdArr = new List<long>();
                     RoleIdArr.Add(RoleManager.instance.RoleId);
-                    CoroutineProvider.instance.StartCoroutine(GetEnmVoteActOptGetMyProfileReq(Index, RoleIdArr, RALSAVO.VoteActOpt.eVoteActOG_GetMyProfile));
+                    CoroutineProvider.instance.StartCoroutine(GetEnmVoteActOptGetMyProfileReq(Index, RoleIdArr, RALSAVO.VoteActOpt.enmVoteActOpt_GetMyProfile));
                     string str = Singleton<StringTableReader>.instance.GetItem("CelebritySucess");
                     Singleton<MessageBoxManager>.instance.ShowMessage(str);
                 }
@@ -641,7 +641,7 @@ public class CelebrityProxy : Singleton<CelebrityProxy>
     {
         if (GetVoteActInfo(Index) != null)
         {
-            if (GetVoteActInfo(Index).type == RALSAVO.VoteActType.eVoteActType_Scroll)
+            if (GetVoteActInfo(Index).type == RALSAVO.VoteActType.enmVoteActType_InnerVote)
             {
                 CoroutineProvider.instance.StartCoroutine(GetEnmVoteActOptGetMyUseItemReq(Index, aimRoleID));
             }
@@ -655,7 +655,7 @@ public class CelebrityProxy : Singleton<CelebrityProxy>
     public IEnumerator GetEnmVoteActOptVoteReq(int Index, long aimRoleID, List<ItemBase> items)
     {
         var req = new RALSAVO.ACSVoteStarsReq();
-        req.opt = RALSAVO.VoteActOpt.eVoteActOG_Vote;
+        req.opt = RALSAVO.VoteActOpt.enmVoteActOpt_PlayerVote;
         req.roleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
         req.aimRoleID = aimRoleID;
         req.index = Index;
@@ -705,7 +705,7 @@ public class CelebrityProxy : Singleton<CelebrityProxy>
     public IEnumerator GetEnmVoteActOptGetInfoByIndexReq(int Index, List<int> ArrIndex)
     {
         var req = new RALSAVO.ACSVoteStarsReq();
-        req.opt = RALSAVO.VoteActOpt.eVoteActOG_GetInfoByIndex;
+        req.opt = RALSAVO.VoteActOpt.enmVoteActOpt_GetInfoByIndex;
         req.roleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
         foreach (int index in ArrIndex)
         {
@@ -733,7 +733,7 @@ public class CelebrityProxy : Singleton<CelebrityProxy>
     public IEnumerator GetTopEnmVoteActOptGetInfoByIndexReq(int Index, List<int> ArrIndex)
     {
         var req = new RALSAVO.ACSVoteStarsReq();
-        req.opt = RALSAVO.VoteActOpt.eVoteActOG_GetInfoByIndex;
+        req.opt = RALSAVO.VoteActOpt.enmVoteActOpt_GetInfoByIndex;
         req.roleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
         foreach (int index in ArrIndex)
         {
@@ -770,7 +770,7 @@ public class CelebrityProxy : Singleton<CelebrityProxy>
     {
         var net = new WaitForResp<RALSAVO.ACSVoteStarsReq, RALSAVO.ACSVoteStarsResp>(new RALSAVO.ACSVoteStarsReq
         {
-            opt = RALSAVO.VoteActOpt.eVoteActOG_GetMyIdols,
+            opt = RALSAVO.VoteActOpt.enmVoteActOpt_GetMyIdols,
             roleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId,
             index = Index,
         });
@@ -796,7 +796,7 @@ public class CelebrityProxy : Singleton<CelebrityProxy>
     {
         var net = new WaitForResp<RALSAVO.ACSVoteStarsReq, RALSAVO.ACSVoteStarsResp>(new RALSAVO.ACSVoteStarsReq
         {
-            opt = RALSAVO.VoteActOpt.eVoteActOG_GetMyFollowers,
+            opt = RALSAVO.VoteActOpt.enmVoteActOpt_GetMyFollowers,
             roleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId,
             index = Index,
         });
@@ -821,7 +821,7 @@ public class CelebrityProxy : Singleton<CelebrityProxy>
     {
         var net = new WaitForResp<RALSAVO.ACSVoteStarsReq, RALSAVO.ACSVoteStarsResp>(new RALSAVO.ACSVoteStarsReq
         {
-            opt = RALSAVO.VoteActOpt.eVoteActOG_GetMyUseItem,
+            opt = RALSAVO.VoteActOpt.enmVoteActOpt_GetVoteUseItem,
             index = Index,
         });
         yield return CoroutineProvider.instance.StartCoroutine(net);

@@ -91,10 +91,10 @@ public class FateGuide : IGuideImpl
 
             case FateGuideStep.Finished:
                 Singleton<GuideProxy>.instance.curType = GuideType.TypeNull;
-				// Ending sends a GetItem task action and sets the FateGuide data flag, so
-				// completion is kept on the profile.
+				// Ending sends a GetItem task action and sets the love tree's data flag (the fate
+				// screen's lots hang on its tree), so completion is kept on the profile.
 				Singleton<MissionProxy>.instance.sendTaskAction(RALSAVO.PlayerActionDef.GetItem, 0);
-				SingletonMonoBehaviour<RoleManager>.instance.AddDataFlag(RALSAVO.GameDataFlag.FateGuide, true);
+				SingletonMonoBehaviour<RoleManager>.instance.AddDataFlag(RALSAVO.GameDataFlag.enmDateFlag_LoveTree, true);
                 break;
         }
     }

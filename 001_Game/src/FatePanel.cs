@@ -56,7 +56,7 @@ public class FatePanel : BaseDialogPanel
 			Singleton<GuideProxy>.instance.Next();
 		}
 		else if(Singleton<GuideProxy>.instance.curType == GuideType.None)
-		if(!RoleManager.instance.HasDataFlag(GameDataFlag.GDF_FATE_PANEL_GUIDE))
+		if(!RoleManager.instance.HasDataFlag(GameDataFlag.enmDateFlag_LoveTree))
 	   {	
 			Singleton<GuideProxy>.instance.ForceGuide(GuideType.FateGuide,2);
 	   }

@@ -65,7 +65,7 @@ public class GameSetGuide : IGuideImpl{
 					// Reporting the action comes before clearing curType, so it is sent while the
 					// tutorial is still current.
 					Singleton<MissionProxy>.instance.sendTaskAction(PlayerActionDef.PA_OptSetting, 5000);
-					SingletonMonoBehaviour<RoleManager>.instance.AddDataFlag(GameDataFlag.GameDataFlag_NewbieGuide3, true);
+					SingletonMonoBehaviour<RoleManager>.instance.AddDataFlag(GameDataFlag.enmDateFlag_Setting, true);
 					Singleton<GuideProxy> .instance.curType = GuideType.TypeNull;
 					break;
 				}

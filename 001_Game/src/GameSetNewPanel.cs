@@ -334,7 +334,7 @@ public class GameSetNewPanel : BaseDialogPanel
         // While the settings guide is forced for the first time, the close button is not wired at
         // once. This keeps the player from closing the panel before the guide has had three
         // seconds.
-        if (!RoleManager.instance.HasDataFlag(GameDataFlag.GameSettingGuided) && Singleton<GuideProxy>.instance.curType != GuideType.GameSetGuide)
+        if (!RoleManager.instance.HasDataFlag(GameDataFlag.enmDateFlag_Setting) && Singleton<GuideProxy>.instance.curType != GuideType.GameSetGuide)
         {
 	        Singleton<GuideProxy>.instance.ForceGuide(GuideType.GameSetGuide, 2);
 	        StartCoroutine(WaitOnClick());

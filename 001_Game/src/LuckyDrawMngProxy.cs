@@ -44,7 +44,7 @@ public class LuckyDrawMngProxy : Singleton<LuckyDrawMngProxy>
     /// </summary>
     public void ShowPanel()
     {   
-        if(Singleton<ActProxy>.instance.m_SpecialInfo.ContainsKey(SpecialActType.activity_lucky) == false || Singleton<ActProxy>.instance.m_SpecialInfo[SpecialActType.activity_lucky].ifOpen == 0)
+        if(Singleton<ActProxy>.instance.m_SpecialInfo.ContainsKey(SpecialActType.enmSpecialActType_LuckRaffle) == false || Singleton<ActProxy>.instance.m_SpecialInfo[SpecialActType.enmSpecialActType_LuckRaffle].ifOpen == 0)
         {
             return;
         }

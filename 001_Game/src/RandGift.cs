@@ -5,7 +5,7 @@ using RALSAVO;
 using UnityEngine;
 
 /// <summary>
-/// The lucky wheel (special activity CUSTOM_2): its prize slots, the free spins left, the spin
+/// The lucky wheel (special activity Zhuanpan, the turntable): its prize slots, the free spins left, the spin
 /// button, and the run of the light to the slot a spin hit.
 /// </summary>
 public class RandGift : BaseDialogPanel

@@ -38,11 +38,11 @@ public class RandGiftProxy : Singleton<RandGiftProxy>
         Singleton<ActProxy>.instance.activeUpdateRaff += UpdatePanel;
 
 
-        // Does nothing until the activity data for CUSTOM_2 has arrived.
-        if (!Singleton<ActProxy>.instance.m_SpecialInfo.ContainsKey(SpecialActType.SPECIAL_ACT_TYPE_CUSTOM_2)) {
+        // Does nothing until the activity data for the turntable (Zhuanpan) has arrived.
+        if (!Singleton<ActProxy>.instance.m_SpecialInfo.ContainsKey(SpecialActType.enmSpecialActType_Zhuanpan)) {
             return;
         }
-        m_info = Singleton<ActProxy>.instance.m_SpecialInfo[SpecialActType.SPECIAL_ACT_TYPE_CUSTOM_2];
+        m_info = Singleton<ActProxy>.instance.m_SpecialInfo[SpecialActType.enmSpecialActType_Zhuanpan];
         if (m_info.ifOpen == 1) {
             //更新大厅不必要更新面板
             if (GetRandGiftIsShow()) {
@@ -58,10 +58,10 @@ public class RandGiftProxy : Singleton<RandGiftProxy>
     public void ShowPanel()
     {
         // ShowPanel returns silently when the activity data is missing.
-        if (!Singleton<ActProxy>.instance.m_SpecialInfo.ContainsKey(SpecialActType.SPECIAL_ACT_TYPE_CUSTOM_2)) {
+        if (!Singleton<ActProxy>.instance.m_SpecialInfo.ContainsKey(SpecialActType.enmSpecialActType_Zhuanpan)) {
             return;
         }
-        m_info = Singleton<ActProxy>.instance.m_SpecialInfo[SpecialActType.SPECIAL_ACT_TYPE_CUSTOM_2];
+        m_info = Singleton<ActProxy>.instance.m_SpecialInfo[SpecialActType.enmSpecialActType_Zhuanpan];
         SingletonBehaviour<UIManager>.instance.AddPanelStartAsync(UIPath.RandGift_prefabName, delegate(GameObject go)
         {
             var RandGiftPanel = go.GetComponent<RandGift>();
@@ -76,10 +76,10 @@ public class RandGiftProxy : Singleton<RandGiftProxy>
     private void UpdatePanel(RALSAVO.SpecialActType type)
     {
         // The event fires for every special activity type, so other types are ignored here.
-        if (!Singleton<ActProxy>.instance.m_SpecialInfo.ContainsKey(SpecialActType.SPECIAL_ACT_TYPE_CUSTOM_2) || type!= SpecialActType.SPECIAL_ACT_TYPE_CUSTOM_2) {
+        if (!Singleton<ActProxy>.instance.m_SpecialInfo.ContainsKey(SpecialActType.enmSpecialActType_Zhuanpan) || type!= SpecialActType.enmSpecialActType_Zhuanpan) {
             return;
         }
-        m_info = Singleton<ActProxy>.instance.m_SpecialInfo[SpecialActType.SPECIAL_ACT_TYPE_CUSTOM_2];
+        m_info = Singleton<ActProxy>.instance.m_SpecialInfo[SpecialActType.enmSpecialActType_Zhuanpan];
         Singleton<RedpointProxy>.instance.SetPointInfo((int)RedPointType.RedPoint_RandGift, m_info.freeTimes);
         Index = m_info.nRaffleResult;
         var RandGiftPanel = SingletonBehaviour<UIManager>.instance.GetPanelComp<RandGift>(UIPath.RandGift_prefabName);
@@ -95,7 +95,7 @@ public class RandGiftProxy : Singleton<RandGiftProxy>
         // A spin is only requested while free spins remain; otherwise a message is shown and
         // nothing is sent. m_info must already be set by RegisterEvent or ShowPanel.
         if (m_info.freeTimes > 0) {
-            SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Singleton<ActProxy>.instance.SpecialActionReq(SpecialActType.SPECIAL_ACT_TYPE_CUSTOM_2, 0, 0));
+            SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Singleton<ActProxy>.instance.SpecialActionReq(SpecialActType.enmSpecialActType_Zhuanpan, 0, 0));
         }
         else {
             Singleton<MessageBoxManager>.instance.ShowMessage(Singleton<StringTableReader>.instance.GetItem("RanfGiftBuy_1"));
@@ -106,9 +106,9 @@ public class RandGiftProxy : Singleton<RandGiftProxy>
     {
         var RandGiftPanel = SingletonBehaviour<UIManager>.instance.GetPanelComp<RandGift>(UIPath.RandGift_prefabName);
         if (RandGiftPanel != null) {
-            // Indexes the dictionary directly, unlike the other methods, so the CUSTOM_2 entry
+            // Indexes the dictionary directly, unlike the other methods, so the Zhuanpan entry
             // must exist whenever the panel is open.
-            m_info = Singleton<ActProxy>.instance.m_SpecialInfo[SpecialActType.SPECIAL_ACT_TYPE_CUSTOM_2];
+            m_info = Singleton<ActProxy>.instance.m_SpecialInfo[SpecialActType.enmSpecialActType_Zhuanpan];
             RandGiftPanel.initview(m_info);
             RandGiftPanel.SetRand(false, true, m_info.nRaffleResult);
         }

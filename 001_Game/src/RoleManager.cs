@@ -291,7 +291,7 @@ public class RoleManager : NetSingletonMonoBehaviour<RoleManager>
             if (myPlayerData != null
                 && myPlayerData.privateInfo != null && myPlayerData.privateInfo.privateInfo != null)
             {
-                int GameDataFlag_RefreshType = (int)GameDataFlag.GameDataFlag_RefreshType;
+                int GameDataFlag_RefreshType = (int)GameDataFlag.enmDataFlag_FreshMask;
 
                 if ((myPlayerData.privateInfo.privateInfo.nDataFlag & GameDataFlag_RefreshType) != 0)
                 {

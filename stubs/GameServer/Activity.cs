@@ -176,9 +176,9 @@ public static partial class GameServer
                 bool free = type == SpecialActType.enmSpecialActType_CoinRaffle_1 || type == SpecialActType.enmSpecialActType_AdvancedRaffle_1;
                 acts[type] = new SpecialActInfo { actType = type, ifOpen = 1, freeTimes = free ? 1 : 0, itemsToUse = ten ? 10 : 1, luckyScoreLimit = 100, timesToBigPrize = 10 };
             }
-            acts[SpecialActType.activity_lucky] = new SpecialActInfo { actType = SpecialActType.activity_lucky, ifOpen = 1 };
+            acts[SpecialActType.enmSpecialActType_LuckRaffle] = new SpecialActInfo { actType = SpecialActType.enmSpecialActType_LuckRaffle, ifOpen = 1 };
             // The gift wheel: its slots the prize sheet's items, one free spin.
-            SpecialActInfo wheel = acts[SpecialActType.SPECIAL_ACT_TYPE_CUSTOM_2] = new SpecialActInfo { actType = SpecialActType.SPECIAL_ACT_TYPE_CUSTOM_2, ifOpen = 1, freeTimes = 1 };
+            SpecialActInfo wheel = acts[SpecialActType.enmSpecialActType_Zhuanpan] = new SpecialActInfo { actType = SpecialActType.enmSpecialActType_Zhuanpan, ifOpen = 1, freeTimes = 1 };
             foreach (Dictionary<string, string> row in Sheet("randomGain"))
             {
                 wheel.itemsToGet.Add(new RALSAVO.ItemBase { nItemID = SheetInt(row, "ItemID"), nQuantity = 1 });
@@ -207,7 +207,7 @@ public static partial class GameServer
     static SpecialActInfo LoginDayGift(long roleId)
     {
         List<Dictionary<string, string>> items = Sheet("item");
-        SpecialActInfo info = new SpecialActInfo { actType = SpecialActType.SpecialActType_LoginDayGift, ifOpen = 1, createRoleDays = LoginDays(roleId) - 1 };
+        SpecialActInfo info = new SpecialActInfo { actType = SpecialActType.enmSpecialActType_TotalLogin, ifOpen = 1, createRoleDays = LoginDays(roleId) - 1 };
         lock (loginGifts)
         {
             for (int day = 0; day < 7; day++)
@@ -229,7 +229,7 @@ public static partial class GameServer
     /// </summary>
     static void SpecialAction(Session session, ACSSpecialActionReq req, ACSSpecialActionResp resp)
     {
-        if (req.nActType == SpecialActType.SpecialActType_LoginDayGift)
+        if (req.nActType == SpecialActType.enmSpecialActType_TotalLogin)
         {
             TakeLoginDayGift(session.RoleId, req.createRoleDays, resp);
             return;
@@ -244,7 +244,7 @@ public static partial class GameServer
                 return;
             }
             Random random = new Random((int)session.RoleId ^ ((int)req.nActType << 16) ^ info.TotalGet);
-            if (req.nActType == SpecialActType.SPECIAL_ACT_TYPE_CUSTOM_2)
+            if (req.nActType == SpecialActType.enmSpecialActType_Zhuanpan)
             {
                 SpinGiftWheel(session.RoleId, info, random, resp);
                 return;

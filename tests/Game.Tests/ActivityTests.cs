@@ -328,7 +328,7 @@ public class ActivityTests : IDisposable
     [Fact]
     public void TheGiftWheelsFreeSpinShowsThePrizeTheServerPickedAndASecondIsRefused()
     {
-        Assert.True(server.EnterWorldMap("olga"));
+        Assert.True(server.EnterWorldMap("hilda"));
         // The gift wheel is open (a special activity), so its menu button shows.
         GameObject button = ZoneListener.MenuGridButton("CustomActivity3Btn");
         Assert.NotNull(button);

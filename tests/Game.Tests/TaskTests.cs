@@ -116,7 +116,7 @@ public class TaskTests : IDisposable
         UICamera.SimulateClick(dialog.goButtonNext);
         // Its end: no guide runs and the server keeps the guide's flag.
         Assert.True(ZoneListener.Pump(() => server.Frame<PDBDataFlagReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_DATAFLAG) != null));
-        Assert.Equal(GameDataFlag.FateGuide, server.Frame<PDBDataFlagReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_DATAFLAG).dataFlag);
+        Assert.Equal(GameDataFlag.enmDateFlag_LoveTree, server.Frame<PDBDataFlagReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_DATAFLAG).dataFlag);
         Assert.Equal(GuideType.TypeNull, GuideProxy.instance.curType);
     }
 

@@ -64,14 +64,8 @@ namespace RALSAVO
 		enmSpecialActType_GoodRaffle_1 = 10,
 		[global::ProtoBuf.ProtoEnum(Name=@"enmSpecialActType_GoodRaffle_10", Value=11)]
 		enmSpecialActType_GoodRaffle_10 = 11,
-		[global::ProtoBuf.ProtoEnum(Name=@"SpecialActType_LoginDayGift", Value=15)]
-		SpecialActType_LoginDayGift = 15,
-		[global::ProtoBuf.ProtoEnum(Name=@"SPECIAL_ACT_TYPE_CUSTOM_2", Value=16)]
-		SPECIAL_ACT_TYPE_CUSTOM_2 = 16,
 		[global::ProtoBuf.ProtoEnum(Name=@"FREE_RAFFLE", Value=20)]
 		FREE_RAFFLE = 20,
-		[global::ProtoBuf.ProtoEnum(Name=@"activity_lucky", Value=21)]
-		activity_lucky = 21,
 		[global::ProtoBuf.ProtoEnum(Name=@"active", Value=22)]
 		active = 22,
 		[global::ProtoBuf.ProtoEnum(Name=@"SACT_GOODFORTUNE", Value=23)]

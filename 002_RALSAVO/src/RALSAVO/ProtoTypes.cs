@@ -146,17 +146,12 @@ namespace RALSAVO
 		enmDateFlag_Pet = 8192,		
 		[global::ProtoBuf.ProtoEnum(Name = "enmDateFlag_Kiki", Value = 16384)]
 		enmDateFlag_Kiki = 16384,
-		[global::ProtoBuf.ProtoEnum(Name = "FateGuide", Value = 16385)]
-		FateGuide = 16385,
-		[global::ProtoBuf.ProtoEnum(Name = "GDF_FATE_PANEL_GUIDE", Value = 16386)]
-		GDF_FATE_PANEL_GUIDE = 16386,
-		[global::ProtoBuf.ProtoEnum(Name = "GameDataFlag_NewbieGuide3", Value = 16387)]
-		GameDataFlag_NewbieGuide3 = 16387,
-		[global::ProtoBuf.ProtoEnum(Name = "GameSettingGuided", Value = 16388)]
-		GameSettingGuided = 16388,
-		[global::ProtoBuf.ProtoEnum(Name = "GameDataFlag_RefreshType", Value = 16389)]
-		GameDataFlag_RefreshType = 16389,
-		HasCustomEffect = 16390,
+		/// <summary>
+		/// No member of the protocol marks the custom-effect guide as seen: the next free bit, as
+		/// HasDataFlag reads each flag as bits of nDataFlag.
+		/// </summary>
+		[global::ProtoBuf.ProtoEnum(Name = "HasCustomEffect", Value = 32768)]
+		HasCustomEffect = 32768,
 	}
 	
 	[global::ProtoBuf.ProtoContract(Name = "GameEndReason")]

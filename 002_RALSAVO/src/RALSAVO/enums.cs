@@ -127,27 +127,7 @@ namespace RALSAVO
 		[global::ProtoBuf.ProtoEnum(Name="enmVoteActOpt_GetPrizeList", Value=12)]
 		enmVoteActOpt_GetPrizeList = 12,
 		[global::ProtoBuf.ProtoEnum(Name="enmVoteActOpt_GetVoteUseItem", Value=13)]
-		enmVoteActOpt_GetVoteUseItem = 13,
-		[global::ProtoBuf.ProtoEnum(Name="eVoteActOG_GetMyProfile", Value=14)]
-		eVoteActOG_GetMyProfile = 14,
-		[global::ProtoBuf.ProtoEnum(Name="eVoteActOG_GetInfoByIndex", Value=15)]
-		eVoteActOG_GetInfoByIndex = 15,
-		[global::ProtoBuf.ProtoEnum(Name="curOpt", Value=16)]
-		curOpt = 16,
-		[global::ProtoBuf.ProtoEnum(Name="eVoteActOG_GetOpenAct", Value=17)]
-		eVoteActOG_GetOpenAct = 17,
-		[global::ProtoBuf.ProtoEnum(Name="eVoteActOG_Sign", Value=18)]
-		eVoteActOG_Sign = 18,
-		[global::ProtoBuf.ProtoEnum(Name="eVoteActOG_ModifyPicture", Value=19)]
-		eVoteActOG_ModifyPicture = 19,
-		[global::ProtoBuf.ProtoEnum(Name="eVoteActOG_Vote", Value=20)]
-		eVoteActOG_Vote = 20,
-		[global::ProtoBuf.ProtoEnum(Name="eVoteActOG_GetMyIdols", Value=21)]
-		eVoteActOG_GetMyIdols = 21,
-		[global::ProtoBuf.ProtoEnum(Name="eVoteActOG_GetMyFollowers", Value=22)]
-		eVoteActOG_GetMyFollowers = 22,
-		[global::ProtoBuf.ProtoEnum(Name="eVoteActOG_GetMyUseItem", Value=23)]
-		eVoteActOG_GetMyUseItem = 23,
+		enmVoteActOpt_GetVoteUseItem = 13
 	}
 
 	/// <summary>
@@ -177,9 +157,7 @@ namespace RALSAVO
 		[global::ProtoBuf.ProtoEnum(Name="enmVoteActType_InnerVote", Value=1)]
 		enmVoteActType_InnerVote = 1,
 		[global::ProtoBuf.ProtoEnum(Name="enmVoteActType_WXVote", Value=2)]
-		enmVoteActType_WXVote = 2,
-		[global::ProtoBuf.ProtoEnum(Name="eVoteActType_Scroll", Value=3)]
-		eVoteActType_Scroll = 3,
+		enmVoteActType_WXVote = 2
 	}
 
 	/// <summary>
