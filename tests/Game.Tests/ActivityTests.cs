@@ -348,4 +348,54 @@ public class ActivityTests : IDisposable
         EngineLoop.Run(0.5f);
         Assert.Equal(Singleton<StringTableReader>.instance.GetItem("RanfGiftBuy_1"), message.MessageLabel.text);
     }
+
+    [Fact]
+    public void AContestEntrantSignsUpFromTheFateScreenAndIsVotedForOnceVotingOpens()
+    {
+        Assert.True(server.EnterWorldMap("stella"));
+        // The fate screen, its guide followed to its end (a new role's first look).
+        TaskTests.FollowFateGuide();
+        // The fate screen's start button lists the contests; the contest's window opens in its sign-up.
+        LobbyTests.Click(UIManager.instance.GetExistPanel(UIPath.FatePanel), "root/gameStartBtn");
+        CelebrityMngPanel contest = OpenContest("0");
+        Assert.True(ZoneListener.Pump(() => contest.m_CelebrityMyInfoPanel.m_SignBtn.activeSelf && !contest.tab_CelebrityRedPanel.activeSelf && VoteAnswered()));
+        UICamera.SimulateClick(contest.m_CelebrityMyInfoPanel.m_SignBtn);
+        Assert.True(ZoneListener.Pump(() => contest.m_CelebrityMyInfoPanel.m_Signed.activeSelf && !contest.m_CelebrityMyInfoPanel.m_SignBtn.activeSelf));
+        // Voting opens once the sign-up's minute is over: the window, opened again, pages its entrants.
+        EngineLoop.Run(90f);
+        UICamera.SimulateClick(contest.m_Close);
+        contest = OpenContest("1");
+        Assert.True(ZoneListener.Pump(() => contest.tab_CelebrityRedPanel.activeSelf && VoteAnswered()));
+        UICamera.SimulateClick(contest.tab_CelebrityRedPanel);
+        // The page's one entrant (a lookup by name would make a row on the blank grid).
+        Transform grid = contest.m_CelebrityRedPanel.m_Grid.transform;
+        Assert.True(ZoneListener.Pump(() => grid.childCount == 1 && VoteAnswered()));
+        Transform row = grid.GetChild(0);
+        Assert.Equal("0", row.Find("likes").GetComponent<UILabel>().text);
+        UICamera.SimulateClick(row.Find("vote").gameObject);
+        ShareCelebrity confirm = null;
+        Assert.True(ZoneListener.Pump(() => (confirm = UIManager.instance.GetPanelComp<ShareCelebrity>(UIPath.shareCelebrity, false)) != null));
+        UICamera.SimulateClick(confirm.m_OK);
+        Assert.True(ZoneListener.Pump(() => grid.childCount == 1 && (row = grid.GetChild(0)).Find("likes").GetComponent<UILabel>().text == "1"));
+        Assert.Equal(VoteActOpt.enmVoteActOpt_PlayerVote, server.Frame<ACSVoteStarsReq>((ushort)MSGID_ACTIVITYSERVER.MSGID_CACS_REQ_VOTESTARS).opt);
+    }
+
+    /// <summary>No contest request waits for its answer (the client refuses another one until then).</summary>
+    static bool VoteAnswered()
+    {
+        return !NetworkManager.instance.WaittingForReq((int)MSGID_ACTIVITYSERVER.MSGID_CACS_REQ_VOTESTARS);
+    }
+
+    /// <summary>The contest list's one row (its entrants counted) clicked: the contest's window.</summary>
+    static CelebrityMngPanel OpenContest(string entrants)
+    {
+        CelebrityPanel list = null;
+        Assert.True(ZoneListener.Pump(() => (list = UIManager.instance.GetPanelComp<CelebrityPanel>(UIPath.CelebrityPanel, false)) != null && list.m_Grid.transform.childCount == 1));
+        Transform row = list.m_Grid.transform.GetChild(0);
+        Assert.Equal(entrants, row.Find("count").GetComponent<UILabel>().text);
+        UICamera.SimulateClick(row.gameObject);
+        CelebrityMngPanel contest = null;
+        Assert.True(ZoneListener.Pump(() => (contest = UIManager.instance.GetPanelComp<CelebrityMngPanel>(UIPath.CelebrityActPanel, false)) != null));
+        return contest;
+    }
 }

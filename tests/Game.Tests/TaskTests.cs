@@ -97,16 +97,29 @@ public class TaskTests : IDisposable
     public void ANewRolesFateGuideRunsToItsEndWithTheClicksItAsksFor()
     {
         Assert.True(server.EnterWorldMap("guided"));
+        FollowFateGuide();
+        // Its end: no guide runs and the server keeps the guide's flag.
+        Assert.True(ZoneListener.Pump(() => server.Frame<PDBDataFlagReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_DATAFLAG) != null));
+        Assert.Equal(GameDataFlag.enmDateFlag_LoveTree, server.Frame<PDBDataFlagReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_DATAFLAG).dataFlag);
+        Assert.Equal(GuideType.TypeNull, GuideProxy.instance.curType);
+    }
+
+    /// <summary>
+    /// A new role's first look at the fate screen (the world map's social building) starts its guide: the speaker's
+    /// dialog (its lines are the game's Lua), two taps on; it opens the label panel and points at its close button;
+    /// closing it goes on to the closing dialog, tapped to the guide's end.
+    /// </summary>
+    public static void FollowFateGuide()
+    {
         LobbyTests.Click(UIManager.instance.GetExistPanel(UIPath.WorldMapView), "Container/social");
-        // The first look at the fate screen starts its guide: the speaker's dialog (its lines are the game's Lua), two taps on.
         DialogPanel dialog = null;
         Assert.True(ZoneListener.Pump(() => (dialog = UIManager.instance.GetPanelComp<DialogPanel>("UI/DialogPanel", false)) != null));
         Assert.Equal(GuideType.FateGuide, GuideProxy.instance.curType);
-        EngineLoop.Run(0.5f);
-        UICamera.SimulateClick(dialog.goButtonNext);
-        EngineLoop.Run(0.5f);
-        UICamera.SimulateClick(dialog.goButtonNext);
-        // It opens the label panel and points at its close button; closing it goes on to the closing dialog.
+        for (int tap = 0; tap < 2; tap++)
+        {
+            EngineLoop.Run(0.5f);
+            UICamera.SimulateClick(dialog.goButtonNext);
+        }
         AddLabelPanel labels = null;
         Assert.True(ZoneListener.Pump(() => (labels = UIManager.instance.GetPanelComp<AddLabelPanel>(UIPath.AddLabelPanel, false)) != null));
         EngineLoop.Run(0.2f);
@@ -114,10 +127,6 @@ public class TaskTests : IDisposable
         Assert.True(ZoneListener.Pump(() => GuideProxy.instance.step == 4 && (dialog = UIManager.instance.GetPanelComp<DialogPanel>("UI/DialogPanel", false)) != null));
         EngineLoop.Run(0.5f);
         UICamera.SimulateClick(dialog.goButtonNext);
-        // Its end: no guide runs and the server keeps the guide's flag.
-        Assert.True(ZoneListener.Pump(() => server.Frame<PDBDataFlagReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_DATAFLAG) != null));
-        Assert.Equal(GameDataFlag.enmDateFlag_LoveTree, server.Frame<PDBDataFlagReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_DATAFLAG).dataFlag);
-        Assert.Equal(GuideType.TypeNull, GuideProxy.instance.curType);
     }
 
     [Fact]
