@@ -284,7 +284,7 @@ public class PetTests : IDisposable
     public void AVisitorsWateringIsInMyGardensEventsWhereHisNameOpensHisGardenToWater()
     {
         var heard = new System.Collections.Generic.List<byte[]>();
-        GameServer.Session tess = ZoneListener.OtherPlayer("tess", heard);
+        GameServer.Session tess = ZoneListener.OtherPlayer("tessa", heard);
         ZoneListener.Send(tess, (ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_BUY, new PDBBuyReq { nRoleID = tess.RoleId, arrGoodsInfo = { new ItemExtra { nItemID = 3522, nQuantity = 1 } } });
         ZoneListener.Send(tess, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENSOW, new RLSGardenSowReq { nPotID = 1, nSeedID = 3522 });
         GardenPanel garden = SowARoseInMyGarden("visited");
@@ -295,19 +295,63 @@ public class PetTests : IDisposable
         UICamera.SimulateClick(garden.m_GardenEvent);
         InteractItem row = null;
         Assert.True(ZoneListener.Pump(() => (row = UIManager.instance.GetPanelComp<GardenEventPanel>(UIPath.GardenEventPanel, false)?.m_imp.GetItem(0)) != null
-            && row.role_name.text.Contains("tess")));
+            && row.role_name.text.Contains("tessa")));
         Assert.Equal("watered a flower in your garden", row.interact_thing.text);
 
         UICamera.SimulateClick(row.role_name.gameObject);
         Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanelComp<GardenEventPanel>(UIPath.GardenEventPanel, false) == null
             && Singleton<GardenProxy>.instance.m_Pots.Count > 1 && Singleton<GardenProxy>.instance.m_Pots[1].nSeedID == 3522));
         Assert.Equal(tess.RoleId, server.Frame<RLSGardenInfoReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENINFO).nRoleID);
-        Assert.True(ZoneListener.Pump(() => garden.GetComponentInChildren<TopMenuTigger>().GetDialogNameLabel().text == "tess's garden"));
+        Assert.True(ZoneListener.Pump(() => garden.GetComponentInChildren<TopMenuTigger>().GetDialogNameLabel().text == "tessa's garden"));
         UICamera.SimulateClick(garden.transform.Find("m_FlowerRoot/2/m_FlowerPrefab(Clone)").gameObject);
         Assert.True(ZoneListener.Pump(() => garden.m_OpRoot.activeSelf));
         UICamera.SimulateClick(garden.m_OpWater);
         Assert.True(ZoneListener.Pump(() => !Singleton<GardenProxy>.instance.m_Pots[1].bToWater));
         Assert.Equal(tess.RoleId, server.Frame<RLSGardenWaterReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENWATER).nRoleID);
+    }
+
+    [Fact]
+    public void AFriendsGardenOpensFromMyGardensFriendListWhereIWaterHerRose()
+    {
+        var heard = new System.Collections.Generic.List<byte[]>();
+        GameServer.Session fern = ZoneListener.OtherPlayer("fern", heard);
+        try
+        {
+            ZoneListener.Send(fern, (ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_BUY, new PDBBuyReq { nRoleID = fern.RoleId, arrGoodsInfo = { new ItemExtra { nItemID = 3522, nQuantity = 1 } } });
+            ZoneListener.Send(fern, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENSOW, new RLSGardenSowReq { nPotID = 0, nSeedID = 3522 });
+            Assert.True(server.EnterWorldMap("fernsfriend"));
+            ZoneListener.Send(fern, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_ADDFRIEND, new RLSAddFriendReq { addDestType = AddDestType.SingleAdd, addeeID = RoleManager.instance.RoleId });
+            MessageBoxPanel box = null;
+            Assert.True(ZoneListener.Pump(() => (box = UIManager.instance.GetPanelComp<MessageBoxPanel>(UIPath.MessageBox, false)) != null && box.gameObject.activeSelf));
+            UICamera.SimulateClick(box.transform.Find("OKBtn").gameObject);
+            Assert.True(ZoneListener.Pump(() => FriendManager.instance.isFriend(fern.RoleId)));
+
+            UICamera.SimulateClick(ZoneListener.MenuGridButton("GardenBtn"));
+            GardenPanel garden = null;
+            Assert.True(ZoneListener.Pump(() => (garden = UIManager.instance.GetPanelComp<GardenPanel>(UIPath.GardenPanel, false)) != null
+                && garden.transform.Find("m_FlowerRoot/3/m_FlowerPrefab(Clone)").gameObject.activeSelf));
+            GardenListPanel list = garden.GetComponentInChildren<GardenListPanel>();
+            UICamera.SimulateClick(list.m_ListBtn);
+            GardenItem row = null;
+            Assert.True(ZoneListener.Pump(() => (row = list.m_impl.GetItem(0)) != null && row.m_Namex.text == "fern"));
+            EngineLoop.Run(0.2f);
+            UICamera.SimulateClick(row.gameObject);
+            Assert.True(ZoneListener.Pump(() => garden.GetComponentInChildren<TopMenuTigger>().GetDialogNameLabel().text == "fern's garden"
+                && Singleton<GardenProxy>.instance.m_Pots.Count > 0 && Singleton<GardenProxy>.instance.m_Pots[0].nSeedID == 3522));
+            Assert.Equal(fern.RoleId, server.Frame<RLSGardenInfoReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENINFO).nRoleID);
+
+            // My watering of her rose is in her garden's events.
+            PotOperation(garden, garden.m_OpWater);
+            Assert.True(ZoneListener.Pump(() => !Singleton<GardenProxy>.instance.m_Pots[0].bToWater));
+            ZoneListener.Send(fern, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENINTEREVENT, new RLSGardenInterEventReq());
+            GardenEventInfo watered = ZoneListener.Frame<RLSGardenInterEventResp>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_RESP_GARDENINTEREVENT).arrEventInfo[0];
+            Assert.Equal(RoleManager.instance.RoleId, watered.nRoleID);
+            Assert.Equal(GardenEventType.WaterOne, watered.type);
+        }
+        finally
+        {
+            fern.Leave();
+        }
     }
 
     [Fact]
@@ -405,10 +449,33 @@ public class PetTests : IDisposable
     }
 
     [Fact]
+    public void ACarriedPetIsRiddenAndWornAsAMedalAndBothAreOffOnceItIsTakenOff()
+    {
+        SpritePetMainPanel pets = HatchMimi("carrier");
+        GameObject ridden = pets.m_RideBtn.transform.Find("select").gameObject, worn = pets.m_ModelBtn.transform.Find("select").gameObject;
+        // A pet left at home is not ridden: no request.
+        UICamera.SimulateClick(pets.m_RideBtn);
+        EngineLoop.Run(0.5f);
+        Assert.Null(server.Frame<PESChangeHorseStatusReq>((ushort)MSGID_PETSERVER.MSGID_CPES_REQ_CHANGEHORSESTATUS));
+
+        UICamera.SimulateClick(pets.m_PetCarry);
+        Assert.True(ZoneListener.Pump(() => pets.m_PetCarry.GetComponent<UISprite>().spriteName == "Btn_take_off"));
+        UICamera.SimulateClick(pets.m_RideBtn);
+        Assert.True(ZoneListener.Pump(() => ridden.activeSelf));
+        UICamera.SimulateClick(pets.m_ModelBtn);
+        Assert.True(ZoneListener.Pump(() => worn.activeSelf));
+        Assert.True(server.Frame<PESChangeMedalStatusResp>((ushort)MSGID_PETSERVER.MSGID_PESC_RESP_CHANGEMEDALSTATUS).property.isOpenMedalStatus);
+
+        UICamera.SimulateClick(pets.m_PetCarry);
+        Assert.True(ZoneListener.Pump(() => pets.m_PetCarry.GetComponent<UISprite>().spriteName == "Btn_bring" && !ridden.activeSelf && !worn.activeSelf));
+        Assert.False(server.Frame<PESCarrySpriteReq>((ushort)MSGID_PETSERVER.MSGID_CPES_REQ_CARRYSPRITE).isCarrySprite);
+    }
+
+    [Fact]
     public void MyLoversPetShowsOnThePetPanelsLoverTab()
     {
         var heard = new System.Collections.Generic.List<byte[]>();
-        GameServer.Session yves = ZoneListener.OtherPlayer("yves", heard);
+        GameServer.Session yves = ZoneListener.OtherPlayer("yvon", heard);
         try
         {
             ZoneListener.Send(yves, (ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_BUY, new PDBBuyReq { nRoleID = yves.RoleId, arrGoodsInfo = { new ItemExtra { nItemID = 200, nQuantity = 1 }, new ItemExtra { nItemID = 5001, nQuantity = 1 } } });
