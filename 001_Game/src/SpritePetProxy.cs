@@ -809,6 +809,12 @@ public class SpritePetProxy : Singleton<SpritePetProxy>
 		// Choosing the list that is already shown does nothing. The Friend state only records the
 		// choice, because friend pets come from GetFriendPetReq.
 		if (currentPetListState == state)return;
+		// Refused without a lover, the list stays as it was, so the tab answers once there is one.
+		if (state == PetListState.Lover && FriendManager.instance.lover == null)
+		{
+			Singleton<MessageBoxManager>.instance.ShowMessage(Singleton<StringTableReader>.instance.GetItem("PetHaveNoLover"));
+			return;
+		}
 		currentPetListState = state;
 		switch (currentPetListState)
 		{
@@ -816,15 +822,7 @@ public class SpritePetProxy : Singleton<SpritePetProxy>
 			Singleton<SpritePetProxy>.instance.ShowSpritePet(RoleManager.instance.RoleId);
 			break;
 		case PetListState.Lover:
-			if (FriendManager.instance.lover != null)
-			{
-				CoroutineProvider.instance.StartCoroutine(Singleton<SpritePetProxy>.instance.GetSpritePetReq(FriendManager.instance.lover.RoleId));
-			}
-			else
-			{
-				Singleton<MessageBoxManager>.instance.ShowMessage(Singleton<StringTableReader>.instance.GetItem("PetHaveNoLover"));
-				return;
-			}
+			CoroutineProvider.instance.StartCoroutine(Singleton<SpritePetProxy>.instance.GetSpritePetReq(FriendManager.instance.lover.RoleId));
 			break;
 		case PetListState.Friend:
 			break;

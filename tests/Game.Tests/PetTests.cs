@@ -482,6 +482,7 @@ public class PetTests : IDisposable
             ZoneListener.Send(yves, (ushort)MSGID_PETSERVER.MSGID_CPES_REQ_SMASHEGG, new PESSmashEggReq { eggid = 5001 });
             ZoneListener.Send(yves, (ushort)MSGID_PETSERVER.MSGID_CPES_REQ_CHANGENAME, new PESChangeNameReq { uuid = (long)ZoneListener.Frame<PESSmashEggResp>(heard, (ushort)MSGID_PETSERVER.MSGID_PESC_RESP_SMASHEGG).status.property.uuid, name = "Rex" });
             SpritePetMainPanel pets = HatchMimi("petlover");
+            UICamera.SimulateClick(pets.m_LoverAndMe.transform.Find("lover").gameObject);   // no lover yet: refused, the tab still answers later
             ZoneListener.Send(yves, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_CONFESS, new RLSConfessReq { confesseeID = RoleManager.instance.RoleId, confessIDCard = 200, msg = "Be mine." });
             LoverAnswerConfessionPanel answer = null;
             Assert.True(ZoneListener.Pump(() => (answer = UIManager.instance.GetPanelComp<LoverAnswerConfessionPanel>(UIPath.LoverConfessionConfirmPanel, false)) != null));
