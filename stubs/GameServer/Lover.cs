@@ -9,6 +9,8 @@ public static partial class GameServer
 {
     // role -> its lover
     static readonly Dictionary<long, long> lovers = new Dictionary<long, long>();
+    // the couples made in this run, the first made first: confesser, confessee (under the lock of lovers)
+    static readonly List<long[]> couples = new List<long[]>();
 
     static void Confess(Session session, RLSConfessReq req, RLSConfessResp resp)
     {
@@ -36,6 +38,7 @@ public static partial class GameServer
         {
             lock (lovers)
             {
+                couples.Add(new[] { req.confesserID, session.RoleId });
                 lovers[req.confesserID] = session.RoleId;
                 lovers[session.RoleId] = req.confesserID;
             }

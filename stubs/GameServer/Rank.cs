@@ -1,8 +1,9 @@
 // Stand-in for the game server's rank part (see GameServer.cs): the leaderboards, ranked from what
-// this run keeps. The guild rank is the guilds created in this run by their members; every other rank
-// is the roles created in this run by their level (all roles start at level 1, and the stand-in keeps
-// no consumption, logins or charm: those ranks hold 0), the first made first at a tie. No couples are
-// kept, so the couple rank is empty. A page holds 10 places.
+// this run keeps. The guild rank is the guilds created in this run by their members; the couple rank is
+// the couples made in this run (Lover.cs) that are still lovers, each row the confesser and the
+// confessee, the first made first (no value is kept: 0); every other rank is the roles created in this
+// run by their level (all roles start at level 1, and the stand-in keeps no consumption, logins or
+// charm: those ranks hold 0), the first made first at a tie. A page holds 10 places.
 using System.Collections.Generic;
 using System.Linq;
 using RALSAVO;
@@ -15,6 +16,12 @@ public static partial class GameServer
     static int RankValue(RolePublicInfo role, RankType type)
     {
         return type == RankType.RANK_ROLE_LEVEL ? role.nLevel : 0;
+    }
+
+    /// <summary>A role as a rank's row shows it.</summary>
+    static RankRoleUnit RankRole(RolePublicInfo role)
+    {
+        return new RankRoleUnit { entityID = role.nRoleID, name = role.szRoleName, gender = role.gender, zoneID = (uint)role.nZoneID };
     }
 
     /// <summary>The whole rank of that type, the best first.</summary>
@@ -31,7 +38,19 @@ public static partial class GameServer
                 }
             }
         }
-        else if (type != RankType.RANK_TYPE_LOVE)
+        else if (type == RankType.RANK_TYPE_LOVE)
+        {
+            List<long[]> made;
+            lock (lovers)
+            {
+                made = couples.Where(c => lovers[c[0]] == c[1] && lovers[c[1]] == c[0]).ToList();
+            }
+            foreach (long[] couple in made)
+            {
+                units.Add(new RankInfoUnit { rankType = type, rankValue = 0, showRankValue = 0, roleInfo = RankRole(KnownRole(couple[0])), ohterInfo = RankRole(KnownRole(couple[1])) });
+            }
+        }
+        else
         {
             List<string> accounts;
             lock (roles)
@@ -41,7 +60,7 @@ public static partial class GameServer
             foreach (RolePublicInfo role in accounts.Select(a => KnownRole(RoleId(a))).OrderByDescending(r => RankValue(r, type)))
             {
                 int value = RankValue(role, type);
-                units.Add(new RankInfoUnit { rankType = type, rankValue = value, showRankValue = value, roleInfo = new RankRoleUnit { entityID = role.nRoleID, name = role.szRoleName, gender = role.gender, zoneID = (uint)role.nZoneID } });
+                units.Add(new RankInfoUnit { rankType = type, rankValue = value, showRankValue = value, roleInfo = RankRole(role) });
             }
         }
         for (int i = 0; i < units.Count; i++)

@@ -144,5 +144,18 @@ public class ProfileTests : IDisposable
             && guildRows("RoleName").Count > 0 && guildRows("RoleName").SequenceEqual(guilds.rankInfoList.ConvertAll(u => u.ohterInfo.name))));
         Assert.Equal("Guilds", rank.m_Title.text);
         Assert.All(guildRows("Zone"), zone => Assert.Equal(ZoneManager.instance.GetZone(ZoneListener.ZoneId).showName, zone));
+
+        // The couple rank: the couples of the run, the first made first (the suite's earlier tests make a few), a row the
+        // confesser over the confessee; the crew's accepted confession makes one.
+        GameServer.Session mate = ZoneListener.OtherPlayer("boardmate", new List<byte[]>());
+        ZoneListener.Send(crew, (ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_BUY, new PDBBuyReq { nRoleID = crew.RoleId, arrGoodsInfo = { new ItemExtra { nItemID = 200, nQuantity = 1 } } });
+        ZoneListener.Send(crew, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_CONFESS, new RLSConfessReq { confesseeID = mate.RoleId, confessIDCard = 200, msg = "Top couple?" });
+        ZoneListener.Send(mate, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_ANSWERCONFESS, new RLSAnswerConfessReq { confesseeID = mate.RoleId, confesserID = crew.RoleId, confessResult = AnswerResultType.AnswerAccept });
+        UICamera.SimulateClick(rank.m_Menu.transform.Find("menu_6").gameObject);
+        Func<List<string>> couples = () => new List<string>(Array.ConvertAll(rank.m_Grid.GetComponentsInChildren<RankPanelLoveItem>(), r => r.upName.text + "+" + r.downName.text));
+        RASGetAllRankResp love = null;
+        Assert.True(ZoneListener.Pump(() => (love = server.Frame<RASGetAllRankResp>((ushort)MSGID_RANKSERVER.MSGID_RASC_RESP_GETALLRANK)) != null && love.rankType == RankType.RANK_TYPE_LOVE
+            && couples().SequenceEqual(love.rankInfoList.ConvertAll(u => u.roleInfo.name + "+" + u.ohterInfo.name))));
+        Assert.Contains("boardcrew+boardmate", couples());
     }
 }
