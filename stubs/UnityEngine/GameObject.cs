@@ -1,9 +1,11 @@
 // Stands in for the Unity engine API (UnityEngine.GameObject, SendMessageOptions): components, activation,
 // tags, layers, Find and messages by method name. A placeholder object (missing art) makes the
-// component or child that is asked of it.
+// component or child that is asked of it, but not a script that the code adds itself where an object
+// lacks it (one with its own static Get(GameObject), as NGUI's UIEventListener): art never saved it.
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 
 namespace UnityEngine
 {
@@ -93,7 +95,8 @@ namespace UnityEngine
             return c;
         }
 
-        static bool CanMake(Type t) => typeof(Component).IsAssignableFrom(t) && !t.IsAbstract && !t.IsInterface && t != typeof(Component) && t != typeof(Behaviour) && t != typeof(MonoBehaviour);
+        static bool CanMake(Type t) => typeof(Component).IsAssignableFrom(t) && !t.IsAbstract && !t.IsInterface && t != typeof(Component) && t != typeof(Behaviour) && t != typeof(MonoBehaviour)
+            && t.GetMethod("Get", BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly, null, new[] { typeof(GameObject) }, null)?.ReturnType != t;
 
         public T GetComponent<T>() => (T)(object)GetComponent(typeof(T));
         public Component GetComponent(Type type)

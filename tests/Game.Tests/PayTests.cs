@@ -69,13 +69,20 @@ public class PayTests : IDisposable
         Assert.Null(server.Frame<PDBBuyAssetReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_BUYASSET));
     }
 
-    [Fact]
-    public void RechargeWheelRefusesASpinWithoutTopUpsAndOffersTheTopUp()
+    /// <summary>A fresh role's recharge prize wheel, opened from the world map's menu once its prizes are shown.</summary>
+    internal static RechargeTurntablePanel OpenWheel(ZoneListener server, string account)
     {
-        Assert.True(server.EnterWorldMap("spinner"));
+        Assert.True(server.EnterWorldMap(account));
         UICamera.SimulateClick(ZoneListener.MenuGridButton("RechargeTurntableBtn"));
         RechargeTurntablePanel wheel = null;
         Assert.True(ZoneListener.Pump(() => (wheel = UIManager.instance.GetPanelComp<RechargeTurntablePanel>(UIPath.RechargeTurntablePanel, false)) != null && wheel.m_num.text != ""));
+        return wheel;
+    }
+
+    [Fact]
+    public void RechargeWheelRefusesASpinWithoutTopUpsAndOffersTheTopUp()
+    {
+        RechargeTurntablePanel wheel = OpenWheel(server, "spinner");
         Assert.Equal("Spins left: 0", wheel.m_num.text);
         Assert.Equal("x5", wheel.m_turntable.transform.Find("Texture (8)/Label").GetComponent<UILabel>().text);
 

@@ -13,6 +13,7 @@ using Xunit;
 /// A unit of the bag is levelled up from its tips' refining panel with the role's game coin, and ranked up with its materials.
 /// A trade asked from another player's card swaps both offers once both sides have confirmed them; one asked of the role is agreed in its box and cancelled, which a short message tells.
 /// An egg the store doesn't sell is found from the pets' egg list: its sources (the avatarGain sheet) are listed, and a source's row goes there.
+/// A prize's hair on the recharge wheel is shown on a model while its icon is held (the avatar preview tip).
 /// </summary>
 public class StoreTests : IDisposable
 {
@@ -317,5 +318,22 @@ public class StoreTests : IDisposable
         EngineLoop.Run(0.2f);
         UICamera.SimulateClick(drops.m_Drops.GetItem(1).otherGo);
         Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanel(UIPath.StorePanel) != null));
+    }
+
+    [Fact]
+    public void AWheelPrizesHairIsShownOnAModelWhileItsIconIsHeld()
+    {
+        GameObject hair = PayTests.OpenWheel(server, "previewer").m_turntable.transform.Find("Texture (1)").gameObject;
+
+        // The first press brings the tips panel; the next one shows the prize on a model until it is let go.
+        UICamera.SimulateClick(hair);
+        ToolTipPanel tips = null;
+        Assert.True(ZoneListener.Pump(() => (tips = UIManager.instance.GetPanelComp<ToolTipPanel>(UIPath.ToolTipPanel, false)) != null));
+        UICamera.SimulateDrag(hair, Vector2.zero);
+        Assert.True(tips.m_AvatarViewTips.gameObject.activeInHierarchy);
+        Player model = tips.m_AvatarViewTips.m_Show3D.target.GetComponentInChildren<Player>();
+        Assert.Contains(1001u, model.GetAllAvatar());
+        UICamera.SimulateRelease();
+        Assert.False(tips.m_AvatarViewTips.gameObject.activeSelf);
     }
 }
