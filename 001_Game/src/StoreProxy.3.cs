@@ -554,6 +554,7 @@ public partial class StoreProxy
             CartPanel.Action_ShowCartGoods = ShowCartGoods;
             CartPanel.Action_Delete = DeleteCartGoods;
             CartPanel.Action_Buy = BuyCart;
+            CartPanel.Action_ShowAsk = AskFriendToPay;
             CartPanel.Action_Exit = () => SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.CartPanel, false, true, true);
             UpdateCart();
         });
@@ -687,6 +688,22 @@ public partial class StoreProxy
         }
     }
 
+    /// <summary>Asks a friend, chosen from the friend list, to pay for the cart's goods on sale.</summary>
+    void AskFriendToPay()
+    {
+        List<ItemExtra> goods = new List<ItemExtra>();
+        CartPrice(goods);
+        if (goods.Count == 0)
+        {
+            return;
+        }
+        SelectFriendPanel.UIInitData initData = new SelectFriendPanel.UIInitData
+        {
+            SingleSelectCallBack = (roleId) => SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_AskFor(goods, roleId, string.Empty)),
+        };
+        SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.SelectFriendPanel, new UIData<SelectFriendPanel.UIInitData>(initData));
+    }
+
     /// <summary>Sends the cart purchase; the server takes the bought goods out of the cart, which is then fetched again.</summary>
     IEnumerator Req_BuyCart(List<ItemExtra> goods)
     {
@@ -721,9 +738,11 @@ public partial class StoreProxy
                 SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_AnswerAskFor(false));
                 panel.Close();
             };
+            Dictionary<AssetType, int> total = new Dictionary<AssetType, int>();
             AskForPanel.Action_Pay = () =>
             {
-                SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_Give(m_AskForGoods, askerId, noti.szMsg, GiveType.enmGiveType_Askfor, noti.szAskTransID));
+                // Paid with the role's own assets, checked as the store's other purchases are.
+                CheckEnoughAsset_AndAction(total, () => SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_Give(m_AskForGoods, askerId, noti.szMsg, GiveType.enmGiveType_Askfor, noti.szAskTransID)));
             };
             AskForPanel.Action_Ingore = (bool ignore) =>
             {
@@ -733,7 +752,6 @@ public partial class StoreProxy
                     m_AskForIngores.Remove(askerId);
             };
             panel.m_Goods.Action_ShowItems = ShowAskForGoods;
-            Dictionary<AssetType, int> total = new Dictionary<AssetType, int>();
             foreach (ItemExtra extra in m_AskForGoods)
             {
                 GoodsData goods = Singleton<GoodsReader>.instance.GetItem((uint)extra.nItemID);

@@ -9,7 +9,7 @@ using Xunit;
 /// The store's jobs from the world map through the game's own menu, store panel and StoreProxy:
 /// a purchase with the role's game coin, and one the role's assets can't pay refused before any request.
 /// The goods bought are in the bag opened from the world map, to wear and to sell (a count up to what the bag holds, after a confirm box).
-/// Goods put in the cart stay there (kept by the server stand-in) and are bought from it in one purchase.
+/// Goods put in the cart stay there (kept by the server stand-in) and are bought from it in one purchase, or asked of a friend chosen from the friend list; goods a friend asks for are paid in the ask panel with the role's own coin.
 /// A unit of the bag is levelled up from its tips' refining panel with the role's game coin, and ranked up with its materials.
 /// A trade asked from another player's card swaps both offers once both sides have confirmed them; one asked of the role is agreed in its box and cancelled, which a short message tells.
 /// An egg the store doesn't sell is found from the pets' egg list: its sources (the avatarGain sheet) are listed, and a source's row goes there.
@@ -74,6 +74,75 @@ public class StoreTests : IDisposable
         PDBBuyReq req = server.Frame<PDBBuyReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_BUY);
         Assert.Equal(BuyType.enmBuyType_Cart, req.buyType);
         Assert.Equal(2001, req.arrGoodsInfo[0].nItemID);
+    }
+
+    [Fact]
+    public void CartGoodsAreAskedOfAFriendChosenFromTheFriendList()
+    {
+        var heard = new List<byte[]>();
+        GameServer.Session fay = ZoneListener.OtherPlayer("fay", heard);
+        try
+        {
+            Assert.True(server.EnterWorldMap("asker"));
+            ZoneListener.Send(fay, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_ADDFRIEND, new RLSAddFriendReq { addDestType = AddDestType.SingleAdd, addeeID = RoleManager.instance.RoleId });
+            ConfirmBox();
+            Assert.True(ZoneListener.Pump(() => FriendManager.instance.isFriend(fay.RoleId)));
+            StorePanel store = OpenStore();
+            UICamera.SimulateClick(store.m_Goods.GetItem(0).addCart.gameObject);
+            Assert.True(ZoneListener.Pump(() => store.m_CartCount.text == "1"));
+            UICamera.SimulateClick(store.m_CartBtn);
+            CartPanel cart = null;
+            Assert.True(ZoneListener.Pump(() => (cart = UIManager.instance.GetPanelComp<CartPanel>(UIPath.CartPanel, false)) != null));
+            EngineLoop.Run(0.2f);
+
+            UICamera.SimulateClick(cart.m_ShowAsk);
+            SelectFriendPanel picker = null;
+            Assert.True(ZoneListener.Pump(() => (picker = UIManager.instance.GetPanelComp<SelectFriendPanel>(UIPath.SelectFriendPanel, false)) != null));
+            EngineLoop.Run(0.5f);
+            Transform row = picker.m_Grid.getCellLists()[0].transform;
+            Assert.Equal("fay", row.Find("nameLabel").GetComponent<UILabel>().text);
+            UICamera.SimulateClick(row.gameObject);
+            UICamera.SimulateClick(picker.m_OkBtn);
+            PDBAskForNoti ask = null;
+            Assert.True(ZoneListener.Pump(() => (ask = ZoneListener.Frame<PDBAskForNoti>(heard, (ushort)MSGID_PLAYERDBSERVER.MSGID_PDBC_NOTI_ASKFOR)) != null));
+            Assert.Equal(RoleManager.instance.RoleId, ask.stAskerPublicInfo.nRoleID);
+            Assert.Equal(2001, ask.arrGoodsInfo[0].nItemID);
+        }
+        finally
+        {
+            fay.Leave();
+        }
+    }
+
+    [Fact]
+    public void GoodsAFriendAsksForArePaidInTheAskPanelOnceTheRoleHoldsTheirPrice()
+    {
+        var heard = new List<byte[]>();
+        GameServer.Session fay = ZoneListener.OtherPlayer("fay", heard);
+        try
+        {
+            Assert.True(server.EnterWorldMap("payer"));
+            ZoneListener.Send(fay, (ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_ASKFOR, new PDBAskForReq { nAskerID = fay.RoleId, nAskeeID = RoleManager.instance.RoleId, arrGoodsInfo = { new ItemExtra { nItemID = 2001, nQuantity = 604800 } } });
+            AskForPanel ask = null;
+            Assert.True(ZoneListener.Pump(() => (ask = UIManager.instance.GetPanelComp<AskForPanel>(UIPath.AskForPanel, false)) != null && ask.m_MoneyValue.text == "50"));
+            Assert.Equal("fay", ask.m_TargetName.text);
+            EngineLoop.Run(0.2f);
+
+            UICamera.SimulateClick(ask.m_Pay);
+            EngineLoop.Run(0.5f);
+            Assert.Null(server.Frame<PDBGiveReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_GIVE));
+            RoleManager.instance.myPlayerData.privateInfo.privateInfo.nGCoin = 50;
+            UICamera.SimulateClick(ask.m_Pay);
+            PDBGiveReq give = null;
+            Assert.True(ZoneListener.Pump(() => (give = server.Frame<PDBGiveReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_GIVE)) != null));
+            Assert.Equal(fay.RoleId, give.nGiveeID);
+            Assert.Equal(GiveType.enmGiveType_Askfor, give.giveType);
+            Assert.True(ZoneListener.Pump(() => UIManager.instance.GetExistPanel(UIPath.AskForPanel) == null));
+        }
+        finally
+        {
+            fay.Leave();
+        }
     }
 
     [Fact]
