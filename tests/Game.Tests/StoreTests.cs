@@ -83,7 +83,7 @@ public class StoreTests : IDisposable
         GameServer.Session fay = ZoneListener.OtherPlayer("fay", heard);
         try
         {
-            Assert.True(server.EnterWorldMap("asker"));
+            Assert.True(server.EnterWorldMap("cartasker"));
             ZoneListener.Send(fay, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_ADDFRIEND, new RLSAddFriendReq { addDestType = AddDestType.SingleAdd, addeeID = RoleManager.instance.RoleId });
             ConfirmBox();
             Assert.True(ZoneListener.Pump(() => FriendManager.instance.isFriend(fay.RoleId)));
@@ -118,14 +118,14 @@ public class StoreTests : IDisposable
     public void GoodsAFriendAsksForArePaidInTheAskPanelOnceTheRoleHoldsTheirPrice()
     {
         var heard = new List<byte[]>();
-        GameServer.Session fay = ZoneListener.OtherPlayer("fay", heard);
+        GameServer.Session finn = ZoneListener.OtherPlayer("finn", heard);
         try
         {
-            Assert.True(server.EnterWorldMap("payer"));
-            ZoneListener.Send(fay, (ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_ASKFOR, new PDBAskForReq { nAskerID = fay.RoleId, nAskeeID = RoleManager.instance.RoleId, arrGoodsInfo = { new ItemExtra { nItemID = 2001, nQuantity = 604800 } } });
+            Assert.True(server.EnterWorldMap("askedpayer"));
+            ZoneListener.Send(finn, (ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_ASKFOR, new PDBAskForReq { nAskerID = finn.RoleId, nAskeeID = RoleManager.instance.RoleId, arrGoodsInfo = { new ItemExtra { nItemID = 2001, nQuantity = 604800 } } });
             AskForPanel ask = null;
             Assert.True(ZoneListener.Pump(() => (ask = UIManager.instance.GetPanelComp<AskForPanel>(UIPath.AskForPanel, false)) != null && ask.m_MoneyValue.text == "50"));
-            Assert.Equal("fay", ask.m_TargetName.text);
+            Assert.Equal("finn", ask.m_TargetName.text);
             EngineLoop.Run(0.2f);
 
             UICamera.SimulateClick(ask.m_Pay);
@@ -135,13 +135,13 @@ public class StoreTests : IDisposable
             UICamera.SimulateClick(ask.m_Pay);
             PDBGiveReq give = null;
             Assert.True(ZoneListener.Pump(() => (give = server.Frame<PDBGiveReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_GIVE)) != null));
-            Assert.Equal(fay.RoleId, give.nGiveeID);
+            Assert.Equal(finn.RoleId, give.nGiveeID);
             Assert.Equal(GiveType.enmGiveType_Askfor, give.giveType);
             Assert.True(ZoneListener.Pump(() => UIManager.instance.GetExistPanel(UIPath.AskForPanel) == null));
         }
         finally
         {
-            fay.Leave();
+            finn.Leave();
         }
     }
 
