@@ -378,7 +378,7 @@ public class LobbyTests : IDisposable
     {
         // The voice service's module switched on (the shipped module sheet has GVoice off).
         Singleton<ModuleToggleReader>.instance.datas[new ModuleToggleReader.TKey("Android", "GVoice")].toggle = true;
-        OtherClient roommate = RoomWithAGuest("speaker", "Voices", "hearer");
+        OtherClient roommate = RoomWithAGuest("speaker", "Voices", "voicehearer");
         GVoiceUIContorl voice = UIManager.instance.GetExistPanel(UIPath.WaitingRoomPanel).transform.Find("ChatBox/m_ChatBtnTable").GetComponent<GVoiceUIContorl>();
         Assert.True(ZoneListener.Pump(() => voice.gameObject.activeInHierarchy && voice.SpeakerBtn.activeSelf && !voice.MicBtn.activeSelf));
 
