@@ -573,7 +573,7 @@ public static partial class GameServer
 
     static RolePrivateInfo PrivateInfo(long roleId)
     {
-        return KeptBirthday(new RolePrivateInfo { nRoleID = roleId, nStamina = 100, nExperience = RoleExperience(roleId) });
+        return KeptPersonInfo(new RolePrivateInfo { nRoleID = roleId, nStamina = 100, nExperience = RoleExperience(roleId) });
     }
 
     /// <summary>

@@ -105,6 +105,9 @@ public class TaskTests : IDisposable
         // Its end: no guide runs and the server keeps the guide's flag.
         Assert.True(ZoneListener.Pump(() => server.Frame<PDBDataFlagReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_DATAFLAG) != null));
         Assert.Equal(GameDataFlag.enmDateFlag_LoveTree, server.Frame<PDBDataFlagReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_DATAFLAG).dataFlag);
+        // The answer holds the role's flags, which the client takes as a whole: the guide's flag stays set.
+        Assert.True(ZoneListener.Pump(() => server.Frame<PDBDataFlagResp>((ushort)MSGID_PLAYERDBSERVER.MSGID_PDBC_RESP_DATAFLAG) != null));
+        Assert.True(RoleManager.instance.HasDataFlag(GameDataFlag.enmDateFlag_LoveTree));
         Assert.Equal(GuideType.TypeNull, GuideProxy.instance.curType);
     }
 
