@@ -24,7 +24,7 @@ public static partial class GameServer
     static void FeteSchedule(Session session, SGSGameInfoReq req, SGSGameInfoResp resp)
     {
         DateTime day = DateTime.UtcNow.Date;
-        resp.time = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+        resp.time = Now32();
         resp.feteInfo = new FeteInfo { type = 1, period = new TimePeriod { startTime = UnixSeconds(day), endTime = UnixSeconds(day.AddDays(1)) } };
     }
 
@@ -181,6 +181,6 @@ public static partial class GameServer
         record.lostCount += ret == -1 ? 1 : 0;
         record.continueWin = ret == 1 ? record.continueWin + 1 : 0;
         record.score += mine.nScore;
-        feteLastBattles[mine.nRoleID] = new FeteRecordInfo { enemyid = theirs.nRoleID, recordTime = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds(), changeScore = mine.nScore, gameRet = ret };
+        feteLastBattles[mine.nRoleID] = new FeteRecordInfo { enemyid = theirs.nRoleID, recordTime = Now(), changeScore = mine.nScore, gameRet = ret };
     }
 }

@@ -27,7 +27,7 @@ public static partial class GameServer
             switch (req.opt)
             {
                 case VoteActOpt.enmVoteActOpt_GetOpenAct:
-                    int now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+                    int now = Now32();
                     foreach (Dictionary<string, string> row in Sheet("vote_acts"))
                     {
                         int index = SheetInt(row, "Index");
