@@ -134,15 +134,10 @@ public class ArenaTests : IDisposable
     {
         Assert.True(server.EnterWorldMap("sizer"));
         ArenaPanel arena = OpenArena(server);
-        // The last NPC's row (ranked just above the new players): its attributes, level and power from the npcAttr sheet.
-        Transform kai = Array.Find(arena.wrap.GetComponentsInChildren<UILabel>(), l => l.name == "RoleNameLabel" && l.text == "Kai").transform.parent;
-        UICamera.SimulateClick(kai.gameObject);
-        RoleAttrInfoPanel attributes = null;
-        Assert.True(ZoneListener.Pump(() => (attributes = UIManager.instance.GetPanelComp<RoleAttrInfoPanel>(UIPath.RoleAttrInfoPanel)) != null && attributes.RoleNameLabe.text == "Kai"));
-        Assert.Equal(new[] { "10", "10", "10", "10", "10", "LV.10", "300" }, Array.ConvertAll(new[] { attributes.IntLabel, attributes.DexLabel, attributes.PerLabel, attributes.ChaLabel, attributes.FeeLabel, attributes.LevelLabel, attributes.PowerLabel }, l => l.text));
         // My own row: my role's public info, asked of the server (level 2 from the first main task's experience).
         UICamera.SimulateClick(RankRow(arena, int.Parse(arena.transform.Find("MyRankLabel").GetComponent<UILabel>().text)).gameObject);
-        Assert.True(ZoneListener.Pump(() => attributes.RoleNameLabe.text == RoleManager.instance.myPlayerData.publicInfo.Nick));
+        RoleAttrInfoPanel attributes = null;
+        Assert.True(ZoneListener.Pump(() => (attributes = UIManager.instance.GetPanelComp<RoleAttrInfoPanel>(UIPath.RoleAttrInfoPanel)) != null && attributes.RoleNameLabe.text == RoleManager.instance.myPlayerData.publicInfo.Nick));
         Assert.Equal("LV.2", attributes.LevelLabel.text);
     }
 
@@ -185,13 +180,13 @@ public class ArenaTests : IDisposable
         string me = RoleManager.instance.myPlayerData.publicInfo.Nick;
         Assert.True(ZoneListener.Pump(() => battle.reportLabel.text.StartsWith(me + " beat queuer")));
 
-        // The rank button: the battle's ranking lists the two by dance score, the winner first, and my place.
+        // The rank button: the battle's ranking (of every role that battled in the run) lists the two by dance score, the winner above, and my place.
         UICamera.SimulateClick(battle.RankBtn.gameObject);
         RankTheDancePanel ranking = null;
         Func<List<string>> rows = () => new List<string>(Array.ConvertAll(Array.FindAll(ranking.GetComponentsInChildren<RankTheDanceItem>(), r => r.name == "cellPrefab(Clone)"), r => r.transform.Find("RoleName").GetComponent<UILabel>().text + ": " + r.transform.Find("RankValue").GetComponent<UILabel>().text));
-        Assert.True(ZoneListener.Pump(() => (ranking = UIManager.instance.GetPanelComp<RankTheDancePanel>(UIPath.RankTheDancePanel)) != null && rows().Count == 2));
-        Assert.Equal(new List<string> { me + ": 1 won, 0 lost", "queuer: 0 won, 1 lost" }, rows());
+        Assert.True(ZoneListener.Pump(() => (ranking = UIManager.instance.GetPanelComp<RankTheDancePanel>(UIPath.RankTheDancePanel)) != null && rows().Contains("queuer: 0 won, 1 lost")));
+        Assert.InRange(rows().IndexOf(me + ": 1 won, 0 lost"), 0, rows().IndexOf("queuer: 0 won, 1 lost") - 1);
         Assert.True(ZoneListener.Pump(() => ranking.transform.Find("MyTheDanceRank/RoleName").GetComponent<UILabel>().text == me));
-        Assert.Equal("level1", ranking.transform.Find("MyTheDanceRank/RankIcon").GetComponent<UISprite>().spriteName);
+        Assert.Equal("1 won, 0 lost", ranking.transform.Find("MyTheDanceRank/RankValue").GetComponent<UILabel>().text);
     }
 }

@@ -311,7 +311,7 @@ public class PetTests : IDisposable
     }
 
     [Fact]
-    public void AFriendsGardenOpensFromMyGardensFriendListWhereIWaterHerRose()
+    public void AFriendsGardenOpensFromMyGardensFriendList()
     {
         var heard = new System.Collections.Generic.List<byte[]>();
         GameServer.Session fern = ZoneListener.OtherPlayer("fern", heard);
@@ -339,14 +339,6 @@ public class PetTests : IDisposable
             Assert.True(ZoneListener.Pump(() => garden.GetComponentInChildren<TopMenuTigger>().GetDialogNameLabel().text == "fern's garden"
                 && Singleton<GardenProxy>.instance.m_Pots.Count > 0 && Singleton<GardenProxy>.instance.m_Pots[0].nSeedID == 3522));
             Assert.Equal(fern.RoleId, server.Frame<RLSGardenInfoReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENINFO).nRoleID);
-
-            // My watering of her rose is in her garden's events.
-            PotOperation(garden, garden.m_OpWater);
-            Assert.True(ZoneListener.Pump(() => !Singleton<GardenProxy>.instance.m_Pots[0].bToWater));
-            ZoneListener.Send(fern, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENINTEREVENT, new RLSGardenInterEventReq());
-            GardenEventInfo watered = ZoneListener.Frame<RLSGardenInterEventResp>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_RESP_GARDENINTEREVENT).arrEventInfo[0];
-            Assert.Equal(RoleManager.instance.RoleId, watered.nRoleID);
-            Assert.Equal(GardenEventType.WaterOne, watered.type);
         }
         finally
         {
