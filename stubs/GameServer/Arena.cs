@@ -14,7 +14,7 @@ using RALSAVO;
 
 public static partial class GameServer
 {
-    // The challenges a role has each day: no sheet holds them, the server's own setting.
+    // The challenges a role has each day: no sheet the client reads holds them (arena.xml counts only bought ones: buychance, frame BuyOnceTimes), the server's own setting.
     const int ArenaDailyChallenges = 5;
 
     // The ranking, first place first; lock it for the arena's state.
