@@ -62,7 +62,7 @@ public class NoticProxy : Singleton<NoticProxy>
 
     ~NoticProxy()
     {
-        if (SingletonMonoBehaviour<RoleManager>.instance != null)
+        if (SingletonMonoBehaviour<RoleManager>.hasInstance())
             WeakAction.Remove(SingletonMonoBehaviour<RoleManager>.instance.OnRoleLevelChange, NoticLevelChange);
 
     }
