@@ -83,12 +83,18 @@ public class GuildProxy : Singleton<GuildProxy>
     }
 
     /// <summary>
-    /// The member tab shows the player's own guild and loads its members.
+    /// The member tab shows the player's own guild and loads its members; turning to the join tab (a
+    /// member who left, or its tab clicked) loads the guild list.
     /// </summary>
     private void ShowTab(GuildTab tab)
     {
+        bool toJoin = tab == GuildTab.Join && m_CurTab != GuildTab.Join;
         m_CurTab = tab;
         GuildPanel panel = SingletonBehaviour<UIManager>.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel);
+        if (toJoin && panel != null)
+        {
+            Singleton<JoinGuildProxy>.instance.PendingShowJoinGuildPanel(false);
+        }
         if (tab == GuildTab.Facility && myGuildInfo != null && panel != null && panel.facilitypage != null)
         {
             panel.facilitypage.SetGuild(myGuildInfo.money, myGuildInfo.wealth);
@@ -336,8 +342,8 @@ public class GuildProxy : Singleton<GuildProxy>
     }
 
     /// <summary>
-    /// Takes an applicant into the player's guild (-1: every applicant), then reloads the
-    /// applications and the members.
+    /// Takes an applicant into the player's guild (-1: every applicant), then shows the guild again
+    /// (its member count and members) and reloads the applications.
     /// </summary>
     private IEnumerator Req_PassApply(int index)
     {
@@ -346,12 +352,8 @@ public class GuildProxy : Singleton<GuildProxy>
         {
             yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_InvJoinGuild(apply.stRolePublicInfo.nRoleID, JoinType.Directly, 0));
         }
-        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetRoleGuildInfo(0, false));
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetRoleGuildInfo(0, true));
         yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetGuildApplyList());
-        if (myGuildInfo != null)
-        {
-            yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetMemberList());
-        }
     }
 
     public void Clear()

@@ -109,6 +109,8 @@ public static partial class GameServer
         lock (guilds)
         {
             resp.guildCount = (uint)guilds.Count;
+            // The join page takes a count of 0 as a reload and asks again: with no guild the answer is refused.
+            resp.nErrorCode = guilds.Count == 0 ? 1 : 0;
         }
     }
 
@@ -118,12 +120,12 @@ public static partial class GameServer
         resp.byType = req.byType;
         lock (guilds)
         {
-            foreach (GuildInfo guild in guilds.Values)
+            // Newest first, so a new guild still gathering members is on the list's first page.
+            List<GuildInfo> newest = new List<GuildInfo>(guilds.Values);
+            newest.Reverse();
+            for (int i = (int)req.fromIndex; i <= req.toIndex && i < newest.Count; i++)
             {
-                if (guild.rank > req.fromIndex && guild.rank <= req.toIndex + 1)
-                {
-                    resp.guildInfoList.Add(guild);
-                }
+                resp.guildInfoList.Add(newest[i]);
             }
         }
     }

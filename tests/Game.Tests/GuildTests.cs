@@ -21,9 +21,7 @@ public class GuildTests : IDisposable
     {
         var heard = new List<byte[]>();
         GameServer.Session leader = ZoneListener.OtherPlayer("moonlead", heard);
-        ZoneListener.Send(leader, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_CREATEGUILD, new RLSCreateGuildReq { guildName = "Moon", decalaration = "Slow waltz" });
-        ZoneListener.Send(leader, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GETROLEGUILDINFO, new RLSGetRoleGuildInfoReq { roleid = leader.RoleId });
-        uint moon = ZoneListener.Frame<RLSGetRoleGuildInfoResp>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_RESP_GETROLEGUILDINFO).guildInfo.guildID;
+        uint moon = MakeGuild(leader, heard, "Moon", "Slow waltz");
         try
         {
             Assert.True(server.EnterWorldMap("founder"));
@@ -212,9 +210,7 @@ public class GuildTests : IDisposable
         // The leader made his guild and took the mate in, in an earlier session.
         var heard = new List<byte[]>();
         GameServer.Session before = ZoneListener.OtherPlayer("crewlead", heard);
-        ZoneListener.Send(before, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_CREATEGUILD, new RLSCreateGuildReq { guildName = "Crew", decalaration = "Together" });
-        ZoneListener.Send(before, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GETROLEGUILDINFO, new RLSGetRoleGuildInfoReq { roleid = before.RoleId });
-        uint crew = ZoneListener.Frame<RLSGetRoleGuildInfoResp>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_RESP_GETROLEGUILDINFO).guildInfo.guildID;
+        uint crew = MakeGuild(before, heard, "Crew", "Together");
         GameServer.Session mate = ZoneListener.OtherPlayer("crewmate", new List<byte[]>());
         ZoneListener.Send(before, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_JOINGUILD, new RLSJoinGuildReq { roleID = mate.RoleId, joinType = JoinType.Directly, guildID = crew });
         before.Leave();
@@ -298,6 +294,104 @@ public class GuildTests : IDisposable
         finally
         {
             leader.Leave();
+        }
+    }
+
+    /// <summary>Another player makes a guild; its id.</summary>
+    private static uint MakeGuild(GameServer.Session leader, List<byte[]> heard, string name, string declaration)
+    {
+        ZoneListener.Send(leader, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_CREATEGUILD, new RLSCreateGuildReq { guildName = name, decalaration = declaration });
+        ZoneListener.Send(leader, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GETROLEGUILDINFO, new RLSGetRoleGuildInfoReq { roleid = leader.RoleId });
+        return ZoneListener.Frame<RLSGetRoleGuildInfoResp>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_RESP_GETROLEGUILDINFO).guildInfo.guildID;
+    }
+
+    /// <summary>The join page's row of that guild, once the page lists it.</summary>
+    private static Transform JoinRow(GuildPanel guild, string guildName)
+    {
+        Transform row = null;
+        Assert.True(ZoneListener.Pump(() => guild.joinGuildPanel.gameObject.activeInHierarchy && (row = FindRow(guild.joinGuildPanel.m_GuildList.transform, guildName)) != null));
+        return row;
+    }
+
+    /// <summary>A click on a listed guild's row chooses it; the join button applies to it.</summary>
+    private void ApplyFromTheList(GuildPanel guild, string guildName, uint guildId)
+    {
+        UICamera.SimulateClick(JoinRow(guild, guildName).gameObject);
+        Assert.True(ZoneListener.Pump(() => guild.m_NameX.text == guildName));
+        UICamera.SimulateClick(guild.joinGuildPanel.m_Join);
+        RLSJoinGuildReq apply = null;
+        Assert.True(ZoneListener.Pump(() => (apply = server.Frame<RLSJoinGuildReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_JOINGUILD)) != null && apply.guildID == guildId));
+        Assert.Equal(JoinType.Join_ByAssign, apply.joinType);
+    }
+
+    [Fact]
+    public void APlayerInNoGuildAppliesFromTheJoinPagesList()
+    {
+        var heard = new List<byte[]>();
+        GameServer.Session leader = ZoneListener.OtherPlayer("listlead", heard);
+        uint lists = MakeGuild(leader, heard, "Lists", "Pick us");
+        try
+        {
+            Assert.True(server.EnterWorldMap("listfan"));
+            UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").GuildBtn.gameObject);
+            GuildPanel guild = null;
+            Assert.True(ZoneListener.Pump(() => (guild = UIManager.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel)) != null));
+            // The join page lists the guild with its members and room.
+            Assert.Equal("1/30", JoinRow(guild, "Lists").Find("count").GetComponent<UILabel>().text);
+            ApplyFromTheList(guild, "Lists", lists);
+        }
+        finally
+        {
+            leader.Leave();
+        }
+    }
+
+    [Fact]
+    public void AMemberWhoLeavesSeesTheJoinPagesListAndAppliesAgain()
+    {
+        var heard = new List<byte[]>();
+        GameServer.Session leader = ZoneListener.OtherPlayer("leavelead", heard);
+        uint leavers = MakeGuild(leader, heard, "Leavers", "Come and go");
+        try
+        {
+            Assert.True(server.EnterWorldMap("leaveaway"));
+            ZoneListener.Send(leader, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_JOINGUILD, new RLSJoinGuildReq { roleID = RoleManager.instance.RoleId, joinType = JoinType.Directly, guildID = leavers });
+            Assert.True(ZoneListener.Pump(() => GuildProxy.instance.myGuildInfo != null));
+            UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").GuildBtn.gameObject);
+            GuildPanel guild = null;
+            Assert.True(ZoneListener.Pump(() => (guild = UIManager.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel)) != null && guild.m_Member.text == "2/30"));
+            // He leaves: the join page lists the guilds, his old one with one member, and he may apply again.
+            UICamera.SimulateClick(guild.memberList.m_Leave);
+            Transform row = JoinRow(guild, "Leavers");
+            Assert.True(ZoneListener.Pump(() => row.Find("count").GetComponent<UILabel>().text == "1/30"));
+            ApplyFromTheList(guild, "Leavers", leavers);
+        }
+        finally
+        {
+            leader.Leave();
+        }
+    }
+
+    [Fact]
+    public void TheLeaderAgreesToAnApplicationAndHisGuildCountsTheNewMember()
+    {
+        GuildPanel guild = LeaderOpensHisGuild("yeslead", "Yeses", "Say yes");
+        Assert.Equal("1/30", guild.m_Member.text);
+        GameServer.Session fan = ZoneListener.OtherPlayer("yesfan", new List<byte[]>());
+        ZoneListener.Send(fan, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_JOINGUILD, new RLSJoinGuildReq { roleID = fan.RoleId, joinType = JoinType.Join_ByAssign, guildID = GuildProxy.instance.myGuildInfo.guildID });
+        try
+        {
+            UICamera.SimulateClick(guild.memberPage.transform.Find("page_tab2/apply").gameObject);
+            Transform row = null;
+            Assert.True(ZoneListener.Pump(() => (row = FindRow(guild.applyList.m_ApplyList.transform, "yesfan")) != null));
+            UICamera.SimulateClick(row.Find("agree").gameObject);
+            // The header counts him at once, as the member list shows him.
+            Assert.True(ZoneListener.Pump(() => guild.m_Member.text == "2/30"));
+            Assert.Equal(JoinType.Directly, server.Frame<RLSJoinGuildReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_JOINGUILD).joinType);
+        }
+        finally
+        {
+            fan.Leave();
         }
     }
 
