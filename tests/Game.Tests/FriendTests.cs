@@ -305,7 +305,8 @@ public class FriendTests : IDisposable
         try
         {
             FatePanel fate;
-            LobbyTests.Click(ReadLotOf(xena, "xena", 2, "xena is looking for a sweetheart.", out fate).gameObject, "root/Grid/confessionBtn");
+            LabelReadPanel read = ReadLotOf(xena, "xena", 2, "xena is looking for a sweetheart.", out fate);
+            LobbyTests.Click(read.gameObject, "root/Grid/confessionBtn");
             LoverConfessionPanel confession = null;
             Assert.True(ZoneListener.Pump(() => (confession = UIManager.instance.GetPanelComp<LoverConfessionPanel>(UIPath.LoverConfessionPanel, false)) != null));
             EngineLoop.Run(0.5f);
@@ -322,6 +323,18 @@ public class FriendTests : IDisposable
             Assert.True(ZoneListener.Pump(() => (confessed = ZoneListener.Frame<RLSConfessNoti>(heard, (ushort)MSGID_RELATIONSERVER.MSGID_RLSC_NOTI_CONFESS)) != null));
             Assert.Equal("Will you be my sweetheart?", confessed.msg);
             Assert.Equal(200u, confessed.confessIDCard);
+
+            // A refusal's panel closes by its button, and the lot's next confession opens behind it.
+            ZoneListener.Send(xena, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_ANSWERCONFESS, new RLSAnswerConfessReq { confesseeID = xena.RoleId, confesserID = confessed.confesserID, confessResult = AnswerResultType.AnswerRefuse });
+            LoverConfessionFailPanel fail = null;
+            Assert.True(ZoneListener.Pump(() => (fail = UIManager.instance.GetPanelComp<LoverConfessionFailPanel>(UIPath.LoverConfessionFailPanel, false)) != null));
+            Assert.Equal("FROM:xena", fail.fromNameLabel.text);
+            EngineLoop.Run(0.5f);
+            LobbyTests.Click(fail.gameObject, "CloseBtn");
+            LobbyTests.Click(read.gameObject, "root/Grid/confessionBtn");
+            LoverConfessionPanel again = null;
+            Assert.True(ZoneListener.Pump(() => (again = UIManager.instance.GetPanelComp<LoverConfessionPanel>(UIPath.LoverConfessionPanel, false)) != null && again != confession));
+            again.Close();
 
             ZoneListener.Send(xena, (ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_ANSWERCONFESS, new RLSAnswerConfessReq { confesseeID = xena.RoleId, confesserID = confessed.confesserID, confessResult = AnswerResultType.AnswerAccept });
             Assert.True(ZoneListener.Pump(() => FriendManager.instance.lover != null && FriendManager.instance.lover.RoleId == xena.RoleId));
