@@ -88,7 +88,7 @@ namespace UnityEngine
                 // A copy's number stays with its name, as Unity names a duplicate "List (1)".
                 if (names.Length > 1 && names[1].StartsWith("(")) names = names.Skip(2).Prepend(names[0] + " " + names[1]).ToArray();
                 // A line "." names the components of the prefab's root itself.
-                if (names[0] == ".") { foreach (string component in names.Skip(1)) components.Add((root, component)); continue; }
+                if (names[0] == ".") { foreach (string word in names.Skip(1)) (word.Contains('=') ? settings : components).Add((root, word)); continue; }
                 int depth = Math.Min((line.Length - line.TrimStart().Length) / 2 + 1, parents.Count);
                 parents.RemoveRange(depth, parents.Count - depth);
                 parents.Add(Placeholders.MakeChild(parents[depth - 1], names[0]));
@@ -110,11 +110,12 @@ namespace UnityEngine
                     continue;
                 }
                 // A plain value (group=1) is set on the field of that name, as a prefab saves a script's settings;
-                // a number for an array of saved entries (styles=3) gives it that many entries of their defaults.
+                // a number for an array of saved entries (styles=3) gives it that many entries of their defaults, and for an
+                // array of saved prefabs (allPrefabs=5) that many blank placeholders of the missing art.
                 var plain = go.m_Components.Select(c => (c, f: c.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)))
-                    .Where(p => p.f != null && (p.f.FieldType.IsPrimitive || p.f.FieldType.IsEnum || p.f.FieldType == typeof(string) || p.f.FieldType.IsArray && !typeof(Object).IsAssignableFrom(p.f.FieldType.GetElementType()) && call.All(char.IsDigit))).ToList();
+                    .Where(p => p.f != null && (p.f.FieldType.IsPrimitive || p.f.FieldType.IsEnum || p.f.FieldType == typeof(string) || p.f.FieldType.IsArray && !typeof(Component).IsAssignableFrom(p.f.FieldType.GetElementType()) && call.All(char.IsDigit))).ToList();
                 foreach (var (c, f) in plain)
-                    f.SetValue(c, f.FieldType.IsArray ? Entries(f.FieldType.GetElementType(), int.Parse(call)) : f.FieldType.IsEnum ? Enum.Parse(f.FieldType, call) : Convert.ChangeType(call, f.FieldType, System.Globalization.CultureInfo.InvariantCulture));
+                    f.SetValue(c, f.FieldType.IsArray ? Entries(f.FieldType.GetElementType(), int.Parse(call), field) : f.FieldType.IsEnum ? Enum.Parse(f.FieldType, call) : Convert.ChangeType(call, f.FieldType, System.Globalization.CultureInfo.InvariantCulture));
                 if (plain.Count > 0) continue;
                 // An engine component's saved setting is its property of that name (a camera's orthographic=True).
                 var props = go.m_Components.Select(c => (c, p: c.GetType().GetProperty(field))).Where(x => x.p != null && x.p.CanWrite && (x.p.PropertyType.IsPrimitive || x.p.PropertyType.IsEnum)).ToList();
@@ -151,10 +152,10 @@ namespace UnityEngine
             return root;
         }
 
-        static Array Entries(Type type, int count)
+        static Array Entries(Type type, int count, string field)
         {
             var entries = Array.CreateInstance(type, count);
-            if (!type.IsValueType) for (int i = 0; i < count; i++) entries.SetValue(Activator.CreateInstance(type), i);
+            if (!type.IsValueType) for (int i = 0; i < count; i++) entries.SetValue(typeof(Object).IsAssignableFrom(type) ? Placeholder(type, field + i) : Activator.CreateInstance(type), i);
             return entries;
         }
 

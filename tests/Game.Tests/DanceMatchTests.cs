@@ -137,12 +137,17 @@ public class DanceMatchTests : IDisposable
     public void NewAuRoundsArePlayedOnTheSongsClockAndCommittedByTheCore()
     {
         GameObject panel = StartMatch(server, PlayType.AuNew, AuNewBelroraPanel.ms_PanelName, "audancer");
+        int combo = 0;
+        GamePlayManager.instance.ComboChange += c => combo = c;
 
         // 120 bpm: a round lasts 4 s (its arrows are taken in the first 2 s), its beat is due 1.5 s
         // in; the song's rounds start after the opening one, at 4 s. Round 1 is beaten on time,
         // round 2 not at all.
         WaitForMusic(4000 + 1500);
         UICamera.SimulateClick(panel.GetComponent<AuNewBelroraPanel>().beat);
+        // The panel takes the perfect beat through: the combo follows it and the buttons are put away.
+        Assert.Equal(1, combo);
+        Assert.False(panel.GetComponent<AuNewBelroraPanel>().btns.activeSelf);
         GASCommitOperationReq commit = Commit(server, 0);
         KeyCommit beat = commit.arrKeyCommit[commit.arrKeyCommit.Count - 1];
         Assert.Equal((int)KeyInfo.Edge, beat.nKeyInfo & (int)KeyInfo.enmKeyInfo_ValueMask);
