@@ -342,7 +342,7 @@ public class WaitingRoomManager : NetSingletonMonoBehaviour<WaitingRoomManager>
         }
         var net = new WaitForResp<COSJoinRoomReq, COSJoinRoomResp>(req, ignoreRepeat);
         yield return StartCoroutine(net);
-        if (net.error == null && net.resp.stRoomDetailInfo != null)
+        if (net.error == null && NetworkManager.instance.ValidErrorCode(net.resp.nErrorCode, true) && net.resp.stRoomDetailInfo != null)
         {
             JoinRoom(net.resp.stRoomDetailInfo);
         }

@@ -4,8 +4,9 @@
 // picks the room, seeded from the request), follows a player into his room or is invited into one,
 // leaves or is put out. The room keeps its play type,
 // mode, song and scene (create room, room settings), which the match (Match.cs) plays. The room's
-// other players and the channel's other clients get the notices the client waits for. No game
-// rules: no capacity, password or level checks.
+// other players and the channel's other clients get the notices the client waits for. A listed
+// room's password must be given to join it (a quick match passes locked rooms by); no capacity or
+// level checks.
 using System;
 using System.Collections.Generic;
 using RALSAVO;
@@ -24,6 +25,9 @@ public static partial class GameServer
     static readonly List<Room> rooms = new List<Room>();
     // The channel each client last entered.
     static readonly Dictionary<Session, int> channels = new Dictionary<Session, int>();
+
+    /// <summary>The error code of a join with another password than the room's (its row in error.xml tells so).</summary>
+    const int WrongRoomPassword = -2;
 
     static void EnterChannel(Session session, COSEnterChannelReq req, COSEnterChannelResp resp)
     {
@@ -118,7 +122,7 @@ public static partial class GameServer
             {
                 // Quick match: the server picks one of the channel's rooms that are not dancing.
                 int channel = channels.GetValueOrDefault(session);
-                List<Room> open = rooms.FindAll(r => r != null && r.General.nChannelID == channel && r.General.roomState != RoomState.Dancing && !r.Players.Contains(session) && Prune(r));
+                List<Room> open = rooms.FindAll(r => r != null && r.General.nChannelID == channel && r.General.roomState != RoomState.Dancing && r.General.szPassword == "" && !r.Players.Contains(session) && Prune(r));
                 if (open.Count > 0)
                 {
                     room = open[new Random((int)req.nRoleID ^ open.Count).Next(open.Count)];
@@ -129,6 +133,12 @@ public static partial class GameServer
             {
                 Log("  no room to join");
                 resp.nErrorCode = 1;
+                return;
+            }
+            if (req.szPassword != room.General.szPassword)
+            {
+                Log("  wrong password for room " + room.General.nRoomIndex);
+                resp.nErrorCode = WrongRoomPassword;
                 return;
             }
         }

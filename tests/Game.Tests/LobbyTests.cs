@@ -111,17 +111,33 @@ public class LobbyTests : IDisposable
     }
 
     [Fact]
-    public void HallListsTheChannelsRoomsAndARowClickedIsJoined()
+    public void HallListsTheChannelsRoomsAndALockedRowClickedIsJoinedWithItsPassword()
     {
         OtherClient other = Other("owner");
-        other.Send(new COSCreateRoomReq { szRoomName = "Tango", roomtype = RoomType.Game });
+        other.Send(new COSCreateRoomReq { szRoomName = "Tango", szPassword = "rose7", roomtype = RoomType.Game });
         EnterWorldMap("guest");
         HallPanel hall = OpenHall();
         GameObject row = hall.transform.Find("HallBox/RoomList/RoomGrid/room_0").gameObject;
         UILabel roomName = row.transform.Find("Object/RoomName").GetComponent<UILabel>();
         Assert.True(ZoneListener.Pump(() => roomName.text == "Tango"));
 
-        UICamera.SimulateClick(row);
+        // Another password is refused with the error sheet's row; the room's own is let in.
+        foreach (string password in new[] { "tulip", "rose7" })
+        {
+            UICamera.SimulateClick(row);
+            TextInputBoxPanel box = null;
+            Assert.True(ZoneListener.Pump(() => (box = UIManager.instance.GetPanelComp<TextInputBoxPanel>(UIPath.TextInputBoxPanel, false)) != null && box.gameObject.activeSelf));
+            box.Input.value = password;
+            UICamera.SimulateClick(box.OKBtn.gameObject);
+            if (password == "tulip")
+            {
+                MessageBoxPanel refused = null;
+                Assert.True(ZoneListener.Pump(() => (refused = UIManager.instance.GetPanelComp<MessageBoxPanel>(UIPath.MessageBox, false)) != null && refused.gameObject.activeSelf));
+                Assert.Equal("The room's password is wrong.", refused.transform.Find("Content").GetComponent<UILabel>().text);
+                Assert.Equal(GameState.WorldMap, GameManager.instance.state);
+                UICamera.SimulateClick(refused.transform.Find("OKBtn").gameObject);
+            }
+        }
         Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.WaitingRoom && !GameManager.instance.statePending));
         Assert.Equal("Tango", WaitingRoomManager.instance.roomInfo.nRoomName);
         Assert.Equal(new[] { "owner", "guest" }, WaitingRoomManager.instance.roomInfo.nRoomPlayers.ConvertAll(d => d.player.Nick));
