@@ -43,7 +43,9 @@ public class DanceMatchTests : IDisposable
         EngineLoop.Run(0.5f);
         // The music sheet holds one song of each play type these matches play.
         LobbyTests.Click(settings, "root/List/PlayTypeSelect/Grid/type_" + WaitingRoomManager.instance.modeshowList.IndexOf(playType));
-        LobbyTests.Click(settings, "root/List/MusicSelect/GameObject/MusicScrollView/Grid/song_0");
+        GameObject song = settings.transform.Find("root/List/MusicSelect/GameObject/MusicScrollView/Grid/song_0").gameObject;
+        Assert.True(song.activeSelf);
+        UICamera.SimulateClick(song);
         LobbyTests.Click(settings, "root/List/ModeSelect/Grid/mode_" + WaitingRoomManager.instance.allPlayModes.IndexOf(mode));
         LobbyTests.Click(settings, "root/btnAnchors/ButtomBtn/ComfirmBtn");
         EngineLoop.Run(0.5f);

@@ -55,8 +55,10 @@ public class NoteModeTests : IDisposable
     {
         LoveBeatPanel panel = DanceMatchTests.StartMatch(server, PlayType.LoveBeat, LoveBeatManager.instance.UIName, "beater").GetComponent<LoveBeatPanel>();
         Shown shown = new Shown();
+        // The song is Easy: the panel moves its red and blue buttons down in the yellow ones' place.
+        Assert.Equal(-235f, panel.transform.Find("Blue").localPosition.y);
 
-        // The chart DJ12001: at 120 bpm its second bar holds two single (red or blue) keys, a space
+        // The chart DJ11001: at 120 bpm its second bar holds two single (red or blue) keys, a space
         // key and a single key, on beats 8 to 11 (4 s to 5.5 s); the panel shows their stars.
         PressAt(4000, () => LoveBeatKey(panel, 0));
         PressAt(4500, () => LoveBeatKey(panel, 1));
