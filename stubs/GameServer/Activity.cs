@@ -1,6 +1,7 @@
 // Stand-in server behaviour of the activities: the role's activity list made from the activity
 // sheet (data/ResXML/cn/ActConfig.xml), the prizes claimed, the draws (picked with a Random seeded
-// from the request and logged), the login-day gifts and the sign-in. What is kept lives in this run only.
+// from the request and logged), the login-day gifts and the sign-in; each prize got goes to the role (GiveItem).
+// What is kept lives in this run only.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -141,10 +142,7 @@ public static partial class GameServer
         }
         resp.arrPrizeList.AddRange(SheetItems(row["PrizeList"]));
         // The prize is the role's: its items go to the bag.
-        foreach (RALSAVO.ItemBase item in resp.arrPrizeList)
-        {
-            GiveItem(session.RoleId, item.nItemID, item.nQuantity);
-        }
+        GiveItems(session.RoleId, resp.arrPrizeList);
     }
 }
 
@@ -206,17 +204,13 @@ public static partial class GameServer
     /// </summary>
     static SpecialActInfo LoginDayGift(long roleId)
     {
-        List<Dictionary<string, string>> items = Sheet("item");
         SpecialActInfo info = new SpecialActInfo { actType = SpecialActType.enmSpecialActType_TotalLogin, ifOpen = 1, createRoleDays = LoginDays(roleId) - 1 };
         lock (loginGifts)
         {
             for (int day = 0; day < 7; day++)
             {
                 TotalLoginInfo entry = new TotalLoginInfo { State = Kept(loginGifts, roleId).Contains(day) ? ActivityState.enmActivityState_Received : day <= info.createRoleDays ? ActivityState.ActivityState_Weikai : ActivityState.ACTS_WAITING };
-                foreach (Dictionary<string, string> item in items)
-                {
-                    entry.arrItem.Add(new RALSAVO.ItemBase { nItemID = SheetInt(item, "ItemID"), nQuantity = 1 });
-                }
+                entry.arrItem.AddRange(ItemSheetPrize());
                 info.arrtotalLogin.Add(entry);
             }
         }
@@ -260,6 +254,7 @@ public static partial class GameServer
             info.freeTimes = Math.Max(0, info.freeTimes - 1);
             info.luckyScore = Math.Min(info.luckyScoreLimit, info.luckyScore + count);
             Log(string.Format("  draw {0} for {1} (seeded): items {2}", req.nActType, session.RoleId, string.Join(",", info.itemsToGet.ConvertAll(p => p.nItemID.ToString()))));
+            GiveItems(session.RoleId, info.itemsToGet);
             resp.stSpecialActInfo = info;
             resp.itemList.AddRange(info.itemsToGet);
         }
@@ -283,7 +278,7 @@ public static partial class GameServer
         resp.itemList.Add(prize);
     }
 
-    /// <summary>Takes the gift of the login day the client names, when that day is open: its items.</summary>
+    /// <summary>Takes the gift of the login day the client names, when that day is open: its items, given to the role.</summary>
     static void TakeLoginDayGift(long roleId, int day, ACSSpecialActionResp resp)
     {
         SpecialActInfo info = LoginDayGift(roleId);
@@ -299,6 +294,7 @@ public static partial class GameServer
         Log(string.Format("  role {0} takes the gift of login day {1}", roleId, day));
         info = LoginDayGift(roleId);
         info.itemsToGet.AddRange(info.arrtotalLogin[day].arrItem);
+        GiveItems(roleId, info.itemsToGet);
         resp.stSpecialActInfo = info;
         resp.itemList.AddRange(info.itemsToGet);
     }
@@ -316,7 +312,6 @@ public static partial class GameServer
     static void GetSignInfo(Session session, ACSGetSignInfoReq req, ACSGetSignInfoResp resp)
     {
         DateTime now = DateTime.UtcNow;
-        List<Dictionary<string, string>> items = Sheet("item");
         lock (signedDays)
         {
             HashSet<int> signed;
@@ -324,17 +319,20 @@ public static partial class GameServer
             for (int day = 1; day <= DateTime.DaysInMonth(now.Year, now.Month); day++)
             {
                 SignData data = new SignData { state = signed != null && signed.Contains(day) ? 1 : 0, multiple = 1 };
-                foreach (Dictionary<string, string> item in items)
-                {
-                    data.prizeList.Add(new RALSAVO.ItemBase { nItemID = SheetInt(item, "ItemID"), nQuantity = 1 });
-                }
+                data.prizeList.AddRange(ItemSheetPrize());
                 resp.arrSignData.Add(data);
             }
         }
         resp.today = now.Day;
     }
 
-    /// <summary>Signs in for today; another day, or today again, is refused.</summary>
+    /// <summary>The prize of a sign-in day and of a login-day gift: each item of the item sheet, one of it.</summary>
+    static List<RALSAVO.ItemBase> ItemSheetPrize()
+    {
+        return Sheet("item").ConvertAll(item => new RALSAVO.ItemBase { nItemID = SheetInt(item, "ItemID"), nQuantity = 1 });
+    }
+
+    /// <summary>Signs in for today, its prize given to the role; another day, or today again, is refused.</summary>
     static void Sign(Session session, ACSSignReq req, ACSSignResp resp)
     {
         lock (signedDays)
@@ -347,7 +345,9 @@ public static partial class GameServer
             if (req.nDay != DateTime.UtcNow.Day || !signed.Add((int)req.nDay))
             {
                 resp.nErrorCode = 1;
+                return;
             }
         }
+        GiveItems(session.RoleId, ItemSheetPrize());
     }
 }

@@ -573,7 +573,7 @@ public static partial class GameServer
 
     static RolePrivateInfo PrivateInfo(long roleId)
     {
-        return KeptPersonInfo(new RolePrivateInfo { nRoleID = roleId, nStamina = 100, nExperience = RoleExperience(roleId) });
+        return KeptPersonInfo(new RolePrivateInfo { nRoleID = roleId, nStamina = 100, nExperience = RoleExperience(roleId), nMoney = RoleAsset(roleId, AssetType.ASSET_YDB), nScore = RoleAsset(roleId, AssetType.ASSET_SCORE), nGCoin = RoleAsset(roleId, AssetType.ASSET_PRESENT_GOLD), nGWealth = RoleAsset(roleId, AssetType.ASSET_PRESENT_WEALTH) });
     }
 
     /// <summary>

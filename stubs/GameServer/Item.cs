@@ -2,7 +2,8 @@
 // What a role buys goes into its bag (each purchase a unit with an instance id of its own); the bag
 // is listed, used, sold and destroyed from, its units levelled up and ranked up (taking the materials the rank-up sheet names); the avatar a role wears is kept. A request for more of
 // an item than the bag holds is refused. Each role's cart (goods and quantity) is kept; goods bought
-// from the cart leave it. No prices, no other game rules.
+// from the cart leave it. A purchase takes the goods' price (the goods sheet's) from the role's assets
+// (Level.cs) and is refused beyond what it holds. No other game rules.
 using System.Collections.Generic;
 using RALSAVO;
 
@@ -25,12 +26,40 @@ public static partial class GameServer
         return Kept(bags, roleId);
     }
 
-    /// <summary>Puts a unit of the item in the role's bag (a prize the role is given).</summary>
+    /// <summary>Puts a unit of the item in the role's bag (a prize the role is given); experience or a currency goes to that asset instead.</summary>
     static void GiveItem(long roleId, int itemId, uint quantity)
     {
+        if (GainAsset(roleId, itemId, quantity))
+        {
+            return;
+        }
         lock (bags)
         {
-            Bag(roleId).Add(new ItemUnit { nItemInsID = ++lastItemInsId, nItemID = itemId, nItemType = ItemSheetType(itemId), nQuantity = quantity });
+            Bag(roleId).Add(NewUnit(itemId, quantity));
+        }
+    }
+
+    /// <summary>A new unit of the item, with an instance id of its own, at level 1 and the rank itemAttr gives (callers hold the lock on bags).</summary>
+    static ItemUnit NewUnit(int itemId, uint quantity)
+    {
+        return new ItemUnit
+        {
+            nItemInsID = ++lastItemInsId,
+            nItemID = itemId,
+            nItemType = ItemSheetType(itemId),
+            nQuantity = quantity,
+            nLevel = 1,
+            nRank = ItemAttr(itemId, "Rank"),
+            nMaxRank = ItemAttr(itemId, "RankMax"),
+        };
+    }
+
+    /// <summary>Gives the role each of the prizes (GiveItem).</summary>
+    static void GiveItems(long roleId, IEnumerable<RALSAVO.ItemBase> prizes)
+    {
+        foreach (RALSAVO.ItemBase prize in prizes)
+        {
+            GiveItem(roleId, prize.nItemID, prize.nQuantity);
         }
     }
 
@@ -77,23 +106,41 @@ public static partial class GameServer
         return true;
     }
 
+    /// <summary>
+    /// Adds the goods' price, as the client reads the goods sheet, taken from the role (negative): in money (Buy 1) or
+    /// game coin (Buy 2); for an item used by time (the item sheet's Use 1) the price of its duration (Day7, Day30,
+    /// Forever), else One a unit.
+    /// </summary>
+    static void AddPrice(Dictionary<AssetType, int> price, ItemExtra goods)
+    {
+        string buy = ItemRow("goods", goods.nItemID, "Buy");
+        uint quantity = goods.nQuantity;
+        string column = ItemRow("item", goods.nItemID, "Use") != "1" ? "One" : quantity == 604800 ? "Day7" : quantity == 2592000 ? "Day30" : quantity == int.MaxValue ? "Forever" : string.Empty;
+        int each;
+        if ((buy == "1" || buy == "2") && int.TryParse(ItemRow("goods", goods.nItemID, column), out each) && each > 0)
+        {
+            AssetType type = buy == "1" ? AssetType.ASSET_YDB : AssetType.ASSET_PRESENT_GOLD;
+            int held;
+            price.TryGetValue(type, out held);
+            price[type] = held - each * (column == "One" ? (int)quantity : 1);
+        }
+    }
+
     static void Buy(Session session, PDBBuyReq req, PDBBuyResp resp)
     {
         resp.nRoleID = req.nRoleID;
+        Dictionary<AssetType, int> price = new Dictionary<AssetType, int>();
+        req.arrGoodsInfo.ForEach(g => AddPrice(price, g));
+        if (price.Count > 0 && !ChangeAssets(req.nRoleID, price))
+        {
+            resp.nErrorCode = ItemLacking;
+            return;
+        }
         lock (bags)
         {
             foreach (ItemExtra goods in req.arrGoodsInfo)
             {
-                ItemUnit unit = new ItemUnit
-                {
-                    nItemInsID = ++lastItemInsId,
-                    nItemID = goods.nItemID,
-                    nItemType = ItemSheetType(goods.nItemID),
-                    nQuantity = System.Math.Max(goods.nQuantity, 1u),
-                    nLevel = 1,
-                    nRank = ItemAttr(goods.nItemID, "Rank"),
-                    nMaxRank = ItemAttr(goods.nItemID, "RankMax"),
-                };
+                ItemUnit unit = NewUnit(goods.nItemID, System.Math.Max(goods.nQuantity, 1u));
                 Bag(req.nRoleID).Add(unit);
                 resp.arrItemUnit.Add(unit);
                 Log("role " + req.nRoleID + " holds item " + unit.nItemID + " x" + unit.nQuantity + " as instance " + unit.nItemInsID);

@@ -1,7 +1,7 @@
 // Stand-in server behaviour of the daily raffle (the RandDaily wheel): it runs today; its slots
 // are the prize sheet's rows (randomGain); each role has one free draw a day, the slot picked with
 // a Random seeded from the role and the day and logged; the prize drawn waits until the role takes
-// it; the draws are kept as the role's own and everyone's records. What is kept lives in this run only.
+// it into its bag; the draws are kept as the role's own and everyone's records. What is kept lives in this run only.
 using System;
 using System.Collections.Generic;
 using RALSAVO;
@@ -77,7 +77,7 @@ public static partial class GameServer
         }
     }
 
-    /// <summary>Gives the prize the role drew and keeps the draw in the records.</summary>
+    /// <summary>Gives the prize the role drew (to its bag) and keeps the draw in the records.</summary>
     static void GetRafflePrize(Session session, ACSGetRafflePrizeReq req, ACSGetRafflePrizeResp resp)
     {
         RflInfo info = DailyRaffle(session.RoleId);
@@ -92,6 +92,7 @@ public static partial class GameServer
             }
             rafflePending.Remove(session.RoleId);
             resp.arrPrize.AddRange(prize.arrItem);
+            GiveItems(session.RoleId, prize.arrItem);
             RflCommonRecord record = new RflCommonRecord { szRoleName = KnownRole(session.RoleId).szRoleName, nTime = Now32() };
             record.arrItem.AddRange(prize.arrItem);
             raffleRecords.Add(record);

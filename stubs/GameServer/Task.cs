@@ -4,7 +4,7 @@
 // is done once the role has reported the action its condition names (subType); a chest can be
 // opened once the role has claimed as many daily tasks as its subType; each claim is kept.
 // The main tasks of the taskInfos sheet the same way: a task is complete once the role has
-// reported the action its condition (co ty) names, and told so by a notice; its prize (pr) once.
+// reported the action its condition (co ty) names, and told so by a notice; its prize (pr) once, given to the role (GiveItem).
 // The chain task: the first row of the chainTask sheet, done after Optional_1 right answers to the
 // questions of the question sheet (the right option's index in Optional_1), picked at random; a
 // done round's prize is an item of the item sheet, picked at random, and the next round begins.
@@ -118,7 +118,7 @@ public static partial class GameServer
         task.state = 2;
         resp.arrTaskList.Add(task);
         Log(string.Format("  role {0} takes the prize of task {1}", session.RoleId, req.nTaskID));
-        GainExperience(session, resp.arrPrizeList);
+        GiveItems(session.RoleId, resp.arrPrizeList);
     }
 
     static void RoleActivities(Session session, ACSGetActInfoReq req, ACSGetActInfoResp resp)

@@ -82,6 +82,9 @@ public class ActivityTests : IDisposable
         UICamera.SimulateClick(slot.icon.gameObject);
         Assert.True(ZoneListener.Pump(() => UIManager.instance.IsPanelActive(UIPath.RewardGiftView) && panel.GetSignItem(today).mask.gameObject.activeSelf));
         Assert.Equal((uint)today + 1, server.Frame<ACSSignReq>((ushort)MSGID_ACTIVITYSERVER.MSGID_CACS_REQ_SIGN).nDay);
+        // The prize (the item sheet's items) is in the bag.
+        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").BagBtn.gameObject);
+        Assert.True(ZoneListener.Pump(() => Singleton<ItemProxy>.instance.GetItemCountByItemID(5001) == 1));
     }
 
     [Fact]

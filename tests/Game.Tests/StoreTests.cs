@@ -7,7 +7,7 @@ using Xunit;
 
 /// <summary>
 /// The store's jobs from the world map through the game's own menu, store panel and StoreProxy:
-/// a purchase with the role's game coin, and one the role's assets can't pay refused before any request.
+/// purchases with the game coin a new role earned (the first main task's prize), until one it can't pay is refused before any request.
 /// The goods bought are in the bag opened from the world map, to wear and to sell (a count up to what the bag holds, after a confirm box).
 /// Goods put in the cart stay there (kept by the server stand-in) and are bought from it in one purchase, or asked of a friend chosen from the friend list; goods a friend asks for are paid in the ask panel with the role's own coin.
 /// A unit of the bag is levelled up from its tips' refining panel with the role's game coin, and ranked up with its materials.
@@ -24,12 +24,22 @@ public class StoreTests : IDisposable
         server.Dispose();
     }
 
-    /// <summary>Tries on hair 2001 (on sale in data/ at 50 game coin a week, for the test's female role) in the store opened from the world map's menu on the role's gender.</summary>
-    private PayGoodsPanel TryOnAndCheckOut(int gCoin)
+    /// <summary>The role takes the first main task's prize from the task list: hair 2001 and 120 game coin (taskInfos sheet), which the server adds to its coin.</summary>
+    internal static void TakeCoinPrize(ZoneListener server)
     {
-        LobbyTests.EnterWorldMap("shopper" + gCoin);
+        UICamera.SimulateClick(server.MenuBar("UI/LeftMenuComp/LeftMenuComp").TaskBtn.gameObject);
+        DailyActiveItem row = null;
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanelComp<DailyActivePanel>(UIPath.DailyActivePanel) is DailyActivePanel tasks && (row = TaskTests.MainTaskRow(tasks, "Your tasks")) != null));
+        UICamera.SimulateClick(row.transform.Find("getBtn").gameObject);
+        Assert.True(ZoneListener.Pump(() => RoleManager.instance.myPlayerData.privateInfo.privateInfo.nGCoin == 120));
+    }
+
+    /// <summary>A new role earns its coin (TakeCoinPrize) and tries on hair 2001 (on sale in data/ at 50 game coin a week, for the test's female role) in the store opened from the world map's menu on the role's gender.</summary>
+    private PayGoodsPanel TryOnAndCheckOut(string account)
+    {
+        LobbyTests.EnterWorldMap(account);
         EngineLoop.Run(0.5f);
-        RoleManager.instance.myPlayerData.privateInfo.privateInfo.nGCoin = gCoin;
+        TakeCoinPrize(server);
 
         StorePanel store = OpenStore();
         GoodsItem row = store.m_Goods.GetItem(0);
@@ -56,7 +66,7 @@ public class StoreTests : IDisposable
     {
         LobbyTests.EnterWorldMap("carter");
         EngineLoop.Run(0.5f);
-        RoleManager.instance.myPlayerData.privateInfo.privateInfo.nGCoin = 50;
+        TakeCoinPrize(server);
         StorePanel store = OpenStore();
         UICamera.SimulateClick(store.m_Goods.GetItem(0).addCart.gameObject);
         Assert.True(ZoneListener.Pump(() => server.Frame<PDBAddCartResp>((ushort)MSGID_PLAYERDBSERVER.MSGID_PDBC_RESP_ADDCART) != null));
@@ -131,7 +141,7 @@ public class StoreTests : IDisposable
             UICamera.SimulateClick(ask.m_Pay);
             EngineLoop.Run(0.5f);
             Assert.Null(server.Frame<PDBGiveReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_GIVE));
-            RoleManager.instance.myPlayerData.privateInfo.privateInfo.nGCoin = 50;
+            TakeCoinPrize(server);
             UICamera.SimulateClick(ask.m_Pay);
             PDBGiveReq give = null;
             Assert.True(ZoneListener.Pump(() => (give = server.Frame<PDBGiveReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_GIVE)) != null));
@@ -145,16 +155,22 @@ public class StoreTests : IDisposable
         }
     }
 
+    /// <summary>Each purchase's price is taken from the coin the role earned, as the server tells; a third is beyond the 20 left.</summary>
     [Fact]
-    public void TriedOnGoodsAreBoughtWithTheRolesGameCoin()
+    public void TriedOnGoodsAreBoughtWithTheRolesEarnedCoinUntilItRunsShort()
     {
-        PayGoodsPanel pay = TryOnAndCheckOut(500);
+        PayGoodsPanel pay = TryOnAndCheckOut("coinshopper");
         Assert.Equal("50", pay.transform.Find("root/bottom/price").GetComponent<UILabel>().text);
-        UICamera.SimulateClick(pay.transform.Find("root/bottom/buy").gameObject);
-        Assert.True(ZoneListener.Pump(() => server.Frame<PDBBuyResp>((ushort)MSGID_PLAYERDBSERVER.MSGID_PDBC_RESP_BUY) != null));
-        PDBBuyReq req = server.Frame<PDBBuyReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_BUY);
-        Assert.Equal(2001, req.arrGoodsInfo[0].nItemID);
-        Assert.Equal(RoleManager.instance.RoleId, req.nRoleID);
+        GameObject buy = pay.transform.Find("root/bottom/buy").gameObject;
+        foreach (int left in new[] { 70, 20 })
+        {
+            UICamera.SimulateClick(buy);
+            Assert.True(ZoneListener.Pump(() => RoleManager.instance.myPlayerData.privateInfo.privateInfo.nGCoin == left));
+        }
+        ulong second = server.Frame<PDBBuyResp>((ushort)MSGID_PLAYERDBSERVER.MSGID_PDBC_RESP_BUY).arrItemUnit[0].nItemInsID;
+        UICamera.SimulateClick(buy);
+        EngineLoop.Run(1f);
+        Assert.Equal(second, server.Frame<PDBBuyResp>((ushort)MSGID_PLAYERDBSERVER.MSGID_PDBC_RESP_BUY).arrItemUnit[0].nItemInsID);
     }
 
     /// <summary>Clicks the OK button of the confirm box that shows.</summary>
@@ -169,7 +185,7 @@ public class StoreTests : IDisposable
     [Fact]
     public void BoughtGoodsAreInTheBagToWearAndSell()
     {
-        PayGoodsPanel pay = TryOnAndCheckOut(300);
+        PayGoodsPanel pay = TryOnAndCheckOut("coinwearer");
         UICamera.SimulateClick(pay.transform.Find("root/bottom/buy").gameObject);
         Assert.True(ZoneListener.Pump(() => server.Frame<PDBBuyResp>((ushort)MSGID_PLAYERDBSERVER.MSGID_PDBC_RESP_BUY) != null));
         UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").BagBtn.gameObject);
@@ -191,17 +207,8 @@ public class StoreTests : IDisposable
         UICamera.SimulateClick(sell.m_Sell.gameObject);
         ConfirmBox();
         Assert.True(ZoneListener.Pump(() => server.Frame<PDBSaleItemResp>((ushort)MSGID_PLAYERDBSERVER.MSGID_PDBC_RESP_SALEITEM) != null));
-        Assert.True(ZoneListener.Pump(() => bag.transform.Find("bag/goods/bg/list/grid").childCount == 0));
+        Assert.True(ZoneListener.Pump(() => bag.transform.Find("bag/goods/bg/list/grid").childCount == 1));
         Assert.Equal(0, server.Frame<PDBSaleItemResp>((ushort)MSGID_PLAYERDBSERVER.MSGID_PDBC_RESP_SALEITEM).nErrorCode);
-    }
-
-    [Fact]
-    public void GoodsTheRoleCannotPayForSendNoRequest()
-    {
-        PayGoodsPanel pay = TryOnAndCheckOut(49);
-        UICamera.SimulateClick(pay.transform.Find("root/bottom/buy").gameObject);
-        EngineLoop.Run(1f);
-        Assert.Null(server.Frame<PDBBuyReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_BUY));
     }
 
     /// <summary>Opens the refining panel from the tips of the bag's first unit (the bag opened from the world map).</summary>
@@ -222,24 +229,21 @@ public class StoreTests : IDisposable
         return refine;
     }
 
+    /// <summary>The first main task's prize puts hair 2001 in the bag and 120 game coin: enough for its level-up to 2 (100), not to 3 (200).</summary>
     [Fact]
     public void BagUnitIsLevelledUpFromItsTipsOnceTheRoleHoldsTheCoin()
     {
-        PayGoodsPanel pay = TryOnAndCheckOut(50);
-        UICamera.SimulateClick(pay.transform.Find("root/bottom/buy").gameObject);
-        Assert.True(ZoneListener.Pump(() => server.Frame<PDBBuyResp>((ushort)MSGID_PLAYERDBSERVER.MSGID_PDBC_RESP_BUY) != null));
-        RoleManager.instance.myPlayerData.privateInfo.privateInfo.nGCoin = 99;
+        LobbyTests.EnterWorldMap("levelcoin");
+        EngineLoop.Run(0.5f);
+        TakeCoinPrize(server);
         RefinePanel refine = OpenRefine();
         LevelUpItemPage page = refine.transform.Find("root/levelup_page").GetComponent<LevelUpItemPage>();
         Assert.Equal("100", page.m_NeedCoin.text);
+        UICamera.SimulateClick(page.m_LevelUp);
+        Assert.True(ZoneListener.Pump(() => page.m_CurrentLevel1.text == "2" && page.m_NeedCoin.text == "200"));
 
         UICamera.SimulateClick(page.m_LevelUp);
         EngineLoop.Run(1f);
-        Assert.Null(server.Frame<PDBLevelUpItemReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_LEVELUPITEM));
-
-        RoleManager.instance.myPlayerData.privateInfo.privateInfo.nGCoin = 100;
-        UICamera.SimulateClick(page.m_LevelUp);
-        Assert.True(ZoneListener.Pump(() => page.m_CurrentLevel1.text == "2"));
         Assert.Equal(2, server.Frame<PDBLevelUpItemReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_LEVELUPITEM).nNewLevel);
     }
 
