@@ -320,7 +320,7 @@ public class JoinGuildProxy : Singleton<JoinGuildProxy>
             string num = info.memberNum.ToString() + "/" + info.memContain.ToString();
             if (Singleton<GuildProxy>.instance.m_CurTab == GuildTab.Join && panel.initedJoinGuildPanel)
                 panel.joinGuildPanel.SetGuildItem(   index, 
-                                                index.ToString(), 
+                                                (index + 1).ToString(), 
                                                 info.guildID.ToString(), 
                                                 info.guildName, 
                                                 info.guildLevel.ToString(), 

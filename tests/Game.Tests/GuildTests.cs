@@ -336,8 +336,9 @@ public class GuildTests : IDisposable
             UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").GuildBtn.gameObject);
             GuildPanel guild = null;
             Assert.True(ZoneListener.Pump(() => (guild = UIManager.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel)) != null));
-            // The join page lists the guild with its members and room.
+            // The join page lists the guild, the newest first, with its members and room.
             Assert.Equal("1/30", JoinRow(guild, "Lists").Find("count").GetComponent<UILabel>().text);
+            Assert.Equal("1", JoinRow(guild, "Lists").Find("rank").GetComponent<UILabel>().text);
             ApplyFromTheList(guild, "Lists", lists);
         }
         finally
