@@ -4,9 +4,10 @@
 // song of the music sheet is played alone through the room's match flow (Match.cs); at its end the
 // opponent's score is picked with a Random seeded from the request (at most the keys played) and logged,
 // and a score not below it wins: the two swap ranks and the day's victories count one more. opt 8 takes the
-// daily victory prize of the arena sheet's row once its victories are reached: its items go into the bag. The
-// other options (buying challenges and clearing the cool-down spend the role's points, which this stand-in does
-// not keep) are refused.
+// daily victory prize of the arena sheet's row once its victories are reached: its items go into the bag. A
+// challenge starts the role's cool-down, in which no other challenge is taken; opt 64 clears it for the arena
+// sheet's ResetCDUseItem, taken from the role's assets and refused beyond what it holds. The other options
+// (buying challenges) are refused.
 using System;
 using System.Collections.Generic;
 using System.Xml;
@@ -16,6 +17,8 @@ public static partial class GameServer
 {
     // The challenges a role has each day: no sheet the client reads holds them (arena.xml counts only bought ones: buychance, frame BuyOnceTimes), the server's own setting.
     const int ArenaDailyChallenges = 5;
+    // The cool-down after a challenge, in seconds: no sheet the client reads holds it (arena.xml has only its clearing's price), the server's own setting.
+    const int ArenaCoolDown = 600;
 
     // The ranking, first place first; lock it for the arena's state.
     static readonly List<ArenaRankerInfo> arenaRanking = new List<ArenaRankerInfo>();
@@ -44,6 +47,9 @@ public static partial class GameServer
             case 8:
                 resp.nErrorCode = ArenaPrize(session, req);
                 break;
+            case 64:
+                resp.nErrorCode = ArenaClearCoolDown(session);
+                break;
             default:
                 resp.nErrorCode = -1;
                 break;
@@ -70,7 +76,7 @@ public static partial class GameServer
         return me;
     }
 
-    /// <summary>A challenge of one ranked above the role: refused (-1) without challenges left; else the match starts.</summary>
+    /// <summary>A challenge of one ranked above the role: refused (-1) without challenges left or in the cool-down; else the match starts and the cool-down with it.</summary>
     static int ArenaChallenge(Session session, SGSArenaReq req)
     {
         ArenaRankerInfo me, opponent;
@@ -79,11 +85,13 @@ public static partial class GameServer
             me = ArenaEntry(session.RoleId);
             opponent = arenaRanking.Find(e => e.roleID == req.playerID && e.playerType == req.playerType);
             ArenaPersonalInfo info = arenaPlayers[session.RoleId];
-            if (opponent == null || opponent.rank >= me.rank || info.challengeTimes <= 0)
+            int now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            if (opponent == null || opponent.rank >= me.rank || info.challengeTimes <= 0 || info.cdtime > now)
             {
                 return -1;
             }
             info.challengeTimes--;
+            info.cdtime = now + ArenaCoolDown;
         }
         Random random = new Random((int)(req.playerID ^ session.RoleId));
         Dictionary<string, string> song = PickSong(new RoomGeneralInfo { gamePlay = GamePlay.enmGamePlay_LW }, random);
@@ -113,6 +121,25 @@ public static partial class GameServer
             Log("  arena: score " + mine.nScore + " against the opponent's " + theirs + " (picked): " + (won ? "won, rank " + me.rank : "lost"));
         };
         BeginMatch(match, new RoomGeneralInfo { gamePlay = GamePlay.enmGamePlay_LW }, song, random);
+        return 0;
+    }
+
+    /// <summary>The role's cool-down cleared for the price of the arena sheet's frame (ResetCDUseItem, a currency item and its count): refused while the role holds less.</summary>
+    static int ArenaClearCoolDown(Session session)
+    {
+        XmlElement frame = (XmlElement)SheetDocument("arena")?.SelectSingleNode("root/frame/*");
+        string[] price = (frame?.GetAttribute("ResetCDUseItem") ?? string.Empty).Split('-');
+        AssetType type;
+        if (price.Length != 2 || !currencies.TryGetValue(int.Parse(price[0]), out type) || !ChangeAssets(session.RoleId, new Dictionary<AssetType, int> { { type, -int.Parse(price[1]) } }))
+        {
+            return ItemLacking;
+        }
+        lock (arenaRanking)
+        {
+            ArenaEntry(session.RoleId);
+            arenaPlayers[session.RoleId].cdtime = 0;
+        }
+        Log("  arena: role " + session.RoleId + " clears the cool-down for " + price[1] + " " + type);
         return 0;
     }
 

@@ -114,6 +114,18 @@ public class ArenaTests : IDisposable
         Assert.True(arena.RankChangeView.activeSelf);
         Assert.Equal((myRank - 1).ToString(), arena.MyRankGo.transform.Find("RankLabel").GetComponent<UILabel>().text);
 
+        // The challenge started the cool-down; its clear button asks, and the server takes its price in money, which a new role lacks: it stays.
+        GameObject coolDown = arena.CDTimeLabel.transform.parent.gameObject;
+        Assert.True(coolDown.activeSelf);
+        UICamera.SimulateClick(coolDown.transform.Find("ClearCDTimeBtn").gameObject);
+        MessageBoxPanel box = null;
+        Assert.True(ZoneListener.Pump(() => (box = UIManager.instance.GetPanelComp<MessageBoxPanel>(UIPath.MessageBox, false)) != null && box.gameObject.activeSelf));
+        UICamera.SimulateClick(box.transform.Find("OKBtn").gameObject);
+        Assert.True(ZoneListener.Pump(() => server.Frame<SGSArenaResp>((ushort)MSGID_SMALLGAMESERVER.MSGID_SGSC_RESP_ARENA).opt == 64 && !NetworkManager.instance.WaittingForReq((ushort)MSGID_SMALLGAMESERVER.MSGID_CSGS_REQ_ARENA)));
+        Assert.Equal(-1, server.Frame<SGSArenaResp>((ushort)MSGID_SMALLGAMESERVER.MSGID_SGSC_RESP_ARENA).nErrorCode);
+        EngineLoop.Run(0.5f);
+        Assert.True(coolDown.activeSelf);
+
         // The day's victory opens the first chest; its prize is taken through the confirm dialog, once, into the bag.
         int hair = Singleton<ItemProxy>.instance.GetItemCountByItemID(2001);
         GameObject chest = arena.TreasureBox.Find("TreasureTemp(Clone)").gameObject;
