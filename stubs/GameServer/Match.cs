@@ -4,7 +4,7 @@
 // notices: start-loading (the song from the music sheet and the round goals of the play type, picked
 // with a Random seeded from the request and logged; in a team match the players' teams, picked in join
 // order), start-play once all have loaded, a round end once all have committed the round, and the
-// match end (with each one's post-match cards, picked) and game end after the last round, when the room
+// match end (with each one's post-match cards, picked, the first won and given to the player) and game end after the last round, when the room
 // is idle again; a player who quits the match gets the game end of a self-kick and the others play on.
 // The scores are the committed keys' grades counted, nothing more.
 using System;
@@ -368,7 +368,7 @@ public static partial class GameServer
         }
     }
 
-    /// <summary>The match's end, ranked by score, with each player's own post-match cards; then the game's end, and the room is idle again.</summary>
+    /// <summary>The match's end, ranked by score, with each player's own post-match cards (the first, the one won, given to the player); then the game's end, and the room is idle again.</summary>
     static void EndMatch(Match match)
     {
         List<BalanceResult> ranked = match.players.ConvertAll(p => match.balances[p]);
@@ -395,6 +395,7 @@ public static partial class GameServer
         {
             GASMatchEndNoti matchEnd = new GASMatchEndNoti { stMatchEndInfo = end };
             matchEnd.arrFlopItem.AddRange(FlopItems(new Random((int)(player.RoleId ^ match.balances[player].nScore))));
+            GiveItems(player.RoleId, matchEnd.arrFlopItem.GetRange(0, Math.Min(1, matchEnd.arrFlopItem.Count)));
             player.Push((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_MATCHEND, matchEnd);
             player.Push((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_GAMEEND, new GASGameEndNoti { nRoleID = player.RoleId, reason = GameEndReason.enmGameEndReason_Normal });
         }

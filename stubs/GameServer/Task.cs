@@ -2,12 +2,12 @@
 // activityConfig sheet (the daily tasks and the activity-point
 // chests), the player actions that the client reports and the claims of their prizes. A daily task
 // is done once the role has reported the action its condition names (subType); a chest can be
-// opened once the role has claimed as many daily tasks as its subType; each claim is kept.
+// opened once the role has claimed as many daily tasks as its subType; each claim is kept, its prize given to the role (GiveItem).
 // The main tasks of the taskInfos sheet the same way: a task is complete once the role has
 // reported the action its condition (co ty) names, and told so by a notice; its prize (pr) once, given to the role (GiveItem).
 // The chain task: the first row of the chainTask sheet, done after Optional_1 right answers to the
 // questions of the question sheet (the right option's index in Optional_1), picked at random; a
-// done round's prize is an item of the item sheet, picked at random, and the next round begins.
+// done round's prize is an item of the item sheet, picked at random, given to the role, and the next round begins.
 // A question sent for help goes to the asker's friends online; a friend's answer counts for the asker.
 using System;
 using System.Collections.Generic;
@@ -196,7 +196,7 @@ public static partial class GameServer
 
     /// <summary>
     /// A claim of a daily task or a chest: refused (-1) unless it is reached and not yet claimed;
-    /// the answer carries the prize and the claim is kept.
+    /// the answer carries the prize, given to the role, and the claim is kept.
     /// </summary>
     static void RecvPrize(Session session, ACSRecvPrizeReq req, ACSRecvPrizeResp resp)
     {
@@ -216,6 +216,7 @@ public static partial class GameServer
         }
         resp.prizeList.AddRange(entry.prizeList);
         Log(string.Format("  role {0} claims {1} {2}", session.RoleId, req.actType, req.actSubType));
+        GiveItems(session.RoleId, resp.prizeList);
     }
 
     // role -> its chain task; role -> the question it was asked.
@@ -333,7 +334,7 @@ public static partial class GameServer
         }
     }
 
-    /// <summary>A done round's prize: an item of the item sheet, picked with a Random seeded from the role and its round; the next round begins.</summary>
+    /// <summary>A done round's prize: an item of the item sheet, picked with a Random seeded from the role and its round, given to the role; the next round begins.</summary>
     static void GetChainTaskPrize(Session session, TSKGetChainTaskPrizeReq req, TSKGetChainTaskPrizeResp resp)
     {
         List<Dictionary<string, string>> items = Sheet("item");
@@ -348,6 +349,7 @@ public static partial class GameServer
             Dictionary<string, string> item = items[new Random((int)session.RoleId + task.nLoop).Next(items.Count)];
             resp.arrItem.Add(new RALSAVO.ItemBase { nItemID = SheetInt(item, "ItemID"), nQuantity = 1 });
             Log(string.Format("  role {0} takes the prize of chain round {1} (seeded): item {2}", session.RoleId, task.nLoop, resp.arrItem[0].nItemID));
+            GiveItems(session.RoleId, resp.arrItem);
             task.nLoop++;
             task.nCurValue = 0;
             task.State = ChainTaskState.ECTS_DOING;

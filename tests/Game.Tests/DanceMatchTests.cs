@@ -314,6 +314,13 @@ public class DanceMatchTests : IDisposable
         LobbyTests.Click(result.gameObject, "OKButton");
         Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.WaitingRoom && !GameManager.instance.statePending && UIManager.instance.GetExistPanel(UIPath.WaitingRoomPanel) != null));
         Assert.Null(UIManager.instance.GetExistPanel(UIPath.LwBelroraPanel));
+
+        // Back on the world map, the card won is in the bag.
+        EngineLoop.Run(0.5f);
+        LobbyTests.Click(UIManager.instance.GetExistPanel(UIPath.WaitingRoomPanel), "BackBtn");
+        Assert.True(ZoneListener.Pump(() => GameManager.instance.state == GameState.WorldMap && !GameManager.instance.statePending));
+        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").BagBtn.gameObject);
+        Assert.True(ZoneListener.Pump(() => Singleton<ItemProxy>.instance.GetItemCountByItemID(end.arrFlopItem[0].nItemID) == 1));
     }
 
     [Fact]

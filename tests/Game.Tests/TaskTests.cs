@@ -56,6 +56,10 @@ public class TaskTests : IDisposable
         UICamera.SimulateClick(chest);
         Assert.True(ZoneListener.Pump(() => chest.transform.Find("gou").gameObject.activeSelf));
         Assert.Equal(ActivityType.ACTIVITY_SCORE_REWARD, server.Frame<ACSRecvPrizeResp>(recv).actType);
+        // Both prizes shown (the sheet's 2001 for the task and for the chest) are in the bag.
+        Assert.Equal(2001, server.Frame<ACSRecvPrizeResp>(recv).prizeList[0].nItemID);
+        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").BagBtn.gameObject);
+        Assert.True(ZoneListener.Pump(() => Singleton<ItemProxy>.instance.GetItemCountByItemID(2001) == 2));
     }
 
     /// <summary>The shown row of the main tab that has that task's name (the sheet's tasks are sorted, not in its order).</summary>
@@ -173,6 +177,10 @@ public class TaskTests : IDisposable
         Assert.True(ZoneListener.Pump(() => server.Frame<TSKGetChainTaskPrizeResp>(prize) != null && panel.transform.Find("LinkTask/m_CompleteBtn").gameObject.activeSelf));
         Assert.Equal(0, server.Frame<TSKGetChainTaskPrizeResp>(prize).nErrorCode);
         Assert.Single(server.Frame<TSKGetChainTaskPrizeResp>(prize).arrItem);
+        // The prize shown is in the bag.
+        int won = server.Frame<TSKGetChainTaskPrizeResp>(prize).arrItem[0].nItemID;
+        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").BagBtn.gameObject);
+        Assert.True(ZoneListener.Pump(() => Singleton<ItemProxy>.instance.GetItemCountByItemID(won) == 1));
     }
 
     [Fact]
