@@ -101,7 +101,19 @@ public class TaskTests : IDisposable
     public void ANewRolesFateGuideRunsToItsEndWithTheClicksItAsksFor()
     {
         Assert.True(server.EnterWorldMap("guided"));
-        FollowFateGuide();
+        // Each dialog's callback (its Lua component, game/dialog) and the label panel (its labels, labelTable sheet) run through: nothing is thrown.
+        var exceptions = new List<string>();
+        Application.LogCallback logged = (condition, stackTrace, type) => { if (type == LogType.Exception) exceptions.Add(condition + stackTrace); };
+        Application.logMessageReceived += logged;
+        try
+        {
+            FollowFateGuide();
+        }
+        finally
+        {
+            Application.logMessageReceived -= logged;
+        }
+        Assert.Empty(exceptions);
         // Its end: no guide runs and the server keeps the guide's flag.
         Assert.True(ZoneListener.Pump(() => server.Frame<PDBDataFlagReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_DATAFLAG) != null));
         Assert.Equal(GameDataFlag.enmDateFlag_LoveTree, server.Frame<PDBDataFlagReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_DATAFLAG).dataFlag);
