@@ -7,7 +7,8 @@
 // Method on the nearest Type above it, else on the root (a saved prefab's event settings, e.g. a UIButton's onClick);
 // field=value sets a plain field of that name (a number, a flag, a name; e.g. a UIToggle's group) or an engine
 // component's property (a camera's orthographic), or a
-// reference, or an array of references, to the object (its component) at that path below the root. A
+// reference, or an array of references, to the object (its component) at that path below the root, or a reference
+// to the prefab described at that path under Resources. A
 // script's reference field takes the described object of its name anywhere in the prefab (see
 // Placeholders.FillReferences). A word localPosition=x,y,z is the child's saved position. Bundle assets use
 // the description of their name too.
@@ -132,13 +133,17 @@ namespace UnityEngine
                     f.SetValue(c, saved);
                 }
                 if (refs.Count > 0) continue;
-                // A saved reference (m_Root=flowerroot/1/prefab): the object at that path below the root, or its component.
+                // A saved reference (m_Root=flowerroot/1/prefab): the object at that path below the root, or its component;
+                // a path that names a prefab described under Resources (effectPrefab=UI/comps/TopMenu) is that prefab, not in the scene.
                 var single = go.m_Components.Select(c => (c, f: c.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)))
                     .Where(p => p.f != null && !call.Contains('.') && (p.f.FieldType == typeof(GameObject) || typeof(Component).IsAssignableFrom(p.f.FieldType))).ToList();
                 foreach (var (c, f) in single)
                 {
-                    Transform at = root.transform.Find(call);
-                    f.SetValue(c, f.FieldType == typeof(GameObject) ? at.gameObject : at.GetComponent(f.FieldType));
+                    GameObject at = File.Exists(Path.Combine(Root, call + ".prefab")) ? Load<GameObject>(call) : root.transform.Find(call).gameObject;
+                    // The blank child that the field was first filled with (Placeholders.FillReferences) gives way to it.
+                    GameObject blank = (f.GetValue(c) as Component)?.gameObject ?? f.GetValue(c) as GameObject;
+                    if (blank != null && blank != at && !blank.m_Described && blank.name == field) Object.DestroyImmediate(blank);
+                    f.SetValue(c, f.FieldType == typeof(GameObject) ? at : at.GetComponent(f.FieldType));
                 }
                 if (single.Count > 0) continue;
                 Type type = FindType(call.Substring(0, call.LastIndexOf('.')));

@@ -30,6 +30,13 @@ public class PetTests : IDisposable
         Assert.True(ZoneListener.Pump(() => (garden = UIManager.instance.GetPanelComp<GardenPanel>(UIPath.GardenPanel, false)) != null
             && (name = garden.GetComponentInChildren<TopMenuTigger>().GetDialogNameLabel()) != null && name.text.EndsWith("'s garden")));
         Assert.Equal(RoleManager.instance.RoleName + "'s garden", name.text);
+        // One top bar shows, the copy that the trigger spawns of its saved prefab: it has the title and the role's game coin
+        // (its third slot), 0 and then the 120 of the first main task's prize.
+        TopMenuUI bar = Assert.Single(garden.GetComponentsInChildren<TopMenuUI>());
+        Assert.True(name.transform.IsChildOf(bar.transform));
+        Assert.True(ZoneListener.Pump(() => bar.GetAssetLabel(bar.asset3).text == "0"));
+        StoreTests.TakeCoinPrize(server);
+        Assert.True(ZoneListener.Pump(() => bar.GetAssetLabel(bar.asset3).text == "120"));
 
         UICamera.SimulateClick(garden.m_MessageBoard);
         MessageBoardPanel board = null;
