@@ -38,6 +38,12 @@ public class NoteModeTests : IDisposable
         return star == LoveBeat.PlayRound.KeyType.Red ? KeyCode.LeftArrow : star == LoveBeat.PlayRound.KeyType.Blue ? KeyCode.RightArrow : KeyCode.Space;
     }
 
+    /// <summary>Runs frames until the music clock reaches ms, then clicks the LoveBeat panel's Red button for the left arrow's colour, else its Blue one.</summary>
+    private static void ClickAt(float ms, LoveBeatPanel panel, Func<KeyCode> key)
+    {
+        At(ms, () => UICamera.SimulateClick(panel.transform.Find(key() == KeyCode.LeftArrow ? "Red" : "Blue").gameObject));
+    }
+
     /// <summary>The combo and score that the match tells (GamePlayManager's events), as the match panels show them.</summary>
     private sealed class Shown
     {
@@ -59,16 +65,17 @@ public class NoteModeTests : IDisposable
         Assert.Equal(-235f, panel.transform.Find("Blue").localPosition.y);
 
         // The chart DJ11001: at 120 bpm its second bar holds two single (red or blue) keys, a space
-        // key and a single key, on beats 8 to 11 (4 s to 5.5 s); the panel shows their stars.
+        // key and a single key, on beats 8 to 11 (4 s to 5.5 s); the panel shows their stars. A single key
+        // is hit by its arrow key or by its colour's button.
         PressAt(4000, () => LoveBeatKey(panel, 0));
-        PressAt(4500, () => LoveBeatKey(panel, 1));
+        ClickAt(4500, panel, () => LoveBeatKey(panel, 1));
         PressAt(5000, () => LoveBeatKey(panel, 2));
         Assert.Equal(3, shown.combo);
         Assert.Equal(3000, shown.score);
         Assert.Equal("3", panel.ComboLabel.GetComponentInChildren<UILabel>().text);
         Assert.Equal(KeyCode.Space, LoveBeatKey(panel, 2));
-        // The wrong colour on the last key is a miss: the combo is gone, the score stays.
-        PressAt(5500, () => LoveBeatKey(panel, 3) == KeyCode.LeftArrow ? KeyCode.RightArrow : KeyCode.LeftArrow);
+        // The wrong colour's button on the last key is a miss: the combo is gone, the score stays.
+        ClickAt(5500, panel, () => LoveBeatKey(panel, 3) == KeyCode.LeftArrow ? KeyCode.RightArrow : KeyCode.LeftArrow);
         Assert.Equal(0, shown.combo);
         Assert.Equal(3000, shown.score);
 
