@@ -204,6 +204,8 @@ public class ChatTests : IDisposable
         Assert.True(ZoneListener.Pump(() => (horn = UIManager.instance.GetPanelComp<AutoHornPanel>(UIPath.AutoHornPanel, false)) != null));
         EngineLoop.Run(0.5f);
         UICamera.SimulateClick(horn.chatTypeDropDownList.ItemParent.Find("BigHorn").gameObject);
+        // The drop-down shows the picked kind by its entry's label, the strings sheet's row of its key.
+        Assert.Equal("Big horn", horn.chatTypeDropDownList.TextLabel.text);
         // No card in the bag: its buy tips buy them, one a click.
         UICamera.SimulateClick(horn.BuyBtn.gameObject);
         ItemTipsPanel tips = null;

@@ -1,22 +1,7 @@
-// Stands in for the NGUI UI plug-in: UILocalize (the game's customised copy, with GetRealString),
-// TypewriterEffect (reveals a label's text over frames, then runs onFinished), and AnimatedAlpha /
-// AnimatedColor (apply an animated value to the widget or panel each frame).
+// Stands in for the NGUI UI plug-in: TypewriterEffect (reveals a label's text over frames, then runs
+// onFinished), and AnimatedAlpha / AnimatedColor (apply an animated value to the widget or panel each frame).
 using System.Collections.Generic;
 using UnityEngine;
-
-public class UILocalize : MonoBehaviour
-{
-    public string key;
-
-    public string value { set { UILabel lbl = GetComponent<UILabel>(); if (lbl != null) lbl.text = value; } }
-
-    // The string shown for the key: the label's text, or the key itself where nothing is shown.
-    public string GetRealString()
-    {
-        UILabel lbl = GetComponent<UILabel>();
-        return lbl != null && !string.IsNullOrEmpty(lbl.text) ? lbl.text : key;
-    }
-}
 
 public class TypewriterEffect : MonoBehaviour
 {
