@@ -56,6 +56,10 @@ public class TaskTests : IDisposable
         UICamera.SimulateClick(chest);
         Assert.True(ZoneListener.Pump(() => chest.transform.Find("gou").gameObject.activeSelf));
         Assert.Equal(ActivityType.ACTIVITY_SCORE_REWARD, server.Frame<ACSRecvPrizeResp>(recv).actType);
+        // Both prizes shown (the sheet's 2001 for the task and for the chest) are in the bag.
+        Assert.Equal(2001, server.Frame<ACSRecvPrizeResp>(recv).prizeList[0].nItemID);
+        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").BagBtn.gameObject);
+        Assert.True(ZoneListener.Pump(() => Singleton<ItemProxy>.instance.GetItemCountByItemID(2001) == 2));
     }
 
     /// <summary>The shown row of the main tab that has that task's name (the sheet's tasks are sorted, not in its order).</summary>
@@ -101,7 +105,19 @@ public class TaskTests : IDisposable
     public void ANewRolesFateGuideRunsToItsEndWithTheClicksItAsksFor()
     {
         Assert.True(server.EnterWorldMap("guided"));
-        FollowFateGuide();
+        // Each dialog's callback (its Lua component, game/dialog) and the label panel (its labels, labelTable sheet) run through: nothing is thrown.
+        var exceptions = new List<string>();
+        Application.LogCallback logged = (condition, stackTrace, type) => { if (type == LogType.Exception) exceptions.Add(condition + stackTrace); };
+        Application.logMessageReceived += logged;
+        try
+        {
+            FollowFateGuide();
+        }
+        finally
+        {
+            Application.logMessageReceived -= logged;
+        }
+        Assert.Empty(exceptions);
         // Its end: no guide runs and the server keeps the guide's flag.
         Assert.True(ZoneListener.Pump(() => server.Frame<PDBDataFlagReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_DATAFLAG) != null));
         Assert.Equal(GameDataFlag.enmDateFlag_LoveTree, server.Frame<PDBDataFlagReq>((ushort)MSGID_PLAYERDBSERVER.MSGID_CPDB_REQ_DATAFLAG).dataFlag);
@@ -173,6 +189,10 @@ public class TaskTests : IDisposable
         Assert.True(ZoneListener.Pump(() => server.Frame<TSKGetChainTaskPrizeResp>(prize) != null && panel.transform.Find("LinkTask/m_CompleteBtn").gameObject.activeSelf));
         Assert.Equal(0, server.Frame<TSKGetChainTaskPrizeResp>(prize).nErrorCode);
         Assert.Single(server.Frame<TSKGetChainTaskPrizeResp>(prize).arrItem);
+        // The prize shown is in the bag.
+        int won = server.Frame<TSKGetChainTaskPrizeResp>(prize).arrItem[0].nItemID;
+        UICamera.SimulateClick(server.MenuBar("UI/Btns1/panel").BagBtn.gameObject);
+        Assert.True(ZoneListener.Pump(() => Singleton<ItemProxy>.instance.GetItemCountByItemID(won) == 1));
     }
 
     [Fact]
