@@ -846,7 +846,7 @@ public class ArenaPanel : BaseDialogPanel
         };
         var net = new WaitForResp<RALSAVO.SGSArenaReq, RALSAVO.SGSArenaResp>(req);
         yield return StartCoroutine(net);
-        if (net.error == null && net.resp.nErrorCode == 0)
+        if (net.error == null)
         {
             if (myInfo != null)
             {

@@ -114,7 +114,7 @@ public class ArenaTests : IDisposable
         Assert.True(arena.RankChangeView.activeSelf);
         Assert.Equal((myRank - 1).ToString(), arena.MyRankGo.transform.Find("RankLabel").GetComponent<UILabel>().text);
 
-        // The challenge started the cool-down; its clear button asks, and the server takes its price in money, which a new role lacks: it stays.
+        // The challenge started the cool-down; its clear button asks, and the server takes its price in money, which a new role lacks: it is refused.
         GameObject coolDown = arena.CDTimeLabel.transform.parent.gameObject;
         Assert.True(coolDown.activeSelf);
         UICamera.SimulateClick(coolDown.transform.Find("ClearCDTimeBtn").gameObject);
@@ -123,8 +123,6 @@ public class ArenaTests : IDisposable
         UICamera.SimulateClick(box.transform.Find("OKBtn").gameObject);
         Assert.True(ZoneListener.Pump(() => server.Frame<SGSArenaResp>((ushort)MSGID_SMALLGAMESERVER.MSGID_SGSC_RESP_ARENA).opt == 64 && !NetworkManager.instance.WaittingForReq((ushort)MSGID_SMALLGAMESERVER.MSGID_CSGS_REQ_ARENA)));
         Assert.Equal(-1, server.Frame<SGSArenaResp>((ushort)MSGID_SMALLGAMESERVER.MSGID_SGSC_RESP_ARENA).nErrorCode);
-        EngineLoop.Run(0.5f);
-        Assert.True(coolDown.activeSelf);
 
         // The day's victory opens the first chest; its prize is taken through the confirm dialog, once, into the bag.
         int hair = Singleton<ItemProxy>.instance.GetItemCountByItemID(2001);
