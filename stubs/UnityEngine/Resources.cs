@@ -7,7 +7,7 @@
 // Method on the nearest Type above it, else on the root (a saved prefab's event settings, e.g. a UIButton's onClick);
 // field=value sets a plain field of that name (a number, a flag, a name; e.g. a UIToggle's group) or an engine
 // component's property (a camera's orthographic), or a
-// reference, or an array of references, to the object (its component) at that path below the root, or a reference
+// reference, or an array of references, to the object (its component) at that path below the root ("/" the root itself), or a reference
 // to the prefab described at that path under Resources. A
 // script's reference field takes the described object of its name anywhere in the prefab (see
 // Placeholders.FillReferences). A word localPosition=x,y,z is the child's saved position. Bundle assets use
@@ -133,7 +133,7 @@ namespace UnityEngine
                     f.SetValue(c, saved);
                 }
                 if (refs.Count > 0) continue;
-                // A saved reference (m_Root=flowerroot/1/prefab): the object at that path below the root, or its component;
+                // A saved reference (m_Root=flowerroot/1/prefab): the object at that path below the root (panel=/ the root), or its component;
                 // a path that names a prefab described under Resources (effectPrefab=UI/comps/TopMenu) is that prefab, not in the scene.
                 var single = go.m_Components.Select(c => (c, f: c.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)))
                     .Where(p => p.f != null && !call.Contains('.') && (p.f.FieldType == typeof(GameObject) || typeof(Component).IsAssignableFrom(p.f.FieldType))).ToList();

@@ -62,6 +62,10 @@ public class PetTests : IDisposable
         UICamera.SimulateClick(row.m_deleteBtn);
         Assert.True(ZoneListener.Pump(() => server.Frame<RLSGardenDelMsgReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENDELMSG) != null && !row.gameObject.activeInHierarchy));
         Assert.Equal(serial, server.Frame<RLSGardenDelMsgReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GARDENDELMSG).serialNum);
+
+        // The top bar's back closes the garden.
+        UICamera.SimulateClick(bar.transform.Find("BackBtn").gameObject);
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetExistPanel(UIPath.GardenPanel) == null));
     }
     /// <summary>A new role's menu entry for pets: no pet yet, so the egg list, once its rows show.</summary>
     internal static SpritePetSmashEggPanel OpenEggList(ZoneListener server, string account)
