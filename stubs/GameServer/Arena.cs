@@ -85,7 +85,7 @@ public static partial class GameServer
             me = ArenaEntry(session.RoleId);
             opponent = arenaRanking.Find(e => e.roleID == req.playerID && e.playerType == req.playerType);
             ArenaPersonalInfo info = arenaPlayers[session.RoleId];
-            int now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            int now = Now32();
             if (opponent == null || opponent.rank >= me.rank || info.challengeTimes <= 0 || info.cdtime > now)
             {
                 return -1;

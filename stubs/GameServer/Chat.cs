@@ -121,7 +121,7 @@ public static partial class GameServer
             roleName = NameOf(session.RoleId) ?? string.Empty,
             content = content,
             chatSytle = style,
-            timestamp = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds()
+            timestamp = Now32()
         };
         if (dest != 0)
         {

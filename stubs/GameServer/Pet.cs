@@ -57,7 +57,7 @@ public static partial class GameServer
     static WorkStatus PetWork(SpriteStatus pet)
     {
         WorkStatus work = pet.work;
-        int now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+        int now = Now32();
         if (work.status == WorkStatusWay.enmWorkStatusWay_NULL)
         {
             // The day's work times (a run of the stand-in is one day).
@@ -88,7 +88,7 @@ public static partial class GameServer
             roleID = session.RoleId,
             spriteId = int.Parse(egg.GetAttribute("spriteID")),
             nickName = string.Empty,
-            birthday = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds(),
+            birthday = Now32(),
             rarity = int.Parse(egg.GetAttribute("rarityType")),
             level = 1,
             curMaxGrowth = int.Parse(PetSheet("growthUpgrade", "curLevel", "1")[0].GetAttribute("MaxGrowth")),
@@ -211,7 +211,7 @@ public static partial class GameServer
             {
                 work.workWay = req.way;
                 work.status = WorkStatusWay.enmWorkStatusWay_Working;
-                work.workOverTime = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + SpriteAttr(pet.property.spriteId, "dayJobCDTime");
+                work.workOverTime = Now32() + SpriteAttr(pet.property.spriteId, "dayJobCDTime");
                 work.remaindWorkTimes--;
                 Log("  pet " + req.uuid + " of role " + session.RoleId + " works as " + jobs[(int)req.way - 1].GetAttribute("name") + " until " + work.workOverTime);
             }

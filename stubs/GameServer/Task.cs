@@ -263,7 +263,7 @@ public static partial class GameServer
             }
             int pick = new Random((int)session.RoleId + task.nCurValue * 7919).Next(rows.Count);
             XmlElement row = (XmlElement)rows[pick];
-            QuestionInfo question = new QuestionInfo { nUniqueID = int.Parse(row.GetAttribute("ID")), nType = int.Parse(row.GetAttribute("Type")), szAsk = row.GetAttribute("Content"), nCorrect = int.Parse(row.GetAttribute("Optional_1")), nExpiredTime = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 600 };
+            QuestionInfo question = new QuestionInfo { nUniqueID = int.Parse(row.GetAttribute("ID")), nType = int.Parse(row.GetAttribute("Type")), szAsk = row.GetAttribute("Content"), nCorrect = int.Parse(row.GetAttribute("Optional_1")), nExpiredTime = Now32() + 600 };
             question.arrAnswer.AddRange(row.GetAttribute("OptionalAnswer").Split('|'));
             questions[session.RoleId] = question;
             resp.stQuestion = question;
