@@ -272,7 +272,7 @@ public class ChatTests : IDisposable
     }
 
     [Fact]
-    public void GuildCallTaskOpensTheHornPanelWhoseBigHornReachesTheOthers()
+    public void GuildCallTaskOpensTheHornPanelOnTheGuildCardWhoseHornReachesTheOthers()
     {
         // The stand-in's pick of guild tasks for this role holds the guild sheet's call (task 4, type 5).
         GameServer.Session before = ZoneListener.OtherPlayer("hornlead", new List<byte[]>());
@@ -303,23 +303,24 @@ public class ChatTests : IDisposable
             string callLine = StringTableReader.instance.GetItem("GuildTaskSpeak");
             Assert.Equal(callLine, horn.input.textInput.value);
 
-            // On the big horn's tab its card is picked; with none in the bag the send offers it to buy.
-            UICamera.SimulateClick(horn.toggleGroup.transform.Find("bigSpeaker").gameObject);
-            EngineLoop.Run(1f);
+            // The guild's card is picked on the small horn's tab; with none in the bag the send offers it to buy.
+            Transform picked = horn.hornList.transform.Find("row0");
+            Assert.True(picked.Find("selected").gameObject.activeInHierarchy);
+            Assert.Equal(208u, ((ChatHornProxy.ChatItemVO)UIEventListener.Get(picked.gameObject).parameter).itemId);
             UICamera.SimulateClick(horn.input.sendMessageBtn.gameObject);
             ItemTipsPanel tips = null;
             Assert.True(ZoneListener.Pump(() => (tips = UIManager.instance.GetPanelComp<ItemTipsPanel>(UIPath.ItemTipsPanel, false)) != null));
             EngineLoop.Run(0.5f);
             UICamera.SimulateClick(tips.m_BuyBtn);
-            Assert.True(ZoneListener.Pump(() => Singleton<ItemProxy>.instance.GetItemCountByItemID(300) == 1));
+            Assert.True(ZoneListener.Pump(() => Singleton<ItemProxy>.instance.GetItemCountByItemID(208) == 1));
             UICamera.SimulateClick(tips.m_Close);
             UICamera.SimulateClick(horn.input.sendMessageBtn.gameObject);
             ushort noti = (ushort)MSGID_CHATSERVER.MSGID_CHSC_NOTI_BROADCASTCHAT;
             Assert.True(ZoneListener.Pump(() => ZoneListener.Frame<CHSBroadCastChatNoti>(heard, noti) != null));
             ChatMsgInfo line = ZoneListener.Frame<CHSBroadCastChatNoti>(heard, noti).chatMsgInfo;
-            Assert.Equal(ChatType.BIG_HORN, line.chatType);
-            Assert.Equal(callLine, line.content);
-            Assert.Equal(300, line.speakerCardID);
+            Assert.Equal(ChatType.SMALL_HORN, line.chatType);
+            Assert.Equal("【Callers】" + callLine, line.content);
+            Assert.Equal(208, line.speakerCardID);
         }
         finally
         {
