@@ -100,6 +100,11 @@ public class GuildProxy : Singleton<GuildProxy>
             panel.facilitypage.SetGuild(myGuildInfo.money, myGuildInfo.wealth);
             panel.facilitypage.Init();
         }
+        // The Activity tab shows its page, loaded at its first showing in place of the panel's blank one.
+        if (tab == GuildTab.Activity && panel != null && panel.guildActivityPage != null)
+        {
+            panel.guildActivityPage.gameObject.SetActive(true);
+        }
         if (tab != GuildTab.Member || myGuildInfo == null || panel == null)
         {
             return;

@@ -324,7 +324,7 @@ public static partial class GameServer
         }
     }
 
-    /// <summary>A member signs in to his guild once a day (logged in the guild's events); every answer tells whether he has today.</summary>
+    /// <summary>A member signs in to his guild once a day, and worships (each logged in the guild's events); every answer tells whether he has signed in today.</summary>
     static void GuildActive(Session session, RLSGuildActiveReq req, RLSGuildActiveResp resp)
     {
         resp.opt = req.opt;
@@ -341,6 +341,10 @@ public static partial class GameServer
             {
                 guildSignDays[session.RoleId] = today;
                 AddGuildEvent(member.guildID, GuildEventType.enmGuildEventType_Sign, session.RoleId);
+            }
+            if (req.opt == GuildActiveOpt.enmGuildActiveOpt_Worship)
+            {
+                AddGuildEvent(member.guildID, GuildEventType.enmGuildEventType_Worship, session.RoleId);
             }
             resp.ifTodaySigned = guildSignDays.TryGetValue(session.RoleId, out signed) && signed == today ? 1 : 0;
         }

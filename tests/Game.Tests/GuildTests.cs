@@ -143,6 +143,22 @@ public class GuildTests : IDisposable
         Assert.Equal(1, GuildProxy.instance.ifTodaySigned);
     }
 
+    [Fact]
+    public void AMemberWorshipsFromTheActivityTabAndTheEventsTabShowsIt()
+    {
+        GuildPanel guild = LeaderOpensHisGuild("worshiplead", "Worships", "Bow down");
+        UICamera.SimulateClick(guild.transform.Find("root/page_tab/Activity").gameObject);
+        GuildActivityPage[] shown = null;
+        Assert.True(ZoneListener.Pump(() => (shown = guild.m_Rootx.GetComponentsInChildren<GuildActivityPage>()).Length == 1));
+        UICamera.SimulateClick(shown[0].m_WorshipBtn);
+        RLSGuildActiveReq worship = null;
+        Assert.True(ZoneListener.Pump(() => (worship = server.Frame<RLSGuildActiveReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_GUILDACTIVE)) != null));
+        Assert.Equal(GuildActiveOpt.enmGuildActiveOpt_Worship, worship.opt);
+        UICamera.SimulateClick(guild.transform.Find("root/page_tab/Member").gameObject);
+        UICamera.SimulateClick(guild.memberPage.transform.Find("page_tab2/events").gameObject);
+        Assert.True(ZoneListener.Pump(() => FindRow(guild.eventList.m_EventList.transform, "worshiplead worshipped") != null));
+    }
+
     /// <summary>The leader opens his guild, and the panel's own tab bar its facility page, with the buildings of the guild sheet.</summary>
     private GuildFacilityPage LeaderOpensHisFacilities(string account, string guildName, string declaration)
     {
