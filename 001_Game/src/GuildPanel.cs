@@ -190,6 +190,8 @@ public class GuildPanel : BasePanel
                 GameObject postPageInstance = NGUITools.AddChild(m_Rootx, postPageObj);
                 m_managepage = postPageInstance.GetComponent<GuildManagePage>();
                 m_managepage.InitWidgets();
+                // The loaded page takes the place of the blank one that the tab loop found.
+                if (m_PageRight[GuildTab.Manage] != null) { m_PageRight[GuildTab.Manage].SetActive(false); }
                 m_PageRight[GuildTab.Manage] = m_managepage.gameObject;
             }
             return m_managepage;

@@ -54,9 +54,15 @@ public class GuildProxy : Singleton<GuildProxy>
         GuildApplyList.Action_ShowApplyItem += ShowApplyItem;
         GuildApplyList.Action_Refresh += () => SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetGuildApplyList());
         GuildApplyList.Action_PassApply += index => SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_PassApply(index));
-        // The guild info's edit button and the manage page's content edit open the declaration editor.
+        // The guild info's edit button and the manage page's edit and content edit open the declaration editor.
         GuildPanel.Action_EditDecl += ShowDeclarationPanel;
         GuildManagePage.Action_EditContent += ShowDeclarationPanel;
+        GuildManagePage.Action_Edit += ShowDeclarationPanel;
+        // The manage page's name edit (the master's) asks for the guild's new name and sends it.
+        GuildManagePage.Action_EditName += () => Singleton<MessageBoxManager>.instance.ShowTextInputBox(Singleton<StringTableReader>.instance.GetItem("ModifyGuildName"), myGuildInfo.guildName, Const.maxRoleNameBtyes, name =>
+        {
+            SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_SetGuildName(name));
+        });
         GuildDeclarationPanel.Action_Exit += () => SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.GuildDeclarationPanel);
         GuildDeclarationPanel.Action_Conform += declaration => SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_SetDeclaration(declaration));
         // The editor counts the bytes on its own tag.
@@ -99,6 +105,10 @@ public class GuildProxy : Singleton<GuildProxy>
         {
             panel.facilitypage.SetGuild(myGuildInfo.money, myGuildInfo.wealth);
             panel.facilitypage.Init();
+        }
+        if (tab == GuildTab.Manage && myGuildInfo != null && panel != null && panel.managepage != null)
+        {
+            panel.managepage.UpdateInfo();
         }
         if (tab != GuildTab.Member || myGuildInfo == null || panel == null)
         {
@@ -246,6 +256,32 @@ public class GuildProxy : Singleton<GuildProxy>
         {
             SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.GuildDeclarationPanel);
             yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetRoleGuildInfo(0, true));
+        }
+    }
+
+    /// <summary>
+    /// Sends the guild's new name; once it is set the panel's guild info and the manage page show it. The server
+    /// refuses an empty name, told with the create panel's words.
+    /// </summary>
+    private IEnumerator Req_SetGuildName(string name)
+    {
+        var net = new WaitForResp<RLSSetGuildNameReq, RLSSetGuildNameResp>(new RLSSetGuildNameReq() { szGuildName = name });
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+        if (net.error != null || myGuildInfo == null)
+        {
+            yield break;
+        }
+        if (net.resp.nErrorCode != 0)
+        {
+            Singleton<MessageBoxManager>.instance.ShowMessageBox(Singleton<StringTableReader>.instance.GetItem("JoinGuildProxy_5"));
+            yield break;
+        }
+        myGuildInfo.guildName = m_MemberInfo.szGuildName = net.resp.szGuildName;
+        GuildPanel panel = SingletonBehaviour<UIManager>.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel);
+        if (panel != null)
+        {
+            panel.SetGuildInfo(true, myGuildInfo);
+            panel.managepage.UpdateInfo();
         }
     }
 

@@ -289,6 +289,30 @@ public static partial class GameServer
         }
     }
 
+    /// <summary>The master renames his guild; an empty name is refused.</summary>
+    static void SetGuildName(Session session, RLSSetGuildNameReq req, RLSSetGuildNameResp resp)
+    {
+        lock (guilds)
+        {
+            GuildMemberInfo member;
+            if (!guildMembers.TryGetValue(session.RoleId, out member) || member.postIndex != GuildPostType.enmGuildPostType_Master || req.szGuildName == string.Empty)
+            {
+                resp.nErrorCode = 1;
+                return;
+            }
+            GuildInfo guild = guilds[member.guildID];
+            guild.guildName = resp.szGuildName = req.szGuildName;
+            foreach (GuildMemberInfo each in guildMembers.Values)
+            {
+                if (each.guildID == guild.guildID)
+                {
+                    each.szGuildName = guild.guildName;
+                }
+            }
+            Log(string.Format("  guild {0} is renamed '{1}'", guild.guildID, guild.guildName));
+        }
+    }
+
     /// <summary>A role in no guild has no guild tasks, so its theme music is refused.</summary>
     static void GuildThemeMusic(Session session, RLSGetGuildThemeMusicReq req, RLSGetGuildThemeMusicResp resp)
     {

@@ -119,6 +119,23 @@ public class GuildTests : IDisposable
     }
 
     [Fact]
+    public void TheMasterRenamesHisGuildFromTheManagePage()
+    {
+        GuildPanel guild = LeaderOpensHisGuild("namelead", "Names", "Call us");
+        UICamera.SimulateClick(guild.transform.Find("root/page_tab/Manage").gameObject);
+        GuildManagePage page = null;
+        Assert.True(ZoneListener.Pump(() => (page = guild.m_Rootx.GetComponentInChildren<GuildManagePage>()) != null && page.gameObject.activeInHierarchy && page.m_Nameval.text == "Names"));
+        UICamera.SimulateClick(page.NameEdit);
+        TextInputBoxPanel box = null;
+        Assert.True(ZoneListener.Pump(() => (box = UIManager.instance.GetPanelComp<TextInputBoxPanel>(UIPath.TextInputBoxPanel, false)) != null && box.gameObject.activeSelf));
+        Assert.Equal("Rename the guild", box.Title.text);
+        box.Input.value = "Renamed";
+        UICamera.SimulateClick(box.OKBtn.gameObject);
+        Assert.True(ZoneListener.Pump(() => guild.m_NameX.text == "Renamed" && page.m_Nameval.text == "Renamed"));
+        Assert.Equal("Renamed", server.Frame<RLSSetGuildNameReq>((ushort)MSGID_RELATIONSERVER.MSGID_CRLS_REQ_SETGUILDNAME).szGuildName);
+    }
+
+    [Fact]
     public void TheMasterAsksToDisbandHisGuildAndKeepsIt()
     {
         GuildPanel guild = LeaderOpensHisGuild("endlead", "Ends", "Last dance");
