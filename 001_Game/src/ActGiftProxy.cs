@@ -37,9 +37,8 @@ public class ActGiftProxy : Singleton<ActGiftProxy>
     {
         foreach (KeyValuePair<ActivityAllInfokey, List<ActivityAllInfo>> item in Singleton<ActProxy>.instance.GetActivityAllInfo())
         {
-            // Value[0] is read before the Count check below, so an empty list would throw here
-            // before that check can skip it.
-            if (item.Value[0].act.TypePage == 1)
+            // Empty lists and entries without an activity are skipped before Value[0].act is read.
+            if (item.Value.Count > 0 && null != item.Value[0].act && item.Value[0].act.TypePage == 1)
             {
                 if (item.Value.Count <= 0)
                     continue;
@@ -79,7 +78,7 @@ public class ActGiftProxy : Singleton<ActGiftProxy>
 
         foreach (KeyValuePair<ActivityAllInfokey, List<ActivityAllInfo>> item in Singleton<ActProxy>.instance.GetActivityAllInfo())
         {
-            if (item.Value[0].act.TypePage == 2)
+            if (item.Value.Count > 0 && null != item.Value[0].act && item.Value[0].act.TypePage == 2)
             {
                 if (item.Value.Count <= 0)
                     continue;
@@ -118,7 +117,7 @@ public class ActGiftProxy : Singleton<ActGiftProxy>
 
         foreach (KeyValuePair<ActivityAllInfokey, List<ActivityAllInfo>> item in Singleton<ActProxy>.instance.GetActivityAllInfo())
         {
-            if (item.Value[0].act.TypePage == 0)
+            if (item.Value.Count > 0 && null != item.Value[0].act && item.Value[0].act.TypePage == 0)
             {
                 if (item.Value.Count <= 0)
                     continue;
@@ -135,7 +134,7 @@ public class ActGiftProxy : Singleton<ActGiftProxy>
                     info = Singleton<ActProxy>.instance.GetListActivityAllInfo(item.Key, true);
                     if (info != null)
                     {
-                        if (info[0].Frameinfo.Open == 1)
+                        if (info.Count > 0 && info[0].Frameinfo.Open == 1)
                         {
                             if (item.Value[0].act.Mode == 7)
                             {
@@ -233,9 +232,9 @@ public class ActGiftProxy : Singleton<ActGiftProxy>
     void UpdatePanel(ActivityAllInfokey key)
     {
         List<ActivityAllInfo> aInfo = Singleton<ActProxy>.instance.GetListActivityAllInfo(key, true);
-        if (aInfo != null)
+        if (aInfo != null && aInfo.Count != 0)
         {
-            // Assumes a non-empty list when it is not null.
+            // Only a non-empty list is read here.
             if (aInfo[0].act.Mode == 7 && aInfo[0].Frameinfo.Open == 1)
                 SetOnLinrTime(aInfo);
         }
