@@ -64,9 +64,11 @@ public partial class Actor : Entity
         else if (PendingWears.ContainsKey(name))
         {                    
             ItemData item = PendingWears[name];
-            // The item is put on again now that the asset is cached. This time PutonAvatar or
-            // PutonDecoration instantiates it instead of queuing it.
-            Puton(PendingWears[name]);
+            // An item that is still chosen is put on again now that the asset is cached. This time
+            // PutonAvatar or PutonDecoration instantiates it instead of queuing it. Default fills
+            // are left to Fillup_DefaultAvatar in PutonEnd.
+            if (ClothIsOn(item.Id) || DecorationIsOn(item.Id))
+                Puton(item);
             PendingWears.Remove(name);
             // PutonEnd fills default clothes and fires AvatarChangedAction only when this was the
             // last pending wear.
@@ -2626,6 +2628,7 @@ public partial class Actor : Entity
         if (reset)
         {
             avatarGemDatas.Clear();
+            gemChanged = true;
         }
 
         foreach (KeyValuePair<uint, GemKey> kp in gems)
@@ -2684,7 +2687,7 @@ public partial class Actor : Entity
         if (!clothDatas.ContainsKey(avatarId))
             return;
 
-        Util.TryAddValue(avatarGemDatas, avatarId, gemKey);
+        avatarGemDatas[avatarId] = gemKey;
 
         if (!gemFxAssets.ContainsKey(gemKey))
         {
@@ -3664,7 +3667,7 @@ public partial class Actor : Entity
             if (ShowFootStepAnim(layer, playMode, tryOnItemId, ref footstepClip))
                 actorAnimation.PlayAnimationWithClip(footstepClip, FilterAnimID(id), layer, bCrossFade, offset, playMode, fadeInTime, manual, fadeOutTime, stayTime);
             else
-                PlayAnimation(FilterAnimID(id), layer);
+                PlayAnimation(id, layer, bCrossFade, offset, playMode, fadeInTime, manual, fadeOutTime, stayTime);
         }
     }
     /// <summary>
@@ -4079,7 +4082,7 @@ public partial class Actor : Entity
 
             // The male-specific name is asked for only for male actors, and the generic name is
             // used when none is found.
-            if (animName == null)
+            if (string.IsNullOrEmpty(animName))
                 animName = AnimationManager.instance.GetActorClipName((int)animId);
 
             SetBoneOffsetAnim(animName);
