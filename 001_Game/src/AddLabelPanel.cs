@@ -92,6 +92,7 @@ public class AddLabelPanel : BaseDialogPanel {
             if (info.sex != 0 && !checkSex(info.sex)) {
                 continue;
             }
+            labelItem.gameObject.SetActive(true);
             labelItem.setLabel(info.name);
             labelItem.labelId = info.id;
             labelItem.type = type;
@@ -99,6 +100,11 @@ public class AddLabelPanel : BaseDialogPanel {
 
             i++;
 
+        }
+        for (; i <= MAX_NUM; i++) {
+            LabelButtonItem unusedItem = gameObject.transform.Find("root/labelGrid/LabelButtonItem_" + i).GetComponent<LabelButtonItem>();
+            unusedItem.State = false;
+            unusedItem.gameObject.SetActive(false);
         }
         showLabels();
     }
