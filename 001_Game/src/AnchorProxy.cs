@@ -193,23 +193,23 @@ public class AnchorProxy : NetSingletonMonoBehaviour<AnchorProxy> {
 		PicInfo pinfo = new PicInfo();
 		JsonData valuesData = jd["stHeadPic"]["values"];
 		// Head picture fields are read only when present, so missing keys keep their defaults.
-		if (valuesData["1"] != null)
+		if (valuesData.Keys.Contains("1") && valuesData["1"] != null)
 		{
 			pinfo.nPicIndex = int.Parse(valuesData["1"].ToString());
 		}
-		if (valuesData["2"] != null)
+		if (valuesData.Keys.Contains("2") && valuesData["2"] != null)
 		{
 			pinfo.picType = (PicType)int.Parse(valuesData["2"].ToString());
 		}
-		if (valuesData["3"] != null)
+		if (valuesData.Keys.Contains("3") && valuesData["3"] != null)
 		{
 			pinfo.nPicID = int.Parse(valuesData["3"].ToString());
 		}
-		if (valuesData["4"] != null)
+		if (valuesData.Keys.Contains("4") && valuesData["4"] != null)
 		{
 			pinfo.szFileID = valuesData["4"].ToString();
 		}
-		if (valuesData["5"] != null)
+		if (valuesData.Keys.Contains("5") && valuesData["5"] != null)
 		{
 			pinfo.szFileUrl = valuesData["5"].ToString();
 		}
