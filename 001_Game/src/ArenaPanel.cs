@@ -153,7 +153,7 @@ public class ArenaPanel : BaseDialogPanel
         var type = RALSAVO.ActivityState.AS_ON;
         if (myInfo.todayVictoryTimes >= prize.VictoryTimes)
         {
-            if (myInfo.todayVictoryPrizeRecord.Contains(prize.VictoryTimes))
+            if (myInfo.todayVictoryPrizeRecord.Contains(prize.prizeId))
             {
                 type = RALSAVO.ActivityState.AS_PAUSE;
             }
