@@ -282,7 +282,9 @@ public class AuMainCore{
 			_view.leftTimeProcess(_currentRoundLeftTime,_availbiltyConstantTime);
 				// add One Bmp aim Point 
 			if(_availbiltyRoundISStart&&_currentRoundState==RoundHitState.NONE&&_missTime<=_availbiltyConstantTime-_currentRoundLeftTime&&_rounds.currentRound.type==AURoundTypeEnum.NORMAL_ROUND){
-					_currentRoundState=RoundHitState.PERFECT;
+					_availbiltyRoundISStart=false;
+					_perfectCount=0;
+					_view.Miss();
 			}
 				
 		}else{
@@ -348,7 +350,7 @@ public class AuMainCore{
 			
 			// xxxxxxxxxOoxxxx     O  正中间位置是判断 按键的位置 
 			_hitPointTime=_availbiltyConstantTime*_rounds.keyPointTime;
-			_missTime=_hitPointTime;
+			_missTime=_hitPointTime+goodTime;
 		
 			
 			
