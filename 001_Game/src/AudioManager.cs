@@ -334,8 +334,14 @@ public class AudioManager : SingletonMonoBehaviour<AudioManager>
 
 	public void StopBG()
 	{
-		// This also cancels any pending background restore from Play(clip, emitter, true), leaving
-		// the ducked volume in place.
+		// This also cancels any pending background restore from Play(clip, emitter, true), so the
+		// volume from before the duck is put back here.
+		if (_reduceCoroutine != null)
+		{
+			m_Bg.volume = _bgOldVolume;
+			_reduceCoroutine = null;
+			_currentReduceSource = null;
+		}
 		StopAllCoroutines();
 
 		// m_Bg is used without a null check; Awake guarantees a source exists.
@@ -639,6 +645,10 @@ public class AudioManager : SingletonMonoBehaviour<AudioManager>
 	{
 		foreach (KeyValuePair<string, GameObject> kvp in m_SounedEffects) 
 		{
+			if (kvp.Value == null)
+			{
+				continue;
+			}
 			// The pool must forget a prefab before that prefab is destroyed, or it keeps a
 			// reference to a destroyed object.
 			_pool.RemovePrefabPool(kvp.Value.transform);
@@ -650,7 +660,7 @@ public class AudioManager : SingletonMonoBehaviour<AudioManager>
 
 	public void PurgePool(string clipName)
 	{
-		if (m_SounedEffects.ContainsKey (clipName)) 
+		if (m_SounedEffects.ContainsKey (clipName) && m_SounedEffects[clipName] != null) 
 		{
 			_pool.RemovePrefabPool(m_SounedEffects[clipName].transform);
 			UnityEngine.Object.Destroy(m_SounedEffects[clipName]);
