@@ -74,12 +74,17 @@ public class AutumnFestivityItem2 : WrapItem
         UserData.Get(Btn).obj = Convert.ToUInt32(vo.taskId);
         UIGrayWidget.Get(Btn).Gray = vo.lockx;
         UserData.Get(ItemRoot).obj = vo.index;
-        // Only hides the button; a value other than 1 does not bring it back, so a reused row
-        // keeps the received state.
+        // Hides the button when changeSprite is 1 and shows it otherwise, so a reused row
+        // takes the state of its new task.
         if (vo.changeSprite == 1)
         {
             Btn.transform.parent.Find("Recieved").gameObject.SetActive(true);
             Btn.gameObject.SetActive(false);
+        }
+        else
+        {
+            Btn.transform.parent.Find("Recieved").gameObject.SetActive(false);
+            Btn.gameObject.SetActive(true);
         }
     }
 
