@@ -155,6 +155,7 @@ public class AutumnFestivityProxy : Singleton<AutumnFestivityProxy>
                 if (_itemData.isSuitBox)
                 {
                     int _num = 0;
+                    int _total = 0;
                     foreach(var _goodinfo in _itemData.paramss)
                     {
                         ItemData _goodData = ItemReader.instance.GetItem(_goodinfo.Key);
@@ -166,6 +167,7 @@ public class AutumnFestivityProxy : Singleton<AutumnFestivityProxy>
                         {
                             continue;
                         }
+                        _total++;
                         if (ItemProxy.instance.GetItemCountByItemID((int)_goodData.Id) >= 1)
                         {
                             _num ++;
@@ -173,9 +175,9 @@ public class AutumnFestivityProxy : Singleton<AutumnFestivityProxy>
                     }
                     // A suit box counts as owned only when every part is owned, and its name shows
                     // progress, for example "Name(2/5)". Parts that are neither beauty nor cloth
-                    // still count in the total.
-                    itemName = string.Format("{0}({1}/{2})", itemName, _num, _itemData.paramss.Count);
-                    vo.hasSign = _num >= _itemData.paramss.Count ? true : false;
+                    // are left out of the total.
+                    itemName = string.Format("{0}({1}/{2})", itemName, _num, _total);
+                    vo.hasSign = _num >= _total ? true : false;
                 }
                 else
                 {
@@ -434,7 +436,12 @@ public class AutumnFestivityProxy : Singleton<AutumnFestivityProxy>
                     {
                         yield break;
                     }
-                    _view.m_Items2.GetItem(index).SetRecieved();
+                    int showIndex = Item2Count.FindIndex(v => v.index == index);
+                    var row = showIndex >= 0 ? _view.m_Items2.GetItem(showIndex) : null;
+                    if (row != null)
+                    {
+                        row.SetRecieved();
+                    }
                 }
                 else
                 {
