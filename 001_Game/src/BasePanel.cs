@@ -188,6 +188,7 @@ public class BasePanel : MonoBehaviour {
                 mPlayAnim = gameObject.AddComponent<PlayAnimBehaviour>();
                 mPlayAnim.panel = this;
             }
+            mPlayAnim.IgnoreTimeScale = IgnoreTimeScale;
             return mPlayAnim;
         }
     }
