@@ -79,6 +79,6 @@ public class BaseProxy<T> : ObserverMonoBehaviour {
     /// <param name="showError">弹出错误</param>
     /// <returns></returns>
     protected bool ValidErrorCode(int errorCode, bool showError = true) {
-        return NetworkManager.instance.ValidErrorCode(errorCode, false);
+        return NetworkManager.instance.ValidErrorCode(errorCode, showError);
     }
 }
