@@ -110,7 +110,7 @@ public class BlessingLabelPanel : BaseDialogPanel {
     private void showIcon(bool b = true) {
         Utility.Hide(icon_s.gameObject);
         Utility.Hide(icon_m.gameObject);
-        Utility.Show(icon_s.gameObject, true);
+        Utility.Show(b ? icon_s.gameObject : icon_m.gameObject, true);
     }
 
     private System.Collections.IEnumerator SetRoleInfo(long roleId) {
