@@ -81,7 +81,7 @@ public class CartPanel : BaseDialogPanel
         public UISprite minus;
         public UISprite inputbk; 
 
-        public int index;
+        public int index = -1;
     }
 
     /// <summary>
@@ -130,7 +130,7 @@ public class CartPanel : BaseDialogPanel
         if (!m_GoodsIndexs.ContainsKey(i))
             return;
 
-        if (!m_Goods.ContainsKey(m_GoodsIndexs[i]))
+        if (!m_Goods.ContainsKey(m_GoodsIndexs[i]) || m_Goods[m_GoodsIndexs[i]].index != i)
             return;
 
         GoodsItem data = m_Goods[m_GoodsIndexs[i]];
@@ -173,7 +173,7 @@ public class CartPanel : BaseDialogPanel
         if (!m_GoodsIndexs.ContainsKey(i))
             return;
 
-        if (!m_Goods.ContainsKey(m_GoodsIndexs[i]))
+        if (!m_Goods.ContainsKey(m_GoodsIndexs[i]) || m_Goods[m_GoodsIndexs[i]].index != i)
             return;
 
         GoodsItem good = m_Goods[m_GoodsIndexs[i]];  
@@ -632,9 +632,8 @@ public class CartPanel : BaseDialogPanel
             curCoupon = null;
         }
 
-        // += is run on every call, so each price refresh adds another OpenCouponPanel handler to
-        // the same button.
-        UIEventListener.Get(m_Coupon).onClick += OpenCouponPanel;
+        // Assigned on every call, so the button keeps a single OpenCouponPanel handler.
+        UIEventListener.Get(m_Coupon).onClick = OpenCouponPanel;
         if (curCoupon == null)
         {
             m_CouponLabel.text = coupons.Count > 0 ? LanguageManager.Get("CouponLabel_2", coupons.Count) : LanguageManager.Get("CouponLabel_1");
