@@ -105,7 +105,7 @@ public class ChangeChannelPanel : BaseDialogPanel
 		{
 			if( toggleGroup.SelecedIndex == 0 )
 			{
-				if( channelStatus.realmType == RealmType.RT_Pack )
+				if( channelStatus.realmType == RealmType.RT_Free )
 				{
 					listChannelStatus.Add( channelStatus );
 				}
