@@ -110,6 +110,10 @@ public class ChangePrizePanel : BasePanel
         }
 
         m_currentBatch = result.nBatch;
+        if (null == m_batchDict)
+        {
+            return;
+        }
         // Re-laying the rows lets each one recompute its sprite and button against the new current
         // batch.
         m_renderGrid.ResetContent(m_batchDict.Count);
