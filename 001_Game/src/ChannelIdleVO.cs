@@ -18,7 +18,7 @@ public class ChannelIdleVO : RelationVO {
 			
 			// The friend list's nickname comes first; otherwise the server's role name is used,
 			// which needs roleInfo to be set.
-			if(string.IsNullOrEmpty(nickname))
+			if(string.IsNullOrEmpty(nickname) && roleInfo != null)
 			{
 				nickname = roleInfo.szRoleName;
 			}
