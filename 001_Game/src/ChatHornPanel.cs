@@ -24,6 +24,7 @@ public class ChatHornPanel : BasePanel, IChatHornProxy, IMicroPhoneProxy
 
     private List<ChatHornProxy.ChatItemVO> allChatItems = new List<ChatHornProxy.ChatItemVO>();
     private ChatHornProxy.ChatItemVO currentSelectedChatItem;
+    private Coroutine skinRoutine;
 
     private string defaultMessage = string.Empty;
 
@@ -91,6 +92,10 @@ public class ChatHornPanel : BasePanel, IChatHornProxy, IMicroPhoneProxy
         if (data.selectItemId > 0)
         {
             yield return StartCoroutine(InitDataAfterFrame((uint)data.selectItemId));
+            if (skinRoutine != null)
+            {
+                yield return skinRoutine;
+            }
         }
 
         yield return StartCoroutine(InitDataAfterFrame(data.message));
@@ -315,7 +320,7 @@ public class ChatHornPanel : BasePanel, IChatHornProxy, IMicroPhoneProxy
         currentSelectedChatItem = item;
         hornList.ResetContent(allChatItems.Count, false, false);
 
-        StartCoroutine(SetHornChatSkin(currentSelectedChatItem));
+        skinRoutine = StartCoroutine(SetHornChatSkin(currentSelectedChatItem));
     }
 
     /// <summary>
