@@ -31,7 +31,7 @@ public class CreateRoomPanel : BaseDialogPanel, ICreateRoomProxy
     {
         base.Awake();
         proxy = this.gameObject.AddComponent<CreateRoomProxy>();
-        UIEventListener.Get(bgMask.gameObject).onClick = delegate(GameObject go) { Close(); };
+        UIEventListener.Get(bgMask.gameObject).onClick = delegate(GameObject go) { MaskClose(); };
         UIEventListener.Get(leftBtn.gameObject).onClick += LeftClickHandler;
         UIEventListener.Get(rightBtn.gameObject).onClick += RightClickHandler;
         UIEventListener.Get(transform.Find("root/Buttom/YesBtn").gameObject).onClick += go => CreateRoomBtnHandler();
