@@ -565,8 +565,8 @@ public class CustomEffectPanel : BaseDialogPanel
     /// </summary>
     public void updateSuitItem(string icon,string bgsprite,long insID, uint itemID)
     {
-        // Only one suit is tracked at a time.
-        m_currentSuit.Clear();
+        // This suit's slot list is rebuilt each time it is placed.
+        m_currentSuit.Remove(itemID);
         
         ItemData item = Singleton<ItemReader>.instance.GetItem(itemID);
         if (item == null)
@@ -653,15 +653,15 @@ public class CustomEffectPanel : BaseDialogPanel
         }
         if(allclose)
         {
-            m_currentSuit.Clear();
+            foreach (var key in new List<uint>(m_currentSuit.Keys))
+            {
+                if (m_currentSuit[key].Contains(index))
+                    m_currentSuit.Remove(key);
+            }
         }
         
         
 
-        // The price is refreshed before this slot is written, so it reflects the state without the
-        // new item.
-        Singleton<CustomEffectProxy>.instance.UpDataPrice();
-        
         UIGrid grid = m_locktable.GetComponent<UIGrid>();
         UserData.Get(grid.GetChild(index).Find("icon").gameObject).obj = itemID;
         GameObject trans = grid.GetChild(index).Find("icon").gameObject;
@@ -680,6 +680,8 @@ public class CustomEffectPanel : BaseDialogPanel
         {
             m_currentInsDic.Add(index, insID);
         }
+        // The price is refreshed after this slot is written, so it reflects the new item.
+        Singleton<CustomEffectProxy>.instance.UpDataPrice();
     }
 
     /// <summary>
