@@ -254,13 +254,12 @@ public class CustomEffectProxy : Singleton<CustomEffectProxy>
         foreach (var item in currentEffectCloth[effectID])
         {
             var itemUnit = Singleton<ItemProxy>.instance.GetItemUnit(item);
-            // Stops at the first missing unit or template and returns what has been collected so
-            // far, so later bound pieces are dropped from the price map.
+            // Skips a missing unit or template and goes on with the remaining bound pieces.
             if (itemUnit == null)
-                return map;
+                continue;
             ItemData clothItem = Singleton<ItemReader>.instance.GetItem((uint)itemUnit.nItemID);
             if (clothItem == null)
-                return map;
+                continue;
             int part = getBindIndex(clothItem);
             // Keeps only the first piece per slot; a second piece mapping to the same slot, or to
             // -1, is ignored.
@@ -281,10 +280,9 @@ public class CustomEffectProxy : Singleton<CustomEffectProxy>
             foreach (var insID in item.Value)
             {
                 var itemUnit = Singleton<ItemProxy>.instance.GetItemUnit(insID);
-                // Returns rather than continues, so one missing unit leaves m_currentAllCloth
-                // holding only the pieces read before it.
+                // Skips a missing unit and goes on with the remaining bound pieces.
                 if (itemUnit == null)
-                    return;
+                    continue;
 
                 //重复判断
                 if (m_currentAllCloth.Contains((long)itemUnit.nItemInsID))
@@ -514,7 +512,7 @@ public class CustomEffectProxy : Singleton<CustomEffectProxy>
             {
                 for (int k = 0; k < m_fiterArr.Count; k++)
                 {
-                    if(m_fiterArr[k].nItemID == (long)item.Value)
+                    if(m_fiterArr[k].nItemID == (long)item.Value && !m_TryAvatars.ContainsKey(m_fiterArr[k].nItemInsID))
                     {
                         //index就是滚动列表的序号
                         m_TryAvatars.Add(m_fiterArr[k].nItemInsID, k);
@@ -528,7 +526,8 @@ public class CustomEffectProxy : Singleton<CustomEffectProxy>
             {
                 // Here the value is the position inside the bound list, not a row of m_fiterArr;
                 // showRightClothItems rewrites it to the real row once that row is drawn.
-                m_TryAvatars.Add(currentEffectCloth[effectID][k], k);
+                if (!m_TryAvatars.ContainsKey(currentEffectCloth[effectID][k]))
+                    m_TryAvatars.Add(currentEffectCloth[effectID][k], k);
             }
         }
         // 5000 is beyond any real row, so no row starts highlighted after the reset.
@@ -947,10 +946,11 @@ public class CustomEffectProxy : Singleton<CustomEffectProxy>
                 panel.currentEffect = new RoleEffectReader.TKey(currentEffectResp.itemId, currentEffectResp.level + 1);
                 panel.updateMainUI((uint)currentEffectResp.itemId, currentEffectResp.level);
 
-                // Reads the next level's materials; at the top level GetItem returns null here and
-                // .material throws.
-                string str = Singleton<RoleEffectReader>.instance.GetItem(new RoleEffectReader.TKey(currentEffectResp.itemId, currentEffectResp.level + 1)).material;
-                panel.updateUI(explainMaterial(str));
+                // Reads the next level's materials; at the top level GetItem returns null and the
+                // material list is skipped.
+                var nextInfo = Singleton<RoleEffectReader>.instance.GetItem(new RoleEffectReader.TKey(currentEffectResp.itemId, currentEffectResp.level + 1));
+                if (nextInfo != null)
+                    panel.updateUI(explainMaterial(nextInfo.material));
                 panel.updateBtn(currentEffectResp.level);
             }
         }
