@@ -111,7 +111,7 @@ public class DJHoldKey : DJKey
         {
             return;
         }
-        if (m_hitCount > m_MaxHitCount / 2 - 1)
+        if (m_MaxHitCount != 0 && m_hitCount > m_MaxHitCount / 2 - 1)
         {
             KeyComplete(RALSAVO.KeyInfo.HitPerfect);
         }
@@ -354,7 +354,7 @@ public class DJHoldKey : DJKey
             // ticks at all also gives a miss.
             if (m_ExecuteTime >= m_Duration + DJMainCore.ms_goodTime * fault_tolerant)
             {
-                if (m_hitCount >= m_MaxHitCount)
+                if (m_MaxHitCount != 0 && m_hitCount >= m_MaxHitCount)
                 {
                     KeyComplete(RALSAVO.KeyInfo.HitPerfect);
                 }
