@@ -289,6 +289,9 @@ public class DJMainCore
         m_MaxComboCount = 0;
         m_CurComboCount = 0;
         m_ResultsCount.Clear();
+        m_ServerKeys.Clear();
+        m_KeyPendingCreatexxxxx.Clear();
+        m_temps = null;
 
         List<RALSAVO.KeyGoal> arys = new List<RALSAVO.KeyGoal>();
         for (int roundIndex = 0; roundIndex < rounds.Count; roundIndex++)
@@ -514,9 +517,9 @@ public class DJMainCore
             m_CurrentRoundIndex++;
         }
 
-        // A clock reset to 0 late in the song is treated as the end. The last round is flushed
-        // once, and m_ended stops all later updates.
-        if (!m_ended && m_CurrentRoundEndTime > 100000 && curTime == 0)
+        // A clock reset to 0 after the first round has passed is treated as the end. The last
+        // round is flushed once, and m_ended stops all later updates.
+        if (!m_ended && m_CurrentRoundIndex > 0 && curTime == 0)
         {
             SubmitRoundKeys(m_CurrentRoundIndex);
             m_ended = true;
