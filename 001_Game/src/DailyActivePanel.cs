@@ -506,9 +506,8 @@ public class DailyActivePanel : BaseDialogPanel
         }
 
 
-        // Sort order by id/100000 is 201, then 203, then 202, then all others. A task with state 1
-        // returns -1 as the first argument, which makes the comparer inconsistent when both tasks
-        // have state 1.
+        // Sort order by id/100000 is 201, then 203, then 202, then all others. Tasks with state 1
+        // come before all other tasks, and are ordered among themselves the same way.
         mainDataList.Sort(taskSortByID);
         if (data1 != null)
         {
@@ -521,9 +520,11 @@ public class DailyActivePanel : BaseDialogPanel
         var data1 = (DailyActiveData)_data1;
         var data2 = (DailyActiveData)_data2;
 
-        if (data1.taskinfo.state == 1)
+        bool first1 = data1.taskinfo.state == 1;
+        bool first2 = data2.taskinfo.state == 1;
+        if (first1 != first2)
         {
-            return -1;
+            return first1 ? -1 : 1;
         }
         return GetSort(data1.taskinfo.taskID) - GetSort(data2.taskinfo.taskID);
     }
