@@ -207,8 +207,12 @@ public class DestroyItemExPanel : BaseDialogPanel
 		{
 			arg = m_MaterialItems[go].index;
 		}
-		// Several indexes can point at the same cell over time; only the latest one for a cell
-		// reflects what it shows.
+		// Only the latest index for a cell maps to it; the index it showed before is dropped.
+		GameObject prev;
+		if (m_MaterialItemIndexs.TryGetValue(arg, out prev) && prev == go)
+		{
+			m_MaterialItemIndexs.Remove(arg);
+		}
 		m_MaterialItemIndexs[realIndex] = go;
 		m_MaterialItems[go].index = realIndex;
 		// Invoked without a null check, so a listener must be subscribed before the list is reset.

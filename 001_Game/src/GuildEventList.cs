@@ -107,7 +107,8 @@ public class GuildEventList : MonoBehaviour
             lastIndex = m_EventItems[go].index;
         }
 
-        // Older index entries are not removed, so a stale index can still point to a reused row.
+        // Older index entries are not removed; SetEventItem skips one whose row now shows another
+        // index.
         m_EventItemIndexs[wrapIndex] = go;
         m_EventItems[go].index = wrapIndex;
 
@@ -123,7 +124,7 @@ public class GuildEventList : MonoBehaviour
         if (false == m_EventItemIndexs.ContainsKey(iIndex))
             return;
 
-        if (false == m_EventItems.ContainsKey(m_EventItemIndexs[iIndex]))
+        if (false == m_EventItems.ContainsKey(m_EventItemIndexs[iIndex]) || m_EventItems[m_EventItemIndexs[iIndex]].index != iIndex)
             return;
 
         EventItem cur = m_EventItems[m_EventItemIndexs[iIndex]];

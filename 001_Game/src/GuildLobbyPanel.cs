@@ -154,8 +154,8 @@ public class GuildLobbyPanel : BaseDialogPanel
         {
             iOldIndex = m_GuildItems[go].index;
         }
-        // An old index entry can keep pointing to this object after reuse, so SetGuildItem for
-        // that index would overwrite the reused row.
+        // An old index entry can keep pointing to this object after reuse; SetGuildItem skips it
+        // once the row shows another index.
         m_GuildItemIndexs[realIndex] = go;
         m_GuildItems[go].index = realIndex;
         Action_ShowGuildItem(realIndex, iOldIndex);
@@ -170,7 +170,7 @@ public class GuildLobbyPanel : BaseDialogPanel
         {
             return;
         }
-        if (!m_GuildItems.ContainsKey(m_GuildItemIndexs[iIndex]))
+        if (!m_GuildItems.ContainsKey(m_GuildItemIndexs[iIndex]) || m_GuildItems[m_GuildItemIndexs[iIndex]].index != iIndex)
         {
             return;
         }

@@ -138,8 +138,8 @@ public class SignInPanel : BaseDialogPanel
 		
 		lastIndex = m_Signs [go].index;
 
-		// Earlier indices that pointed at this row are not removed, so GetSignItem can return a
-		// row that now shows a different index.
+		// Earlier indices that pointed at this row are not removed; GetSignItem skips one whose
+		// row now shows a different index.
 		m_SignsIndexs [realIndex] = go;
 		m_Signs[go].index = realIndex;
 
@@ -192,7 +192,7 @@ public class SignInPanel : BaseDialogPanel
 			return null;
 		}
 
-		if (!m_Signs.ContainsKey(m_SignsIndexs [index]))
+		if (!m_Signs.ContainsKey(m_SignsIndexs [index]) || m_Signs[m_SignsIndexs [index]].index != index)
 		{
 			return null;
 		}
