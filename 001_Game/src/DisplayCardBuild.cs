@@ -42,9 +42,9 @@ public class DisplayCardBuild : MonoBehaviour
 			{
 				changeTime = mTimes[currentIndex];
 			}
-			// A zero or negative time falls back to the clip length, so the animation then plays
-			// at speed 1.
-			if (changeTime <= 0f)
+			// A zero or negative time falls back to the clip length when an animation is assigned,
+			// so the animation then plays at speed 1.
+			if (changeTime <= 0f && anim != null)
 			{
 				changeTime = anim[anim.clip.name].length;
 			}
