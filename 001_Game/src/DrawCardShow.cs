@@ -68,7 +68,10 @@ public class DrawCardShow : MonoBehaviour
         }
         // Read once here, but RefreshRaffleCount looks the table up again by the sub type it is
         // given.
-        m_cardBigPrizeData = Singleton<CardBigPrizeRateTable>.instance.GetItem((int)m_actKey._actSubType);
+        if (m_actKey != null)
+        {
+            m_cardBigPrizeData = Singleton<CardBigPrizeRateTable>.instance.GetItem((int)m_actKey._actSubType);
+        }
 
         EventDelegate.Set(rewardPoolBtn.onClick, OnRewardPoolBtn);
         EventDelegate.Set(shuffleBtn.onClick, OnShuffleBtn);
@@ -125,8 +128,12 @@ public class DrawCardShow : MonoBehaviour
         // ItemCnt has to be set before GetCardRenderItem and AdjustGridSpacing, which both choose
         // by it.
         ItemCnt = count;
-        // Cards are only ever added, so a second raffle info for the same act adds a second set
-        // under renderRoot.
+        // Cards are built once; a second raffle info for the same act reuses the existing set.
+        if (drawItemList.Count > 0)
+        {
+            AdjustGridSpacing();
+            return;
+        }
         for (int i = 0; i < ItemCnt; i++)
         {
             GameObject item = NGUITools.AddChild(renderRoot, GetCardRenderItem());
@@ -382,6 +389,21 @@ public class DrawCardShow : MonoBehaviour
                 Utility.Hide(drawItemList[i].gameObject);
             }
         }
+        if (GetLastShownIndex() < 0)
+        {
+            Singleton<LuckDrawCardProxy>.instance.doingAnimation = false;
+        }
+    }
+
+    private int GetLastShownIndex()
+    {
+        RaffleInfo raffleInfo = Singleton<NewActivityProxy>.instance.GetRaffleInfo(m_actKey);
+        int shown = drawItemList.Count;
+        if (raffleInfo != null && raffleInfo.prizeList != null && raffleInfo.prizeList.Count < shown)
+        {
+            shown = raffleInfo.prizeList.Count;
+        }
+        return shown - 1;
     }
 
     private void NormalShow()
@@ -454,7 +476,7 @@ public class DrawCardShow : MonoBehaviour
     {
         // Only the last card's tween end drives the next step, so all cards are taken to finish in
         // list order.
-        if(index == drawItemList.Count - 1)
+        if(index == GetLastShownIndex())
         {
             if(animateState == AnimateState.Demostrate)
             {
