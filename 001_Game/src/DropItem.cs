@@ -229,11 +229,11 @@ public class DropItem : WrapItem
             {
                 return;
             }
-            // Count and price start hidden; SetItemEx updates their text later without showing
-            // them.
-            countRoot.SetActive(false);
-            moneyType.gameObject.SetActive(false);
-            moneyValue.gameObject.SetActive(false);
+            // Count and price are shown only when showQuantity is set; SetItemEx updates their
+            // text later.
+            countRoot.SetActive(itemVo.showQuantity);
+            moneyType.gameObject.SetActive(itemVo.showQuantity);
+            moneyValue.gameObject.SetActive(itemVo.showQuantity);
 
             moneyValue.text = itemVo.moneyValue.ToString();
             moneyType.spriteName = itemVo.moneyType;
