@@ -48,6 +48,7 @@ public class EffectManager : SingletonMonoBehaviour<EffectManager>
 				var _effs = pendingPlayList[name];
 				foreach (var _each in _effs)
 				{
+					effectDataList[_each.id] = asset;
 					// An indexed play whose index was removed while loading has been stopped, so
 					// it is skipped.
 					if (_each.index != InvalidIndex && (!effectList.ContainsKey(_each.index)))
@@ -76,6 +77,11 @@ public class EffectManager : SingletonMonoBehaviour<EffectManager>
 				}
 				pendingPlayList.Remove(name);
 			}
+		}
+		else
+		{
+			AssetDownloadFailed(name);
+			return;
 		}
 		
 		pendingLoadList.Remove(name);
@@ -178,8 +184,8 @@ public class EffectManager : SingletonMonoBehaviour<EffectManager>
 
 	public IEnumerator WaitForPlayEffect(int nID, GameObject user, GameObject target, string script, RefData<int> refdata = null, int layer = 0, GameObject[] targets = null)
 	{
-		// The targets argument is not passed on; null goes in its place.
-		int index = PlayEffect(nID, user, target, layer, script, null);
+		// The targets argument is passed on.
+		int index = PlayEffect(nID, user, target, layer, script, targets);
 		
 		if (refdata != null)
 		{
