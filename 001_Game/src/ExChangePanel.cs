@@ -73,9 +73,14 @@ public class ExChangePanel : BaseDialogPanel
         {
             InitActivityItem(go);
         }
-        // Maps data index to the row currently showing it. A recycled row keeps its old index key
-        // too, so SetActivityItem for a scrolled-away index can write into a row now showing
-        // another index.
+        // Maps data index to the row currently showing it. A recycled row drops its old index key,
+        // so SetActivityItem for a scrolled-away index is ignored.
+        int oldIndex = m_ActivityItems[go].index;
+        GameObject oldGo;
+        if (m_ActivityItemIndexs.TryGetValue(oldIndex, out oldGo) && oldGo == go)
+        {
+            m_ActivityItemIndexs.Remove(oldIndex);
+        }
         m_ActivityItemIndexs[realIndex] = go;
         m_ActivityItems[go].index = realIndex;
         // Throws if no listener is attached; the handler is expected to call SetActivityItem for
