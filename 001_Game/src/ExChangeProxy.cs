@@ -32,8 +32,8 @@ public class ExChangeProxy : Singleton<ExChangeProxy>
         var list = Singleton<ActProxy>.instance.GetActivityAllInfo();
         foreach (var item in list)
         {
-            // Value[0] is read here before the Count and null guards below run, so an empty list
-            // or a null act throws at this line rather than being skipped.
+            // An empty list or a null act is skipped here, before Value[0].act is read.
+            if (item.Value.Count <= 0 || item.Value[0].act == null) continue;
             if (item.Value[0].act.TypePage == 0)//活动注册
             {
                 if (item.Value.Count <= 0) continue;
