@@ -84,6 +84,7 @@ public class FailAvatarItem : WrapItem
         }
 
         NGUIUtil.SetUITexturePath(icon, newVo.icon);
+        rarity.spriteName = newVo.rarity;
         btn.spriteName = newVo.btnSprite;
         btnLabel.text = newVo.btnLabel;
         desc.text = newVo.desc;
