@@ -145,7 +145,7 @@ public class FirstPayPanel : BaseDialogPanel
             SingletonMonoBehaviour<EffectManager>.instance.StopEffect(effect);
             effect = SingletonMonoBehaviour<EffectManager>.instance.PlayEffect(110, pPlayer.gameObject, null, 0);
         }
-        pPlayer.Wear(Singleton<VipPayProxy>.instance.GetPrizeCount(gender), true);
+        if (pPlayer != null) pPlayer.Wear(Singleton<VipPayProxy>.instance.GetPrizeCount(gender), true);
         // Shown after a 0.3s delay.
         show3d.DelayShow(0.3f);
     }
