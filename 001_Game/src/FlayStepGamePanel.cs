@@ -255,9 +255,9 @@ public class FlayStepGamePanel : BaseDialogPanel
                 if (endurance < enduranceLimit)
                 {
                     // Shows the minutes until stamina is full, assuming one point returns every 6
-                    // minutes. The minutes already past the current 6-minute boundary are added
-                    // on. Example: endurance 7 of 10 at minute 14 gives 3*6 + 14 - 12 = 20.
-                    time = ((enduranceLimit - endurance) * 6 + System.DateTime.Now.Minute - System.DateTime.Now.Minute / 6 * 6).ToString();
+                    // minutes. The minutes already past the current 6-minute boundary are taken
+                    // off. Example: endurance 7 of 10 at minute 14 gives 3*6 - (14 - 12) = 16.
+                    time = ((enduranceLimit - endurance) * 6 - (System.DateTime.Now.Minute - System.DateTime.Now.Minute / 6 * 6)).ToString();
                 }
                 else
                 {
@@ -719,6 +719,7 @@ m_BigMap.transform.InverseTransformPoint(m_MaxPointX).x, m_BigMap.transform.Inve
         Vector3 _MinPointY = Vector3.zero;
         Vector3 _MaxPointX = Vector3.zero;
         Vector3 _MaxPointY = Vector3.zero;
+        bool boundsSet = false;
         ResetBoxCollider();
         foreach (var item in m_AllBox)
         {
@@ -746,24 +747,25 @@ m_BigMap.transform.InverseTransformPoint(m_MaxPointX).x, m_BigMap.transform.Inve
                 SetPoint(vec);
                 if (m_AllMapDic.ContainsKey(vec))
                 {
-                    // A bound whose coordinate truncates to 0 counts as not yet set, so the next
-                    // tile replaces it.
-                    if (m_AllMapDic[vec].transform.localPosition.x < _MinPointX.x || (int)_MinPointX.x == 0)
+                    // The first tile sets every bound; later tiles replace a bound only when they
+                    // lie beyond it.
+                    if (m_AllMapDic[vec].transform.localPosition.x < _MinPointX.x || !boundsSet)
                     {
                         _MinPointX = m_AllMapDic[vec].transform.localPosition;
                     }
-                    if (m_AllMapDic[vec].transform.localPosition.x > _MaxPointX.x || (int)_MaxPointX.x == 0)
+                    if (m_AllMapDic[vec].transform.localPosition.x > _MaxPointX.x || !boundsSet)
                     {
                         _MaxPointX = m_AllMapDic[vec].transform.localPosition;
                     }
-                    if (m_AllMapDic[vec].transform.localPosition.y < _MinPointY.y || (int)_MinPointY.y == 0)
+                    if (m_AllMapDic[vec].transform.localPosition.y < _MinPointY.y || !boundsSet)
                     {
                         _MinPointY = m_AllMapDic[vec].transform.localPosition;
                     }
-                    if (m_AllMapDic[vec].transform.localPosition.y > _MaxPointY.y || (int)_MaxPointY.y == 0)
+                    if (m_AllMapDic[vec].transform.localPosition.y > _MaxPointY.y || !boundsSet)
                     {
                         _MaxPointY = m_AllMapDic[vec].transform.localPosition;
                     }
+                    boundsSet = true;
                     SetPointInfo(vec, item.attrs, depth);
                 }
                 depth++;
@@ -777,7 +779,8 @@ m_BigMap.transform.InverseTransformPoint(m_MaxPointX).x, m_BigMap.transform.Inve
             SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Singleton<FlayStepGameProxy>.instance.
                        KiKiMapReq(KiKiMapInfoType.KiKiMapInfoWorld));
         }
-        SetEntity(Singleton<FlayStepGameProxy>.instance.GetKPointCur());
+        if (m_KPointInfo != null && m_KPointInfo.Count > 0)
+            SetEntity(Singleton<FlayStepGameProxy>.instance.GetKPointCur());
         M_kkLayer.text = string.Format(Singleton<StringTableReader>.instance.GetItem("KKlayer"), Singleton<FlayStepGameProxy>.instance.GetCurLayer());
         M_kkNextLayer.text = string.Format(Singleton<StringTableReader>.instance.GetItem("KKNextlayer"), Singleton<FlayStepGameProxy>.instance.GetNextLayer());
     }
