@@ -181,16 +181,20 @@ public class FlayStepGameProxy : Singleton<FlayStepGameProxy>
     /// </summary>
     public IEnumerator ShowFlayStepEventPanel(FlayGameStepInfo info)
     {
+        bool added = false;
         SingletonBehaviour<UIManager>.instance.AddPanelStartAsync(UIPath.FlayStepEventPanel, (go) =>
         {
+            added = true;
             FlayStepEventPanel wl = go.GetComponent<FlayStepEventPanel>();
             if (wl != null)
             {
                 wl.InitView(info);
             }
         });
-        // Waits at least one frame, because the panel is added asynchronously and the check can
+        // Waits until the panel has been added, because it is added asynchronously and the check can
         // fail before it exists.
+        while (!added)
+            yield return null;
         while (SingletonBehaviour<UIManager>.instance.GetPanelComp<FlayStepEventPanel>(UIPath.FlayStepEventPanel, false) != null)
             yield return null;
     }
