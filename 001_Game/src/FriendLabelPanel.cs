@@ -109,7 +109,7 @@ public class FriendLabelPanel : BaseDialogPanel
     {
         Utility.Hide(icon_s.gameObject);
         Utility.Hide(icon_m.gameObject);
-        Utility.Show(icon_s.gameObject);
+        Utility.Show(b ? icon_s.gameObject : icon_m.gameObject);
     }
 
     void Update()
