@@ -1297,7 +1297,7 @@ public class FriendManager : NetSingletonMonoBehaviour<FriendManager>
                 // is cleared below.
                 FriendVO lover = GetFriendVO(SingletonMonoBehaviour<FriendManager>.instance.lover.RoleId);
 
-                if (this.lover != null)
+                if (lover != null)
                 {
                     DeleteRelationVO(lover.RoleId);
 
@@ -1812,13 +1812,14 @@ public class FriendManager : NetSingletonMonoBehaviour<FriendManager>
 
     private void RLSAddRecentPlayMateNoti(RLSAddRecentPlayMateNoti noti)
     {
-        // Only our own additions matter, and a role that is already a playmate is left as it is.
+        // Only our own additions matter, and a role that already has a relation (playmate, friend,
+        // lover or blacklist) is left as it is.
         if (noti.adderID == SingletonMonoBehaviour<RoleManager>.instance.RoleId)
         {
             // 修改的好友  修改后添加  目前的设计中玩伴不存在修改的情况
             PlaymateVO playmateVo = null;
 
-            if (playmateVo == null && !isPlayMeta(noti.addeeID))
+            if (playmateVo == null && !HasRelation(noti.addeeID))
             {
                 playmateVo = new PlaymateVO();
                 playmateVo.RoleId = noti.addeeID;
