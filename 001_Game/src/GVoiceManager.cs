@@ -173,6 +173,8 @@ public class GVoiceManager : SingletonBehaviour<GVoiceManager>
     /// <param name="VoiceChange"></param>
     public void ChangeVoiceEffect(SoundEffects VoiceChange)
     {
+        if (m_Engine == null) return;
+
         VoiceEffectType = VoiceChange;
 
         int callTime = m_Engine.SetVoiceEffects(VoiceEffectType);
@@ -411,7 +413,7 @@ public class GVoiceManager : SingletonBehaviour<GVoiceManager>
 
         m_ApplyMessageKeyCallabck = callbk;
         GCloudVoiceErr errorCode = (GCloudVoiceErr)m_Engine.ApplyMessageKey(m_msTimeout);
-        return true;
+        return errorCode == GCloudVoiceErr.GCLOUD_VOICE_SUCC;
     }
 
     private void OnApplyMessageKeyComplete(IGCloudVoice.GCloudVoiceCompleteCode code)
@@ -1108,14 +1110,10 @@ public class GVoiceManager : SingletonBehaviour<GVoiceManager>
         RALSAVO.AnchorInfo info = null;
         for (int i = 0, icnt = noti.infos.Count; i < icnt; i++)
         {
-            // Only the broadcast entry whose room ID is exactly "anchor_1_" is kept, so
-            // m_arrAnchorRooms holds at most that room name, repeated once per matching entry; if
-            // several match, the last one supplies info.
-            if (noti.infos[i].roomid == "anchor_1_")
-            {
-                info = noti.infos[i];
-                m_arrAnchorRooms.Add(noti.infos[i].roomid);
-            }
+            // Every broadcast room ID is kept in m_arrAnchorRooms; if several entries are
+            // present, the last one supplies info.
+            info = noti.infos[i];
+            m_arrAnchorRooms.Add(noti.infos[i].roomid);
         }
 
         RALSAVO.AnchorLike like = null;
