@@ -472,7 +472,7 @@ public class GamePlayManager : NetSingletonMonoBehaviour<GamePlayManager>, IGame
             }
             else
             {
-                if (mGameInfo.source == SourceChannel.Flay)
+                if (mGameInfo != null && mGameInfo.source == SourceChannel.Flay)
                 {
                     Singleton<FlayStepGameProxy>.instance.BackFlayStepGamePanel = true;
                 }
