@@ -52,9 +52,9 @@ public class GamePlayPanel : BasePanel, IGamePlayProxy
 		
 		if(controlBox != null)
 		{
-			observer.Add<bool>(controlBox.OnHideSceneAction, (show) =>
+			observer.Add<bool>(controlBox.OnHideSceneAction, (hide) =>
 			{
-				proxy.ControlScene(show);
+				proxy.ControlScene(!hide);
 			});
 			
 			observer.Add<bool>(controlBox.OnCameraFixAction, (show) =>
@@ -424,20 +424,20 @@ public class NormalGamePlayPanel : GamePlayPanel
 
 	/// <summary>
 	/// Custom comparison for the score grid that sorts higher scores first. A row with no transform
-	/// or no attached score sorts ahead of the one it is compared with.
+	/// or no attached score sorts ahead of scored rows and equal to other such rows.
 	/// </summary>
 	static int SortGrid(Transform a, Transform b)
 	{
 		if(a == null)
 		{
-			return -1;
+			return (b == null || !(UserData.Get(b.gameObject).obj is GamePlayModeScore)) ? 0 : -1;
 		}
 
         GamePlayModeScore aT = UserData.Get(a.gameObject).obj as GamePlayModeScore;
 
         if (aT == null)
         {
-            return -1;
+            return (b == null || !(UserData.Get(b.gameObject).obj is GamePlayModeScore)) ? 0 : -1;
         }
 
 		if(b == null)
@@ -555,7 +555,10 @@ public class NormalGamePlayPanel : GamePlayPanel
         {
             ItemBuffer buf = score.FindBuff(bufKey);
 
-            SkillRender.Get(go).SetBuff(buf);
+            if (buf != null)
+            {
+                SkillRender.Get(go).SetBuff(buf);
+            }
         }
 	}
 
@@ -824,6 +827,10 @@ public class PKGamePlayPanel : RPGGamePlayPanel
         }
 
 		// go is still null when no RPG score exists for the role.
+		if (go == null)
+		{
+			return;
+		}
 		go.SetActive(true);
 		UserData.Get(go).obj = score;
 
