@@ -94,9 +94,10 @@ public class GuildBadgePanel : BaseDialogPanel
         m_iSelectedBadge = (int)userData.datas["id"];
 
         go.SetActive(true);
-        // Throws if nothing was marked before, such as when the selected ID is not among the
+        // Skipped if nothing was marked before, such as when the selected ID is not among the
         // visible rows.
-        m_kSelectedBadge.SetActive(false);
+        if (m_kSelectedBadge != null)
+            m_kSelectedBadge.SetActive(false);
         m_badgeList.dirty = true;
         this.m_badgeList.WrapContent();
     }
