@@ -159,8 +159,8 @@ public class GuildInfoPage : MonoBehaviour
       oldIndex = m_MemberItems[go].index;
     }
 
-    // The index-to-row map keeps stale entries for recycled rows; SetMemberItem trusts the latest
-    // mapping.
+    // The index-to-row map keeps stale entries for recycled rows; SetMemberItem skips entries whose
+    // row now shows another index.
     m_MemberItemIndexs[realIndex] = go;
     m_MemberItems[go].index = realIndex;
     Action_ShowMemberItem(realIndex, oldIndex);
@@ -183,6 +183,10 @@ public class GuildInfoPage : MonoBehaviour
       return;
     }
     MemberItem item = m_MemberItems[m_MemberItemIndexs[iIndex]];
+    if (item.index != iIndex)
+    {
+      return;
+    }
     NGUIUtil.SetRoleName(item.name, name, string.Empty, false);
     item.level.text = level;
     item.profession.text = profession;
