@@ -245,7 +245,7 @@ public class GuildMemberList : BaseDialogPanel
 
     public void SetMemberItem(int iIndex, RALSAVO.RolePublicInfo roleinfo, string level, string profession, string week, string now, string history, string time, string offline, Color color)
     {
-        if (this.m_MemberItemIndexs.ContainsKey(iIndex) && this.m_MemberItems.ContainsKey(this.m_MemberItemIndexs[iIndex]))
+        if (this.m_MemberItemIndexs.ContainsKey(iIndex) && this.m_MemberItems.ContainsKey(this.m_MemberItemIndexs[iIndex]) && this.m_MemberItems[this.m_MemberItemIndexs[iIndex]].index == iIndex)
         {
             MemberItem item = this.m_MemberItems[this.m_MemberItemIndexs[iIndex]];
             NGUIUtil.SetRoleName(item.id, roleinfo.nRoleID, string.Empty, false);
