@@ -302,8 +302,8 @@ public class GuildTaskPanelProxy : Singleton<GuildTaskPanelProxy>
     }
 
     /// <summary>
-    /// Only the transport error is checked here; a non-zero server error code still marks the task
-    /// as state 2.
+    /// The task is marked as state 2 only when the request succeeds and the server reports error
+    /// code zero.
     /// </summary>
     public IEnumerator Guildcomplete(int id)
     {
@@ -315,7 +315,7 @@ public class GuildTaskPanelProxy : Singleton<GuildTaskPanelProxy>
         yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
 
         RespErrorType? error = net.error;
-        if (error == null)
+        if (error == null && net.resp.nErrorCode == 0)
         {
             this.UpdateData(id, 2);
         }
