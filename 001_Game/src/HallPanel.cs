@@ -565,4 +565,10 @@ public class HallPanel : BaseDialogPanel, IHallProxy, IAvatarShowProxy
     {
         base.Close();
     }
+
+    protected override void OnDestroy()
+    {
+        base.OnDestroy();
+        SpritePetProxy.SpriteOtherViewChangeHanle -= SpriteOtherViewChangeHanle;
+    }
 }
