@@ -256,7 +256,7 @@ public class ActGiftProxy : Singleton<ActGiftProxy>
         }
         // Updates for activities that are not on screen stop here, after their red dot has been
         // set.
-        if (curKey.type != key.type || curKey.bigtype != key.bigtype)
+        if (curKey == null || curKey.type != key.type || curKey.bigtype != key.bigtype)
         {
             return;
         }

@@ -131,9 +131,9 @@ public class InvGiftProxy: Singleton<InvGiftProxy>
 
     void UpdatePanel(ActivityAllInfokey key)
     {
-        // Refreshes for any other activity are ignored. curKey is set only by ShowPanel, so this
-        // throws if an update arrives before the panel was first shown.
-        if (curKey.type != key.type || curKey.bigtype != key.bigtype)
+        // Refreshes for any other activity are ignored. curKey is set only by ShowPanel, so an
+        // update that arrives before the panel was first shown is ignored too.
+        if (curKey == null || curKey.type != key.type || curKey.bigtype != key.bigtype)
             return;
 
 
