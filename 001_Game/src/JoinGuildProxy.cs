@@ -8,6 +8,7 @@ using RALSAVO;
 public class JoinGuildProxy : Singleton<JoinGuildProxy>
 {
     bool m_bReqGuildList = false;
+    private bool m_bInGuildCountResp = false;
     private int m_GuildCount = 0;
     private string m_SearchInput; 
     private GuildInfo m_SearchGuild;
@@ -363,9 +364,9 @@ public class JoinGuildProxy : Singleton<JoinGuildProxy>
     public void RefrshGuildCount(int count = 0)
     {
         // A count of 0, including the default argument, means "reload": the callbacks are rebound
-        // to the join panel and the count and first page are requested again. The panel is then
-        // sized from the cached m_GuildCount.
-        if (count == 0)
+        // to the join panel and the count and first page are requested again, except while a count
+        // response is being delivered. The panel is then sized from the cached m_GuildCount.
+        if (count == 0 && !m_bInGuildCountResp)
         {
             count = m_GuildCount;
             Action_RefreshGuildListItem = RefreshGuildItem;
@@ -613,14 +614,13 @@ public class JoinGuildProxy : Singleton<JoinGuildProxy>
                     ++i;
                 }
 
-                // The join panel is resized to the number of entries in this reply, not the total
-                // count.
+                // The join panel is resized to the total count, or to one row in search mode.
                 if (Singleton<GuildProxy>.instance.m_CurTab == GuildTab.Join)
                 {
                     GuildPanel panel = SingletonBehaviour<UIManager>.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel);
                     if (panel != null)
                     {
-                        panel.joinGuildPanel.SetGuildSize(resp.guildInfoList.Count);
+                        panel.joinGuildPanel.SetGuildSize(m_SearchGuild != null ? 1 : m_GuildCount);
                     }
                 }
             }  
@@ -650,7 +650,15 @@ public class JoinGuildProxy : Singleton<JoinGuildProxy>
             m_GuildCount = (int)resp.guildCount;
             if (Action_RefreshGuildListCount != null)
             {
-                Action_RefreshGuildListCount((int)resp.guildCount);
+                m_bInGuildCountResp = true;
+                try
+                {
+                    Action_RefreshGuildListCount((int)resp.guildCount);
+                }
+                finally
+                {
+                    m_bInGuildCountResp = false;
+                }
             }
         }
         else

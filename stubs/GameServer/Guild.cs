@@ -109,8 +109,6 @@ public static partial class GameServer
         lock (guilds)
         {
             resp.guildCount = (uint)guilds.Count;
-            // The join page takes a count of 0 as a reload and asks again: with no guild the answer is refused.
-            resp.nErrorCode = guilds.Count == 0 ? 1 : 0;
         }
     }
 
