@@ -316,7 +316,7 @@ public class LeisureWaitingRoomPanel : BaseDialogPanel, IWaitingRoomProxy, IRoom
             UITexture iconTexture = go.GetComponentInChildrenByName<UITexture>("PhotoIcon");
             NGUIUtil.SetRolePhotoIcon(iconTexture, detail.player.RoleID);
 
-            UIEventListener.Get(iconTexture.gameObject).onClick += RoleClickHandler;
+            UIEventListener.Get(iconTexture.gameObject).onClick = RoleClickHandler;
             UserData.Get(iconTexture.gameObject).obj = detail;
 
             //语音
