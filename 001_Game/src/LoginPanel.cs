@@ -502,8 +502,7 @@ public class LoginPanel : BasePanel
         }
         else
         {
-            // The handle is never cleared, so this path starts the hot-update login only once per
-            // panel instance.
+            // The handle is cleared when the hot-update login finishes, so only one runs at a time.
             if(m_WaitHotUpdateCoroutiner != null)
             {
                 return;
@@ -522,8 +521,8 @@ public class LoginPanel : BasePanel
         Const.standAlone = false;
         UserNameInput.Submit();
         PasswordInput.Submit();
-        SDKManager.instance.StartCoroutine(SDKManager.instance.WaitHotUpdateToLogin(UserNameInput.value, PasswordInput.value, (int)currentZone.id));
-        yield break;
+        yield return SDKManager.instance.StartCoroutine(SDKManager.instance.WaitHotUpdateToLogin(UserNameInput.value, PasswordInput.value, (int)currentZone.id));
+        m_WaitHotUpdateCoroutiner = null;
     }
 
     //----------------------------------------------------------------------------
