@@ -147,7 +147,7 @@ public class LongNoteCheck4Key : MonoBehaviourBase
 						Ray ray = notesCamera.ScreenPointToRay(Input.mousePosition);
 
 						RaycastHit hit;
-						bool _hit = Physics.Raycast(ray, out hit, (int)mask);
+						bool _hit = Physics.Raycast(ray, out hit, Mathf.Infinity, (int)mask);
 
 						Debug.DrawLine(ray.origin, hit.point, Color.red, 2.0f);
 
@@ -178,7 +178,7 @@ public class LongNoteCheck4Key : MonoBehaviourBase
 							Ray ray = notesCamera.ScreenPointToRay(touch.position);
 
 							RaycastHit hit;
-							bool _hit = Physics.Raycast(ray, out hit, (int)mask);
+							bool _hit = Physics.Raycast(ray, out hit, Mathf.Infinity, (int)mask);
 
 							if (_hit && target == hit.transform)
 							{

@@ -10,7 +10,7 @@
 // reference, or an array of references, to the object (its component) at that path below the root ("/" the root itself), or a reference
 // to the prefab described at that path under Resources. A
 // script's reference field takes the described object of its name anywhere in the prefab (see
-// Placeholders.FillReferences). A word localPosition=x,y,z is the child's saved position. Bundle assets use
+// Placeholders.FillReferences). A word localPosition=x,y,z is the child's saved position, layer=name its layer. Bundle assets use
 // the description of their name too.
 using System;
 using System.Collections.Generic;
@@ -103,6 +103,12 @@ namespace UnityEngine
             foreach (var (go, setting) in settings)
             {
                 string field = setting.Substring(0, setting.IndexOf('=')), call = setting.Substring(field.Length + 1);
+                if (field == "layer")
+                {
+                    // The object's layer by its name (layer=Notes), as the prefab saves it.
+                    go.layer = LayerMask.NameToLayer(call);
+                    continue;
+                }
                 if (call.Contains(','))
                 {
                     // A saved vector of the object's transform, such as localPosition=0,-300,0.
