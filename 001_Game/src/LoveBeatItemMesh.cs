@@ -19,8 +19,11 @@ public class LoveBeatItemMesh : MonoBehaviour
     /// </summary>
     private static GameObjectPool starPool;
 
+    private static int liveMeshCount;
+
     private void Awake()
     {
+        liveMeshCount++;
         if(starPool == null)
         {
             starPool = new GameObjectPool(StarKeyTemp);
@@ -28,11 +31,12 @@ public class LoveBeatItemMesh : MonoBehaviour
     }
 
     /// <summary>
-    /// Destroying any one mesh clears the shared pool, and the next Awake rebuilds it.
+    /// Destroying the last live mesh clears the shared pool, and the next Awake rebuilds it.
     /// </summary>
     private void OnDestroy()
     {
-        if(starPool != null)
+        liveMeshCount--;
+        if(liveMeshCount <= 0 && starPool != null)
         {
             starPool.Clear();
             starPool = null;
@@ -117,6 +121,7 @@ public class LoveBeatItemMesh : MonoBehaviour
             {
                 starPool.Store(star.gameObject);
             }
+            this.stars.Clear();
         }
 
         if (mKeys != null)
