@@ -8,7 +8,7 @@ public class LoveBeatItemMesh : MonoBehaviour
     public GameObject StarKeyTemp;
     public LoveBeat.PlayRound.KeyType[] mKeys;
 
-    private List<LoveBeatStar> stars;
+    private List<LoveBeatStar> stars = new List<LoveBeatStar>();
 
     public UISprite ResultSprite;
 

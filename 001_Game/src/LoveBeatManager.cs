@@ -738,7 +738,7 @@ public class LoveBeatManager : BasePlayTypeManager<LoveBeatManager>
             int index = System.Array.IndexOf(mRound.Keys, currentKeyInfo);
             int nextIndex = index + 1;
             
-            if (nextIndex < mRound.Keys.Length)
+            if (nextIndex < mRound.Keys.Length && mRound.Keys[nextIndex] != null)
             {
                 currentKeyInfo = mRound.Keys[nextIndex];
                 SetTemps();

@@ -122,7 +122,7 @@ public class LoveBeatPanel : BasePanel
 
             if (autoHit)
             {
-                foreach (var key in round.Keys)
+                foreach (var key in Array.FindAll(round.Keys, k => k != null))
                 {
                     // Each key's delay is its hit time minus the round start, in milliseconds;
                     // AutoHit divides by 1000 for seconds.

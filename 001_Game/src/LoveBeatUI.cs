@@ -87,7 +87,7 @@ public class LoveBeatUI : MonoBehaviour
             allKeyItem.Add(allKeysCache[i]);
             LoveBeat.PlayRound.RoundKeyInfo itemInfo = keyInfos[i];
             LoveBeatItem t = allKeyItem[i];
-            t.SetKeyTypes(itemInfo.KeyTypes);
+            t.SetKeyTypes(itemInfo != null ? itemInfo.KeyTypes : null);
             // Items start hidden; the countdown reveals them one at a time through ShowKey(int).
             t.gameObject.SetActive(false);
         }
