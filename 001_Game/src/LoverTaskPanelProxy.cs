@@ -252,9 +252,8 @@ public class LoverTaskPanelProxy : Singleton<LoverTaskPanelProxy>
         
         if (!net.error.HasValue)
         {
-            // Any non-negative error code is taken as success here. GetLoverTaskInfo accepts only
-            // zero.
-            if (net.resp.nErrorCode >= 0)
+            // Only a zero error code is taken as success here, as in GetLoverTaskInfo.
+            if (net.resp.nErrorCode == 0)
             {
                 m_LoveTaskVo = net.resp.stLoverTask;
                 // With isShow the panel is loaded asynchronously and filled once it exists.
