@@ -710,10 +710,10 @@ public class LuckyDrawGiftProxy : SingletonMonoBehaviour<LuckyDrawGiftProxy>
     public string GetCount(int num)
     {
         // Worked example: AdvancedRaffle_1 = 30 and AdvancedRaffle_10 = 275 give f = 27500 / 300 =
-        // 91.67, so p = 92. p is set only when the fraction of f is above 0.1; otherwise it stays
-        // 0.
+        // 91.67, so p = 92. p is rounded up only when the fraction of f is above 0.1; otherwise it
+        // is the whole part of f.
         float f = (AdvancedRaffle_10 * 100) / (float)(AdvancedRaffle_1 * 10);
-        int p = 0;
+        int p = (int)f;
         if ((f - (int)f) > 0.1)
         {
             p = (int)f + 1;
