@@ -158,7 +158,7 @@ public class LwMainCore
     public void LoadGameSong(GameInfo gameinfo, SongInfo song)
     {
         if (gameinfo == null || song == null) return;
-        _curRoundIndex = 0;
+        _curRoundIndex = -1;
 
         startTimeServer = song.firstaccent;
 
@@ -291,8 +291,8 @@ public class LwMainCore
             if (_curTime >= _currentRoundPerfectTime)
             {
                 Beat();
-                CheckSubmit();
                 NextRound(_curTime, _curTime - _currentRoundEndTime);
+                CheckSubmit();
             }
         }
         else
@@ -310,8 +310,8 @@ public class LwMainCore
                     _view.Disapper(1);
                     SingletonMonoBehaviour<AudioManager>.instance.Play("effect/playMiss");
                 }
-                CheckSubmit();
                 NextRound(_curTime, _curTime - _currentRoundEndTime);
+                CheckSubmit();
             }
         }
     }

@@ -69,13 +69,13 @@ public class ArenaTests : IDisposable
     {
         for (int half = 1; half <= halves; half++)
         {
-            Assert.True(ZoneListener.Pump(() => MusicTime.time * 1000 >= 2000 * half + 100 - EngineLoop.FrameTime * 1000));
+            Assert.True(ZoneListener.Pump(() => MusicTime.time * 1000 >= 2000 * (half + 1) + 100 - EngineLoop.FrameTime * 1000));
             LwKey key;
             while ((key = Array.Find(panel.GetComponent<LwBelroraPanel>().m_KeyContainer.GetComponentsInChildren<LwKey>(), k => k.available)) != null)
             {
                 UICamera.SimulateClick(key.gameObject);
             }
-            Assert.True(ZoneListener.Pump(() => MusicTime.time * 1000 >= 2000 * half + 1850 - EngineLoop.FrameTime * 1000));
+            Assert.True(ZoneListener.Pump(() => MusicTime.time * 1000 >= 2000 * (half + 1) + 1850 - EngineLoop.FrameTime * 1000));
             Input.Press(KeyCode.Space);
         }
     }

@@ -110,18 +110,18 @@ public class DanceMatchTests : IDisposable
         Assert.Equal(100u, server.Frame<GASLoadPercentReq>((ushort)MSGID_GAMESERVER.MSGID_CGAS_REQ_LOADPERCENT).nPercent);
         Assert.Equal(14f, AudioManager.instance.m_Bg.clip.length);
 
-        // 120 bpm: a half round lasts 2 s, its perfect moment 1.85 s in; the first pair is the opening.
+        // 120 bpm: a half round lasts 2 s, its perfect moment 1.85 s in; the first pair (0 s to 4 s) is the opening.
         // Round 1: both halves tapped and beaten on time; round 2's halves are let go.
         for (int half = 1; half <= 2; half++)
         {
-            WaitForMusic(2000 * half + 100);
+            WaitForMusic(2000 * (half + 1) + 100);
             // The keys are tapped in their order: each tap makes the next one available.
             LwKey key;
             while ((key = Array.Find(panel.GetComponent<LwBelroraPanel>().m_KeyContainer.GetComponentsInChildren<LwKey>(), k => k.available)) != null)
             {
                 UICamera.SimulateClick(key.gameObject);
             }
-            WaitForMusic(2000 * half + 1850);
+            WaitForMusic(2000 * (half + 1) + 1850);
             Input.Press(KeyCode.Space);
         }
         GASCommitOperationReq commit = Commit(server, 1);
