@@ -140,7 +140,7 @@ public class MarriageLabelPanel : BaseDialogPanel
     {
         Utility.Hide(icon_s.gameObject);
         Utility.Hide(icon_m.gameObject);
-        Utility.Show(icon_s.gameObject);
+        Utility.Show(b ? icon_s.gameObject : icon_m.gameObject);
     }
 
     // Update is called once per frame
