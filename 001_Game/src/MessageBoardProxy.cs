@@ -104,7 +104,7 @@ public class MessageBoardProxy : Singleton<MessageBoardProxy>
     {
         m_HostId = hostid;
         SingletonBehaviour<UIManager>.instance.AddPanelStartAsync<MessageBoardPanel>(UIPath.MessageBoardPanel,
-            (MessageBoardPanel go) => { });
+            (MessageBoardPanel go) => { if (m_MessageBoardCoroutine == null) OpenMessage(); });
 
         Init();
     }
@@ -209,6 +209,7 @@ public class MessageBoardProxy : Singleton<MessageBoardProxy>
                 for (int i = Count - 1; i >= message_Max; i--)
                     GardenMessageVos.RemoveAt(i);
             }
+            m_MessageBoardCoroutine = null;
             OpenMessage();
         }
     }
