@@ -621,6 +621,7 @@ public class MessageBoxManager : Singleton<MessageBoxManager>
         // Clears every pending box with no callbacks, then destroys only the visible panel. Hidden
         // panels are not destroyed here.
         stack.Clear();
+        QuitFlag = false;
         if (currentData != null)
         {
             DebugerLog.Log(currentData.PanelName);
