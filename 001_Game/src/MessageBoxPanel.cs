@@ -163,6 +163,7 @@ public class MessageBoxPanel : BaseDialogPanel
     }
 
     UnityEngine.Vector3 m_OkOrignalPos;
+    UnityEngine.Vector3 m_CancleOrignalPos;
     /// <summary>
     /// The OK button's design-time x is kept here because the single-button styles move it to 0 and
     /// the two-button styles put it back.
@@ -172,6 +173,9 @@ public class MessageBoxPanel : BaseDialogPanel
         base.Awake();
         GameObject okGo = GameUtils.FindGameObjectInChildrenByName("OKBtn", gameObject);
         m_OkOrignalPos = okGo.transform.localPosition;
+        GameObject cancleGo = GameUtils.FindGameObjectInChildrenByName("CancleBtn", gameObject);
+        if (cancleGo != null)
+            m_CancleOrignalPos = cancleGo.transform.localPosition;
         // The buttons call their handlers, as the prefab wires them.
         UIEventListener.Get(okGo).onClick = (GameObject go) => OKBtnHandler();
         UIEventListener.Get(GameUtils.FindGameObjectInChildrenByName("CancleBtn", gameObject)).onClick = (GameObject go) => CancleHandler();
@@ -282,9 +286,12 @@ public class MessageBoxPanel : BaseDialogPanel
                 if (cancleObj != null)
                 {
                     Utility.Show(cancleObj);
+                    CSTransform.SetLocalX(cancleObj.transform, m_CancleOrignalPos.x);
                 }
+                Utility.Show(closeObj);
                 if (okObj != null)
                 {
+                    Utility.Show(okObj);
                     CSTransform.SetLocalX(okObj.transform, m_OkOrignalPos.x);
                 }
                 break;
