@@ -126,7 +126,12 @@ public class MoneyRankActPanel : BaseDialogPanel
         };
 
         tInfo.root.transform.Find("Scroll View/Grid").GetComponent<UIWrapContentEx>().SortBasedOnScrollMovement();
-        tInfo.root.transform.Find("Scroll View/Grid").GetComponent<UIWrapContentEx>().onInitializeItem = OnGoodsItem;
+        tInfo.root.transform.Find("Scroll View/Grid").GetComponent<UIWrapContentEx>().onInitializeItem = (goItem, realIndex, rowIndex) =>
+        {
+            this.index = (Singleton<MoneyRankActProxy>.instance.m_pageIndex - 1) * 4 + 1 + index;
+            vo = GetVo(this.index);
+            OnGoodsItem(goItem, realIndex, rowIndex);
+        };
 
         // Each slot has six prize cells. ChildItem is indexed by realIndex, so prize lists longer
         // than six need more cells.
@@ -275,8 +280,8 @@ public class MoneyRankActPanel : BaseDialogPanel
     #region "Goods list item"
     void OnGoodsItem(GameObject go, int realIndex, int rowIndex)
     {
-        // vo and index are fields that SetItemInfo overwrites for each slot, so this callback sees
-        // the tier of whichever slot was last assigned.
+        // vo and index are shared fields, so each slot's grid callback sets them for its own slot
+        // before calling this.
         if (vo == null)
             return;
 
@@ -289,8 +294,8 @@ public class MoneyRankActPanel : BaseDialogPanel
 
     void SetChildItemInfo(GameObject go, List<ItemBase> LIST, int realIndex)
     {
-        // The callback has no slot argument, so the slot comes from the index field set in
-        // SetItemInfo minus the first rank of the page. For example, on page 2 rank 6 gives 6 - 5
+        // The callback has no slot argument, so the slot comes from the index field set for the
+        // slot minus the first rank of the page. For example, on page 2 rank 6 gives 6 - 5
         // = slot 1.
         int index = this.index - ((Singleton<MoneyRankActProxy>.instance.m_pageIndex - 1) * 4 + 1);//减去前面很多东西得到objs的index
 
