@@ -70,9 +70,8 @@ public class NativeAudioManager : Singleton<NativeAudioManager>
 	public void Play(int index, float volume, EAudioTrack track)
 	{
 		string text = "\n##########Start Play##########\n";
-		// An index whose load failed is still in range but holds null, and Play would then throw
-		// on it.
-		if (index < 0 || index >= m_nativeAudioList.Count)
+		// An index whose load failed is still in range but holds null, so it is skipped as well.
+		if (index < 0 || index >= m_nativeAudioList.Count || m_nativeAudioList[index] == null)
 		{
 			return;
 		}
