@@ -65,6 +65,10 @@ public class NetworkManager
         if (m_CallBacks.ContainsKey(iMessageId))
         {
             m_CallBacks[iMessageId] -= calls;
+            if (m_CallBacks[iMessageId] == null)
+            {
+                m_CallBacks.Remove(iMessageId);
+            }
         }
     }
 
