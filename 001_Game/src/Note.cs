@@ -35,14 +35,15 @@ public class Note : MonoBehaviourBase
     private float fCheckTime = 0f;
 
     /// <summary>
-    /// None leaves the note running; Miss only recolours it and lets it play out until the auto
-    /// stop.
+    /// None leaves the note running; Miss recolours it, ends the check and lets it play out until
+    /// the auto stop.
     /// </summary>
     void noteCheck_OnDone(CheckType t)
     {
         if (t == CheckType.Miss)
         {
             PlayMiss();
+            noteCheck.Stop();
         }
         else if(t== CheckType.None)
         {
