@@ -94,21 +94,28 @@ public class OldFriendListPanel: BaseDialogPanel
         ShowFriends();
     }
     /// <summary>
-    /// Only the first ID is checked: the back list first, otherwise the invite list. When both
-    /// lists are empty, this reports ready at once.
+    /// Every ID in both lists is checked. When both lists are empty, this reports ready at once.
     /// </summary>
     bool checkFriendData()
     {
         PlayerPublicInfo data = null;
-        if (backList.Count > 0)
+        for (int i = 0, count = backList.Count; i < count; i++)
         {
-            data = SingletonMonoBehaviour<RoleManager>.instance.GetRoleInfoInCache(backList[0]);
+            data = SingletonMonoBehaviour<RoleManager>.instance.GetRoleInfoInCache(backList[i]);
+            if (data == null || data.publicInfo == null)
+            {
+                return false;
+            }
         }
-        else if (inviteList.Count > 0)
+        for (int i = 0, count = inviteList.Count; i < count; i++)
         {
-            data = SingletonMonoBehaviour<RoleManager>.instance.GetRoleInfoInCache(inviteList[0]);
+            data = SingletonMonoBehaviour<RoleManager>.instance.GetRoleInfoInCache(inviteList[i]);
+            if (data == null || data.publicInfo == null)
+            {
+                return false;
+            }
         }
-        return (data != null && data.publicInfo != null) || (backList.Count == 0 && inviteList.Count == 0);
+        return true;
     }
 
     void ShowFriends()
@@ -146,7 +153,7 @@ public class OldFriendListPanel: BaseDialogPanel
         {
             data = go.AddComponent<UserData>();
         }
-        data.datas.Add("vo", vo);
+        data.datas["vo"] = vo;
         UILabel roleName = go.transform.Find("RoleName").GetComponent<UILabel>();
         UILabel sign = go.transform.Find("Sign").GetComponent<UILabel>();
         UITexture icon = go.transform.Find("Icon").GetComponent<UITexture>();
