@@ -40,21 +40,16 @@ public class OpenPacketPanel : BaseDialogPanel
         };
         UIEventListener.Get(m_IgnoreSelected).onClick = (GameObject go) =>
             {
-                // Only the first toggle per sender is stored; if the key already exists, the
-                // stored value is not changed by later toggles.
+                // Each toggle stores the current choice for this sender, replacing any earlier value.
                 if (ignore.activeInHierarchy)
                 {
                     ignore.SetActive(false);
-                    if (RedPacketProxy.instance.IgnorePacketFlag.ContainsKey(m_roleid))
-                        return;
-                    RedPacketProxy.instance.IgnorePacketFlag.Add(m_roleid, false);
+                    RedPacketProxy.instance.IgnorePacketFlag[m_roleid] = false;
                 }
                 else
                 {
                     ignore.SetActive(true);
-                    if (RedPacketProxy.instance.IgnorePacketFlag.ContainsKey(m_roleid))
-                        return;
-                    RedPacketProxy.instance.IgnorePacketFlag.Add(m_roleid, true);
+                    RedPacketProxy.instance.IgnorePacketFlag[m_roleid] = true;
                 }
             };
         UIEventListener.Get(m_CheckOthers).onClick = (GameObject go) =>
