@@ -462,6 +462,10 @@ public class PhotoManager
                                             {
                                                 DebugerLog.Log("Move File OK");
                                                 List<DownloadInfo> dl = getDownloading(fileId, style);
+                                                // Removed before any waiting handler runs, so a
+                                                // loadPhoto call from inside a handler is served
+                                                // from the cache or starts a new download.
+                                                RemoveDownloading(fileId, style);
                                                 if (dl != null)
                                                 {
                                                     foreach (var di in dl)
@@ -474,6 +478,7 @@ public class PhotoManager
                                             {
                                                 DebugerLog.Log("Move File ERROR!!");
                                                 List<DownloadInfo> dl = getDownloading(fileId, style);
+                                                RemoveDownloading(fileId, style);
                                                 if (dl != null)
                                                 {
                                                     foreach (var di in dl)
@@ -482,13 +487,10 @@ public class PhotoManager
                                                     }
                                                 }
                                             }
-                                            // Removed only after every waiting handler has run, so
-                                            // a loadPhoto call from inside a handler is served
-                                            // from the cache or starts a new download.
-                                            RemoveDownloading(fileId, style);
                                         }, ()=> {
                                             DebugerLog.Log("Download Failed:" + fileId);
                                             List<DownloadInfo> dl = getDownloading(fileId, style);
+                                            RemoveDownloading(fileId, style);
                                             if (dl != null)
                                             {
                                                 foreach (var di in dl)
@@ -496,7 +498,6 @@ public class PhotoManager
                                                     if (di.errorHandler != null) di.errorHandler(TAG_DOWNLOAD, "下载失败，请重试！");
                                                 }
                                             }
-                                            RemoveDownloading(fileId, style);
                                         });
     }
 
