@@ -236,6 +236,7 @@ public class Player : Actor
     ///显示加分特效
     public void ShowBonusEffect(bool bVisible = true)
     {
+        Utility.Show(bonusEffect, bVisible);
         if (TrampleEffectL != null)
         {
             TrampleEffectL.enabled = false;
@@ -252,11 +253,11 @@ public class Player : Actor
     {
         if (TrampleEffectL != null)
         {
-            TrampleEffectL.enabled = true;
+            TrampleEffectL.enabled = bVisible;
         }
         if (TrampleEffectR != null)
         {
-            TrampleEffectR.enabled = true;
+            TrampleEffectR.enabled = bVisible;
         }
 
         // Footsteps and the ground effect are mutually exclusive: showing show-time hides the
