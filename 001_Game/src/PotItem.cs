@@ -80,6 +80,11 @@ public class PotItem : MonoBehaviour
 		label.gameObject.SetActive(flag);
 		potInfo.gameObject.SetActive(true);
 		m_Pot.spriteName = "flowerpot_2";
+		if (reapTimeCoroutine != null)
+		{
+			StopCoroutine(reapTimeCoroutine);
+			reapTimeCoroutine = null;
+		}
 
 		int vipLevel = Singleton<GardenReader>.instance.GetPotVipLevel(index);
 		if (vipLevel != -1)
