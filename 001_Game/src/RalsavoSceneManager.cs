@@ -392,7 +392,7 @@ public class RalsavoSceneManager : SingletonMonoBehaviour<RalsavoSceneManager>
 
     protected void RemoveGameSceneObject()
     {
-        if (goSceneRoot_Game == null)
+        if (goSceneRoot_Game != null)
         {
             goSceneRoot_Game.transform.DetachChildren();
         }
@@ -481,7 +481,7 @@ public class RalsavoSceneManager : SingletonMonoBehaviour<RalsavoSceneManager>
 
     public void RemoveHiddenSceneObject()
     {
-        if(goSceneRoot_Hidden == null)
+        if(goSceneRoot_Hidden != null)
         {
             goSceneRoot_Hidden.transform.DetachChildren();
         }
@@ -558,7 +558,7 @@ public class RalsavoSceneManager : SingletonMonoBehaviour<RalsavoSceneManager>
 
     public void RemoveShowTimeSceneObject()
     {
-        if (goSceneRoot_ShowTime == null)
+        if (goSceneRoot_ShowTime != null)
         {
             goSceneRoot_ShowTime.transform.DetachChildren();
         }
