@@ -142,8 +142,8 @@ public class RankPanelLoveItem : WrapItem
         {
             if (zoneLabel != null)
             {
-                // Reads roleInfo, which throws if roleInfo is null.
-                var zone = ZoneManager.instance.GetZone(itemVo.unit.roleInfo.zoneID);
+                // Reads roleInfo; a null roleInfo shows as an unknown zone.
+                var zone = itemVo.unit.roleInfo == null ? null : ZoneManager.instance.GetZone(itemVo.unit.roleInfo.zoneID);
                 if (zone == null)
                 {
                     zoneLabel.text = "Unknown";
