@@ -149,6 +149,7 @@ public class ReChangeGift : BaseDialogPanel
             GameObject icon = go.transform.Find(i.ToString()).gameObject;
             if (i <= actsubinfo[Convert.ToInt32(go.name)].prizeList.Count)
             {
+                icon.SetActive(true);
                 ItemData item = ItemReader.instance.GetItem(Convert.ToUInt32(actsubinfo[Convert.ToInt32(go.name)].prizeList[i-1].nItemID));
                 if (item == null)
                 { continue; }
