@@ -329,8 +329,8 @@ public class RedPacketProxy : Singleton<RedPacketProxy>
                 info.m_RedBagType = net.resp.arrRedBagSend[i].bagType;
                 info.m_AssetType = net.resp.arrRedBagSend[i].assetType;
                 info.m_Asset = net.resp.arrRedBagSend[i].nAssetTotal;
-                // The resend count is taken from the caught count, not the total count.
-                info.m_count = net.resp.arrRedBagSend[i].nCountCatch;
+                // The resend count is taken from the total count.
+                info.m_count = net.resp.arrRedBagSend[i].nCountTotal;
                 info.m_Random = net.resp.arrRedBagSend[i].nRandom;
                 info.timestamp = net.resp.arrRedBagSend[i].nSendTime;
                 m_ReSendList.Add(info);
@@ -420,7 +420,7 @@ public class RedPacketProxy : Singleton<RedPacketProxy>
 
     /// <summary>
     /// Unlike the first send, this includes the bag id and no message. A success box appears
-    /// whenever there is no transport error, regardless of nErrorCode.
+    /// only when there is no transport error and nErrorCode is EC_SUCCESS.
     /// </summary>
     IEnumerator ReSendRedPacket(RedPacketInfo info)
     {
@@ -434,7 +434,7 @@ public class RedPacketProxy : Singleton<RedPacketProxy>
         req.bRandom = info.m_Random;
         WaitForResp<RALSAVO.PDBSendRedBagReq, RALSAVO.PDBSendRedBagResp> net = new WaitForResp<RALSAVO.PDBSendRedBagReq, RALSAVO.PDBSendRedBagResp>(req);
         yield return CoroutineProvider.instance.StartCoroutine(net);
-        if (net.error == null)
+        if (net.error == null && net.resp.nErrorCode == (int)RALSAVO.EC.EC_SUCCESS)
         {
             //是否成功提示
             MessageBoxManager.instance.ShowMessage(Singleton<StringTableReader>.instance.GetItem("redpacket_success"));
@@ -451,12 +451,11 @@ public class RedPacketProxy : Singleton<RedPacketProxy>
         }
         UIManager.instance.AddPanelStartAsync<OpenPacketPanel>(UIPath.OpenPacketPanel, (panel) =>
         {
-            
+            // The panel component is taken once the async add completes. InitPanel receives
+            // the bag id passed in, plus the owner, message and random values from the last notice.
+            m_OpenPanel = panel;
+            m_OpenPanel.InitPanel(bagID, m_OpenBagOwner, m_OpenBagMessage, m_OpenRandom);
         });
-        // The panel component is fetched right after the async add is started. InitPanel receives
-        // the bag id passed in, plus the owner, message and random values from the last notice.
-        m_OpenPanel = UIManager.instance.GetPanelComp<OpenPacketPanel>(UIPath.OpenPacketPanel);
-        m_OpenPanel.InitPanel(bagID, m_OpenBagOwner, m_OpenBagMessage, m_OpenRandom);
     }
 
     /// <summary>
