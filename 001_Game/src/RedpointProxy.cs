@@ -285,7 +285,7 @@ public class RedpointProxy : Singleton<RedpointProxy>
 	{
         foreach(KeyValuePair<PointTypeKey,List<int>> item in AddUpRedPoints)
         {
-            if (item.Value.Contains((int)type))
+            if (item.Key != type && item.Value.Contains((int)type))
             {
                 int num = 0;
                 foreach(int child in item.Value)
