@@ -147,7 +147,8 @@ public class RescourceAsyncUtil : SingletonMonoBehaviour<RescourceAsyncUtil>
                     // Files whose download already finished are not counted again in the total
                     // size.
                     if (!instance._name2download.ContainsKey(vfd.file) ||
-                        !instance._name2download[vfd.file].IsDone)
+                        !instance._name2download[vfd.file].IsDone ||
+                        !PreLoadManager.instance.LocalHasFile(needDownloadPaths[i]))
                     {
                         totalFiles.Add(vfd);
                         totalSize += vfd.size;
