@@ -62,10 +62,11 @@ public class RoleAttrInfoPanel : BaseDialogPanel {
         mDataChanged = true;
     }
     /// <summary>
-    /// isNPC is not reset here, so a player loaded after an NPC keeps the NPC flag.
+    /// isNPC is cleared here, so a player loaded after an NPC does not keep the NPC flag.
     /// </summary>
     private void InitData(UIData<PlayerPublicInfo> data)
     {
+        mPlayerInfo.isNPC = false;
         mPlayerInfo.Id = data.data.RoleID;
         mPlayerInfo.Name = data.data.Nick;
         mPlayerInfo.Level = data.data.Level;
