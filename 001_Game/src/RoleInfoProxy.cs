@@ -131,10 +131,11 @@ public class RoleInfoProxy : BaseProxy<IRoleInfoProxy>
 
     public void SetNickName()
     {
-        // Needs roleInfo loaded; the input box is seeded from the current nick.
-        Singleton<MessageBoxManager>.instance.ShowTextInputBox(Singleton<StringTableReader>.instance.GetItem("SetNickName"), roleInfo.Nick, Const.maxRoleNameBtyes, (newNickName) =>
+        // The input box is seeded from the current nick, or left empty if roleInfo hasn't loaded.
+        string currentNick = roleInfo != null ? roleInfo.Nick : "";
+        Singleton<MessageBoxManager>.instance.ShowTextInputBox(Singleton<StringTableReader>.instance.GetItem("SetNickName"), currentNick, Const.maxRoleNameBtyes, (newNickName) =>
         {
-            if (roleInfo.Nick != newNickName)
+            if (currentNick != newNickName)
             {
                 SingletonMonoBehaviour<FriendManager>.instance.SetFriendNickName(roleId, newNickName);
             }
