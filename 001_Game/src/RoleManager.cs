@@ -168,7 +168,7 @@ public class RoleManager : NetSingletonMonoBehaviour<RoleManager>
         get
         {
             if (myPlayerData != null
-                && myPlayerData.publicInfo != null)
+                && myPlayerData.privateInfo != null && myPlayerData.privateInfo.privateInfo != null)
             {
                 return myPlayerData.privateInfo.privateInfo.bSVIP;
             }
@@ -705,6 +705,7 @@ public class RoleManager : NetSingletonMonoBehaviour<RoleManager>
         {
             StopAllCoroutines();
             heatBeatEnum = null;
+            repeatAction = null;
             if (SDKManager.HasLoginPanel())
             {
                 StartCoroutine(LoginNetForSDK(userName, passWord, zoneId));
@@ -891,6 +892,7 @@ public class RoleManager : NetSingletonMonoBehaviour<RoleManager>
         CachePlayerList.Clear();
         StopAllCoroutines();
         heatBeatEnum = null;
+        repeatAction = null;
         SingletonMonoBehaviour<ChatManager>.instance.Clear();
         SingletonMonoBehaviour<FriendManager>.instance.Clear();
         Singleton<MissionProxy>.instance.Clear();
@@ -1329,7 +1331,7 @@ public class RoleManager : NetSingletonMonoBehaviour<RoleManager>
 		foreach (int skillId in skillIds)
 		{
 			req.arrSkillID.Add((GameSkillID)skillId);
-			Util.TryAddValue(skillMap, skillId, index);
+			Util.TryAddValue(skillMap, skillId, indexs[index]);
 			index++;
 		}
 		req.arrSlotIdx.AddRange(indexs);
@@ -1417,10 +1419,16 @@ public class RoleManager : NetSingletonMonoBehaviour<RoleManager>
     /// </summary>
     public void ClearRoleCaches()
     {
-        while (CachePlayerList.Count > PlayerCacheNumer)
+        int i = 0;
+        while (CachePlayerList.Count > PlayerCacheNumer && i < CachePlayerList.Count)
         {
-            PlayerPublicInfo role = CachePlayerList[0];
+            PlayerPublicInfo role = CachePlayerList[i];
+            int before = CachePlayerList.Count;
             RemoveRoleFromCache(role.roleKey);
+            if (CachePlayerList.Count == before)
+            {
+                i++;
+            }
         }
     }
 
