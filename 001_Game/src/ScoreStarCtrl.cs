@@ -53,8 +53,8 @@ public class ScoreStarCtrl : MonoBehaviour {
 
 
 	/// <summary>
-	/// Splits score into five stars of score / 5 each, e.g. 23 gives five stars worth 4, so the 3
-	/// left over is never added to the total.
+	/// Splits score into five stars of score / 5 each, e.g. 23 gives four stars worth 4, and the
+	/// last star also carries the remainder, here 7.
 	/// </summary>
 	public void SetScore(int score, Transform startTrans, Transform endTrans) {
 		PlaySoundEffect("effect/pkstar_bg");
@@ -64,7 +64,7 @@ public class ScoreStarCtrl : MonoBehaviour {
 		// leave later and index 4 is last.
 		for (var i = 0; i < 5; ++i) {
 			var star = score / 5;
-			if (a + star > score) {
+			if (i == 4 || a + star > score) {
 				star = score - a;
 			}
 			a += star;
