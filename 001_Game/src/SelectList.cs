@@ -245,7 +245,7 @@ public class SelectList : MonoBehaviour
                 {
                     foreach (var item in blankGameObjects)
                     {
-                        GameObject.Destroy(item);
+                        GameObject.DestroyImmediate(item);
                     }
 
                     blankGameObjects.Clear();
@@ -495,6 +495,7 @@ public class SelectList : MonoBehaviour
         {
             RemoveItem(array[i], false);
         }
+        mSelectedIndex = -1;
     }
 
     public void AddItem(object[] items)
