@@ -62,7 +62,9 @@ public class SpritePet : BasePet
         m_CurClipLength -= Time.deltaTime;
         if (m_CurClipLength <= 0.25f)
         {
+            float idleLeft = m_ProcessIdleLeftTime;
             PlayPetAnim("idle");
+            if (idleLeft != 0f) m_ProcessIdleLeftTime = idleLeft;
         }
     }
 
