@@ -164,8 +164,8 @@ public class SpritePetManager : Singleton<SpritePetManager>
                         SetEulerAngles(player.transform, petProp.rotationY);
                     }
 
-                    // The dancer is given a zero scale while mounted.
-                    player.transform.localScale = new Vector3(0, 0, 0);
+                    // The dancer keeps a unit scale while mounted.
+                    player.transform.localScale = Vector3.one;
                 }
                 else
                 {
@@ -250,9 +250,12 @@ public class SpritePetManager : Singleton<SpritePetManager>
             pet = CreateStandePet(info.key, Control.m_Show3D.layer, Control.m_Show3D.target, Key, message.uuid, false, success);
             // Turns the standing pet 25 degrees for the showcase view and queues a 2.1x scale to
             // apply later.
-            SetEulerAngles(pet.transform, 25);
+            if (pet != null)
+            {
+                SetEulerAngles(pet.transform, 25);
 
-            pet.m_pendingScale = new Vector3(2.1f, 2.1f, 2.1f);
+                pet.m_pendingScale = new Vector3(2.1f, 2.1f, 2.1f);
+            }
         }
 
         return pet;
