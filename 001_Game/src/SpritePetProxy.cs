@@ -1804,7 +1804,7 @@ public class SpritePetProxy : Singleton<SpritePetProxy>
         }
         // Without a pet carried at the start of the dance, no summary is posted and m_prize is
         // kept until the next dance clears it.
-        var carryPropertyOld = GetPet(m_roleId, m_DanceCarryUUID);
+        var carryPropertyOld = GetPet(RoleManager.instance.RoleId, m_DanceCarryUUID);
         if (carryPropertyOld == null)
         {
             yield break;
@@ -1839,7 +1839,7 @@ public class SpritePetProxy : Singleton<SpritePetProxy>
         }
         ChatManager.instance.AddSystemMessage(pendingAwardDesc);
 
-        var property = GetPet(m_roleId, m_DanceCarryUUID);
+        var property = GetPet(RoleManager.instance.RoleId, m_DanceCarryUUID);
         // If the pet is gone, not carried, or being ridden or worn, there is no pet head to speak
         // from, so the text shows over the player's own head instead.
         if (property == null || !property.isCarried || property.isOpenHorseStatus || property.isOpenMedalStatus)
