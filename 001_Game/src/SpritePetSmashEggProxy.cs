@@ -85,6 +85,7 @@ public class SpritePetSmashEggProxy : Singleton<SpritePetSmashEggProxy>
 	/// </summary>
 	public IEnumerator smashEggReq  (uint itemId)
 	{
+		m_uuid = 0;
 		WaitForResp<RALSAVO.PESSmashEggReq,RALSAVO.PESSmashEggResp> smashEggNet = new WaitForResp<RALSAVO.PESSmashEggReq,RALSAVO.PESSmashEggResp>(new PESSmashEggReq() { eggid = (int)itemId },true);
 		
 		yield return CoroutineProvider.instance.StartCoroutine(smashEggNet);
@@ -150,6 +151,7 @@ public class SpritePetSmashEggProxy : Singleton<SpritePetSmashEggProxy>
 	#region 改名相关
 	private void ChangeName(string Name)
 	{
+		if (m_uuid == 0) return;
 		CoroutineProvider.instance.StartCoroutine (ChangeNameReq (m_uuid,Name));
 	}
 	
@@ -283,8 +285,8 @@ public class SpritePetSmashEggProxy : Singleton<SpritePetSmashEggProxy>
 		var data1 = ItemProxy.instance.GetItemUnitByItemID((int)a.itemId);
 		var data2 =ItemProxy.instance.GetItemUnitByItemID((int)b.itemId);
 		
-		if (data1 == null && data2 == null) return -1;
-		if (data1 != null && data2 != null) return -1;
+		if (data1 == null && data2 == null) return 0;
+		if (data1 != null && data2 != null) return 0;
 		if (data1 != null) return 1;
 				
 		return -1;
