@@ -157,7 +157,11 @@ public class StageManager : SingletonMonoBehaviour<StageManager>
             player.shadowType = Actor.DefaultShadowType;
             WeakAction.Execute(OnPlayerCreatedAction, key);
         }
-        // If creation fails, player is null and this line throws.
+        // If creation fails, player is null and null is returned.
+        if (!(bool)player)
+        {
+            return null;
+        }
         VipPlayerBridge vpb = VipPlayerBridge.Get(player.gameObject);
         vpb.UpdateAvatar = true;
         vpb.BindRoleKey(key);
