@@ -363,9 +363,9 @@ public partial class StoreProxy : Singleton<StoreProxy>
         yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
         {
             RespErrorType? net_error = net.error;
-            // The success message and the panel close depend only on the network result. The
-            // server error code is checked separately, just before the coupon is released.
-            if (net_error == null)
+            // The success message and the panel close depend on both the network result and the
+            // server error code.
+            if (net_error == null && net.resp.nErrorCode == 0)
             {
                 Singleton<MessageBoxManager>.GetInstance().ShowStringTableMessage("send_ok");
                 if (eGiveType == GiveType.GIVE)
@@ -393,7 +393,7 @@ public partial class StoreProxy : Singleton<StoreProxy>
             }
             else
             {
-                // After a network failure in the boutique, the mall activity info is reloaded so
+                // After a failed gift in the boutique, the mall activity info is reloaded so
                 // the shown stock matches the server.
                 if (m_StoreTypeEnum == StoreTypeEnum.Boutique && m_storePanel != null)
                 {
