@@ -55,6 +55,9 @@ public class SuviveGamePlayPanel : RPGGamePlayPanel {
 				bluePlayerCount++;
 			}
 		}
+		if (child == null) {
+			return;
+		}
 		child.SetActive (true);
 
 		UserData.Get (child).obj = data;
