@@ -492,8 +492,13 @@ public class TaikoGuidePanel : BaseDialogPanel
 
     public void keyOn(TaikoKeyData data, bool destroy)
     {
-        // Any handled key resumes the track, including a guided note that was paused in the hit
-        // zone.
+        // A short note rated None stays on the list in the hit zone; it is not recycled or reported.
+        if (destroy && data.destroyType == SoundEffectEnum.None && !TaikoWayManager.isLongKey(data))
+        {
+            return;
+        }
+        // Any other handled key resumes the track, including a guided note that was paused in the
+        // hit zone.
         running = true;
         Transform trans = data.go;
         if (trans != null && destroy)
