@@ -5,8 +5,12 @@ public class TakeScreenShot : MonoBehaviour {
 	public Camera takeCamera;//截屏时的坐标转换使用的相机
 	public Texture2D image;
 	public static RenderTexture renderTexure;
-	public int width = Screen.width;//宽度
-	public int height = Screen.height;//高度
+	public int width;//宽度
+	public int height;//高度
+	void Awake(){
+		if (width <= 0) width = Screen.width;
+		if (height <= 0) height = Screen.height;
+	}
 	[ContextMenu("Capture Image")]
 	public void CaptureImage(){
 		image = CaptureImage(takeCamera, width, height);
@@ -98,7 +102,7 @@ public class TakeScreenShot : MonoBehaviour {
 			}
 		}
 
-		return CaptureImage(list, Screen.width, Screen.height);
+		return CaptureImage(list, w, h);
 	}
 
 	/// <summary>
