@@ -50,6 +50,9 @@ public class TeamGamePlayPanel : RPGGamePlayPanel {
 				bluePlayerCount++;
 			}
 		}
+		if (child == null) {
+			return;
+		}
 		child.SetActive (true);
 		
 		UserData.Get (child).obj = data;
