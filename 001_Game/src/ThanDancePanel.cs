@@ -350,9 +350,9 @@ public class ThanDancePanel : BaseDialogPanel
 			GameInfoLabel.text = Singleton<StringTableReader>.instance.GetItem("ThanDanceNextLeg", timeStr);
 		}
 
-		// Waits one second once and then ends, so the label is set once per call rather than
-		// ticking.
+		// Waits one second and then runs again, so the label ticks until the start time passes.
 		yield return StartCoroutine (new WaitForRealSecends(1.0f));
+		StartCoroutine (StartBeginGameCountDown(startTime, endTime, season));
 
 	}
 
@@ -376,6 +376,7 @@ public class ThanDancePanel : BaseDialogPanel
 		GameInfoLabel.text = Singleton<StringTableReader>.instance.GetItem("ThanDanceGameTime", timeStr);
 
 		yield return StartCoroutine (new WaitForRealSecends(1.0f));
+		StartCoroutine (StartEndGameCountDown(endTime));
 	}
 
 	IEnumerator StartGame()
