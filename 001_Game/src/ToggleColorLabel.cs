@@ -34,6 +34,10 @@ public class ToggleColorLabel : MonoBehaviour
                 EventDelegate.Add(dragToggle.onChange, ToggleChange);
             }
         }
+        else
+        {
+            EventDelegate.Add(toggle.onChange, ToggleChange);
+        }
 
         label = GetComponent<UILabel>();
 
