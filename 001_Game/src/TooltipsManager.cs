@@ -37,7 +37,10 @@ public class TooltipsManager : SingletonMonoBehaviour<TooltipsManager>
     {
         Hide();
         currentTootips = GetOrCreate(ToolTipType.Text);
-        currentTootips.Show(tips);
+        if (currentTootips != null)
+        {
+            currentTootips.Show(tips);
+        }
     }
 
 	public void ShowRoleAsset(GameObject go, AssetType assetType)
