@@ -374,7 +374,7 @@ public class TouchMoveCamera : MonoBehaviour
             {
                 position = rotation * new Vector3(0.0f, 0.0f, -distance) + target.position + offset;
 
-                target.rotation = rotation;
+                transform.rotation = rotation;
 
                 transform.position = Vector3.Lerp(transform.position, position, Time.deltaTime * 5);
             }
