@@ -22,6 +22,7 @@ public class TourPanel : BaseDialogPanel
 
 	void WrapInitRenderHandler(GameObject go, int realIndex, int rowIndex)
 	{
+		UIEventListener.Get(go).onClick -= RenderClickHandler;
 		UIEventListener.Get(go).onClick += RenderClickHandler;
 	}
 
