@@ -326,9 +326,9 @@ public class TransactionProxy : Singleton<TransactionProxy>
             }
             if (isMineItemConfirm && isYourItemConfirm)
             {
-                // Once ConfirmTransfered is reached, a later update where both item confirms are
-                // still set must not drop the button back to ConfirmTransfer.
-                if (currentButtonState == ConfirmStateType.ConfirmTransfered)
+                // Once ConfirmTransfered is reached, a later update where both item confirms and our
+                // trade confirm are still set must not drop the button back to ConfirmTransfer.
+                if (currentButtonState == ConfirmStateType.ConfirmTransfered && isMineTransConfirm)
                 {
                     return;
                 }
