@@ -81,10 +81,10 @@ public class TurnAroundCardPanel : BasePanel
         // B,C,A.
         List<ItemBase> tempItemList = ItemBase.ParseItemList(endNoti.arrFlopItem);
         arrFlopItems.AddRange(tempItemList);
-        // Requires at least one flop item; an empty list throws here, and selectIndex must be no
-        // greater than the remaining count for Insert.
+        // Requires at least one flop item; an empty list throws here. selectIndex is capped at the
+        // remaining count for Insert.
         arrFlopItems.Remove(tempItemList[0]);
-        arrFlopItems.Insert(selectIndex, tempItemList[0]);
+        arrFlopItems.Insert(Mathf.Min(selectIndex, arrFlopItems.Count), tempItemList[0]);
 
         int index = 0;
         foreach (ItemBase flopItem in arrFlopItems)
@@ -276,10 +276,10 @@ public class TurnAroundCardPanel : BasePanel
         Utility.Hide(countLabel.gameObject);
 
         // Falls back to three cards when no notice data has arrived; otherwise the random pick
-        // ranges over the item count, which can exceed the number of cards.
+        // ranges over the item count, capped at the number of cards.
         int maxLen = 3;
         if (endNoti != null) {
-            maxLen = endNoti.arrFlopItem.Count;
+            maxLen = Mathf.Min(endNoti.arrFlopItem.Count, cards.Length);
         }
         int randomIndex = Random.Range(0, maxLen);
 
