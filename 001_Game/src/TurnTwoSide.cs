@@ -14,13 +14,13 @@ public class TurnTwoSide : MonoBehaviour
     }
 
     /// <summary>
-    /// eulerAngles.y lies in 0–360, so the back shows for any y from 90 up. A rotation of -30 reads
-    /// as 330 and shows the back.
+    /// eulerAngles.y lies in 0–360, so the back shows for y from 90 to 270. A rotation of -30 reads
+    /// as 330 and shows the front.
     /// </summary>
     void LateUpdate()
     {
         //执行转换
-        if (transform.localRotation.eulerAngles.y >= 90)
+        if (transform.localRotation.eulerAngles.y >= 90 && transform.localRotation.eulerAngles.y <= 270)
         {
             Utility.Show(back);
         }
