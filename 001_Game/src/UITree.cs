@@ -84,6 +84,7 @@ public class UITree : MonoBehaviour
 
     List<UITreeItem> allItems = new List<UITreeItem>();
     List<UITreeItem> ActiveItems = new List<UITreeItem>();
+    HashSet<UITreeData> laidOutData = new HashSet<UITreeData>();
 
     void Awake()
     {
@@ -100,7 +101,7 @@ public class UITree : MonoBehaviour
 
     /// <summary>
     /// Rows are laid out in allItems order, which is depth-first with each parent before its
-    /// children. A row is placed only when it has no parent or its direct parent is expanded. Y
+    /// children. A row is placed only when it has no parent or its direct parent is expanded and placed. Y
     /// grows downward as negative values. For example, three 40-high rows with offsetY 5 sit at 0,
     /// -45 and -90, giving a height of 135, which includes the trailing gap. Skipped rows keep
     /// their old position.
@@ -111,10 +112,12 @@ public class UITree : MonoBehaviour
         float totalHeight = 0;
         float startX = 0;
         float startY = 0;
+        laidOutData.Clear();
         foreach (var data in allItems)
         {
-            if (data.parentData == null || data.parentData.expand)
+            if (data.parentData == null || (data.parentData.expand && laidOutData.Contains(data.parentData)))
             {
+                laidOutData.Add(data.treeData);
                 maxWidth = Mathf.Max(maxWidth, startX + data.size.x);
                 data.position = new Vector3(startX, startY);
                 startY -= data.size.y + this.offsetY;
@@ -135,7 +138,7 @@ public class UITree : MonoBehaviour
     /// </summary>
     bool IsVisable(UITreeItem data)
     {
-        if (data.parentData == null || data.parentData.expand)
+        if (laidOutData.Contains(data.treeData))
         {
             if (this.scrollView == null) return true;
             if (this.panel == null) return true;
