@@ -92,7 +92,7 @@ public class UVSprite : MonoBehaviour
 	{
 		if (this.bPlayingX || this.bPlayingY)
 		{
-			if (this.UseX)
+			if (this.UseX && this.bPlayingX)
 			{
 				// smoothDeltaTime evens out frame spikes, so the offset advances at a steadier
 				// rate than with deltaTime.
@@ -135,7 +135,7 @@ public class UVSprite : MonoBehaviour
 					}
 				}
 			}
-			if (this.UseY)
+			if (this.UseY && this.bPlayingY)
 			{
 				this.OffsetY += this.SpeedY * Time.smoothDeltaTime;
 				if (this.SpeedY > 0f)
