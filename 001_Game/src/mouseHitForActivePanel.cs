@@ -100,8 +100,8 @@ public class MouseHitForActivePanel : BasePanel
             (int)m_actKey._actSubType, 
             m_actKey._startTime));
 
-        // Removed again in OnDestroy; the handler reads m_itemCost, so it assumes the info reply
-        // has arrived first.
+        // Removed again in OnDestroy; the handler reads m_itemCost, so it does nothing until the
+        // info reply has set it.
         Singleton<ItemProxy>.instance.ItemChangeHandler += this.CheckItemChange;
     }
 
@@ -898,7 +898,7 @@ public class MouseHitForActivePanel : BasePanel
 
     void CheckItemChange()
     {
-        if(itemNumLabel != null)
+        if(itemNumLabel != null && m_itemCost != null)
         {
             int itemCount = Singleton<ItemProxy>.instance.GetItemCountByItemID(m_itemCost.nItemID, 0);
             itemNumLabel.text = itemCount.ToString();
