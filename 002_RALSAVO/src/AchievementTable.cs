@@ -126,7 +126,7 @@ public class AchievementTable : Singleton<AchievementTable>, TableInterface {
         {
             if ( item.Key.type == type )
             {
-                maxlevel = ( item.Key.level > prelevel )? item.Key.level : prelevel;
+                maxlevel = ( item.Key.level > maxlevel )? item.Key.level : maxlevel;
                 prelevel = item.Key.level;
             }
         }
