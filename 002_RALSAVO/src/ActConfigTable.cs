@@ -254,10 +254,10 @@ public class ActConfigTable : Singleton<ActConfigTable>, TableInterface
         row.Subttl = br.ReadString();
         row.Title = br.ReadString();
         row.Mode = br.ReadUInt32();
-        row.StartTime = br.ReadUInt32();
-        row.StartTime = br.ReadUInt32();
+        row.ExtraStartTime = br.ReadUInt32();
+        row.ExtraEndTime = br.ReadUInt32();
         string b = br.ReadString();
-        row.TimePrizeList = GetUseItemListTry(s, 0);
+        row.TimePrizeList = GetItemListTry(b, 0);
 	}
 
 
@@ -356,9 +356,9 @@ public class ActConfigTable : Singleton<ActConfigTable>, TableInterface
            
             {
                 string temp = record.GetAttribute("PreTime");
-                if (temp == "1")
+                DateTime ret;
+                if (DateTime.TryParse(temp, out ret))
                 {
-                    DateTime ret = DateTime.Parse(temp);
                     UInt32 temp1 = Convert.ToUInt32((ret - time).TotalSeconds);
                     db.bw.Write(temp1);
                 }
