@@ -114,7 +114,7 @@ public sealed class AssetBundleRefObject : IDisposable
 
             if (refTimer == null)
             {
-                refTimer = new System.Timers.Timer(timerCountDownUnit);
+                refTimer = new System.Timers.Timer(timerCountDownUnit * _timerCountDown);
                 refTimer.AutoReset = true;
                 //   set up ontimer   event  tracker
                 refTimer.Elapsed += this.OnTimer;
