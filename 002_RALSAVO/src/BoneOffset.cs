@@ -131,6 +131,10 @@ public class BoneOffset : MonoBehaviour {
         totalWeight = 0;
         weight = 0;
         playingStates.Clear();
+        if (anim == null)
+        {
+            return;
+        }
         //过滤生效的动作
         System.Collections.IEnumerator em = anim.GetEnumerator();
         while (em.MoveNext())
