@@ -120,12 +120,11 @@ public class CodeEngine
             return;
         }
 
-        // The length counts characters plus one, not encoded bytes, so multibyte text in
-        // Encoding.Default can give a mismatch with what follows; Convert.ToInt16 throws past
+        // The length counts encoded bytes in Encoding.Default plus one; Convert.ToInt16 throws past
         // 32767.
-        strLen = Convert.ToInt16(data.Length + 1); //+1为编码增加一个结尾0
-        CodeEngine.Encode(ref buf, ref offset, strLen);
         byte[] outByte = Encoding.Default.GetBytes(data);
+        strLen = Convert.ToInt16(outByte.Length + 1); //+1为编码增加一个结尾0
+        CodeEngine.Encode(ref buf, ref offset, strLen);
 
         for (int i = 0; i < outByte.Length; i++)
         {
