@@ -219,9 +219,9 @@ public class ForceUpdateRuleDescTable : Singleton<ForceUpdateRuleDescTable>, Tab
                     Helper.bw.Write(2);
                 else
                 {
-                    // On an unknown alignment no int is written, so every following field of the
-                    // file is shifted and the reader misparses the rest.
+                    // An unknown alignment is written as left so the following fields stay aligned.
                     DebugerLog.LogError("align error");
+                    Helper.bw.Write(0);
                 }
 
                 Helper.bw.Write(int.Parse(item.iSpaceY));
