@@ -84,7 +84,7 @@ public static class GameUtils
             {
                 for (int i = 0; i < (int)parent.transform.childCount; i++)
                 {
-                    resluts.AddRange(FindGameObjectsInChildrenContainsByName(parent.transform.GetChild(i).gameObject, name));
+                    resluts.AddRange(FindGameObjectsInChildrenCondByName(parent.transform.GetChild(i).gameObject, name, cond));
                 }
             }
         }
@@ -222,6 +222,7 @@ public static class GameUtils
                 else  
                 {  
                     _progressTime = 0.0f;   
+                    _totalTime = 0.0f;
                 }   
             } 
             yield return new WaitForEndOfFrame();   
