@@ -204,8 +204,8 @@ public class GoodsData
             }
         }
         // Quantities that are not listed are priced by scaling the default for count items only.
-        // Time items return null. If there is no default option, this dereferences null.
-        if (retPriceInfo == null && this.item.useMeans != GoodsUseMeans.EnmUseMeans_Time)
+        // Time items return null. If there is no default option, this returns null.
+        if (retPriceInfo == null && this.item.useMeans != GoodsUseMeans.EnmUseMeans_Time && this.priceInfos.Count > 0)
         {
             retPriceInfo = this.defaultPrice.cloneByNum(_quantity, 1.0f);
         }
