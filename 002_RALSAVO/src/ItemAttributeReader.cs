@@ -154,7 +154,7 @@ public class ItemAttributeReader : Singleton<ItemAttributeReader>, TableInterfac
                     attrList.Add(string.Empty);
                 }
                
-                for (int j = 0; j < attrList.Count; ++j)
+                for (int j = 0; j < s_attrCol; ++j)
                 {
                     if (attrList[j] == string.Empty)
                     {
