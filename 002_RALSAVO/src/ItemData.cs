@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using sdolib;
 using UnityEngine;
@@ -119,7 +120,8 @@ public class ItemData
                         continue;
                     }
                     int valueCheck = 0;
-                    if (!int.TryParse(kv[0], out valueCheck) || !int.TryParse(kv[1], out valueCheck))
+                    uint keyCheck = 0;
+                    if (!(valueSection == 16 ? uint.TryParse(kv[0], NumberStyles.HexNumber, CultureInfo.InvariantCulture, out keyCheck) : int.TryParse(kv[0], out valueCheck)) || !int.TryParse(kv[1], out valueCheck))
                     {
                         UnityEngine.Debug.LogError("！！！！！！！！！！！！！！！！！！！！！！！！     阿福，报错了……， SpParm error itemid:  " + Id + "    itemname  :"+ Name);
                         continue;
