@@ -64,12 +64,13 @@ public class LabelTable  : Singleton<LabelTable>,TableInterface
 		
 
 	/// <summary>
-	/// Only m_Datas is cleared; type_Datas and infoDic keep old entries, so a second call throws on
-	/// duplicate keys.
+	/// m_Datas, type_Datas and infoDic are all cleared first, so the table can be read again.
 	/// </summary>
 	public void ReadBinary()
 	{
 		m_Datas.Clear();
+		type_Datas.Clear();
+		infoDic.Clear();
 
 		XmlDataUtility assetFile = new XmlDataUtility();
 		System.IO.BinaryReader br = assetFile.BeginReaderBinary(GetBinPath());

@@ -74,9 +74,9 @@ public class OpenModuleTable : Singleton<OpenModuleTable>, TableInterface
 
     public void ReadBinary()
     {
-        // Only u_Datas is cleared, so a second ReadBinary call appends each row to m_TypeDatas
-        // again.
+        // Both u_Datas and m_TypeDatas are cleared, so the table can be read again.
         u_Datas.Clear();
+        m_TypeDatas.Clear();
 
         XmlDataUtility binReader = new XmlDataUtility();
 

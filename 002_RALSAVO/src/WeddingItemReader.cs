@@ -166,6 +166,7 @@ public class WeddingItemReader : Singleton<WeddingItemReader>, TableInterface
     public void ReadBinary()
     {
         m_Datas.Clear();
+        m_WeddingAvatars.Clear();
 
         XmlDataUtility xmlDataUtility = new XmlDataUtility();
 
@@ -177,8 +178,7 @@ public class WeddingItemReader : Singleton<WeddingItemReader>, TableInterface
             TInfo info = new TInfo();
 
             ReadItem(br, ref info);
-            // Step 2 items are also collected as wedding avatars. This list is not cleared on
-            // reload, so reading twice duplicates its entries.
+            // Step 2 items are also collected as wedding avatars.
             if (info.key.step == 2)
             {
                 m_WeddingAvatars.Add(info.itemId);
