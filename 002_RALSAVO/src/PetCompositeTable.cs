@@ -175,8 +175,8 @@ public class PetCompositeTable : Singleton<PetCompositeTable>, TableInterface
                 Debug.LogError(string.Format("peripheralConfig Table <Composite> --> id = {0}, itemId Error!", id));
                 return;
             }
-            // The count is written before parsing, and ids that fail TryParse are skipped, so a
-            // bad id leaves fewer values than the count says.
+            // The count is written before parsing, and an id that fails TryParse logs an error
+            // and stops the export.
             binReader.bw.Write(itemIdSplit.Length);
             for (int i = 0; i < itemIdSplit.Length; i++)
             {
@@ -184,6 +184,11 @@ public class PetCompositeTable : Singleton<PetCompositeTable>, TableInterface
                 if (uint.TryParse(itemIdSplit[i], out item))
                 {
                     binReader.bw.Write(item);
+                }
+                else
+                {
+                    Debug.LogError(string.Format("peripheralConfig Table <Composite> --> id = {0}, itemId Error!", id));
+                    return;
                 }
             }
 
