@@ -176,11 +176,10 @@ public class PetInteractiveReader : Singleton<PetInteractiveReader>, TableInterf
                 }
 
                 //acti tooltip
-                string desc = ac.InnerText;
+                string desc = ac != null ? ac.InnerText : string.Empty;
                 if (desc == string.Empty)
                 {
-                    sdolib.DebugerLog.LogWarning("没有翻译的：key = "+ ac.InnerText + "value = " + ac.InnerText);
-                    desc = ac.InnerText;
+                    sdolib.DebugerLog.LogWarning("没有翻译的：key = "+ desc + "value = " + desc);
                 }
                 // One description is added per row, so description and action counts can differ
                 // for a key.
