@@ -507,12 +507,14 @@ public class ResourceManager : Singleton<ResourceManager>
 	public IEnumerator WaitForLoadAsync(string name, bool autoStart = true, bool highPriority= false)
 	{
 
-		LoadAsync(name,autoStart);
+		AssetsData data = LoadAsync(name,autoStart);
 		if(highPriority)
 		SetHighPriority(name);
-		// Polls once a frame and never times out; if the download fails or the name is never
-		// queued (empty URL), the asset is never stored and this loops forever.
-		while (!IsLoaded(name))
+		// Polls once a frame and never times out; it also ends when the download has finished
+		// without storing the asset, or at once when the name could not be queued (empty URL).
+		if (data == null)
+			yield break;
+		while (!IsLoaded(name) && !data.Loaded)
 		{
 			yield return null;
 		}
