@@ -186,9 +186,10 @@ public class RuleDescReader : Singleton<RuleDescReader>,TableInterface
                 }
                 else 
                 {
-                    // An unknown alignment writes nothing here, so the following fields shift and
-                    // the reader goes out of step.
+                    // An unknown alignment is written as left, so the following fields keep
+                    // their place and the reader stays in step.
                     DebugerLog.LogError("align error");
+                    writer.bw.Write(0);
                 }
                 writer.bw.Write(int.Parse(info.iSpaceY));
             }
