@@ -762,6 +762,11 @@ public class StageInfoReader : Singleton<StageInfoReader>, TableInterface
         m_Datas.Clear();
         XmlDataUtility data = new XmlDataUtility();
         BinaryReader stream = data.BeginReaderBinary(GetBinPath());
+        if (stream == null)
+        {
+            InitStages();
+            return;
+        }
         int count = 0;
         count = stream.ReadInt32();
         for (int i = 0; i < count; ++i)
