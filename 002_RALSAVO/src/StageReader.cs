@@ -416,12 +416,12 @@ public class StageReader : Singleton<StageReader>, TableInterface
                 if (!string.IsNullOrEmpty(danceGrade))
                 {
                     // The reader expects exactly six ints here; each '|' entry writes three, so
-                    // the attribute must hold exactly two entries to keep the stream aligned.
+                    // exactly two entries are written: missing ones become zeros, extras are ignored.
                     // Short entries are padded with leading zeros, e.g. "5" writes 0,0,5.
                     string[] dgs = danceGrade.Split('|');
-                    for (int i = 0; i < dgs.Length; i++)
+                    for (int i = 0; i < 2; i++)
                     {
-                        string[] dgv = dgs[i].Split(',');
+                        string[] dgv = i < dgs.Length ? dgs[i].Split(',') : new string[0];
                         if (dgv.Length >= 3)
                         {
                             xdu.bw.Write(Int32.Parse(string.IsNullOrEmpty(dgv[0]) ? "0" : dgv[0]));
