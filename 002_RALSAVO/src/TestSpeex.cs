@@ -52,8 +52,8 @@ public class TestSpeex : MonoBehaviour
             for (int i = 0; i < samples.Length; i++)
             {
                 var value = (short)(samples[i] * 32767);
-                shortBytes[i * 2] = (byte)(value % 256);
-                shortBytes[i * 2 + 1] = (byte)(value / 256);
+                shortBytes[i * 2] = (byte)(value & 0xFF);
+                shortBytes[i * 2 + 1] = (byte)((value >> 8) & 0xFF);
             }
 
             var encodedBytes = speex.Encode(shortBytes);
