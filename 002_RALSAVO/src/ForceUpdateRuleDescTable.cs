@@ -132,10 +132,10 @@ public class ForceUpdateRuleDescTable : Singleton<ForceUpdateRuleDescTable>, Tab
                 XmlElement cell = (XmlElement)cells.Item(nextcell);
                 string Index = cell.GetAttribute("ss:Index");
 
-                // With no ss:Index the first cell holds the key, so the description starts at the
-                // second cell; an explicit index means the key column was left blank and the row
-                // continues the previous key.
-                if (Index == string.Empty)
+                // With no ss:Index or an ss:Index of 1 the first cell holds the key, so the
+                // description starts at the second cell; any other index means the key column was
+                // left blank and the row continues the previous key.
+                if (Index == string.Empty || Index == "1")
                     nextcell++;
 
                 if (Index == string.Empty || Index == "1")

@@ -154,13 +154,13 @@ public class LoadTipsReader : Singleton<LoadTipsReader>, TableInterface
 				XmlNodeList cells = ((XmlElement)row).GetElementsByTagName("Cell");
 				int cellIdx = 0;
 				XmlElement keyCell = (XmlElement)cells.Item(cellIdx);
-				// A cell with ss:Index set means earlier cells were left empty, so the type column
-				// is absent and the row belongs to the current type.
+				// A cell with ss:Index past 1 means earlier cells were left empty, so the type
+				// column is absent and the row belongs to the current type.
 				string index = keyCell.GetAttribute("ss:Index");
-				if (index == string.Empty)
+				if (index == string.Empty || index == "1")
 				{
-					// With no index the first cell is the type name, so rate and text start one
-					// cell later.
+					// With no index or index 1 the first cell is the type name, so rate and text
+					// start one cell later.
 					++cellIdx;
 				}
 				if (index == string.Empty || index == "1")

@@ -106,10 +106,10 @@ public class PetInteractiveReader : Singleton<PetInteractiveReader>, TableInterf
                 
                 //阅读规则描述
                 XmlElement key = (XmlElement)cellList.Item(cellIndex);
-                // A first cell with no ss:Index holds the row key; an ss:Index of "1" is also read
-                // as the key cell, but the cell pointer stays on it.
+                // A first cell with no ss:Index or an ss:Index of "1" holds the row key, so the
+                // cell pointer moves past it.
                 string index = key.GetAttribute("ss:Index");
-                if (index == string.Empty)
+                if (index == string.Empty || index == "1")
                 {
                     cellIndex++;
                 }

@@ -96,11 +96,11 @@ public class RuleDescReader : Singleton<RuleDescReader>,TableInterface
                 XmlNodeList list = ((XmlElement)row).GetElementsByTagName("Cell");
                 int count = 0;
 
-                // A first cell without ss:Index is the key column; with ss:Index the key is absent
-                // and that cell is already the description.
+                // A first cell without ss:Index or with ss:Index 1 is the key column; with another
+                // ss:Index the key is absent and that cell is already the description.
                 XmlElement key = (XmlElement)list.Item(count);
                 string rowIndex = key.GetAttribute("ss:Index");
-                if (rowIndex == string.Empty)
+                if (rowIndex == string.Empty || rowIndex == "1")
                 {
                     count++;
                 }

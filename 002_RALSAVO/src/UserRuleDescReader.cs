@@ -112,10 +112,10 @@ public class UserRuleDescReader : Singleton<UserRuleDescReader>, TableInterface
 				int j = 0;
 				XmlElement firstElement = (XmlElement)child.Item(j);
 
-				// A spreadsheet may leave out ss:Index. When it is missing, the first cell is the
+				// A spreadsheet may leave out ss:Index. When it is missing or 1, the first cell is the
 				// key column, so the data columns start at j = 1.
 				string curIndex = firstElement.GetAttribute("ss:Index");
-				if(curIndex == string.Empty) j ++;
+				if(curIndex == string.Empty || curIndex == "1") j ++;
 
 				// 这个节点里面的index可能被省略
 				if(curIndex == string.Empty || curIndex == "1")
