@@ -97,7 +97,8 @@ public class ZipCompress : libSpeex.ICompress
                 inFile = inFile + "temp";
                 // When input and output are the same path, the source is first renamed with a
                 // "temp" suffix so the output can be created at the original path. The renamed
-                // copy is deleted at the end, before any collected error is rethrown.
+                // copy is deleted at the end on success, or moved back on failure, before any
+                // collected error is rethrown.
                 File.Move(outFile, inFile);
                 exchange = true;
             }
@@ -130,7 +131,15 @@ public class ZipCompress : libSpeex.ICompress
             }
             if (exchange)
             {
-                File.Delete(inFile);
+                if (string.IsNullOrEmpty(errorMsg))
+                {
+                    File.Delete(inFile);
+                }
+                else
+                {
+                    File.Delete(outFile);
+                    File.Move(inFile, outFile);
+                }
             }
         }
         else
