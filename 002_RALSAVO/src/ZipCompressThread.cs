@@ -96,6 +96,8 @@ public class ZipCompressThread : IEnumerator {
 			// Asking for the same job again while it is still queued adds nothing.
 			if(!allCompress.Contains(this))
 			{
+				completed = false;
+				error = null;
 				allCompress.Add(this);	
 			}
 		}
@@ -110,6 +112,8 @@ public class ZipCompressThread : IEnumerator {
 		{
 			if(!allCompress.Contains(this))
 			{
+				completed = false;
+				error = null;
 				allCompress.Add(this);	
 			}
 		}
