@@ -475,6 +475,14 @@ public class PetTests : IDisposable
     }
 
     [Fact]
+    public void APetLeftIdleOnThePetPanelSaysItsIdleLine()
+    {
+        SpritePetMainPanel pets = HatchMimi("idlepet");
+        // The idle clip replays as it ends while its 8 to 15 seconds of idle run on; then the pet talks.
+        Assert.True(EngineLoop.RunUntil(() => pets.m_PetChat.m_Label.text == "What shall we do today?", 40f));
+    }
+
+    [Fact]
     public void MyLoversPetShowsOnThePetPanelsLoverTab()
     {
         var heard = new System.Collections.Generic.List<byte[]>();
