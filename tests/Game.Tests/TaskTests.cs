@@ -81,6 +81,17 @@ public class TaskTests : IDisposable
     }
 
     [Fact]
+    public void MainTasksWaitingForTheirPrizesListTheFirstGroupsTaskFirst()
+    {
+        DailyActivePanel panel = OpenTaskPanel("sorter");
+        // Opening the task list completes three main tasks of the sheet, all waiting for their prizes: the 201 group's
+        // task is listed first.
+        Assert.True(ZoneListener.Pump(() => MainTaskRow(panel, "Your tasks") != null && MainTaskRow(panel, "The arena") != null && MainTaskRow(panel, "The dance battle") != null));
+        CustomBaseItem first = panel.transform.Find("mainTask/list/grid").GetComponent<CustomGrid>().getCellLists().Find(r => r.gameObject.activeSelf);
+        Assert.Equal("Your tasks", first.transform.Find("name").GetComponent<UILabel>().text);
+    }
+
+    [Fact]
     public void ExperienceInAMainTasksPrizeRaisesTheLevelWithItsNoticeAndTheFeatureItUnlocks()
     {
         DailyActivePanel panel = OpenTaskPanel("climber");
