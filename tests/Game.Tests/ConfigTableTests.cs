@@ -36,6 +36,34 @@ public class ConfigTableTests
         }
     }
 
+    [Fact]
+    public void AnActivityKeepsTheStartTimeOfItsSheetRow()
+    {
+        WithFreshTables(() =>
+        {
+            // Row 201 runs from 2026-01-01 to 2030-12-31; its empty extra times must not replace its start.
+            ActVo login = new ActConfigTable().GetItem(201);
+            Assert.Equal((uint)(new DateTime(2030, 12, 31) - new DateTime(2026, 1, 1)).TotalSeconds, login.EndTime - login.StartTime);
+        });
+    }
+
+    /// <summary>Runs read with the shipped sheets and a new, empty persistent folder, which is deleted afterwards.</summary>
+    static void WithFreshTables(Action read)
+    {
+        string persistent = Path.Combine(Path.GetTempPath(), "game-tables-" + Guid.NewGuid().ToString("N"));
+        EngineLoop.Reset();
+        EngineLoop.Configure(FindRepoData(), persistent, Path.Combine(persistent, "StreamingAssets"));
+        ResourceManager.MultiPackagePathFunction = Singleton<MultiPackageFileManager>.instance.AddFile;
+        try
+        {
+            read();
+        }
+        finally
+        {
+            Directory.Delete(persistent, true);
+        }
+    }
+
     static string FindRepoData()
     {
         for (DirectoryInfo d = new DirectoryInfo(AppContext.BaseDirectory); d != null; d = d.Parent)
