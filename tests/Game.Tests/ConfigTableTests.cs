@@ -47,6 +47,19 @@ public class ConfigTableTests
         });
     }
 
+    [Fact]
+    public void TheLabelTableCanBeReadAgain()
+    {
+        WithFreshTables(() =>
+        {
+            // A reload of the configuration reads every registered table once more.
+            LabelTable labels = new LabelTable();
+            labels.ReadBinary();
+            Assert.Equal(4, labels.getInfoByMinType(1).Count);
+            Assert.Equal("Cheerful", labels.getDataById(1).name);
+        });
+    }
+
     /// <summary>Runs read with the shipped sheets and a new, empty persistent folder, which is deleted afterwards.</summary>
     static void WithFreshTables(Action read)
     {
