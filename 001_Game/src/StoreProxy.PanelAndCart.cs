@@ -5,7 +5,7 @@ using RALSAVO;
 using UnityEngine;
 
 /// <summary>
-/// Store part three: opening the store and binding its panel, the cart and the checkout list,
+/// The store's set-up and events, opening the store and binding its panel, the cart and the checkout list,
 /// try-on wearing, and the item helpers (rarity sprites and colours, goods money and prices) that
 /// other screens call.
 /// </summary>
