@@ -164,7 +164,7 @@ public class DestroyItemExPanel : BaseDialogPanel
 	/// </summary>
 	private void InitMaterial()
 	{
-		for (int i = 0; i < 12; i++)
+		for (int i = 0; i < ms_MaterialCount; i++)
 		{
 			MaterialItem materialItem = new MaterialItem();
 			if (i == 0)
