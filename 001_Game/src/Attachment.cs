@@ -20,7 +20,7 @@ public class Attachment : MonoBehaviour
         {
             Destroy(mBody);
         }
-        mBody = Instantiate(obj) as GameObject;
+        mBody = Instantiate(obj);
         Utility.Attach(gameObject, mBody);
         CSTransform.SetLayer(mBody, gameObject.layer, true);
     }

@@ -24,7 +24,7 @@ public class ComicManager : SingletonMonoBehaviour<ComicManager>
         {
             return null;
         }
-        go = Utility.Attach(parent != null ? parent.gameObject : gameObject, (GameObject)Instantiate(prefab));
+        go = Utility.Attach(parent != null ? parent.gameObject : gameObject, Instantiate(prefab));
         go.name = name;
         mComics[name] = go;
         return go;

@@ -88,7 +88,7 @@ public class DJBelroraPanel : BasePanel
             return null;
         }
         DJSlot slot = (m_Slots != null && vo.slot >= 0 && vo.slot < m_Slots.Length) ? m_Slots[vo.slot] : null;
-        DJKey key = (DJKey)Object.Instantiate(prefab, slot != null ? slot.transform : transform);
+        DJKey key = Object.Instantiate(prefab, slot != null ? slot.transform : transform);
         vo.view = this;
         vo.hostSlot = slot;
         vo.groupId = groupId;
@@ -186,7 +186,7 @@ public class DJBelroraPanel : BasePanel
             return null;
         }
         Transform parent = (m_Slots != null && slot >= 0 && slot < m_Slots.Length) ? m_Slots[slot].transform : transform;
-        GameObject effect = (GameObject)Object.Instantiate(prefab, parent);
+        GameObject effect = Object.Instantiate(prefab, parent);
         if (lifeTime > 0)
         {
             Object.Destroy(effect, lifeTime);

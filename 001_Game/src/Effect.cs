@@ -79,7 +79,7 @@ public class Effect : MonoBehaviour
         {
             if (asset == null)
                 continue;
-            GameObject part = Object.Instantiate(asset) as GameObject;
+            GameObject part = Object.Instantiate(asset);
             Utility.Attach(gameObject, part);
             part.transform.localPosition = asset.transform.localPosition;
             part.transform.localRotation = asset.transform.localRotation;

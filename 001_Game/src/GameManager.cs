@@ -90,7 +90,7 @@ public class GameManager : SingletonBehaviour<GameManager>
 		GameObject managers;
 		if (ManagerPrefab != null)
 		{
-			managers = (GameObject)Instantiate(ManagerPrefab);
+			managers = Instantiate(ManagerPrefab);
 		}
 		else
 		{

@@ -32,7 +32,7 @@ public class GameObjectPool
             go = m_Stored.Pop();
         if (go == null)
         {
-            go = Object.Instantiate(m_Template) as GameObject;
+            go = Object.Instantiate(m_Template);
             m_Made.Add(go);
         }
         Transform t = go.transform;

@@ -59,7 +59,7 @@ public class Monster : Entity
             sdolib.DebugerLog.LogError("Monster.AddBody: " + mModelPath + " doesn't exist!");
             return;
         }
-        EntityRoot = Object.Instantiate(asset) as GameObject;
+        EntityRoot = Object.Instantiate(asset);
         EntityRoot.name = "EntityRoot";
         Utility.Attach(gameObject, EntityRoot);
         CSTransform.Reset(EntityRoot.transform);
