@@ -29,7 +29,7 @@ public class ItemTipsBridge : MonoBehaviour
         if (m_BagItem && id is ulong)
         {
             RALSAVO.ItemUnit unit = Singleton<ItemProxy>.instance.GetItemUnit((ulong)id);
-            id = unit != null ? (object)(uint)unit.nItemID : null;
+            id = unit != null ? (uint)unit.nItemID : null;
         }
         if (!(id is uint))
             return;

@@ -75,7 +75,7 @@ public class UIManager : SingletonBehaviour<UIManager>
 
 	public void AddPanelAsync(string name)
 	{
-		AddPanelAsync(name, (Action<GameObject>)null);
+		AddPanelAsync(name, null);
 	}
 
 	public void AddPanelAsync(string name, Action<GameObject> callBack)

@@ -78,7 +78,7 @@ public class WaitingRoomPanel : BaseDialogPanel, IWaitingRoomProxy, IRoom3DProxy
         bool canKick = Room.isHost && detail.generalInfo.nRoleID != SingletonMonoBehaviour<RoleManager>.instance.RoleId;
         kick.SetActive(canKick);
         UserData.Get(kick).obj = detail;
-        UIEventListener.Get(kick).onClick = canKick ? KickPlayerHandler : (UIEventListener.VoidDelegate)null;
+        UIEventListener.Get(kick).onClick = canKick ? KickPlayerHandler : null;
     }
 
     void KickPlayerHandler(GameObject go)
