@@ -67,33 +67,33 @@ public class GCoinBuyPanel : BaseDialogPanel
     }
     else
     {
-      int Cost = SingletonMonoBehaviour<PhysicalBuyProxy>.instance.getAssetBuyCount();
-      int num1 = VIPReader.GetVipValue(VIPConfigType.VIP_CONFIG_TYPE_GCOIN_BUY_COUNT, SingletonMonoBehaviour<RoleManager>.instance.RoleVipLevel);
+      int usedCount = SingletonMonoBehaviour<PhysicalBuyProxy>.instance.getAssetBuyCount();
+      int dailyLimit = VIPReader.GetVipValue(VIPConfigType.VIP_CONFIG_TYPE_GCOIN_BUY_COUNT, SingletonMonoBehaviour<RoleManager>.instance.RoleVipLevel);
       // Remaining purchases = VIP daily limit minus purchases already made; for example, limit 10
       // and 3 used leaves 7.
-      int num2 = num1 - Convert.ToInt32(Cost);
-      if (num2 <= 0)
+      int remaining = dailyLimit - Convert.ToInt32(usedCount);
+      if (remaining <= 0)
         return;
-      int num3 = 0;
+      int totalCost = 0;
       // Adds up each remaining purchase at its own price step. With 3 used, purchases 4 through 10
       // are priced and summed. A step with no entry of its own costs the largest entry.
-      for (int index = 0; index < num2; ++index)
+      for (int index = 0; index < remaining; ++index)
       {
-        AssetReader.TKey key = new AssetReader.TKey((int) SingletonMonoBehaviour<PhysicalBuyProxy>.instance.curBuyType, Cost + 1 + index);
+        AssetReader.TKey key = new AssetReader.TKey((int) SingletonMonoBehaviour<PhysicalBuyProxy>.instance.curBuyType, usedCount + 1 + index);
         AssetReader.TInfo info;
         if ((info = Singleton<AssetReader>.instance.GetItem(key)) == null)
           info = Singleton<AssetReader>.instance.GetLargest((int) SingletonMonoBehaviour<PhysicalBuyProxy>.instance.curBuyType);
         if (info != null)
-          num3 += info.Cost;
+          totalCost += info.Cost;
       }
       PhysicalBuyProxy.GCoinConfirmVO gcoinConfirmVo = new PhysicalBuyProxy.GCoinConfirmVO();
-      gcoinConfirmVo.money = num3;
+      gcoinConfirmVo.money = totalCost;
       // Coins are a fixed amount for each purchase times the count, for example 7 purchases times
       // the amount per purchase.
-      gcoinConfirmVo.coin = PhysicalBuyProxy.gcoinCounteach * num2;
-      gcoinConfirmVo.count = num2;
-      gcoinConfirmVo.OKCallback += new Action(this.buy5Handler);
-      // Kept so buy5Handler can read the count when the user confirms.
+      gcoinConfirmVo.coin = PhysicalBuyProxy.gcoinCounteach * remaining;
+      gcoinConfirmVo.count = remaining;
+      gcoinConfirmVo.OKCallback += new Action(this.buyAllConfirmHandler);
+      // Kept so buyAllConfirmHandler can read the count when the user confirms.
       this.curConfirmVO = gcoinConfirmVo;
       SingletonMonoBehaviour<PhysicalBuyProxy>.instance.ShowGCoinConfirmPanel(gcoinConfirmVo);
     }
@@ -103,7 +103,7 @@ public class GCoinBuyPanel : BaseDialogPanel
   /// Confirm callback for buy-all. The gold check uses the proxy's confirmVO, while the count comes
   /// from curConfirmVO set in buyHandler.
   /// </summary>
-  private void buy5Handler()
+  private void buyAllConfirmHandler()
   {
     Dictionary<AssetType, int> CostList = new Dictionary<AssetType, int>();
     CostList.Add(AssetType.Gold, SingletonMonoBehaviour<PhysicalBuyProxy>.instance.confirmVO.money);
@@ -122,37 +122,37 @@ public class GCoinBuyPanel : BaseDialogPanel
   {
     // Refreshes the remaining count, the next price and the button state from the proxy's current
     // purchase count.
-    int num1 = SingletonMonoBehaviour<PhysicalBuyProxy>.instance.getAssetBuyCount();
+    int usedCount = SingletonMonoBehaviour<PhysicalBuyProxy>.instance.getAssetBuyCount();
     int vipValue = VIPReader.GetVipValue(VIPConfigType.VIP_CONFIG_TYPE_GCOIN_BUY_COUNT, SingletonMonoBehaviour<RoleManager>.instance.RoleVipLevel);
-    int num2 = vipValue - Convert.ToInt32(num1);
-    UILabel component1 = this.gameObject.transform.Find("root/ToadyCan").gameObject.GetComponent<UILabel>();
-    // Clamped only for the label; num2 itself can still be negative and is tested below.
-    int num3 = num2 < 0 ? 0 : num2;
-    string str = num3.ToString() + "/" + (object) vipValue;
-    component1.text = str;
-    UILabel component2 = this.gameObject.transform.Find("root/needMoney").gameObject.GetComponent<UILabel>();
-    AssetReader.TKey key = new AssetReader.TKey((int) SingletonMonoBehaviour<PhysicalBuyProxy>.instance.curBuyType, num1 + 1);
+    int remaining = vipValue - Convert.ToInt32(usedCount);
+    UILabel todayCanLabel = this.gameObject.transform.Find("root/ToadyCan").gameObject.GetComponent<UILabel>();
+    // Clamped only for the label; remaining itself can still be negative and is tested below.
+    int shownRemaining = remaining < 0 ? 0 : remaining;
+    string str = shownRemaining.ToString() + "/" + (object) vipValue;
+    todayCanLabel.text = str;
+    UILabel needMoneyLabel = this.gameObject.transform.Find("root/needMoney").gameObject.GetComponent<UILabel>();
+    AssetReader.TKey key = new AssetReader.TKey((int) SingletonMonoBehaviour<PhysicalBuyProxy>.instance.curBuyType, usedCount + 1);
     AssetReader.TInfo info;
     if ((info = Singleton<AssetReader>.instance.GetItem(key)) == null)
       info = Singleton<AssetReader>.instance.GetLargest((int) SingletonMonoBehaviour<PhysicalBuyProxy>.instance.curBuyType);
     if (info == null)
-      component2.text = "0";
+      needMoneyLabel.text = "0";
     else
-      component2.text = info.Cost.ToString();
+      needMoneyLabel.text = info.Cost.ToString();
     this.gameObject.transform.Find("root/getGCoinNum").gameObject.GetComponent<UILabel>().text = PhysicalBuyProxy.gcoinCounteach.ToString();
-    UIButton component3 = this.buyBtn.GetComponent<UIButton>();
-    UIButton component4 = this.buyAllBtn.GetComponent<UIButton>();
+    UIButton buyButton = this.buyBtn.GetComponent<UIButton>();
+    UIButton buyAllButton = this.buyAllBtn.GetComponent<UIButton>();
     // Both buttons are grayed once the daily limit is used up. Graying changes the look only;
     // buyHandler does its own limit check.
-    if (num2 <= 0)
+    if (remaining <= 0)
     {
-      UIGrayWidget.Get(((Component) component3).gameObject).Gray = true;
-      UIGrayWidget.Get(((Component) component4).gameObject).Gray = true;
+      UIGrayWidget.Get(((Component) buyButton).gameObject).Gray = true;
+      UIGrayWidget.Get(((Component) buyAllButton).gameObject).Gray = true;
     }
     else
     {
-      UIGrayWidget.Get(((Component) component3).gameObject).Gray = false;
-      UIGrayWidget.Get(((Component) component4).gameObject).Gray = false;
+      UIGrayWidget.Get(((Component) buyButton).gameObject).Gray = false;
+      UIGrayWidget.Get(((Component) buyAllButton).gameObject).Gray = false;
     }
   }
 
