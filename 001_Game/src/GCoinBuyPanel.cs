@@ -54,7 +54,7 @@ public class GCoinBuyPanel : BaseDialogPanel
       CostList.Add(AssetType.Gold, info.Cost);
       // The request is sent only from inside the callback, which runs once the gold check has
       // passed.
-      if (!StoreProxy.CheckEnoughAsset_AndAction(CostList, (Action) (() =>
+      if (!StoreProxy.CheckEnoughAsset_AndAction(CostList, () =>
       {
         PDBBuyAssetReq Data = new PDBBuyAssetReq();
         Data.nRoleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
@@ -62,7 +62,7 @@ public class GCoinBuyPanel : BaseDialogPanel
         // Always a single purchase on this path, whatever the remaining limit is.
         Data.nCount = 1;
         SingletonMonoBehaviour<PhysicalBuyProxy>.instance.AssetBuyReq(Data);
-      })))
+      }))
         return;
     }
     else
@@ -71,7 +71,7 @@ public class GCoinBuyPanel : BaseDialogPanel
       int dailyLimit = VIPReader.GetVipValue(VIPConfigType.VIP_CONFIG_TYPE_GCOIN_BUY_COUNT, SingletonMonoBehaviour<RoleManager>.instance.RoleVipLevel);
       // Remaining purchases = VIP daily limit minus purchases already made; for example, limit 10
       // and 3 used leaves 7.
-      int remaining = dailyLimit - Convert.ToInt32(usedCount);
+      int remaining = dailyLimit - usedCount;
       if (remaining <= 0)
         return;
       int totalCost = 0;
@@ -107,14 +107,14 @@ public class GCoinBuyPanel : BaseDialogPanel
   {
     Dictionary<AssetType, int> CostList = new Dictionary<AssetType, int>();
     CostList.Add(AssetType.Gold, SingletonMonoBehaviour<PhysicalBuyProxy>.instance.confirmVO.money);
-    if (!StoreProxy.CheckEnoughAsset_AndAction(CostList, (Action) (() =>
+    if (!StoreProxy.CheckEnoughAsset_AndAction(CostList, () =>
     {
       PDBBuyAssetReq Data = new PDBBuyAssetReq();
       Data.nRoleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
       Data.assetType = (int) SingletonMonoBehaviour<PhysicalBuyProxy>.instance.curBuyType;
       Data.nCount = this.curConfirmVO.count;
       SingletonMonoBehaviour<PhysicalBuyProxy>.instance.AssetBuyReq(Data);
-    })))
+    }))
       return;
   }
 
@@ -124,12 +124,11 @@ public class GCoinBuyPanel : BaseDialogPanel
     // purchase count.
     int usedCount = SingletonMonoBehaviour<PhysicalBuyProxy>.instance.getAssetBuyCount();
     int vipValue = VIPReader.GetVipValue(VIPConfigType.VIP_CONFIG_TYPE_GCOIN_BUY_COUNT, SingletonMonoBehaviour<RoleManager>.instance.RoleVipLevel);
-    int remaining = vipValue - Convert.ToInt32(usedCount);
+    int remaining = vipValue - usedCount;
     UILabel todayCanLabel = this.gameObject.transform.Find("root/ToadyCan").gameObject.GetComponent<UILabel>();
     // Clamped only for the label; remaining itself can still be negative and is tested below.
     int shownRemaining = remaining < 0 ? 0 : remaining;
-    string str = shownRemaining.ToString() + "/" + (object) vipValue;
-    todayCanLabel.text = str;
+    todayCanLabel.text = shownRemaining.ToString() + "/" + vipValue;
     UILabel needMoneyLabel = this.gameObject.transform.Find("root/needMoney").gameObject.GetComponent<UILabel>();
     AssetReader.TKey key = new AssetReader.TKey((int) SingletonMonoBehaviour<PhysicalBuyProxy>.instance.curBuyType, usedCount + 1);
     AssetReader.TInfo info;
@@ -146,13 +145,13 @@ public class GCoinBuyPanel : BaseDialogPanel
     // buyHandler does its own limit check.
     if (remaining <= 0)
     {
-      UIGrayWidget.Get(((Component) buyButton).gameObject).Gray = true;
-      UIGrayWidget.Get(((Component) buyAllButton).gameObject).Gray = true;
+      UIGrayWidget.Get(buyButton.gameObject).Gray = true;
+      UIGrayWidget.Get(buyAllButton.gameObject).Gray = true;
     }
     else
     {
-      UIGrayWidget.Get(((Component) buyButton).gameObject).Gray = false;
-      UIGrayWidget.Get(((Component) buyAllButton).gameObject).Gray = false;
+      UIGrayWidget.Get(buyButton.gameObject).Gray = false;
+      UIGrayWidget.Get(buyAllButton.gameObject).Gray = false;
     }
   }
 
@@ -165,7 +164,7 @@ public class GCoinBuyPanel : BaseDialogPanel
     Singleton<MessageBoxManager>.instance.ShowMessage(LanguageManager.Get("GcoinSuccess"));
     // A multiplier above 1 is shown as an extra message, for example "x2".
     if (resp.nCriMul > 1)
-      Singleton<MessageBoxManager>.instance.ShowMessage(Singleton<StringTableReader>.instance.GetItem("critical") + "x" + (object) resp.nCriMul);
+      Singleton<MessageBoxManager>.instance.ShowMessage(Singleton<StringTableReader>.instance.GetItem("critical") + "x" + resp.nCriMul);
     // Refreshes the labels so the next price and remaining count reflect the purchase just made.
     this.setInfo();
   }
@@ -182,7 +181,7 @@ public class GCoinBuyPanel : BaseDialogPanel
     UIEventListener.Get(this.closeBtn).onClick -= new UIEventListener.VoidDelegate(this.closeHandler);
     // Must remove the same handler that Start added to the proxy, which outlives this panel.
     SingletonMonoBehaviour<PhysicalBuyProxy>.instance.buyAssetRespHandler -= new Action<PDBBuyAssetResp>(this.buyAssetBack);
-    this.buyBtn = (GameObject) null;
-    this.buyAllBtn = (GameObject) null;
+    this.buyBtn = null;
+    this.buyAllBtn = null;
   }
 }
