@@ -59,10 +59,10 @@ public class MemberMenu : BaseDialogPanel
 		if (!m_Inited)
 		{
 			InitPool();
-			Transform transform = base.transform.Find("maskbk");
+			Transform maskBk = base.transform.Find("maskbk");
 			// Clicking the mask behind the menu raises Action_Exit; it throws if nobody has
 			// subscribed.
-			UIEventListener.Get(transform.gameObject).onClick += delegate
+			UIEventListener.Get(maskBk.gameObject).onClick += delegate
 			{
 				MemberMenu.Action_Exit();
 			};
@@ -82,23 +82,23 @@ public class MemberMenu : BaseDialogPanel
 		_pool.DeAllReParent();
 	}
 
-	private void CreateTest(Dictionary<MemberInteractiveType, string> interactives)
+	private void CreateInteractiveRows(Dictionary<MemberInteractiveType, string> interactives)
 	{
 		// Rows from a previous opening are despawned first, so reopening the menu does not stack
 		// old rows.
 		_pool.DeAllReParent();
 		foreach (KeyValuePair<MemberInteractiveType, string> interactive in interactives)
 		{
-			Transform transform = _pool.Spawn(m_MemberInteractivePref.transform, Vector3.zero, Quaternion.identity, m_InteractiveRoot.transform);
-			transform.localPosition = Vector3.zero;
-			transform.localScale = Vector3.one;
-			UserData.Get(transform.gameObject).obj = interactive.Key;
-			Transform transform2 = transform.Find("value");
-			UILabel component = transform2.GetComponent<UILabel>();
-			component.text = interactive.Value;
+			Transform row = _pool.Spawn(m_MemberInteractivePref.transform, Vector3.zero, Quaternion.identity, m_InteractiveRoot.transform);
+			row.localPosition = Vector3.zero;
+			row.localScale = Vector3.one;
+			UserData.Get(row.gameObject).obj = interactive.Key;
+			Transform valueNode = row.Find("value");
+			UILabel valueLabel = valueNode.GetComponent<UILabel>();
+			valueLabel.text = interactive.Value;
 			// Assigned with '=', not '+=', because pooled rows are reused and would otherwise fire
 			// once per past opening.
-			UIEventListener.Get(transform.gameObject).onClick = delegate(GameObject go)
+			UIEventListener.Get(row.gameObject).onClick = delegate(GameObject go)
 			{
 				// The option is read back from the row's UserData, not captured from the loop, so
 				// a reused row reports its current option.
@@ -112,23 +112,23 @@ public class MemberMenu : BaseDialogPanel
 		m_Grid.Reposition();
 	}
 
-	private void CreateTest(Dictionary<int, string> interactives, long Roleid)
+	private void CreateInteractiveRows(Dictionary<int, string> interactives, long Roleid)
 	{
 		_pool.DeAllReParent();
 		foreach (KeyValuePair<int, string> interactive in interactives)
 		{
-			Transform transform = _pool.Spawn(m_MemberInteractivePref.transform, Vector3.zero, Quaternion.identity, m_InteractiveRoot.transform);
-			transform.localPosition = Vector3.zero;
-			transform.localScale = Vector3.one;
+			Transform row = _pool.Spawn(m_MemberInteractivePref.transform, Vector3.zero, Quaternion.identity, m_InteractiveRoot.transform);
+			row.localPosition = Vector3.zero;
+			row.localScale = Vector3.one;
 			MemberMenuinfo memberMenuinfo = default(MemberMenuinfo);
 			memberMenuinfo.Index = interactive.Key;
 			memberMenuinfo.roleid = Roleid;
 			MemberMenuinfo obj = memberMenuinfo;
-			UserData.Get(transform.gameObject).obj = obj;
-			Transform transform2 = transform.Find("value");
-			UILabel component = transform2.GetComponent<UILabel>();
-			component.text = interactive.Value;
-			UIEventListener.Get(transform.gameObject).onClick = delegate(GameObject go)
+			UserData.Get(row.gameObject).obj = obj;
+			Transform valueNode = row.Find("value");
+			UILabel valueLabel = valueNode.GetComponent<UILabel>();
+			valueLabel.text = interactive.Value;
+			UIEventListener.Get(row.gameObject).onClick = delegate(GameObject go)
 			{
 				// Role id and option index travel together in the row tag, so the handler needs no
 				// outside state.
@@ -166,27 +166,27 @@ public class MemberMenu : BaseDialogPanel
 
 	public void AdjustTargetPosition(Dictionary<int, string> interactives, Vector3 screenPos, Vector3 offset, long roleid)
 	{
-		CreateTest(interactives, roleid);
+		CreateInteractiveRows(interactives, roleid);
 		// Clearing the cached root makes the other overload fetch UIRoot again on its next call.
 		m_UIRoot = null;
 	}
 
 	public void AdjustTargetPosition(Dictionary<MemberInteractiveType, string> interactives, Vector3 screenPos, Vector3 offset, GuildMemberInfo info)
 	{
-		CreateTest(interactives);
+		CreateInteractiveRows(interactives);
 		// Join time is in server seconds, so the elapsed time is measured against server time, not
 		// the local clock.
 		uint serverSeconds = (uint)Singleton<TimeManager>.instance.GetServerSeconds();
-		string text = DateTimeUtils.TimeFormat2(serverSeconds - info.joinTime);
-		string text2;
+		string joinedFor = DateTimeUtils.TimeFormat2(serverSeconds - info.joinTime);
+		string offlineText;
 		// An offline time of zero shows a fixed string in place of a date.
 		if (info.genInfo.nOfflineTime == 0)
 		{
-			text2 = Singleton<StringTableReader>.instance.GetItem("guildproxy_12");
+			offlineText = Singleton<StringTableReader>.instance.GetItem("guildproxy_12");
 		}
 		else
 		{
-			text2 = DateTimeUtils.TimeFormat(info.genInfo.nOfflineTime, "yyyy-MM-dd");
+			offlineText = DateTimeUtils.TimeFormat(info.genInfo.nOfflineTime, "yyyy-MM-dd");
 		}
 		if (m_UIRoot == null)
 		{
@@ -195,46 +195,46 @@ public class MemberMenu : BaseDialogPanel
 		string szRoleName = info.genInfo.stRolePublicInfo.szRoleName;
 		NGUIUtil.SetRolePhotoIcon(m_Icon, info.genInfo.stRolePublicInfo.nRoleID, string.Empty);
 		m_MemberName.text = szRoleName;
-		m_Join.text = text;
-		m_OffLine.text = text2;
-		Vector2 vector = new Vector2(m_UIRoot.manualWidth, m_UIRoot.manualHeight);
+		m_Join.text = joinedFor;
+		m_OffLine.text = offlineText;
+		Vector2 rootSize = new Vector2(m_UIRoot.manualWidth, m_UIRoot.manualHeight);
 		// The menu is clamped so its background stays within the UI root, centred on the mouse
 		// when there is room.
 		if (!(m_Root == null))
 		{
 			Vector3 position = m_Camera.ScreenToWorldPoint(Input.mousePosition);
-			Vector3 vector2 = base.transform.InverseTransformPoint(position);
+			Vector3 localMouse = base.transform.InverseTransformPoint(position);
 			Vector2 bkSize = GetBkSize();
-			Vector2 vector3 = bkSize / 2f;
+			Vector2 halfSize = bkSize / 2f;
 			float x = 0f;
 			float y = 0f;
 			// Vertical limits use activeHeight and horizontal limits use manualWidth; e.g. height
 			// 720 and half-height 100 keep y within -260..260.
-			if (vector2.y - vector3.y < (float)(-m_UIRoot.activeHeight / 2))
+			if (localMouse.y - halfSize.y < (float)(-m_UIRoot.activeHeight / 2))
 			{
-				y = (float)(-m_UIRoot.activeHeight / 2) + vector3.y;
+				y = (float)(-m_UIRoot.activeHeight / 2) + halfSize.y;
 			}
-			else if (vector2.y + vector3.y > (float)(m_UIRoot.activeHeight / 2))
+			else if (localMouse.y + halfSize.y > (float)(m_UIRoot.activeHeight / 2))
 			{
-				y = (float)(m_UIRoot.activeHeight / 2) - vector3.y;
-			}
-			else
-			{
-				y = vector2.y;
-			}
-			if (vector2.x + vector3.x > vector.x / 2f)
-			{
-				x = vector.x / 2f - vector3.x;
-			}
-			else if (vector2.x - vector3.x < -vector.x / 2f)
-			{
-				x = -vector.x / 2f + vector3.x;
+				y = (float)(m_UIRoot.activeHeight / 2) - halfSize.y;
 			}
 			else
 			{
-				x = vector2.x;
+				y = localMouse.y;
 			}
-			m_Root.localPosition = new Vector3(x, y, vector2.z);
+			if (localMouse.x + halfSize.x > rootSize.x / 2f)
+			{
+				x = rootSize.x / 2f - halfSize.x;
+			}
+			else if (localMouse.x - halfSize.x < -rootSize.x / 2f)
+			{
+				x = -rootSize.x / 2f + halfSize.x;
+			}
+			else
+			{
+				x = localMouse.x;
+			}
+			m_Root.localPosition = new Vector3(x, y, localMouse.z);
 		}
 	}
 
