@@ -123,8 +123,7 @@ public class MemberMenu : BaseDialogPanel
 			MemberMenuinfo memberMenuinfo = default(MemberMenuinfo);
 			memberMenuinfo.Index = interactive.Key;
 			memberMenuinfo.roleid = Roleid;
-			MemberMenuinfo obj = memberMenuinfo;
-			UserData.Get(row.gameObject).obj = obj;
+			UserData.Get(row.gameObject).obj = memberMenuinfo;
 			Transform valueNode = row.Find("value");
 			UILabel valueLabel = valueNode.GetComponent<UILabel>();
 			valueLabel.text = interactive.Value;
