@@ -57,25 +57,25 @@ public class DialogPanel : BasePanel
 	/// </summary>
 	private void Start()
 	{
-		UIButton component = goButtonNext.GetComponent<UIButton>();
-		if (component != null)
+		UIButton nextButton = goButtonNext.GetComponent<UIButton>();
+		if (nextButton != null)
 		{
-			EventDelegate.Add(component.onClick, OnBtnOKClicked);
+			EventDelegate.Add(nextButton.onClick, OnBtnOKClicked);
 		}
-		UIButton component2 = goButtonTwoOK.GetComponent<UIButton>();
-		if (component2 != null)
+		UIButton twoOkButton = goButtonTwoOK.GetComponent<UIButton>();
+		if (twoOkButton != null)
 		{
-			EventDelegate.Add(component2.onClick, OnBtnOKClicked);
+			EventDelegate.Add(twoOkButton.onClick, OnBtnOKClicked);
 		}
-		UIButton component3 = goButtonTwoCancel.GetComponent<UIButton>();
-		if (component3 != null)
+		UIButton twoCancelButton = goButtonTwoCancel.GetComponent<UIButton>();
+		if (twoCancelButton != null)
 		{
-			EventDelegate.Add(component3.onClick, OnBtnCancelClicked);
+			EventDelegate.Add(twoCancelButton.onClick, OnBtnCancelClicked);
 		}
-		UIButton component4 = goButtonOneOK.GetComponent<UIButton>();
-		if (component4 != null)
+		UIButton oneOkButton = goButtonOneOK.GetComponent<UIButton>();
+		if (oneOkButton != null)
 		{
-			EventDelegate.Add(component4.onClick, OnBtnOKClicked);
+			EventDelegate.Add(oneOkButton.onClick, OnBtnOKClicked);
 		}
 		UIEventListener.Get(mask).onClick = OnMaskClicked;
 		// The buttons reappear only when the typewriter finishes, so whoever hides them must
