@@ -175,22 +175,22 @@ public class GuildTaskPanelProxy : Singleton<GuildTaskPanelProxy>
     {
         List<ItemBase> list = new List<ItemBase>();
         string prize = Singleton<GuildTaskTable>.instance.GetItem((uint)id).Prize;
-        string[] array = prize.Split(new char[]
+        string[] entries = prize.Split(new char[]
             {
                 '|'
             });
-        string[] array2 = array;
+        string[] array2 = entries;
         for (int i = 0; i < array2.Length; i++)
         {
-            string text = array2[i];
-            string[] array3 = text.Split(new char[]
+            string entry = array2[i];
+            string[] idAndCount = entry.Split(new char[]
                 {
                     '-'
                 });
             list.Add(new ItemBase
                 {
-                    nItemID = Convert.ToInt32(array3[0]),
-                    nQuantity = Convert.ToUInt32(array3[1])
+                    nItemID = Convert.ToInt32(idAndCount[0]),
+                    nQuantity = Convert.ToUInt32(idAndCount[1])
                 });
         }
         return list;
