@@ -179,10 +179,9 @@ public class GuildTaskPanelProxy : Singleton<GuildTaskPanelProxy>
             {
                 '|'
             });
-        string[] array2 = entries;
-        for (int i = 0; i < array2.Length; i++)
+        for (int i = 0; i < entries.Length; i++)
         {
-            string entry = array2[i];
+            string entry = entries[i];
             string[] idAndCount = entry.Split(new char[]
                 {
                     '-'
