@@ -44,24 +44,24 @@ public class GodRaffleMng : BaseDialogPanel
     Utility.Hide(this.item4bg);
     // Both draw buttons first pass a VIP privilege check, then raise Action_LuckyBuy. The event
     // has no null check here, so a listener must be subscribed before a click.
-    UIEventListener.Get(this.btn_one.gameObject).onClick = (UIEventListener.VoidDelegate) (go =>
+    UIEventListener.Get(this.btn_one.gameObject).onClick = go =>
     {
       if (!VipPayProxy.CheckVip_Privilege(VIPConfigType.VIP_RIDE_TRAVELSKILLREFRESH, SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.publicInfo.VipLevel, true))
         return;
       GodRaffleMng.Action_LuckyBuy.Invoke(SpecialActType.SACT_GOODFORTUNE, 0);
-    });
-    UIEventListener.Get(this.btn_ten.gameObject).onClick = (UIEventListener.VoidDelegate) (go =>
+    };
+    UIEventListener.Get(this.btn_ten.gameObject).onClick = go =>
     {
       if (!VipPayProxy.CheckVip_Privilege(VIPConfigType.VIP_RIDE_TRAVELSKILLREFRESH, SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.publicInfo.VipLevel, true))
         return;
       GodRaffleMng.Action_LuckyBuy.Invoke(SpecialActType.SACT_GODDESSOFFORTUNE, 0);
-    });
+    };
     // Each slot click dresses the avatar with the item held in that slot at click time, so this
     // still works after SetRaffInfo replaces m_GodInfoVo.
-    UIEventListener.Get(this.btn_item1.gameObject).onClick = (UIEventListener.VoidDelegate) (go => this.setAvatar(this.m_GodInfoVo.item1, this.btn_item1));
-    UIEventListener.Get(this.btn_item2.gameObject).onClick = (UIEventListener.VoidDelegate) (go => this.setAvatar(this.m_GodInfoVo.item2, this.btn_item2));
-    UIEventListener.Get(this.btn_item3.gameObject).onClick = (UIEventListener.VoidDelegate) (go => this.setAvatar(this.m_GodInfoVo.item3, this.btn_item3));
-    UIEventListener.Get(this.btn_item4.gameObject).onClick = (UIEventListener.VoidDelegate) (go => this.setAvatar(this.m_GodInfoVo.item4, this.btn_item4));
+    UIEventListener.Get(this.btn_item1.gameObject).onClick = go => this.setAvatar(this.m_GodInfoVo.item1, this.btn_item1);
+    UIEventListener.Get(this.btn_item2.gameObject).onClick = go => this.setAvatar(this.m_GodInfoVo.item2, this.btn_item2);
+    UIEventListener.Get(this.btn_item3.gameObject).onClick = go => this.setAvatar(this.m_GodInfoVo.item3, this.btn_item3);
+    UIEventListener.Get(this.btn_item4.gameObject).onClick = go => this.setAvatar(this.m_GodInfoVo.item4, this.btn_item4);
     uint gender = SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.publicInfo.Gender;
     // The avatar is created once per panel with the player's gender, and every preview is worn on
     // this same instance.
