@@ -27,7 +27,7 @@ public class GodRaffleMng : BaseDialogPanel
   public UILabel desc;
   public UILabel price_one;
   public UILabel price_ten;
-  private Player p;
+  private Player m_Player;
   public UIShow3D show3d;
   public UILabel Desc;
 
@@ -65,7 +65,7 @@ public class GodRaffleMng : BaseDialogPanel
     uint gender = SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.publicInfo.Gender;
     // The avatar is created once per panel with the player's gender, and every preview is worn on
     // this same instance.
-    this.p = SingletonBehaviour<EntityManager>.instance.CreatePlayer(gender, this.show3d.layer, this.show3d.target);
+    this.m_Player = SingletonBehaviour<EntityManager>.instance.CreatePlayer(gender, this.show3d.layer, this.show3d.target);
     this.show3d.DelayShow(0.3f);
     // Fills the description right away instead of waiting for the first update event.
     this.RandRaffleCallBack(SpecialActType.SACT_GOODFORTUNE);
@@ -150,6 +150,6 @@ public class GodRaffleMng : BaseDialogPanel
     // When no part fits this gender, the avatar keeps what it is already wearing.
     if (uintList.Count == 0)
       return;
-    this.p.Wear(uintList, true);
+    this.m_Player.Wear(uintList, true);
   }
 }
