@@ -16,16 +16,16 @@ public class GuideHelperPanel : BaseDialogPanel
   {
     if (this.m_Inited)
       return;
-    UIEventListener.Get(this.m_Exit).onClick += (UIEventListener.VoidDelegate) (go =>
+    UIEventListener.Get(this.m_Exit).onClick += go =>
     {
       this.Close();
       GuideHelperPanel.Action_Exit.Invoke();
-    });
-    UIEventListener.Get(this.m_Skip).onClick += (UIEventListener.VoidDelegate) (go =>
+    };
+    UIEventListener.Get(this.m_Skip).onClick += go =>
     {
       this.Close();
       GuideHelperPanel.Action_Skip.Invoke();
-    });
+    };
     this.m_Inited = true;
   }
 
