@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using UnityEngine;
-using Object = UnityEngine.Object;
 
 /// <summary>
 /// Recycled store card; SetItem must reset every widget because the same card shows different
@@ -50,28 +49,28 @@ public class GoodsItem : WrapItem
 
   private void Start()
   {
-    UIEventListener.Get(this.downLoadIcon).onClick = (UIEventListener.VoidDelegate) (go =>
+    UIEventListener.Get(this.downLoadIcon).onClick = go =>
     {
       UserData userData = go.GetComponent<UserData>();
-      if ((Object) userData == (Object) null)
+      if (userData == null)
         return;
       GoodsItem.Action_HintDownLoad.Invoke(userData.datas);
-    });
+    };
   }
 
   public override void SetItem(WrapVo vo_)
   {
     GoodsItemVO goodsItemVo = vo_ as GoodsItemVO;
-    ((Object) this.root).name = goodsItemVo.index.ToString();
-    if ((Object) this.onxx != (Object) null)
+    this.root.name = goodsItemVo.index.ToString();
+    if (this.onxx != null)
       this.onxx.gameObject.SetActive(goodsItemVo.bTryOn);
-    if ((Object) this.lv != (Object) null)
+    if (this.lv != null)
       this.lv.text = goodsItemVo.lv;
-    if ((Object) this.count != (Object) null)
+    if (this.count != null)
       this.count.text = goodsItemVo.count;
-    if ((Object) this.chip != (Object) null)
+    if (this.chip != null)
       this.chip.gameObject.SetActive(goodsItemVo.bChip);
-    if ((Object) this.tagx != (Object) null)
+    if (this.tagx != null)
     {
       this.tagx.spriteName = goodsItemVo.tagSprite;
       this.tagx.gameObject.SetActive(!string.IsNullOrEmpty(goodsItemVo.tagSprite));
@@ -82,7 +81,7 @@ public class GoodsItem : WrapItem
     this.label2.gameObject.SetActive(!string.IsNullOrEmpty(goodsItemVo.label2Sprite));
     this.label2.spriteName = goodsItemVo.label2Sprite;
     this.label2.MakePixelPerfect();
-    if ((Object) this.labelTable != (Object) null)
+    if (this.labelTable != null)
       this.labelTable.Reposition();
     // The name and price are shown only for items that are neither downloadable nor locked.
     bool flag = !goodsItemVo.downLoadable && string.IsNullOrEmpty(goodsItemVo.lockDesc1);
@@ -100,17 +99,17 @@ public class GoodsItem : WrapItem
     this.addCart.gameObject.SetActive(goodsItemVo.addAble);
     this.buyTitle.text = goodsItemVo.buyTitle;
     this.Select(goodsItemVo.selected, goodsItemVo.addAble);
-    if ((Object) this.icon != (Object) null)
+    if (this.icon != null)
       NGUIUtil.SetUITexturePath(this.icon, goodsItemVo.icon);
-    if ((Object) this.state != (Object) null)
+    if (this.state != null)
     {
       this.state.spriteName = goodsItemVo.state;
       this.state.gameObject.SetActive(!string.IsNullOrEmpty(goodsItemVo.stateValue));
     }
-    if ((Object) this.stateValue != (Object) null)
+    if (this.stateValue != null)
       this.stateValue.text = goodsItemVo.stateValue;
     this.priceBk.gameObject.SetActive(!string.IsNullOrEmpty(goodsItemVo.value1));
-    if ((Object) this.rarity != (Object) null)
+    if (this.rarity != null)
       this.rarity.spriteName = goodsItemVo.rarity;
     int result = 0;
     // A numeric money type is an item id: its icon texture replaces the currency sprite.
@@ -130,9 +129,9 @@ public class GoodsItem : WrapItem
     }
     else
     {
-      if ((Object) this.moneyType1Texture != (Object) null)
+      if (this.moneyType1Texture != null)
         this.moneyType1Texture.gameObject.SetActive(false);
-      if ((Object) this.moneyType1TextureValue != (Object) null)
+      if (this.moneyType1TextureValue != null)
         this.moneyType1TextureValue.gameObject.SetActive(false);
       this.moneyType1.gameObject.gameObject.SetActive(!string.IsNullOrEmpty(goodsItemVo.value1));
       this.moneyType1.spriteName = goodsItemVo.moneyType1;
@@ -144,14 +143,14 @@ public class GoodsItem : WrapItem
     this.moneyType2.spriteName = goodsItemVo.moneyType2;
     this.moneyValue2.gameObject.SetActive(!goodsItemVo.downLoadable);
     this.valueTable.Reposition();
-    if ((Object) this.lockx != (Object) null)
+    if (this.lockx != null)
     {
       this.lockx.SetActive(!string.IsNullOrEmpty(goodsItemVo.lockDesc1) && !goodsItemVo.downLoadable);
       this.lockDesc1.text = goodsItemVo.lockDesc1;
       this.lockDesc2.text = goodsItemVo.lockDesc2;
       this.lockDesc1.gameObject.SetActive(!goodsItemVo.downLoadable);
       this.lockDesc2.gameObject.SetActive(!goodsItemVo.downLoadable);
-      if ((Object) this.lockDesc3 != (Object) null)
+      if (this.lockDesc3 != null)
       {
         this.lockDesc3.gameObject.SetActive(!string.IsNullOrEmpty(goodsItemVo.lockDesc3));
         if (!string.IsNullOrEmpty(goodsItemVo.lockDesc3))
@@ -160,35 +159,35 @@ public class GoodsItem : WrapItem
     }
     // The glow effect is created once and then only turned on or off, so recycled cards do not
     // pile up copies.
-    if (goodsItemVo.markLight && (Object) this.lightEffect == (Object) null)
+    if (goodsItemVo.markLight && this.lightEffect == null)
     {
       this.lightEffect = NGUITools.AddChild(this.icon.gameObject, this.lightEffectPrefab);
       this.lightEffect.transform.localScale = new Vector3(1f, 1f, 1f);
-      if ((Object) this.lightEffectRange_LeftTop != (Object) null && (Object) this.lightEffectRange_RightBottom != (Object) null)
+      if (this.lightEffectRange_LeftTop != null && this.lightEffectRange_RightBottom != null)
       {
         LimitParticleRange limitParticleRange = this.lightEffect.AddComponent<LimitParticleRange>();
         limitParticleRange.m_LeftTop = this.lightEffectRange_LeftTop;
         limitParticleRange.m_RightBottom = this.lightEffectRange_RightBottom;
       }
     }
-    if ((Object) this.lightEffect != (Object) null)
+    if (this.lightEffect != null)
       this.lightEffect.SetActive(goodsItemVo.markLight);
-    if ((Object) this.downLoadIcon != (Object) null)
+    if (this.downLoadIcon != null)
       this.downLoadIcon.SetActive(false);
     UserData userData1 = UserData.Get(this.root);
     // Index and id are stored on the root, buy and cart objects so their click handlers can find
     // the item.
-    userData1.datas[(object) "index"] = (object) goodsItemVo.index;
-    userData1.datas[(object) "id"] = (object) goodsItemVo.iItemId;
-    userData1.obj = (object) goodsItemVo.iItemId;
+    userData1.datas["index"] = goodsItemVo.index;
+    userData1.datas["id"] = goodsItemVo.iItemId;
+    userData1.obj = goodsItemVo.iItemId;
     UserData userData2 = UserData.Get(this.buy.gameObject);
-    userData2.datas[(object) "index"] = (object) goodsItemVo.index;
-    userData2.datas[(object) "id"] = (object) goodsItemVo.iItemId;
-    if ((Object) this.addCart != (Object) null)
+    userData2.datas["index"] = goodsItemVo.index;
+    userData2.datas["id"] = goodsItemVo.iItemId;
+    if (this.addCart != null)
     {
       UserData userData3 = UserData.Get(this.addCart.gameObject);
-      userData3.datas[(object) "index"] = (object) goodsItemVo.index;
-      userData3.datas[(object) "id"] = (object) goodsItemVo.iItemId;
+      userData3.datas["index"] = goodsItemVo.index;
+      userData3.datas["id"] = goodsItemVo.iItemId;
     }
     this.opTable.Reposition();
     this.priceTable.Reposition();
