@@ -31,16 +31,16 @@ public class AUGuidePanel : BaseDialogPanel
     if (this.m_Inited)
       return;
     // Action_Test is invoked without a null check, unlike Action_Exit.
-    UIEventListener.Get(this.m_Test).onClick += (UIEventListener.VoidDelegate) (go => AUGuidePanel.Action_Test.Invoke());
-    UIEventListener.Get(this.m_Exit).onClick += (UIEventListener.VoidDelegate) (go =>
+    UIEventListener.Get(this.m_Test).onClick += go => AUGuidePanel.Action_Test.Invoke();
+    UIEventListener.Get(this.m_Exit).onClick += go =>
     {
       this.Close();
       if (AUGuidePanel.Action_Exit == null)
         return;
       AUGuidePanel.Action_Exit.Invoke();
-    });
-    if ((UnityEngine.Object) this.m_UIRoot == (UnityEngine.Object) null)
-      this.m_UIRoot = ((Component) this.transform).GetComponentInParent<UIRoot>();
+    };
+    if (this.m_UIRoot == null)
+      this.m_UIRoot = this.transform.GetComponentInParent<UIRoot>();
     // Audio is only set up in InitWidgets, so the Play calls need InitWidgets, or Start, to have
     // run first.
     this.m_AudioSource = this.gameObject.AddComponent<AudioSource>();
@@ -49,7 +49,7 @@ public class AUGuidePanel : BaseDialogPanel
 
   public void SetRoleActive(bool active)
   {
-    ((Component) this.m_Role).gameObject.SetActive(active);
+    this.m_Role.gameObject.SetActive(active);
   }
 
   public void PlaySound(AudioClip sound)
@@ -81,7 +81,7 @@ public class AUGuidePanel : BaseDialogPanel
     child.transform.localPosition = localPos;
     UISprite component = child.GetComponent<UISprite>();
     // Result 0 shows "miss"; any other value shows "perfect".
-    if (!((UnityEngine.Object) component != (UnityEngine.Object) null))
+    if (!(component != null))
       return;
     if (result == 0)
       component.spriteName = "miss";
@@ -116,7 +116,7 @@ public class AUGuidePanel : BaseDialogPanel
   {
     if (this.m_Keys.ContainsKey(index))
     {
-      UnityEngine.Object.DestroyImmediate((UnityEngine.Object) this.m_Keys[index]);
+      UnityEngine.Object.DestroyImmediate(this.m_Keys[index]);
       this.m_Keys.Remove(index);
     }
   }
@@ -128,7 +128,7 @@ public class AUGuidePanel : BaseDialogPanel
   public void DestroyAllKey()
   {
     foreach (KeyValuePair<int, GameObject> key in this.m_Keys)
-      UnityEngine.Object.DestroyImmediate((UnityEngine.Object) key.Value);
+      UnityEngine.Object.DestroyImmediate(key.Value);
     this.m_Keys.Clear();
   }
 
@@ -152,17 +152,17 @@ public class AUGuidePanel : BaseDialogPanel
     // error.
     if (this.m_Keys.ContainsKey(index))
     {
-      UnityEngine.Object.DestroyImmediate((UnityEngine.Object) this.m_Keys[index]);
+      UnityEngine.Object.DestroyImmediate(this.m_Keys[index]);
       this.m_Keys.Remove(index);
     }
     GameObject m_Prefab = this.m_Prefabs[(int) eType];
     GameObject gameObject = NGUITools.AddChild(this.m_KeyRoot, m_Prefab);
-    if ((UnityEngine.Object) gameObject != (UnityEngine.Object) null)
+    if (gameObject != null)
     {
       gameObject.transform.position = worldPoint;
       gameObject.name = index.ToString();
       OSUGuideKey component = gameObject.GetComponent<OSUGuideKey>();
-      if ((UnityEngine.Object) component != (UnityEngine.Object) null)
+      if (component != null)
       {
         component.m_Key = index;
         component.m_ActionPerfectPoint += actionPerfectPoint;
