@@ -72,8 +72,7 @@ public class LwBelroraPanel : BasePanel
     {
         this._core.KeyComplete(index, result);
         int num = index + 1;
-        bool flag = num < 0 || num >= this.m_RoundKeys.Count;
-        if (flag)
+        if (num < 0 || num >= this.m_RoundKeys.Count)
         {
             return;
         }
@@ -112,8 +111,7 @@ public class LwBelroraPanel : BasePanel
         this._pool.group.localRotation = Quaternion.identity;
         // The pool is shared by name and may already hold these prefabs. The check avoids
         // registering the same prefab pool twice.
-        bool flag = this._pool.GetPrefab(this.m_OneKeyPrefab.transform) == null;
-        if (flag)
+        if (this._pool.GetPrefab(this.m_OneKeyPrefab.transform) == null)
         {
             PrefabPool prefabPool = new PrefabPool(this.m_OneKeyPrefab.transform);
             // Caps each prefab at 8 live instances. A round with more keys of one kind may get
@@ -121,29 +119,25 @@ public class LwBelroraPanel : BasePanel
             prefabPool.limitAmount = 8;
             this._pool.CreatePrefabPool(prefabPool);
         }
-        bool flag2 = this._pool.GetPrefab(this.m_DoubleKeyPrefab.transform) == null;
-        if (flag2)
+        if (this._pool.GetPrefab(this.m_DoubleKeyPrefab.transform) == null)
         {
             PrefabPool prefabPool2 = new PrefabPool(this.m_DoubleKeyPrefab.transform);
             prefabPool2.limitAmount = 8;
             this._pool.CreatePrefabPool(prefabPool2);
         }
-        bool flag3 = this._pool.GetPrefab(this.m_DragKeyPrefab.transform) == null;
-        if (flag3)
+        if (this._pool.GetPrefab(this.m_DragKeyPrefab.transform) == null)
         {
             PrefabPool prefabPool3 = new PrefabPool(this.m_DragKeyPrefab.transform);
             prefabPool3.limitAmount = 8;
             this._pool.CreatePrefabPool(prefabPool3);
         }
-        bool flag4 = this._pool.GetPrefab(this.m_VictoryKeyPrefab.transform) == null;
-        if (flag4)
+        if (this._pool.GetPrefab(this.m_VictoryKeyPrefab.transform) == null)
         {
             PrefabPool prefabPool4 = new PrefabPool(this.m_VictoryKeyPrefab.transform);
             prefabPool4.limitAmount = 8;
             this._pool.CreatePrefabPool(prefabPool4);
         }
-        bool flag5 = this._pool.GetPrefab(this.m_DefeatKeyPrefab.transform) == null;
-        if (flag5)
+        if (this._pool.GetPrefab(this.m_DefeatKeyPrefab.transform) == null)
         {
             PrefabPool prefabPool5 = new PrefabPool(this.m_DefeatKeyPrefab.transform);
             prefabPool5.limitAmount = 8;
@@ -174,24 +168,21 @@ public class LwBelroraPanel : BasePanel
     {
         LwKeyVo lwKeyVo = new LwKeyVo();
         int num = Util.Random(0, 100);
-        bool flag = num % 3 == 0;
-        if (flag)
+        if (num % 3 == 0)
         {
             lwKeyVo.typex = LwKeyType.Click;
             lwKeyVo.option = 1;
         }
         else
         {
-            bool flag2 = num % 3 == 1;
-            if (flag2)
+            if (num % 3 == 1)
             {
                 lwKeyVo.typex = LwKeyType.Click;
                 lwKeyVo.option = 2;
             }
             else
             {
-                bool flag3 = num % 3 == 2;
-                if (flag3)
+                if (num % 3 == 2)
                 {
                     lwKeyVo.typex = LwKeyType.Drag;
                 }
@@ -209,8 +200,7 @@ public class LwBelroraPanel : BasePanel
     {
         for (int i = 0; i < this.m_RoundKeys.Count; i++)
         {
-            bool flag = result == 0 || result == 1;
-            if (flag)
+            if (result == 0 || result == 1)
             {
                 this._pool.Spawn((result == 0) ? this.m_VictoryKeyPrefab.transform : this.m_DefeatKeyPrefab.transform, this.m_RoundKeys[i].transform.position, Quaternion.identity, this.m_KeyContainer.transform);
             }
@@ -253,8 +243,7 @@ public class LwBelroraPanel : BasePanel
     /// </summary>
     public void ConfigRound(LwRoundInfo round)
     {
-        bool flag = round == null;
-        if (!flag)
+        if (round != null)
         {
             switch (round.type)
             {
@@ -266,18 +255,15 @@ public class LwBelroraPanel : BasePanel
                         for (int i = 0; i < round.keys.Count; i++)
                         {
                             Transform transform = null;
-                            bool flag2 = round.keys[i].typex == LwKeyType.Click;
-                            if (flag2)
+                            if (round.keys[i].typex == LwKeyType.Click)
                             {
-                                bool flag3 = round.keys[i].option == 1;
-                                if (flag3)
+                                if (round.keys[i].option == 1)
                                 {
                                     transform = this._pool.Spawn(this.m_OneKeyPrefab.transform, localPosition, Quaternion.identity, this.m_KeyContainer.transform);
                                 }
                                 else
                                 {
-                                    bool flag4 = round.keys[i].option == 2;
-                                    if (flag4)
+                                    if (round.keys[i].option == 2)
                                     {
                                         transform = this._pool.Spawn(this.m_DoubleKeyPrefab.transform, localPosition, Quaternion.identity, this.m_KeyContainer.transform);
                                     }
@@ -285,18 +271,15 @@ public class LwBelroraPanel : BasePanel
                             }
                             else
                             {
-                                bool flag5 = round.keys[i].typex == LwKeyType.Drag;
-                                if (flag5)
+                                if (round.keys[i].typex == LwKeyType.Drag)
                                 {
                                     transform = this._pool.Spawn(this.m_DragKeyPrefab.transform, localPosition, Quaternion.identity, this.m_KeyContainer.transform);
                                 }
                             }
-                            bool flag6 = transform == null;
-                            if (!flag6)
+                            if (transform != null)
                             {
                                 LwKey component = transform.GetComponent<LwKey>();
-                                bool flag7 = component == null;
-                                if (!flag7)
+                                if (component != null)
                                 {
                                     component.keyType = round.keys[i].typex;
                                     // The index equals the key's position in m_RoundKeys, which
@@ -320,8 +303,7 @@ public class LwBelroraPanel : BasePanel
                                 }
                             }
                         }
-                        bool flag9 = this.m_RoundKeys.Count > 0;
-                        if (flag9)
+                        if (this.m_RoundKeys.Count > 0)
                         {
                             // Only the first key starts out available. The rest are unlocked one
                             // by one through KeyComplete.
@@ -335,8 +317,7 @@ public class LwBelroraPanel : BasePanel
             }
             // The second hint shows only when a normal round actually has keys.
             this.ResetMoveHint(round.type == BeatType.NormalRound && round.keys.Count > 0);
-            bool flag10 = SingletonMonoBehaviour<LwBelroraManager>.instance.cheatType == CheatType.Auto;
-            if (flag10)
+            if (SingletonMonoBehaviour<LwBelroraManager>.instance.cheatType == CheatType.Auto)
             {
                 for (int j = 0; j < this.m_RoundKeys.Count; j++)
                 {
@@ -373,8 +354,7 @@ public class LwBelroraPanel : BasePanel
                 text = "perfect";
                 break;
         }
-        bool flag = text == string.Empty;
-        if (!flag)
+        if (text != string.Empty)
         {
             this.m_ResultPic.spriteName = text;
             this.m_ResultTween.resetOnPlay = true;
@@ -387,8 +367,7 @@ public class LwBelroraPanel : BasePanel
         bool state2 = !state;
         if (!state2)
         {
-            bool flag = SingletonMonoBehaviour<LwBelroraManager>.instance.cheatType == CheatType.Auto;
-            if (!flag)
+            if (SingletonMonoBehaviour<LwBelroraManager>.instance.cheatType != CheatType.Auto)
             {
                 this._core.Beat();
                 // Turning the effect off and then on restarts it even when it is already showing.
@@ -489,8 +468,7 @@ public class LwBelroraPanel : BasePanel
         yield return new WaitForSeconds(delay / 1000f);
         this.m_Bg.gameObject.SetActive(true);
         UIPlayTween component = this.m_GameMainCamera.GetComponent<UIPlayTween>();
-        bool flag = component != null;
-        if (flag)
+        if (component != null)
         {
             component.resetOnPlay = true;
             component.Play(true);
