@@ -480,7 +480,7 @@ public class LwBelroraPanel : BasePanel
     {
         // Moves the panel 1000 units along x to take it off screen during show time, without
         // deactivating it.
-        this.gameObject.transform.position = new Vector3((float)(showTime ? 1000 : 0), 0f, 0f);
+        this.gameObject.transform.position = new Vector3(showTime ? 1000 : 0, 0f, 0f);
     }
 
     public void hide()
