@@ -199,8 +199,7 @@ public class GoodsItem : WrapItem
   /// </summary>
   public void Select(bool select, bool addAble)
   {
-    bool activeSelf = this.opRoot.gameObject.activeSelf;
-    if (activeSelf == select)
+    if (this.opRoot.gameObject.activeSelf == select)
       return;
     this.opRoot.gameObject.SetActive(select);
     this.addCart.gameObject.SetActive(addAble);

@@ -364,8 +364,7 @@ public class LwBelroraPanel : BasePanel
 
     private void BeatClick(GameObject go, bool state)
     {
-        bool state2 = !state;
-        if (!state2)
+        if (state)
         {
             if (SingletonMonoBehaviour<LwBelroraManager>.instance.cheatType != CheatType.Auto)
             {
@@ -379,8 +378,7 @@ public class LwBelroraPanel : BasePanel
 
     private void PlayHintEffect()
     {
-        bool activeInHierarchy = this.m_HintMove3.activeInHierarchy;
-        if (activeInHierarchy)
+        if (this.m_HintMove3.activeInHierarchy)
         {
             this.m_HintMove.from = this.m_MoveBegin.transform.localPosition;
             this.m_HintMove.to = this.m_MoveEnd.transform.localPosition;
@@ -415,14 +413,12 @@ public class LwBelroraPanel : BasePanel
 
     private void Update()
     {
-        bool state = this._core != null;
-        if (state)
+        if (this._core != null)
         {
             this._core.update();
         }
         // Unlike BeatClick, the space bar path does not check auto mode or a null core.
-        bool keyDown = Input.GetKeyDown(KeyCode.Space);
-        if (keyDown)
+        if (Input.GetKeyDown(KeyCode.Space))
         {
             this._core.Beat();
             this.m_BeatEffect.SetActive(false);
