@@ -27,8 +27,7 @@ namespace RALSAVO
 				// Acts only when the requested state differs from the current one. Marking an
 				// unset field specified stores the getter's default, and marking it unspecified
 				// clears it.
-				bool flag = value == (this._opt == null);
-				if (flag)
+				if (value == (this._opt == null))
 				{
 					this._opt = (value ? new KiKiNoti?(this.opt) : default(KiKiNoti?));
 				}
@@ -58,8 +57,7 @@ namespace RALSAVO
 			get => this._enduranceChange != null;
 			set
 			{
-				bool flag = value == (this._enduranceChange == null);
-				if (flag)
+				if (value == (this._enduranceChange == null))
 				{
 					this._enduranceChange = (value ? new int?(this.enduranceChange) : default(int?));
 				}
@@ -82,8 +80,7 @@ namespace RALSAVO
 			get => this._enduranceChangeSource != null;
 			set
 			{
-				bool flag = value == (this._enduranceChangeSource == null);
-				if (flag)
+				if (value == (this._enduranceChangeSource == null))
 				{
 					this._enduranceChangeSource = (value ? new KiKiEnduranceChangeSource?(this.enduranceChangeSource) : default(KiKiEnduranceChangeSource?));
 				}

@@ -47,8 +47,7 @@ namespace RALSAVO
 			{
 				// The setter acts only when the state changes. Setting true on an unset field
 				// stores the fallback 0 as an explicit value, and setting false clears it.
-				bool flag = value == (this._nMan == null);
-				if (flag)
+				if (value == (this._nMan == null))
 				{
 					this._nMan = (value ? new int?(this.nMan) : default(int?));
 				}
@@ -95,8 +94,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nInt == null);
-				if (flag)
+				if (value == (this._nInt == null))
 				{
 					this._nInt = (value ? new int?(this.nInt) : default(int?));
 				}
@@ -137,8 +135,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nDex == null);
-				if (flag)
+				if (value == (this._nDex == null))
 				{
 					this._nDex = (value ? new int?(this.nDex) : default(int?));
 				}
@@ -179,8 +176,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nPer == null);
-				if (flag)
+				if (value == (this._nPer == null))
 				{
 					this._nPer = (value ? new int?(this.nPer) : default(int?));
 				}
@@ -221,8 +217,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nCha == null);
-				if (flag)
+				if (value == (this._nCha == null))
 				{
 					this._nCha = (value ? new int?(this.nCha) : default(int?));
 				}
@@ -266,8 +261,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nFee == null);
-				if (flag)
+				if (value == (this._nFee == null))
 				{
 					this._nFee = (value ? new int?(this.nFee) : default(int?));
 				}

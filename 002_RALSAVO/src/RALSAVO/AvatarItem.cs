@@ -43,8 +43,7 @@ namespace RALSAVO
 				// Only acts when the request changes state. Setting true on an unset field stores
 				// 0, because the getter falls back to 0. Setting true on a set field keeps its
 				// value. Setting false clears it.
-				bool flag = value == (this._nItemID == null);
-				if (flag)
+				if (value == (this._nItemID == null))
 				{
 					this._nItemID = (value ? new int?(this.nItemID) : default(int?));
 				}
@@ -85,8 +84,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nItemType == null);
-				if (flag)
+				if (value == (this._nItemType == null))
 				{
 					this._nItemType = (value ? new int?(this.nItemType) : default(int?));
 				}
@@ -127,8 +125,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nItemInsID == null);
-				if (flag)
+				if (value == (this._nItemInsID == null))
 				{
 					this._nItemInsID = (value ? new ulong?(this.nItemInsID) : default(ulong?));
 				}
@@ -165,8 +162,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nQuantity == null);
-				if (flag)
+				if (value == (this._nQuantity == null))
 				{
 					this._nQuantity = (value ? new uint?(this.nQuantity) : default(uint?));
 				}
@@ -203,8 +199,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nOwnTick == null);
-				if (flag)
+				if (value == (this._nOwnTick == null))
 				{
 					this._nOwnTick = (value ? new uint?(this.nOwnTick) : default(uint?));
 				}
@@ -245,8 +240,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nAttent == null);
-				if (flag)
+				if (value == (this._nAttent == null))
 				{
 					this._nAttent = (value ? new int?(this.nAttent) : default(int?));
 				}
@@ -303,8 +297,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._bEnable == null);
-				if (flag)
+				if (value == (this._bEnable == null))
 				{
 					this._bEnable = (value ? new bool?(this.bEnable) : default(bool?));
 				}
@@ -341,8 +334,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nEffectID == null);
-				if (flag)
+				if (value == (this._nEffectID == null))
 				{
 					this._nEffectID = (value ? new int?(this.nEffectID) : default(int?));
 				}
@@ -379,8 +371,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nEffLevel == null);
-				if (flag)
+				if (value == (this._nEffLevel == null))
 				{
 					this._nEffLevel = (value ? new int?(this.nEffLevel) : default(int?));
 				}

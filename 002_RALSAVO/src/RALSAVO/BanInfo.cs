@@ -34,7 +34,7 @@ namespace RALSAVO
             // unset field stores the current fallback, so the field becomes present with
             // enmBanType_None. Setting false clears it back to null. Setting true on a field that
             // is already set leaves its value unchanged.
-            set{ bool flag = value == (this._banType == null); if (flag) this._banType = value ? this.banType : (BanType?)null; }
+            set{ if (value == (this._banType == null)) this._banType = value ? this.banType : (BanType?)null; }
         }
         /// <summary>
         /// protobuf-net finds ShouldSerialize and Reset methods by name even when they are private,
@@ -60,7 +60,7 @@ namespace RALSAVO
         public bool szAccountIDSpecified
         {
             get{ return this._szAccountID != null;}
-            set{ bool flag = value == (this._szAccountID == null); if (flag) this._szAccountID = value ? this.szAccountID : (string)null; }
+            set{ if (value == (this._szAccountID == null)) this._szAccountID = value ? this.szAccountID : (string)null; }
         }
         private bool ShouldSerializeszAccountID() { return this.szAccountIDSpecified; }
         private void ResetszAccountID() { this.szAccountIDSpecified = false; }
@@ -79,7 +79,7 @@ namespace RALSAVO
         public bool nRoleIDSpecified
         {
             get{ return this._nRoleID != null;}
-            set{ bool flag = value == (this._nRoleID == null); if (flag) this._nRoleID = value ? this.nRoleID : (long?)null; }
+            set{ if (value == (this._nRoleID == null)) this._nRoleID = value ? this.nRoleID : (long?)null; }
         }
         private bool ShouldSerializenRoleID() { return this.nRoleIDSpecified; }
         private void ResetnRoleID() { this.nRoleIDSpecified = false; }
@@ -96,7 +96,7 @@ namespace RALSAVO
         public bool nPeriodSpecified
         {
             get{ return this._nPeriod != null;}
-            set{ bool flag = value == (this._nPeriod == null); if (flag) this._nPeriod = value ? this.nPeriod : (int?)null; }
+            set{ if (value == (this._nPeriod == null)) this._nPeriod = value ? this.nPeriod : (int?)null; }
         }
         private bool ShouldSerializenPeriod() { return this.nPeriodSpecified; }
         private void ResetnPeriod() { this.nPeriodSpecified = false; }
@@ -117,7 +117,7 @@ namespace RALSAVO
         public bool nStartTimeSpecified
         {
             get{ return this._nStartTime != null;}
-            set{ bool flag = value == (this._nStartTime == null); if (flag) this._nStartTime = value ? this.nStartTime : (uint?)null; }
+            set{ if (value == (this._nStartTime == null)) this._nStartTime = value ? this.nStartTime : (uint?)null; }
         }
         private bool ShouldSerializenStartTime() { return this.nStartTimeSpecified; }
         private void ResetnStartTime() { this.nStartTimeSpecified = false; }
@@ -134,7 +134,7 @@ namespace RALSAVO
         public bool nEndTimeSpecified
         {
             get{ return this._nEndTime != null;}
-            set{ bool flag = value == (this._nEndTime == null); if (flag) this._nEndTime = value ? this.nEndTime : (uint?)null; }
+            set{ if (value == (this._nEndTime == null)) this._nEndTime = value ? this.nEndTime : (uint?)null; }
         }
         private bool ShouldSerializenEndTime() { return this.nEndTimeSpecified; }
         private void ResetnEndTime() { this.nEndTimeSpecified = false; }
@@ -151,7 +151,7 @@ namespace RALSAVO
         public bool szMessageSpecified
         {
             get{ return this._szMessage != null;}
-            set{ bool flag = value == (this._szMessage == null); if (flag) this._szMessage = value ? this.szMessage : (string)null; }
+            set{ if (value == (this._szMessage == null)) this._szMessage = value ? this.szMessage : (string)null; }
         }
         private bool ShouldSerializeszMessage() { return this.szMessageSpecified; }
         private void ResetszMessage() { this.szMessageSpecified = false; }

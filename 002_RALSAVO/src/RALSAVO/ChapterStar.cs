@@ -64,8 +64,7 @@ namespace RALSAVO
 			{
 				// Acts only when the requested state differs from the current one, so setting true
 				// on a field that already holds a value keeps that value.
-				bool flag = value == !this._nChapterstar.HasValue;
-				if (flag)
+				if (value == !this._nChapterstar.HasValue)
 				{
 					// Turning the flag on stores the current default, zero, rather than leaving
 					// the field unset.

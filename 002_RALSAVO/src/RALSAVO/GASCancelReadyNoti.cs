@@ -44,8 +44,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nRoleID == null);
-				if (flag)
+				if (value == (this._nRoleID == null))
 				{
 					this._nRoleID = (value ? new long?(this.nRoleID) : null);
 				}
@@ -90,8 +89,7 @@ namespace RALSAVO
 			{
 				// Turning the flag on stores enmPlayerRoomState_None if nothing was set. Turning
 				// it off clears the value so field 2 is not written.
-				bool flag = value == (this._playerRoomState == null);
-				if (flag)
+				if (value == (this._playerRoomState == null))
 				{
 					this._playerRoomState = (value ? new PlayerRoomState?(this.playerRoomState) : null);
 				}

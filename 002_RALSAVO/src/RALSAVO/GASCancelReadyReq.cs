@@ -46,8 +46,7 @@ namespace RALSAVO
 			{
 				// Turning the flag on stores 0L when nothing was set. Turning it off clears the
 				// value, so field 1 is left out.
-				bool flag = value == (this._nRoleID == null);
-				if (flag)
+				if (value == (this._nRoleID == null))
 				{
 					this._nRoleID = (value ? new long?(this.nRoleID) : null);
 				}

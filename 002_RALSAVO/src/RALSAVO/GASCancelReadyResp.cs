@@ -46,8 +46,7 @@ namespace RALSAVO
 			{
 				// This only acts when the flag would change. Turning it on keeps the current code,
 				// or 0. Turning it off drops it.
-				bool flag = value == (this._nErrorCode == null);
-				if (flag)
+				if (value == (this._nErrorCode == null))
 				{
 					this._nErrorCode = (value ? new int?(this.nErrorCode) : null);
 				}
@@ -89,8 +88,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nRoleID == null);
-				if (flag)
+				if (value == (this._nRoleID == null))
 				{
 					this._nRoleID = (value ? new long?(this.nRoleID) : null);
 				}

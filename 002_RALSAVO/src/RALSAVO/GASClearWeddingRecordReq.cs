@@ -28,8 +28,7 @@ namespace RALSAVO
       {
         // Only a change of state has an effect. Setting true on an unset field stores 0 and makes
         // it serialize, and setting false drops the value.
-        bool flag = value == (this._nRoleID == null);
-        if (flag) this._nRoleID = value ? this.nRoleID : (long?)null;
+        if (value == (this._nRoleID == null)) this._nRoleID = value ? this.nRoleID : (long?)null;
       }
     }
     private bool ShouldSerializenRoleID() { return this.nRoleIDSpecified; }
@@ -51,8 +50,7 @@ namespace RALSAVO
       get { return this._nWeddingID != null; }
       set
       {
-        bool flag = value == (this._nWeddingID == null);
-        if (flag) this._nWeddingID = value ? this.nWeddingID : (int?)null;
+        if (value == (this._nWeddingID == null)) this._nWeddingID = value ? this.nWeddingID : (int?)null;
       }
     }
     private bool ShouldSerializenWeddingID() { return this.nWeddingIDSpecified; }

@@ -49,8 +49,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nRoleID == null);
-				if (flag)
+				if (value == (this._nRoleID == null))
 				{
 					this._nRoleID = (value ? new long?(this.nRoleID) : null);
 				}
@@ -91,8 +90,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nRoundIndex == null);
-				if (flag)
+				if (value == (this._nRoundIndex == null))
 				{
 					this._nRoundIndex = (value ? new uint?(this.nRoundIndex) : null);
 				}
@@ -140,8 +138,7 @@ namespace RALSAVO
 			{
 				// Switching to true on an unset field stores enmOperationResult_Miss, because it
 				// copies the getter's fallback value.
-				bool flag = value == (this._operationResult == null);
-				if (flag)
+				if (value == (this._operationResult == null))
 				{
 					this._operationResult = (value ? new OperationResult?(this.operationResult) : null);
 				}

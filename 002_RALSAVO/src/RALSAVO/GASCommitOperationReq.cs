@@ -55,8 +55,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nRoleID == null);
-				if (flag)
+				if (value == (this._nRoleID == null))
 				{
 					this._nRoleID = (value ? new long?(this.nRoleID) : null);
 				}
@@ -101,8 +100,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nKey == null);
-				if (flag)
+				if (value == (this._nKey == null))
 				{
 					this._nKey = (value ? new uint?(this.nKey) : null);
 				}
@@ -145,8 +143,7 @@ namespace RALSAVO
 			{
 				// The comparison is true only when the wanted state differs from the current one,
 				// so switching on a field that is already set keeps its value.
-				bool flag = value == (this._nRoundIndex == null);
-				if (flag)
+				if (value == (this._nRoundIndex == null))
 				{
 					this._nRoundIndex = (value ? new uint?(this.nRoundIndex) : null);
 				}

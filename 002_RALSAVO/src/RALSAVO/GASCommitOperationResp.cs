@@ -54,8 +54,7 @@ namespace RALSAVO
 			{
 				// Clearing through Specified drops the value, and the field is then omitted when
 				// serialized.
-				bool flag = value == (this._nErrorCode == null);
-				if (flag)
+				if (value == (this._nErrorCode == null))
 				{
 					this._nErrorCode = (value ? new int?(this.nErrorCode) : null);
 				}
@@ -96,8 +95,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nRoleID == null);
-				if (flag)
+				if (value == (this._nRoleID == null))
 				{
 					this._nRoleID = (value ? new long?(this.nRoleID) : null);
 				}

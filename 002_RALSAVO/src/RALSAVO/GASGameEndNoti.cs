@@ -51,8 +51,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nRoleID == null);
-				if (flag)
+				if (value == (this._nRoleID == null))
 				{
 					this._nRoleID = (value ? new long?(this.nRoleID) : null);
 				}
@@ -99,8 +98,7 @@ namespace RALSAVO
 			{
 				// Marking the reason as specified while it is unset stores enmGameEndReason_Normal
 				// explicitly. That value is then sent on the wire.
-				bool flag = value == (this._reason == null);
-				if (flag)
+				if (value == (this._reason == null))
 				{
 					this._reason = (value ? new GameEndReason?(this.reason) : null);
 				}
@@ -148,8 +146,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nRoomIndex == null);
-				if (flag)
+				if (value == (this._nRoomIndex == null))
 				{
 					this._nRoomIndex = (value ? new int?(this.nRoomIndex) : null);
 				}

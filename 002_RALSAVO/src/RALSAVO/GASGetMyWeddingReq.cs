@@ -25,8 +25,7 @@ namespace RALSAVO
       get { return this._nRoleID != null; }
       set
       {
-        bool flag = value == (this._nRoleID == null);
-        if (flag) this._nRoleID = value ? this.nRoleID : (long?)null;
+        if (value == (this._nRoleID == null)) this._nRoleID = value ? this.nRoleID : (long?)null;
       }
     }
     private bool ShouldSerializenRoleID() { return this.nRoleIDSpecified; }

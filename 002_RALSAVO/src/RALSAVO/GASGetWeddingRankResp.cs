@@ -29,8 +29,7 @@ namespace RALSAVO
       get { return this._nErrorCode != null; }
       set
       {
-        bool flag = value == (this._nErrorCode == null);
-        if (flag) this._nErrorCode = value ? this.nErrorCode : (int?)null;
+        if (value == (this._nErrorCode == null)) this._nErrorCode = value ? this.nErrorCode : (int?)null;
       }
     }
     private bool ShouldSerializenErrorCode() { return this.nErrorCodeSpecified; }

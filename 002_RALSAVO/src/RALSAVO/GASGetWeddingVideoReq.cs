@@ -26,8 +26,7 @@ namespace RALSAVO
       {
         // Acts only when the requested state differs from the current one. Setting true keeps the
         // current value or stores 0; setting false clears it.
-        bool flag = value == (this._nWeddingID == null);
-        if (flag) this._nWeddingID = value ? this.nWeddingID : (int?)null;
+        if (value == (this._nWeddingID == null)) this._nWeddingID = value ? this.nWeddingID : (int?)null;
       }
     }
     private bool ShouldSerializenWeddingID() { return this.nWeddingIDSpecified; }

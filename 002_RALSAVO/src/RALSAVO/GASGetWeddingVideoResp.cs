@@ -32,8 +32,7 @@ namespace RALSAVO
       get { return this._nErrorCode != null; }
       set
       {
-        bool flag = value == (this._nErrorCode == null);
-        if (flag) this._nErrorCode = value ? this.nErrorCode : (int?)null;
+        if (value == (this._nErrorCode == null)) this._nErrorCode = value ? this.nErrorCode : (int?)null;
       }
     }
     private bool ShouldSerializenErrorCode() { return this.nErrorCodeSpecified; }
@@ -51,8 +50,7 @@ namespace RALSAVO
       get { return this._nWeddingID != null; }
       set
       {
-        bool flag = value == (this._nWeddingID == null);
-        if (flag) this._nWeddingID = value ? this.nWeddingID : (int?)null;
+        if (value == (this._nWeddingID == null)) this._nWeddingID = value ? this.nWeddingID : (int?)null;
       }
     }
     private bool ShouldSerializenWeddingID() { return this.nWeddingIDSpecified; }

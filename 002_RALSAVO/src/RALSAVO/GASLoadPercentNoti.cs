@@ -55,8 +55,7 @@ namespace RALSAVO
 			{
 				// Setting Specified to true on an unset field stores 0, so the field is then sent
 				// as an explicit zero.
-				bool flag = value == (this._nRoomIndex == null);
-				if (flag)
+				if (value == (this._nRoomIndex == null))
 				{
 					this._nRoomIndex = (value ? new int?(this.nRoomIndex) : null);
 				}
@@ -97,8 +96,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nRoleID == null);
-				if (flag)
+				if (value == (this._nRoleID == null))
 				{
 					this._nRoleID = (value ? new long?(this.nRoleID) : null);
 				}
@@ -143,8 +141,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nPercent == null);
-				if (flag)
+				if (value == (this._nPercent == null))
 				{
 					this._nPercent = (value ? new uint?(this.nPercent) : null);
 				}

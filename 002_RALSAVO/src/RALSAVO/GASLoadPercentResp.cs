@@ -56,8 +56,7 @@ namespace RALSAVO
 				// Acts only when the request changes state: true on an unset field stores the
 				// current getter value (0), and false on a set field clears it. Repeating the same
 				// value leaves the field as it is.
-				bool flag = value == (this._nErrorCode == null);
-				if (flag)
+				if (value == (this._nErrorCode == null))
 				{
 					this._nErrorCode = (value ? new int?(this.nErrorCode) : null);
 				}
@@ -101,8 +100,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nRoleID == null);
-				if (flag)
+				if (value == (this._nRoleID == null))
 				{
 					this._nRoleID = (value ? new long?(this.nRoleID) : null);
 				}

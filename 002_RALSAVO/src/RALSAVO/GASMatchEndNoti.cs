@@ -78,8 +78,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nChance == null);
-				if (flag)
+				if (value == (this._nChance == null))
 				{
 					this._nChance = (value ? new int?(this.nChance) : null);
 				}

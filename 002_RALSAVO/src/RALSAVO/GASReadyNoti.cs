@@ -43,8 +43,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nRoleID == null);
-				if (flag)
+				if (value == (this._nRoleID == null))
 				{
 					this._nRoleID = (value ? new long?(this.nRoleID) : null);
 				}
@@ -89,8 +88,7 @@ namespace RALSAVO
 			{
 				// Turning the flag on stores enmPlayerRoomState_None when nothing was set, and
 				// that value is then sent explicitly.
-				bool flag = value == (this._playerRoomState == null);
-				if (flag)
+				if (value == (this._playerRoomState == null))
 				{
 					this._playerRoomState = (value ? new PlayerRoomState?(this.playerRoomState) : null);
 				}

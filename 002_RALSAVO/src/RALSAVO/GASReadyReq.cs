@@ -45,8 +45,7 @@ namespace RALSAVO
 			{
 				// Turning the flag on stores 0L when nothing was set. Turning it off clears the
 				// value.
-				bool flag = value == (this._nRoleID == null);
-				if (flag)
+				if (value == (this._nRoleID == null))
 				{
 					this._nRoleID = (value ? new long?(this.nRoleID) : null);
 				}

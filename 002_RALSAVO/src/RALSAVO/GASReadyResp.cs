@@ -47,8 +47,7 @@ namespace RALSAVO
 			{
 				// Flipping the flag on stores the current value, or 0 if none. Flipping it off
 				// drops the code.
-				bool flag = value == (this._nErrorCode == null);
-				if (flag)
+				if (value == (this._nErrorCode == null))
 				{
 					this._nErrorCode = (value ? new int?(this.nErrorCode) : null);
 				}
@@ -90,8 +89,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nRoleID == null);
-				if (flag)
+				if (value == (this._nRoleID == null))
 				{
 					this._nRoleID = (value ? new long?(this.nRoleID) : null);
 				}

@@ -48,8 +48,7 @@ namespace RALSAVO
 				// This changes state only when the requested flag differs from the current one.
 				// Setting it to true on an unset field stores the default 0. Setting it to false
 				// clears the stored value.
-				bool flag = value == (this._nRoomIndex == null);
-				if (flag)
+				if (value == (this._nRoomIndex == null))
 				{
 					this._nRoomIndex = (value ? new int?(this.nRoomIndex) : null);
 				}

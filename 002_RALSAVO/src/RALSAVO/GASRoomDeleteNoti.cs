@@ -44,8 +44,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nRoomIndex == null);
-				if (flag)
+				if (value == (this._nRoomIndex == null))
 				{
 					this._nRoomIndex = (value ? new int?(this.nRoomIndex) : null);
 				}
@@ -90,8 +89,7 @@ namespace RALSAVO
 			{
 				// Setting the flag to true on an unset field stores enmDeletedReason_Normal.
 				// Setting it to false clears it so field 2 is not written.
-				bool flag = value == (this._reason == null);
-				if (flag)
+				if (value == (this._reason == null))
 				{
 					this._reason = (value ? new RoomDeleteReason?(this.reason) : null);
 				}

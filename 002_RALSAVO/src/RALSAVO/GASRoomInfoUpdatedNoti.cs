@@ -52,8 +52,7 @@ namespace RALSAVO
 				// This only acts when the flag would change. Turning it on keeps the current
 				// value, or 0 if none. Turning it off drops the value, so later writes leave field
 				// 1 out.
-				bool flag = value == (this._nRoomIndex == null);
-				if (flag)
+				if (value == (this._nRoomIndex == null))
 				{
 					this._nRoomIndex = (value ? new int?(this.nRoomIndex) : null);
 				}
@@ -98,8 +97,7 @@ namespace RALSAVO
 			{
 				// Turning the flag on stores the getter's value, which is enmRoomState_Waiting
 				// when nothing was set, and that value is then written explicitly.
-				bool flag = value == (this._roomState == null);
-				if (flag)
+				if (value == (this._roomState == null))
 				{
 					this._roomState = (value ? new RoomState?(this.roomState) : null);
 				}
@@ -142,8 +140,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nTimeLimit == null);
-				if (flag)
+				if (value == (this._nTimeLimit == null))
 				{
 					this._nTimeLimit = (value ? new int?(this.nTimeLimit) : null);
 				}
@@ -185,8 +182,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nLuxury == null);
-				if (flag)
+				if (value == (this._nLuxury == null))
 				{
 					this._nLuxury = (value ? new int?(this.nLuxury) : null);
 				}
@@ -229,8 +225,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nHostID == null);
-				if (flag)
+				if (value == (this._nHostID == null))
 				{
 					this._nHostID = (value ? new long?(this.nHostID) : null);
 				}
@@ -273,8 +268,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nLoverID == null);
-				if (flag)
+				if (value == (this._nLoverID == null))
 				{
 					this._nLoverID = (value ? new long?(this.nLoverID) : null);
 				}

@@ -43,8 +43,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nRoomIndex == null);
-				if (flag)
+				if (value == (this._nRoomIndex == null))
 				{
 					this._nRoomIndex = (value ? new int?(this.nRoomIndex) : null);
 				}
@@ -89,8 +88,7 @@ namespace RALSAVO
 			{
 				// This only acts when the flag would change. Turning it on stores the current
 				// value, or 0u if none.
-				bool flag = value == (this._nTimeLimit == null);
-				if (flag)
+				if (value == (this._nTimeLimit == null))
 				{
 					this._nTimeLimit = (value ? new uint?(this.nTimeLimit) : null);
 				}

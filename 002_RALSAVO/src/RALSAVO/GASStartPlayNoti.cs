@@ -74,8 +74,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nTimeTick == null);
-				if (flag)
+				if (value == (this._nTimeTick == null))
 				{
 					this._nTimeTick = (value ? new long?(this.nTimeTick) : null);
 				}

@@ -47,8 +47,7 @@ namespace RALSAVO
 			{
 				// No-op unless the flag actually flips, so a value already held survives a
 				// redundant true.
-				bool flag = value == !this._ID.HasValue;
-				if (flag)
+				if (value == !this._ID.HasValue)
 				{
 					this._ID = (value ? new int?(this.ID) : default(int?));
 				}
@@ -89,8 +88,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == !this._Expr.HasValue;
-				if (flag)
+				if (value == !this._Expr.HasValue)
 				{
 					this._Expr = (value ? new int?(this.Expr) : default(int?));
 				}
@@ -132,8 +130,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == !this._Level.HasValue;
-				if (flag)
+				if (value == !this._Level.HasValue)
 				{
 					this._Level = (value ? new int?(this.Level) : default(int?));
 				}

@@ -57,8 +57,7 @@ namespace RALSAVO
 			{
 				// The flag only changes storage on a real transition: true on a set field and
 				// false on an unset field both do nothing.
-				bool flag = value == !this._ID.HasValue;
-				if (flag)
+				if (value == !this._ID.HasValue)
 				{
 					// Setting the flag true with no value stores the getter default, so
 					// enmGuildBuildType_Null is then sent explicitly.
@@ -109,8 +108,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == !this._Level.HasValue;
-				if (flag)
+				if (value == !this._Level.HasValue)
 				{
 					this._Level = (value ? new int?(this.Level) : default(int?));
 				}
@@ -151,8 +149,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == !this._State.HasValue;
-				if (flag)
+				if (value == !this._State.HasValue)
 				{
 					this._State = (value ? new global::RALSAVO.GuildBuildState?(this.State) : default(global::RALSAVO.GuildBuildState?));
 				}
@@ -193,8 +190,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == !this._LastStartUpdateTime.HasValue;
-				if (flag)
+				if (value == !this._LastStartUpdateTime.HasValue)
 				{
 					this._LastStartUpdateTime = (value ? new int?(this.LastStartUpdateTime) : default(int?));
 				}
@@ -233,8 +229,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == !this._LastEndUpdateTime.HasValue;
-				if (flag)
+				if (value == !this._LastEndUpdateTime.HasValue)
 				{
 					this._LastEndUpdateTime = (value ? new int?(this.LastEndUpdateTime) : default(int?));
 				}
@@ -275,8 +270,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == !this._LastSpeedupTime.HasValue;
-				if (flag)
+				if (value == !this._LastSpeedupTime.HasValue)
 				{
 					this._LastSpeedupTime = (value ? new int?(this.LastSpeedupTime) : default(int?));
 				}
@@ -315,8 +309,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == !this._LastSpeedupValue.HasValue;
-				if (flag)
+				if (value == !this._LastSpeedupValue.HasValue)
 				{
 					this._LastSpeedupValue = (value ? new int?(this.LastSpeedupValue) : default(int?));
 				}
@@ -357,8 +350,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == !this._UpdateEndTime.HasValue;
-				if (flag)
+				if (value == !this._UpdateEndTime.HasValue)
 				{
 					this._UpdateEndTime = (value ? new int?(this.UpdateEndTime) : default(int?));
 				}

@@ -44,8 +44,7 @@ namespace RALSAVO
 				// Only acts when the requested state differs from the current one. Setting true on
 				// an already-set field keeps its value, and setting false on an unset field does
 				// nothing.
-				bool flag = value == (_nRoleID == null);
-				if (flag)
+				if (value == (_nRoleID == null))
 				{
 					// Turning the flag on stores the current getter value, which is the default 0
 					// here because the field was null. Turning it off drops the value.
@@ -96,8 +95,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (_nRolePersonType == null);
-				if (flag)
+				if (value == (_nRolePersonType == null))
 				{
 					_nRolePersonType = (value ? new int?(nRolePersonType) : null);
 				}
@@ -145,8 +143,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (_gender == null);
-				if (flag)
+				if (value == (_gender == null))
 				{
 					_gender = (value ? new Gender?(gender) : null);
 				}
@@ -190,8 +187,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (_szRoleName == null);
-				if (flag)
+				if (value == (_szRoleName == null))
 				{
 					// Reading szRoleName while the field is null yields string.Empty, so switching
 					// the flag on stores an empty string.
@@ -235,8 +231,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (_nBirthday == null);
-				if (flag)
+				if (value == (_nBirthday == null))
 				{
 					_nBirthday = (value ? new int?(nBirthday) : null);
 				}
@@ -278,8 +273,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (_nCity == null);
-				if (flag)
+				if (value == (_nCity == null))
 				{
 					_nCity = (value ? new int?(nCity) : null);
 				}
@@ -321,8 +315,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (_szWord == null);
-				if (flag)
+				if (value == (_szWord == null))
 				{
 					_szWord = (value ? szWord : null);
 				}
@@ -384,8 +377,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (_nSetting == null);
-				if (flag)
+				if (value == (_nSetting == null))
 				{
 					_nSetting = (value ? new int?(nSetting) : null);
 				}
@@ -427,8 +419,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (_szQQ == null);
-				if (flag)
+				if (value == (_szQQ == null))
 				{
 					_szQQ = (value ? szQQ : null);
 				}
@@ -470,8 +461,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (_nNameRGB == null);
-				if (flag)
+				if (value == (_nNameRGB == null))
 				{
 					_nNameRGB = (value ? new int?(nNameRGB) : null);
 				}
@@ -517,8 +507,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (_nTel == null);
-				if (flag)
+				if (value == (_nTel == null))
 				{
 					_nTel = (value ? new long?(nTel) : null);
 				}

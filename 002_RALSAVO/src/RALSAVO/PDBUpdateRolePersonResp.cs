@@ -47,8 +47,7 @@ namespace RALSAVO
 			{
 				// Changes state only on a real transition, so repeated sets to the same flag value
 				// leave the stored code untouched.
-				bool flag = value == (_nErrorCode == null);
-				if (flag)
+				if (value == (_nErrorCode == null))
 				{
 					// The getter returns 0 while the field is null, so enabling the flag stores 0.
 					_nErrorCode = (value ? new int?(nErrorCode) : null);
@@ -92,8 +91,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (_nRoleID == null);
-				if (flag)
+				if (value == (_nRoleID == null))
 				{
 					_nRoleID = (value ? new long?(nRoleID) : null);
 				}
@@ -135,8 +133,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (_nRolePersonType == null);
-				if (flag)
+				if (value == (_nRolePersonType == null))
 				{
 					_nRolePersonType = (value ? new int?(nRolePersonType) : null);
 				}
@@ -179,8 +176,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (_gender == null);
-				if (flag)
+				if (value == (_gender == null))
 				{
 					_gender = (value ? new Gender?(gender) : null);
 				}
@@ -223,8 +219,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (_szRoleName == null);
-				if (flag)
+				if (value == (_szRoleName == null))
 				{
 					// Enabling the flag on an unset name stores string.Empty via the getter.
 					_szRoleName = (value ? szRoleName : null);
@@ -267,8 +262,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (_nBirthday == null);
-				if (flag)
+				if (value == (_nBirthday == null))
 				{
 					_nBirthday = (value ? new int?(nBirthday) : null);
 				}
@@ -310,8 +304,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (_nCity == null);
-				if (flag)
+				if (value == (_nCity == null))
 				{
 					_nCity = (value ? new int?(nCity) : null);
 				}
@@ -353,8 +346,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (_szWord == null);
-				if (flag)
+				if (value == (_szWord == null))
 				{
 					_szWord = (value ? szWord : null);
 				}
@@ -416,8 +408,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (_nSetting == null);
-				if (flag)
+				if (value == (_nSetting == null))
 				{
 					_nSetting = (value ? new int?(nSetting) : null);
 				}
@@ -459,8 +450,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (_szQQ == null);
-				if (flag)
+				if (value == (_szQQ == null))
 				{
 					_szQQ = (value ? szQQ : null);
 				}
@@ -502,8 +492,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (_nNameRGB == null);
-				if (flag)
+				if (value == (_nNameRGB == null))
 				{
 					_nNameRGB = (value ? new int?(nNameRGB) : null);
 				}
@@ -548,8 +537,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (_nTel == null);
-				if (flag)
+				if (value == (_nTel == null))
 				{
 					_nTel = (value ? new long?(nTel) : null);
 				}

@@ -23,7 +23,7 @@ namespace RALSAVO
         public bool nPicIndexSpecified
         {
             get{ return this._nPicIndex != null;}
-            set{ bool flag = value == (this._nPicIndex == null); if (flag) this._nPicIndex = value ? this.nPicIndex : (int?)null; }
+            set{ if (value == (this._nPicIndex == null)) this._nPicIndex = value ? this.nPicIndex : (int?)null; }
         }
         private bool ShouldSerializenPicIndex() { return this.nPicIndexSpecified; }
         private void ResetnPicIndex() { this.nPicIndexSpecified = false; }
@@ -49,7 +49,7 @@ namespace RALSAVO
             get{ return this._picType != null;}
             // Setting true on an unset field stores enmPicType_HeadGame as an explicit value, so
             // it will then be serialized.
-            set{ bool flag = value == (this._picType == null); if (flag) this._picType = value ? this.picType : (PicType?)null; }
+            set{ if (value == (this._picType == null)) this._picType = value ? this.picType : (PicType?)null; }
         }
         private bool ShouldSerializepicType() { return this.picTypeSpecified; }
         private void ResetpicType() { this.picTypeSpecified = false; }
@@ -66,7 +66,7 @@ namespace RALSAVO
         public bool nPicIDSpecified
         {
             get{ return this._nPicID != null;}
-            set{ bool flag = value == (this._nPicID == null); if (flag) this._nPicID = value ? this.nPicID : (int?)null; }
+            set{ if (value == (this._nPicID == null)) this._nPicID = value ? this.nPicID : (int?)null; }
         }
         private bool ShouldSerializenPicID() { return this.nPicIDSpecified; }
         private void ResetnPicID() { this.nPicIDSpecified = false; }
@@ -85,7 +85,7 @@ namespace RALSAVO
         public bool szFileIDSpecified
         {
             get{ return this._szFileID != null;}
-            set{ bool flag = value == (this._szFileID == null); if (flag) this._szFileID = value ? this.szFileID : (string)null; }
+            set{ if (value == (this._szFileID == null)) this._szFileID = value ? this.szFileID : (string)null; }
         }
         private bool ShouldSerializeszFileID() { return this.szFileIDSpecified; }
         private void ResetszFileID() { this.szFileIDSpecified = false; }
@@ -102,7 +102,7 @@ namespace RALSAVO
         public bool szFileUrlSpecified
         {
             get{ return this._szFileUrl != null;}
-            set{ bool flag = value == (this._szFileUrl == null); if (flag) this._szFileUrl = value ? this.szFileUrl : (string)null; }
+            set{ if (value == (this._szFileUrl == null)) this._szFileUrl = value ? this.szFileUrl : (string)null; }
         }
         private bool ShouldSerializeszFileUrl() { return this.szFileUrlSpecified; }
         private void ResetszFileUrl() { this.szFileUrlSpecified = false; }

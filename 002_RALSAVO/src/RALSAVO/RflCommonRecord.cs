@@ -46,8 +46,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == !this._nRoleID.HasValue;
-				if (flag)
+				if (value == !this._nRoleID.HasValue)
 				{
 					this._nRoleID = (value ? new long?(this.nRoleID) : default(long?));
 				}
@@ -95,8 +94,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == !this._nTime.HasValue;
-				if (flag)
+				if (value == !this._nTime.HasValue)
 				{
 					this._nTime = (value ? new int?(this.nTime) : default(int?));
 				}
@@ -139,8 +137,7 @@ namespace RALSAVO
 			{
 				// Presence here is non-null, not non-empty: assigning "" marks the name as set, so
 				// it is sent.
-				bool flag = value == (this._szRoleName == null);
-				if (flag)
+				if (value == (this._szRoleName == null))
 				{
 					// Setting true on a missing name stores "", so an empty name is then sent
 					// explicitly.

@@ -47,8 +47,7 @@ namespace RALSAVO
 			{
 				// Only a transition changes storage; true on a set field keeps its value, and
 				// false on an unset field does nothing.
-				bool flag = value == !this._type.HasValue;
-				if (flag)
+				if (value == !this._type.HasValue)
 				{
 					// Turning the flag on when no type is held stores enmRaffleType_Null, which is
 					// then sent explicitly.
@@ -91,8 +90,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == !this._startTime.HasValue;
-				if (flag)
+				if (value == !this._startTime.HasValue)
 				{
 					this._startTime = (value ? new int?(this.startTime) : default(int?));
 				}
@@ -135,8 +133,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == !this._endTime.HasValue;
-				if (flag)
+				if (value == !this._endTime.HasValue)
 				{
 					this._endTime = (value ? new int?(this.endTime) : default(int?));
 				}
@@ -177,8 +174,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == !this._prizeCount.HasValue;
-				if (flag)
+				if (value == !this._prizeCount.HasValue)
 				{
 					this._prizeCount = (value ? new int?(this.prizeCount) : default(int?));
 				}

@@ -54,8 +54,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == !this._type.HasValue;
-				if (flag)
+				if (value == !this._type.HasValue)
 				{
 					this._type = (value ? new global::RALSAVO.RaffleType?(this.type) : default(global::RALSAVO.RaffleType?));
 				}
@@ -99,8 +98,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == !this._hasPrize.HasValue;
-				if (flag)
+				if (value == !this._hasPrize.HasValue)
 				{
 					this._hasPrize = (value ? new int?(this.hasPrize) : default(int?));
 				}
@@ -177,8 +175,7 @@ namespace RALSAVO
 			{
 				// Setting true on an unset field stores zero, so the field is then written out
 				// explicitly.
-				bool flag = value == !this._canRefresh.HasValue;
-				if (flag)
+				if (value == !this._canRefresh.HasValue)
 				{
 					this._canRefresh = (value ? new int?(this.canRefresh) : default(int?));
 				}

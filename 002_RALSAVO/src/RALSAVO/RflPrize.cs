@@ -44,8 +44,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == !this._id.HasValue;
-				if (flag)
+				if (value == !this._id.HasValue)
 				{
 					this._id = (value ? new int?(this.id) : default(int?));
 				}
@@ -87,8 +86,7 @@ namespace RALSAVO
 			set
 			{
 				// Only a flip from set to unset or back changes the stored value.
-				bool flag = value == !this._state.HasValue;
-				if (flag)
+				if (value == !this._state.HasValue)
 				{
 					this._state = (value ? new global::RALSAVO.RafflePrizeState?(this.state) : default(global::RALSAVO.RafflePrizeState?));
 				}

@@ -51,8 +51,7 @@ namespace RALSAVO
 			{
 				// The setter acts only when the requested state differs from the current one.
 				// Setting true on an already set field leaves its value untouched.
-				bool flag = value == (this._nRoleID == null);
-				if (flag)
+				if (value == (this._nRoleID == null))
 				{
 					// Setting true on an unset field pins the fallback 0 as an explicit value.
 					// Setting false discards the stored value.
@@ -111,8 +110,7 @@ namespace RALSAVO
 			{
 				// The setter changes the field only when nManSpecified flips. Setting true on an
 				// unset field stores 0 as an explicit value.
-				bool flag = value == (this._nMan == null);
-				if (flag)
+				if (value == (this._nMan == null))
 				{
 					this._nMan = (value ? new int?(this.nMan) : default(int?));
 				}
@@ -153,8 +151,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nInt == null);
-				if (flag)
+				if (value == (this._nInt == null))
 				{
 					this._nInt = (value ? new int?(this.nInt) : default(int?));
 				}
@@ -195,8 +192,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nDex == null);
-				if (flag)
+				if (value == (this._nDex == null))
 				{
 					this._nDex = (value ? new int?(this.nDex) : default(int?));
 				}
@@ -237,8 +233,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nPer == null);
-				if (flag)
+				if (value == (this._nPer == null))
 				{
 					this._nPer = (value ? new int?(this.nPer) : default(int?));
 				}
@@ -279,8 +274,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nCha == null);
-				if (flag)
+				if (value == (this._nCha == null))
 				{
 					this._nCha = (value ? new int?(this.nCha) : default(int?));
 				}
@@ -321,8 +315,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nFee == null);
-				if (flag)
+				if (value == (this._nFee == null))
 				{
 					this._nFee = (value ? new int?(this.nFee) : default(int?));
 				}
@@ -363,8 +356,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nPop == null);
-				if (flag)
+				if (value == (this._nPop == null))
 				{
 					this._nPop = (value ? new int?(this.nPop) : default(int?));
 				}
@@ -405,8 +397,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nHon == null);
-				if (flag)
+				if (value == (this._nHon == null))
 				{
 					this._nHon = (value ? new int?(this.nHon) : default(int?));
 				}
@@ -447,8 +438,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nPow == null);
-				if (flag)
+				if (value == (this._nPow == null))
 				{
 					this._nPow = (value ? new int?(this.nPow) : default(int?));
 				}
@@ -489,8 +479,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nDan == null);
-				if (flag)
+				if (value == (this._nDan == null))
 				{
 					this._nDan = (value ? new int?(this.nDan) : default(int?));
 				}
@@ -534,8 +523,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nOption == null);
-				if (flag)
+				if (value == (this._nOption == null))
 				{
 					this._nOption = (value ? new int?(this.nOption) : default(int?));
 				}

@@ -46,8 +46,7 @@ namespace RALSAVO
 			{
 				// The setter acts only when the requested state differs from the current one, so
 				// setting true on a set field keeps its value.
-				bool flag = value == (this._skillID == null);
-				if (flag)
+				if (value == (this._skillID == null))
 				{
 					// Setting true on an unset field stores the getter's fallback,
 					// enmSkillID_None, as an explicit value. Setting false drops the value.
@@ -101,8 +100,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nLevel == null);
-				if (flag)
+				if (value == (this._nLevel == null))
 				{
 					this._nLevel = (value ? new uint?(this.nLevel) : default(uint?));
 				}
@@ -147,8 +145,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nRandom == null);
-				if (flag)
+				if (value == (this._nRandom == null))
 				{
 					this._nRandom = (value ? new int?(this.nRandom) : default(int?));
 				}
@@ -189,8 +186,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._rarity == null);
-				if (flag)
+				if (value == (this._rarity == null))
 				{
 					this._rarity = (value ? new SkillRarity?(this.rarity) : default(SkillRarity?));
 				}
@@ -235,8 +231,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nSlotIdex == null);
-				if (flag)
+				if (value == (this._nSlotIdex == null))
 				{
 					this._nSlotIdex = (value ? new int?(this.nSlotIdex) : default(int?));
 				}

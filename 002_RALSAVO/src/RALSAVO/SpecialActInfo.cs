@@ -50,8 +50,7 @@ namespace RALSAVO
 				// Acts only when the requested state differs from the current one. Setting true on
 				// an already set field keeps its value, and setting false on an unset field does
 				// nothing.
-				bool flag = value == (this._actType == null);
-				if (flag)
+				if (value == (this._actType == null))
 				{
 					// Turning the flag on stores the current getter result, which is the default,
 					// so the field becomes explicitly set to that default and will be written.
@@ -100,8 +99,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._ifOpen == null);
-				if (flag)
+				if (value == (this._ifOpen == null))
 				{
 					this._ifOpen = (value ? new int?(this.ifOpen) : null);
 				}
@@ -138,8 +136,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._freeTimes == null);
-				if (flag)
+				if (value == (this._freeTimes == null))
 				{
 					this._freeTimes = (value ? new int?(this.freeTimes) : null);
 				}
@@ -176,8 +173,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nextCDTime == null);
-				if (flag)
+				if (value == (this._nextCDTime == null))
 				{
 					this._nextCDTime = (value ? new int?(this.nextCDTime) : null);
 				}
@@ -214,8 +210,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._TotalGet == null);
-				if (flag)
+				if (value == (this._TotalGet == null))
 				{
 					this._TotalGet = (value ? new int?(this.TotalGet) : null);
 				}
@@ -268,8 +263,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._itemsToUse == null);
-				if (flag)
+				if (value == (this._itemsToUse == null))
 				{
 					this._itemsToUse = (value ? new int?(this.itemsToUse) : null);
 				}
@@ -318,8 +312,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._State == null);
-				if (flag)
+				if (value == (this._State == null))
 				{
 					this._State = (value ? new ActivityState?(this.State) : null);
 				}
@@ -356,8 +349,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._BigType == null);
-				if (flag)
+				if (value == (this._BigType == null))
 				{
 					this._BigType = (value ? new int?(this.BigType) : null);
 				}
@@ -394,8 +386,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._Type == null);
-				if (flag)
+				if (value == (this._Type == null))
 				{
 					this._Type = (value ? new int?(this.Type) : null);
 				}
@@ -432,8 +423,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._timesToBigPrize == null);
-				if (flag)
+				if (value == (this._timesToBigPrize == null))
 				{
 					this._timesToBigPrize = (value ? new int?(this.timesToBigPrize) : null);
 				}
@@ -470,8 +460,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._createRoleDays == null);
-				if (flag)
+				if (value == (this._createRoleDays == null))
 				{
 					this._createRoleDays = (value ? new int?(this.createRoleDays) : null);
 				}
@@ -518,8 +507,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._nRaffleResult == null);
-				if (flag)
+				if (value == (this._nRaffleResult == null))
 				{
 					this._nRaffleResult = (value ? new int?(this.nRaffleResult) : null);
 				}
@@ -556,8 +544,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._luckyScore == null);
-				if (flag)
+				if (value == (this._luckyScore == null))
 				{
 					this._luckyScore = (value ? new int?(this.luckyScore) : null);
 				}
@@ -594,8 +581,7 @@ namespace RALSAVO
 			}
 			set
 			{
-				bool flag = value == (this._luckyScoreLimit == null);
-				if (flag)
+				if (value == (this._luckyScoreLimit == null))
 				{
 					this._luckyScoreLimit = (value ? new int?(this.luckyScoreLimit) : null);
 				}
