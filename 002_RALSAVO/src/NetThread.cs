@@ -88,8 +88,7 @@ public class NetThread
             {
 
                 IPAddress ip;
-                bool flag = IPAddress.TryParse(strip, out ip);
-                if (!flag)
+                if (!IPAddress.TryParse(strip, out ip))
                 {
 
                     // A host name is resolved, and only the first returned address is tried.
