@@ -100,8 +100,8 @@ public class GodRaffleMng : BaseDialogPanel
     ItemData itemData = Singleton<ItemReader>.instance.GetItem(this.m_GodInfoVo.item1);
     if (itemData != null)
     {
-      string path = "Icon/bigicon/" + (object) itemData.Id;
-      UISetUITexturePath.Get(((Component) this.item1).gameObject).SetPath(path, true, true);
+      string path = "Icon/bigicon/" + itemData.Id;
+      UISetUITexturePath.Get(this.item1.gameObject).SetPath(path, true, true);
     }
     ItemData item2 = Singleton<ItemReader>.instance.GetItem(this.m_GodInfoVo.item2);
     if (item2 != null)
