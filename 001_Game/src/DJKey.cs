@@ -425,13 +425,6 @@ public class DJKey : MonoBehaviour
         {
             if (SingletonMonoBehaviour<DJBelroraManager>.instance.cheatType != CheatType.None)
             {
-                // Combo is added here and again in KeyComplete, so a cheat hit counts twice.
-                int num = 1;
-                if (m_Core != null)
-                {
-                    num = m_Core.GetCombo();
-                }
-                m_combo += num;
                 KeyComplete(SingletonMonoBehaviour<DJBelroraManager>.instance.cheatType == CheatType.Auto ? RALSAVO.KeyInfo.HitPerfect : m_ServerResult);
                 return;
             }
