@@ -362,6 +362,9 @@ public partial class MoveCManager : SingletonBehaviour<MoveCManager>, IGameEvent
 			// At most one round starts per physical step because of the break below; rounds past
 			// their start time are started one step at a time.
 			if (time > curRule.StartTime) {
+				// A normal round waits while the key of the one before is still to be judged.
+				if(curRule.Type == MoveC.PlayRound.RoundType.Normal && check.currentKeyInfo != null)
+					break;
 				curRule.start = true;
 				currentRound = curRule;
 				// Only normal rounds are judged; long and camera rounds are announced but not
