@@ -401,7 +401,7 @@ public class AuNewMainCore {
 			if (this._leftFirstTime > 0f) {
 				this._isStart = true;
 				lastTime = MusicTime.time * 1000f;
-				this.configRound(Mathf.Abs(this._leftFirstTime), this.lastTime);
+				this.configRound(-this._leftFirstTime, this.lastTime);
 			}
 			else {
 				return;
