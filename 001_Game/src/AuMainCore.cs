@@ -250,14 +250,14 @@ public class AuMainCore{
 	
 	public void update(){
 		if(!_isStart){
-			// Until the music passes the start point, nothing moves; the first overshoot in ms
-			// becomes the first round's offset.
+			// Until the music passes the start point, nothing moves; the first round is moved back
+			// by the first overshoot in ms.
 			_leftFirstTime= MusicTime.time*1000-_startTime;
 			if(_leftFirstTime>0){
 				_isStart=true;
 				lastTime=MusicTime.time*1000;
 
-				configRound(Mathf.Abs(_leftFirstTime),lastTime);
+				configRound(-_leftFirstTime,lastTime);
 			}else{
 				return;
 			}
