@@ -193,6 +193,25 @@ public class NoteModeTests : IDisposable
         Assert.Equal(0, shown.combo);
         Assert.Equal("miss", panel.m_Result.spriteName);
         Assert.True(ZoneListener.Pump(() => ((NormalModeControl)GamePlayManager.instance.modeControl).myScore == 3));
+        // The chart's last two keys, half a beat apart, are let go too; their rounds are committed and the match ends.
+        Assert.True(DanceMatchTests.PumpAtNetworkPace(() => server.Frame<GASMatchEndNoti>((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_MATCHEND) != null));
+    }
+
+    [Fact]
+    public void MoveCKeysHalfABeatApartAreEachJudgedFromTheirOwnTap()
+    {
+        MoveCPanel panel = DanceMatchTests.StartMatch(server, PlayType.OSUpiapia, OSUGamePlayManager.instance.UIName, "quicktapper").GetComponent<MoveCPanel>();
+        Shown shown = new Shown();
+
+        // The chart's last two keys are on beat 16 (8 s) and half a beat later: the second's round, due a beat before
+        // its key, starts once the first key is judged, so each tap on time is judged against its own key.
+        At(8000, () => Input.Tap(Vector2.zero));
+        Assert.Equal(1, shown.combo);
+        Assert.Equal((int)(KeyInfo.enmKeyInfo_Left | KeyInfo.enmKeyInfo_Perfect), DanceMatchTests.Commit(server, 5).arrKeyCommit[0].nKeyInfo);
+        Assert.True(panel.m_Key.gameObject.activeSelf);
+        At(8250, () => Input.Tap(Vector2.zero));
+        Assert.Equal(2, shown.combo);
+        Assert.Equal((int)(KeyInfo.enmKeyInfo_Left | KeyInfo.enmKeyInfo_Perfect), DanceMatchTests.Commit(server, 6).arrKeyCommit[0].nKeyInfo);
         Assert.True(ZoneListener.Pump(() => server.Frame<GASMatchEndNoti>((ushort)MSGID_GAMESERVER.MSGID_GASC_NOTI_MATCHEND) != null));
     }
 
