@@ -163,6 +163,20 @@ public class DanceMatchTests : IDisposable
     }
 
     [Fact]
+    public void NewAuBeatALittleEarlyIsPerfectOnTheSongsClock()
+    {
+        GameObject panel = StartMatch(server, PlayType.AuNew, AuNewBelroraPanel.ms_PanelName, "earlybeater");
+        int combo = 0;
+        GamePlayManager.instance.ComboChange += c => combo = c;
+
+        // Round 1's beat is due at 5.5 s on the song's clock, however late the first frame past the clock's start
+        // came: beaten 50 to 85 ms early, inside the perfect window (100 ms), it is perfect.
+        WaitForMusic(4000 + 1500 - 50);
+        UICamera.SimulateClick(panel.GetComponent<AuNewBelroraPanel>().beat);
+        Assert.Equal(1, combo);
+    }
+
+    [Fact]
     public void DjKeysPressedInTheirSlotsAreJudgedByTheKeysAndCommittedByTheCore()
     {
         GameObject panel = StartMatch(server, PlayType.DJ, "UI/DJBelroraPanel", "djdancer");
