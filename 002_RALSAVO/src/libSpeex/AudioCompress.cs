@@ -72,13 +72,14 @@ namespace libSpeex
                 d = data;
             }
 
-            Codec.Decode(d);
+            var tmp = Codec.Decode(d);
 
-            var samples = new float[d.Length];
+            // The codec gives 16-bit samples, low byte first, as AudioClipToBytes packed them.
+            var samples = new float[tmp.Length / 2];
             for (int i = 0; i < samples.Length; i++)
             {
-                int value = AudioCompress.tmp[i];
-                samples[i] = value / 3267f;
+                int value = (short)(tmp[i * 2] + tmp[i * 2 + 1] * 256);
+                samples[i] = value / 32767f;
             }
 
             return samples;
