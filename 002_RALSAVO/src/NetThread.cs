@@ -201,16 +201,18 @@ public class NetThread
 
     private bool ReceiveMessage()
     {
+        // The caller's thread may close or drop the socket meanwhile, so this pass keeps its own.
+        Socket socket = clientSocket;
         try
         {
-            if (Connected)
+            if (socket != null && socket.Connected)
             {
                 // The one-microsecond poll keeps the worker from blocking when no data is waiting.
-                if (clientSocket.Poll(1, SelectMode.SelectRead))
+                if (socket.Poll(1, SelectMode.SelectRead))
                 {
 
                     // Reads up to 65536 bytes, so receive_buffer_size must be at least that.
-                    int n = clientSocket.Receive(this.receivebuffer, 65536, SocketFlags.None);
+                    int n = socket.Receive(this.receivebuffer, 65536, SocketFlags.None);
 
                     if (n > 0)
                     {
@@ -248,17 +250,23 @@ public class NetThread
                 Close();
             }
         }
+        catch (ObjectDisposedException e)
+        {
+            // Closed by the caller's thread, which has dropped it already.
+            NetDebugger.Log(e.Message);
+        }
 
         return false;
     }
 
     private bool SendMessage()
     {
+        Socket socket = clientSocket;
         try
         {
-            if (Connected)
+            if (socket != null && socket.Connected)
             {
-                if (clientSocket.Poll(1, SelectMode.SelectWrite))
+                if (socket.Poll(1, SelectMode.SelectWrite))
                 {
 
                     //!< 环缓冲长度
@@ -281,7 +289,7 @@ public class NetThread
                     if (t < h)
                     {
                         //!< 发送
-                        int r = clientSocket.Send(buf, h, size - h, SocketFlags.None);
+                        int r = socket.Send(buf, h, size - h, SocketFlags.None);
                         // Wrapped data goes out in two pieces: head to the buffer end, then the
                         // start to tail. Example: size 8, head 6, tail 2 sends bytes 6-7, head
                         // becomes 0, then bytes 0-1 go out.
@@ -298,7 +306,7 @@ public class NetThread
                         //!< 发送
                         if (size2 > 0)
                         {
-                            int r = clientSocket.Send(buf, h, size2, SocketFlags.None);
+                            int r = socket.Send(buf, h, size2, SocketFlags.None);
                             if (r > 0)
                             {
                                 h += r;
@@ -335,6 +343,10 @@ public class NetThread
             {
                 Close();
             }
+        }
+        catch (ObjectDisposedException e)
+        {
+            NetDebugger.Log(e.Message);
         }
         return false;
     }
