@@ -34,6 +34,8 @@ public sealed class AssetBundleRefObject : IDisposable
 
     //系统统一卸载政策
     System.Timers.Timer refTimer = null;
+    // The timer ticks on a pool thread, but the engine unloads on the main thread only: the tick goes back there.
+    System.Threading.SynchronizationContext mainThread = null;
     int _timerCountDown = timerCountDown;
     int timerCountDownUnit = 1000; //1s
 
@@ -114,6 +116,7 @@ public sealed class AssetBundleRefObject : IDisposable
 
             if (refTimer == null)
             {
+                mainThread = System.Threading.SynchronizationContext.Current;
                 refTimer = new System.Timers.Timer(timerCountDownUnit * _timerCountDown);
                 refTimer.AutoReset = true;
                 //   set up ontimer   event  tracker
@@ -154,7 +157,7 @@ public sealed class AssetBundleRefObject : IDisposable
 
     private void OnTimer(System.Object src, ElapsedEventArgs aaa)
     {
-        UnLoadDelayImp();
+        mainThread.Post(state => UnLoadDelayImp(), null);
     }
 
     protected void UnLoadDelayImp()
