@@ -403,7 +403,7 @@ public class AnchorProxy : NetSingletonMonoBehaviour<AnchorProxy> {
 			CurQuestionVO.arrWinner.AddRange(noti.arrWinner);
             if (CanAnswer && !noti.arrWinner.Contains(SingletonMonoBehaviour<RoleManager>.instance.RoleId))
 			{
-				CurQuestionVO.arrWinner[0] = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
+				CurQuestionVO.arrWinner.Insert(0, SingletonMonoBehaviour<RoleManager>.instance.RoleId);
 			}
 			CurQuestionVO.nWinnerCnt = noti.nWinnerCnt;
 		}
