@@ -200,9 +200,9 @@ public class DanceHeadTextPanel : HeadTextPanel
     {
         // Hidden first so a reused object never keeps an earlier guild name.
         UILabel guildLabel = GameUtils.GetComponentInChildrenByName<UILabel>(go, "GuildLabel");
-        Utility.Hide(guildLabel.gameObject);
         if (guildLabel != null)
         {
+            Utility.Hide(guildLabel.gameObject);
             RoleRoomDetail roleRoomDetail = SingletonMonoBehaviour<WaitingRoomManager>.instance.roomInfo.GetRoleRoomDetailByRoleId(role.RoleID);
             if (roleRoomDetail != null && roleRoomDetail.guildInfo != null && !string.IsNullOrEmpty(roleRoomDetail.guildInfo.szGuildName))
             {
