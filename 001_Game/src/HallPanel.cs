@@ -183,8 +183,9 @@ public class HallPanel : BaseDialogPanel, IHallProxy, IAvatarShowProxy
         }
     }
 
-    void OnEnabel()
+    protected override void OnEnable()
     {
+        base.OnEnable();
         if (Singleton<MissionProxy>.instance.mainTaskDic.ContainsKey(20100000))
         {
             UIManager.instance.AddPanelStartAsync<SuperiorGuidePanel>(UIPath.SuperiorGuidePanel, go =>
