@@ -20,18 +20,16 @@ public class SimpleToggleColorLabel : MonoBehaviour
 
         labelx = GetComponent<UILabel>();
 
-        // Only a toggle found in the parents is subscribed. A toggle assigned in the inspector
-        // gets no handler here.
+        // A toggle not assigned in the inspector is looked for among the parents.
         if (toggle == null)
         {
             toggle = NGUITools.FindInParents<SimpleToggle>(gameObject);
+        }
 
-            if (toggle != null)
-            {
-                ToggleChange(toggle.m_SelectHost);
-                toggle.onToggleEvent += ToggleChange;
-            }
-
+        if (toggle != null)
+        {
+            ToggleChange(toggle.m_SelectHost);
+            toggle.onToggleEvent += ToggleChange;
         }
     }
 
