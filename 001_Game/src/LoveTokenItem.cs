@@ -32,9 +32,6 @@ public class LoveTokenItem : WrapItem
 
     #region implemented abstract members of WrapItem
 
-    /// <summary>
-    /// needPoint is never written, so its label keeps the text set in the prefab.
-    /// </summary>
     public override void SetItem(WrapVo vo_)
     {
         LoveTokenItemVo vo = vo_ as LoveTokenItemVo;
@@ -46,6 +43,8 @@ public class LoveTokenItem : WrapItem
         level.text = vo.level;
 
         icon1.spriteName = vo.icon1;
+
+        needPoint.text = vo.needPoint;
 
         needLevel.text = vo.needLevel;
 
