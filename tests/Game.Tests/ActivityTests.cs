@@ -401,4 +401,16 @@ public class ActivityTests : IDisposable
         Assert.True(ZoneListener.Pump(() => (contest = UIManager.instance.GetPanelComp<CelebrityMngPanel>(UIPath.CelebrityActPanel, false)) != null));
         return contest;
     }
+
+    /// <summary>The anchor's quiz as the activity server pushes it: a player eligible from its first question to its end is a winner.</summary>
+    [Fact]
+    public void AQuizPlayerStillEligibleAtTheEndIsShownBeforeTheWinnersTheServerSent()
+    {
+        Assert.True(server.EnterWorldMap("quizwinner"));
+        server.Push((ushort)MSGID_ACTSERVER.MSGID_ACTC_NOTI_PUZZLE, new ACTPuzzleNoti { state = PuzzleState.PuzzleState_Question, stPuzzle = new PuzzleInfo { nID = 1, szTitle = "First question" } });
+        server.Push((ushort)MSGID_ACTSERVER.MSGID_ACTC_NOTI_PUZZLE, new ACTPuzzleNoti { state = PuzzleState.PuzzleState_End, arrWinner = { 4242 }, nWinnerCnt = 2 });
+        AnchorQuestionVO quiz = null;
+        Assert.True(ZoneListener.Pump(() => (quiz = AnchorProxy.instance.CurQuestionVO) != null && quiz.state == PuzzleState.PuzzleState_End));
+        Assert.Equal(new long[] { RoleManager.instance.RoleId, 4242 }, quiz.arrWinner);
+    }
 }
