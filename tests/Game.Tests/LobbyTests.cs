@@ -149,6 +149,17 @@ public class LobbyTests : IDisposable
         Assert.NotNull(StageManager.instance.GetPlayer(other.Session.RoleId));
     }
 
+    /// <summary>The hall opened while the role has main task 20100000 shows the guide's hand.</summary>
+    [Fact]
+    public void HallOpenedWithTheHallGuidesTaskShowsTheGuide()
+    {
+        EnterWorldMap("hallguided");
+        server.Push((ushort)MSGID_TASKSERVER.MSGID_TSKC_NOTI_COMPLETETASK, new TSKCompleteTaskNoti { arrTaskList = { new TaskInfo { taskID = 20100000, taskType = TaskType.enmTaskType_Main, state = 1 } } });
+        Assert.True(ZoneListener.Pump(() => MissionProxy.instance.mainTaskDic.ContainsKey(20100000)));
+        OpenHall();
+        Assert.True(ZoneListener.Pump(() => UIManager.instance.GetPanelComp<SuperiorGuidePanel>(UIPath.SuperiorGuidePanel, false) != null));
+    }
+
     [Fact]
     public void RoomFoundByItsNumberIsJoined()
     {
