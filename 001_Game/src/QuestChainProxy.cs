@@ -599,6 +599,7 @@ public class QuestChainProxy : Singleton<QuestChainProxy>
             nMusicID = conf.options[0],
         };
         var net = new WaitForResp<COSFixupMatchReq, COSFixupMatchResp>(req);
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
 
         if (net.error == null)
         {
