@@ -15,7 +15,7 @@ public class BottleFriendSimpleInfo : FriendSimpleInfo
 public class TimeComparer : IComparer<BottleFriendSimpleInfo>
 {
     /// <summary>
-    /// Orders by time, newest first; never reports two entries as equal.
+    /// Orders by time, newest first; entries of the same time are equal.
     /// </summary>
     public int Compare(BottleFriendSimpleInfo x, BottleFriendSimpleInfo y)
     {
@@ -23,9 +23,13 @@ public class TimeComparer : IComparer<BottleFriendSimpleInfo>
         {
             return -1;
         }
-        else
+        else if (x.time < y.time)
         {
             return 1;
+        }
+        else
+        {
+            return 0;
         }
     }
 }
