@@ -55,8 +55,8 @@ public class HappyActCardTips : BasePanel
 	{
         RaffleInfo raffleInfo = Singleton<NewActivityProxy>.instance.GetRaffleInfo(cardTipsData.actKey);
 
-        // Leaves costItem null; SetInfo is not called, but a later confirm click would dereference
-        // it.
+        // Leaves costItem null; SetInfo is not called, and a later confirm click only closes the
+        // box.
         if (raffleInfo == null) return;
 
         costItem = raffleInfo.itemCost;
@@ -98,6 +98,13 @@ public class HappyActCardTips : BasePanel
 	/// </summary>
 	void OnConfirmBtnClick()
     {
+        // Without raffle info there is no cost to check: nothing is bought or drawn.
+        if (costItem == null)
+        {
+            Close();
+            return;
+        }
+
         // Same test as SetInfo, so the action always matches the text shown to the player.
         if(ownCard >= costItem.nQuantity)
         {
