@@ -14,7 +14,6 @@ namespace libSpeex
         /// each call.
         /// </summary>
         static List<byte> data = new List<byte>();
-        static List<byte> tmp = new List<byte>();
 
         /// <summary>
         /// Optional outer stage. When set, it wraps the codec output on encode and is undone before
